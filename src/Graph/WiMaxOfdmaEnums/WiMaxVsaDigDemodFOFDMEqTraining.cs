@@ -1,0 +1,12 @@
+namespace Agilent.SA.Graph.WiMaxOfdmaEnums
+{
+    /// <summary>
+    /// Data used for equalizer training.
+    /// </summary>
+    public enum WiMaxVsaDigDemodFOFDMEqTraining
+    {
+        ChanEst,
+        ChanEstData,
+        ChanEstPilots
+    }
+}

@@ -1,0 +1,11 @@
+namespace Agilent.SA.Graph.WiMaxOfdmaEnums
+{
+    /// <summary>
+    /// All subcarriers or a subset of them.
+    /// </summary>
+    public enum WiMaxVsaOFDMASubCarrierSelect
+    {
+        All,
+        Subset
+    }
+}

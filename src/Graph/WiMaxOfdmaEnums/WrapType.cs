@@ -1,0 +1,12 @@
+namespace Agilent.SA.Graph.WiMaxOfdmaEnums
+{
+    /// <summary>
+    /// Wrap direction for wrapped bursts; Unknown is 99.
+    /// </summary>
+    public enum WrapType        
+    {
+        Subch = 0,
+        Sym   = 1,
+        Unknown = 99
+    };
+}
