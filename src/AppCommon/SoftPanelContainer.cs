@@ -9,7 +9,6 @@ using Agilent.SA.Application;
 using Agilent.SA.InstInterfaces;
 using Agilent.SA.SystemInternal;
 using Keysight.SA.InstConfInterfaces;
-using Agilent.SA.GpsaEngine;
 using Agilent.SA.Utils;
 
 

@@ -8,7 +8,6 @@ using Agilent.SA.Types;
 using Agilent.SA.AppCommon;
 using Keysight.SA.Data;
 using Agilent.SA.Utils;
-using Agilent.SA.GpsaEngine;
 using Agilent.SA.Application.ResourceCatalog;
 using System.Xaml;
 

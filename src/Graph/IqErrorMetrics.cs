@@ -6,7 +6,6 @@ using Xsa.Presentation.DrawEngineBase;
 using Agilent.SA.Instrument.Shared;
 using Agilent.SA.Service;
 using Agilent.SA.Application.main;
-using Agilent.SA.GpsaEngine;
 using Agilent.SA.DataCom;
 using Agilent.SA.DataProcessing;
 using Agilent.SA.DataProcessing.IQAnalysisEngine.Description;

@@ -8,7 +8,6 @@ using Agilent.SA.Plugin;
 using Agilent.SA.DataTypes;
 using Agilent.Cdf.CS;
 using Agilent.SA.Analyzer;
-using Agilent.SA.Control;
 using Agilent.SA.Services;
 using Agilent.SA.ApplicationFramework;
 using Agilent.TMFramework.InstrumentIO;

@@ -11,7 +11,6 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using Agilent.SA.Graphics;
 using Agilent.SA.Api;
 using Keysight.Ccl.Api.Lxi.Core;
 using Agilent.SA.SystemInternal;

@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.AppCommon
+{
+	public partial interface ISAResourceManagerFactory
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.Application
+{
+	public partial interface IAlertOneOfNSelectionSoftKeyInfo
+	{
+	}
+}

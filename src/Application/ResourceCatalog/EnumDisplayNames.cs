@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.Application.ResourceCatalog
+{
+	public static partial class EnumDisplayNames
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.Application.ResourceCatalog.files
+{
+	public partial class FileSelect
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.Graph.Drawing
+{
+	public partial class Common
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.Graph.DrawEngine
+{
+	public enum RefreshType
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.Graph
+{
+	public partial class YDisplay
+	{
+	}
+}

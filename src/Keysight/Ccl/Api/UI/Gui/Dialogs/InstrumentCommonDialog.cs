@@ -1,0 +1,8 @@
+using System;
+
+namespace Keysight.Ccl.Api.UI.Gui.Dialogs
+{
+	public partial class InstrumentCommonDialog
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.Spectrum
+{
+	public partial class StatusDisplay
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.Utils
+{
+	public static partial class ControlsHelper
+	{
+	}
+}

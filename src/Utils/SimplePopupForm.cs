@@ -1,0 +1,8 @@
+using System;
+
+namespace Agilent.SA.Utils
+{
+	public partial class SimplePopupForm : System.Windows.Forms.UserControl
+	{
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the instrument host's ILogicalLicenseInfo (Agilent.SA.Application); shell, members written from the callers in src/.
+using System;
+
+namespace Agilent.SA.Application
+{
+	public partial interface ILogicalLicenseInfo
+	{
+	}
+}

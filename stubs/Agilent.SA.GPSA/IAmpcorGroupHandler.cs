@@ -1,0 +1,9 @@
+// Stand-in for the instrument host's IAmpcorGroupHandler (Agilent.SA.GPSA); shell, members written from the callers in src/.
+using System;
+
+namespace Agilent.SA.GPSA
+{
+	public partial interface IAmpcorGroupHandler
+	{
+	}
+}

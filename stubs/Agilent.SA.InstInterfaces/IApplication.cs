@@ -1,0 +1,9 @@
+// Stand-in for the instrument host's IApplication (Agilent.SA.InstInterfaces); shell, members written from the callers in src/.
+using System;
+
+namespace Agilent.SA.InstInterfaces
+{
+	public partial interface IApplication
+	{
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the instrument host's CarrierPowerValue (Agilent.SA.Utils); shell, members written from the callers in src/.
+using System;
+
+namespace Agilent.SA.Utils
+{
+	public partial class CarrierPowerValue
+	{
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the instrument host's Infrastructure (Agilent.SA); shell, members written from the callers in src/.
+using System;
+
+namespace Agilent.SA
+{
+	public partial class Infrastructure
+	{
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the instrument host's IPopupEventHandlers (Keysight.SA.Data); shell, members written from the callers in src/.
+using System;
+
+namespace Keysight.SA.Data
+{
+	public partial interface IPopupEventHandlers
+	{
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the instrument host's TextBox (SourceGrid.Cells.Editors); shell, members written from the callers in src/.
+using System;
+
+namespace SourceGrid.Cells.Editors
+{
+	public partial class TextBox : SourceGrid.Cells.Editors.EditorBase
+	{
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the instrument host's Position (SourceGrid); shell, members written from the callers in src/.
+using System;
+
+namespace SourceGrid
+{
+	public partial class Position
+	{
+	}
+}

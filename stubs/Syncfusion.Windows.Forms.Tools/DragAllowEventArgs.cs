@@ -1,0 +1,9 @@
+// Stand-in for the instrument host's DragAllowEventArgs (Syncfusion.Windows.Forms.Tools); shell, members written from the callers in src/.
+using System;
+
+namespace Syncfusion.Windows.Forms.Tools
+{
+	public partial class DragAllowEventArgs : System.EventArgs
+	{
+	}
+}
