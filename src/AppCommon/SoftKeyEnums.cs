@@ -14,7 +14,10 @@ namespace Agilent.SA.AppCommon
         OneLabelOneDataBinary,
         OneLabelOneDataBinaryOnOff,
         OneLabelOneDataBinaryAutoMan,
-        OneLabelTwoSupplementalNoData
+        OneLabelTwoSupplementalNoData,
+        OneLabelOneData_noColon,
+        RepeatableActiveFunction,
+        Tabular
     }
 
     /// <summary>
@@ -57,7 +60,11 @@ namespace Agilent.SA.AppCommon
         /// Matches the two texts of a binary key, left first.
         /// </summary>
         Left,
-        Right
+        Right,
+        /// <summary>
+        /// Same as Left.
+        /// </summary>
+        Yes = Left
     }
 
     /// <summary>
@@ -193,7 +200,11 @@ namespace Agilent.SA.AppCommon
     public enum SoftKeyShape
     {
         Rounded,
-        Rectangular
+        Rectangular,
+        /// <summary>
+        /// Same as Rounded.
+        /// </summary>
+        Round = Rounded
     }
 
     /// <summary>
@@ -206,7 +217,9 @@ namespace Agilent.SA.AppCommon
         Pushed,
         Selected,
         SelectedUnavailable,
-        Outline
+        Outline,
+        Highlit,
+        SelectedInactive
     }
 
     /// <summary>

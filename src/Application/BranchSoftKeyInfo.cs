@@ -16,7 +16,7 @@ namespace Agilent.SA.Application
     /// that can be manipulated directly or through XML generation.
     /// See the IBranchSoftKeyInfo interface.
     /// </summary>
-    public class BranchSoftKeyInfo : SoftKeyInfo, Agilent.SA.Application.IBranchSoftKeyInfo
+    public class BranchSoftKeyInfo : SoftKeyInfo, Agilent.SA.Application.IBranchSoftKeyInfo, IAlertBranchSoftkeyInfo
     {
         /// <summary>
         /// Constructor

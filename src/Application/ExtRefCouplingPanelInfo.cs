@@ -49,8 +49,8 @@ namespace Agilent.SA.Application
 			Title = "Sweep/Ext Ref";
 			Name = typeof(ExtRefCouplingPanelInfo).Name;
             
-            _ercNormBtn = Agilent.SA.AppCommon.SoftKeyInfoFactory.CreateInstance(_ercNormBtn);
-            _ercNacqBtn = Agilent.SA.AppCommon.SoftKeyInfoFactory.CreateInstance(_ercNacqBtn);
+            _ercNormBtn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(_ercNormBtn);
+            _ercNacqBtn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(_ercNacqBtn);
 
             _ercNormBtn.ButtonStyle = ImmediateActionStyle.OneLabel;
             _ercNormBtn.Enabled = true;

@@ -16,7 +16,7 @@ namespace Agilent.SA.Application
     /// assembly.  It remains here (as internal) because of the discussion
     /// of SystemDispModePanelInfo.SetupGreenSoftKeyInfo
     /// </summary>
-    internal class GreenSoftKeyInfo : SoftKeyInfo, Agilent.SA.Application.IGreenSoftKeyInfo
+    internal class GreenSoftKeyInfo : SoftKeyInfo, Agilent.SA.Application.IGreenSoftKeyInfo, IAlertGreenSoftKeyInfo
     {
         /// <summary>
         /// Any interface other than IGreenSoftKeyInfo produces the alert green button.

@@ -2,7 +2,10 @@ using System;
 
 namespace Agilent.SA.Application
 {
-	public partial interface IAlertGreenSoftKeyInfo
+	/// <summary>
+	/// Describes a green soft key that shows a message box first.
+	/// </summary>
+	public partial interface IAlertGreenSoftKeyInfo : IGreenSoftKeyInfo, IAlertKeyInfo
 	{
 	}
 }

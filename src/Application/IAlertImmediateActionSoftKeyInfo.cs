@@ -2,7 +2,10 @@ using System;
 
 namespace Agilent.SA.Application
 {
-	public partial interface IAlertImmediateActionSoftKeyInfo : Agilent.SA.Application.ISoftKeyInfo
+	/// <summary>
+	/// Describes an immediate action soft key that shows a message box first.
+	/// </summary>
+	public partial interface IAlertImmediateActionSoftKeyInfo : Agilent.SA.Application.ISoftKeyInfo, IImmediateActionSoftKeyInfo, IAlertKeyInfo
 	{
 	}
 }

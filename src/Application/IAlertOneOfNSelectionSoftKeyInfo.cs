@@ -2,7 +2,10 @@ using System;
 
 namespace Agilent.SA.Application
 {
-	public partial interface IAlertOneOfNSelectionSoftKeyInfo
+	/// <summary>
+	/// Describes a one-of-N selection soft key that shows a message box first.
+	/// </summary>
+	public partial interface IAlertOneOfNSelectionSoftKeyInfo : IOneOfNSelectionSoftKeyInfo, IAlertKeyInfo
 	{
 	}
 }

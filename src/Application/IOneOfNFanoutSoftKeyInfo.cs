@@ -2,7 +2,10 @@ using System;
 
 namespace Agilent.SA.Application
 {
-	public partial interface IOneOfNFanoutSoftKeyInfo
+	/// <summary>
+	/// Describes a one-of-N branch soft key that fans its choices out into a menu.
+	/// </summary>
+	public partial interface IOneOfNFanoutSoftKeyInfo : IOneOfNBranchSoftKeyInfo
 	{
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using Agilent.SA.AppCommon;
 
 namespace Agilent.SA.Application
 {

@@ -14,7 +14,7 @@ namespace Agilent.SA.Application
 		{
 		}
 
-		public OneOfNInfoList(IOneOfNSelectionInfo[] infos)
+		public OneOfNInfoList(params IOneOfNSelectionInfo[] infos)
 		{
 			// Resolves to the array overload, so each info is added individually rather than the
 			// array as one element.
@@ -38,7 +38,7 @@ namespace Agilent.SA.Application
 			return base.Add(info);
 		}
 
-		public int Add(IOneOfNSelectionInfo [] infos)
+		public int Add(params IOneOfNSelectionInfo [] infos)
 		{
 			for(int i=0; i<infos.Length; i++)
 			{

@@ -180,6 +180,14 @@ namespace Agilent.SA.Application
 
 
 
+        /// <summary>
+        /// Generic form for callers that name the interface: T picks the overload above.
+        /// </summary>
+        public static T CreateInstance<T>(T info) where T : class, ISoftKeyInfo
+        {
+            return (T)typeof(SoftKeyInfoFactory).GetMethod("CreateInstance", new Type[] { typeof(T) }).Invoke(null, new object[] { null });
+        }
+
         #region OneOfN Engineering
         /// <summary>
         /// Constructor for Softkeys, pass in a OneOfNFanoutSoftKeyInfo type.

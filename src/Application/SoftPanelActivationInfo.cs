@@ -42,7 +42,7 @@ namespace Agilent.SA.Application
 		
 		}
 
-		public SoftPanelActivationInfo( Type type, object[] args ) : this ( type, args, 1 )
+		public SoftPanelActivationInfo( Type type, params object[] args ) : this ( type, args, 1 )
 		{		
 		
 		}

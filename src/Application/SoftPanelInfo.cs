@@ -82,7 +82,7 @@ namespace Agilent.SA.Application
         /// menu builds, so the panel can be rebuilt with the same arguments when it pages or
         /// branches.
         /// </summary>
-        public SoftPanelInfo(IDataDictionary dic, object[] args)
+        public SoftPanelInfo(IDataDictionary dic, params object[] args)
         {
             OneOfNInfoListCollection = new OneOfNInfoListCollection();
             InfoList = new List<object>(NumberOfButtons);

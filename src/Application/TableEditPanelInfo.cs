@@ -65,7 +65,7 @@ namespace Agilent.SA.Application
 
 			#region "Navigate" Key		
 			
-			m_Navigate = Agilent.SA.Application.ResourceCatalog.SoftKeyInfoFactory.CreateInstance(m_Navigate);
+			m_Navigate = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(m_Navigate);
 
 			m_Navigate.Enabled = true;
 			m_Navigate.KeyState = SoftKeyStates.Normal;
@@ -87,7 +87,7 @@ namespace Agilent.SA.Application
 
             if (columns > 0)
             {
-                m_SoftkeyOne = Agilent.SA.Application.ResourceCatalog.SoftKeyInfoFactory.CreateInstance(m_SoftkeyOne);
+                m_SoftkeyOne = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(m_SoftkeyOne);
 
                 m_SoftkeyOne.Enabled = true;
                 m_SoftkeyOne.KeyState = SoftKeyStates.Normal;
@@ -107,7 +107,7 @@ namespace Agilent.SA.Application
             {
                 #region "SoftkeyTwo" Key
 
-                m_SoftkeyTwo = Agilent.SA.Application.ResourceCatalog.SoftKeyInfoFactory.CreateInstance(m_SoftkeyTwo);
+                m_SoftkeyTwo = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(m_SoftkeyTwo);
 
                 m_SoftkeyTwo.Enabled = true;
                 m_SoftkeyTwo.KeyState = SoftKeyStates.Normal;
@@ -141,7 +141,7 @@ namespace Agilent.SA.Application
 			//
 			// "Insert Point" key
 			//
-            this.m_InsertPoint = Agilent.SA.Application.ResourceCatalog.SoftKeyInfoFactory.CreateInstance(this.m_InsertPoint);
+            this.m_InsertPoint = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this.m_InsertPoint);
             this.m_InsertPoint.Name = "m_InsertPoint";
             this.m_InsertPoint.ButtonStyle = ImmediateActionStyle.TwoLabels;
             this.m_InsertPoint.SetMultilineLabels(Agilent.SA.Application.ResourceCatalog.SoftpanelResources.InsertPointBelow );           
@@ -152,7 +152,7 @@ namespace Agilent.SA.Application
 			//
 			// "Delete Point" key
 			//
-            this.m_DeletePoint = Agilent.SA.Application.ResourceCatalog.SoftKeyInfoFactory.CreateInstance(this.m_DeletePoint);
+            this.m_DeletePoint = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this.m_DeletePoint);
             this.m_DeletePoint.Name = "m_DeletePoint";
             this.m_DeletePoint.ButtonStyle = ImmediateActionStyle.OneLabel;
             this.m_DeletePoint.SetMultilineLabels(Agilent.SA.Application.ResourceCatalog.SoftpanelResources.DeletePoint );           
