@@ -110,7 +110,7 @@ namespace Agilent.SA.Application {
     /// </summary>
     private void OnFreqBtnDisabledClick(object sender, EventArgs e) {
       IMessageService messageService = InstrumentServiceProvider.GetService<IMessageService>();
-      messageService.PostAdvisoryMsg(Common.CommonResources.AdvFunctionOnButtonDisabled);
+      messageService.PostAdvisoryMsg(Agilent.SA.Application.ResourceCatalog.files.Common.CommonResources.AdvFunctionOnButtonDisabled);
     }
   }
 }

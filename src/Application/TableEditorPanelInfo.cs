@@ -6,6 +6,7 @@ using Keysight.SA.Data;
 using Agilent.SA.InstInterfaces;
 using Agilent.SA.Types;
 using Agilent.SA.Application.Controls;
+using Agilent.SA.Application.ResourceCatalog;
 
 namespace Agilent.SA.Application
 {
