@@ -185,7 +185,7 @@ namespace Agilent.SA.Application
             m_inputConfigButton.UserEnabled = false;
             m_inputConfigButton.Visible = true;
             m_inputConfigButton.DisabledClick = new EventHandler(OnDisabledEnumClick);
-            ((SoftKeyInfo)m_inputConfigButton).SetDisabledMessage(ScpiStatusNumber.SettingsConflict, String.Format(ApplicationResourceHelper.GetMessage(files.Common.CommonResources.KeyDisabledBchm), m_inputConfigParameter.DisplayName));
+            ((SoftKeyInfo)m_inputConfigButton).SetDisabledMessage(ScpiStatusNumber.SettingsConflict, String.Format(ApplicationResourceHelper.GetMessage(ResourceCatalog.files.Common.CommonResources.KeyDisabledBchm), m_inputConfigParameter.DisplayName));
             m_inputConfigButton.AddElement("On", BbiqInputConfig.On);
             m_inputConfigButton.AddElement("Off", BbiqInputConfig.Off);
 
@@ -199,7 +199,7 @@ namespace Agilent.SA.Application
             m_inputImpedanceButton.UserEnabled = false;
             m_inputImpedanceButton.Visible = true;
             m_inputImpedanceButton.DisabledClick = new EventHandler(OnDisabledEnumClick);
-            ((SoftKeyInfo)m_inputImpedanceButton).SetDisabledMessage(ScpiStatusNumber.SettingsConflict, String.Format(ApplicationResourceHelper.GetMessage(files.Common.CommonResources.KeyDisabledBchm), m_inputImpedanceParameter.DisplayName));
+            ((SoftKeyInfo)m_inputImpedanceButton).SetDisabledMessage(ScpiStatusNumber.SettingsConflict, String.Format(ApplicationResourceHelper.GetMessage(ResourceCatalog.files.Common.CommonResources.KeyDisabledBchm), m_inputImpedanceParameter.DisplayName));
             m_inputImpedanceButton.AddElement("50 Ω", BbiqInputImpedance.Z50);
             m_inputImpedanceButton.AddElement("1 MΩ", BbiqInputImpedance.Z1M);
 
@@ -253,7 +253,7 @@ namespace Agilent.SA.Application
         {
             SoftKey softKey = sender as SoftKey;
             IMessageService msgSvc = InstrumentServiceProvider.GetService<IMessageService>();
-            msgSvc.PostAdvisoryMsg(String.Format(ApplicationResourceHelper.GetMessage(files.Common.CommonResources.KeyDisabledBchm), softKey.SelectedEnumParameter.DisplayName));
+            msgSvc.PostAdvisoryMsg(String.Format(ApplicationResourceHelper.GetMessage(ResourceCatalog.files.Common.CommonResources.KeyDisabledBchm), softKey.SelectedEnumParameter.DisplayName));
         }
 
         private void OnInputConfigSetByProbe_ValueChanged(object sender, EventArgs e)
