@@ -1,9 +1,14 @@
-// Stand-in for the instrument host's AnalogOutMode (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's AnalogOutMode (Agilent.SA.Types): the modes of the analog output.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum AnalogOutMode
 	{
+		Off,
+		ScreenVideoOut,
+		LogVideoOut,
+		LinearVideoOut,
+		DemodAudioOut,
 	}
 }

@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's AutoAlignMode (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's AutoAlignMode (Agilent.SA.Types): the auto-alignment modes.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum AutoAlignMode
 	{
+		Normal,
+		NoRf,
 	}
 }

@@ -1,9 +1,14 @@
-// Stand-in for the instrument host's AutoAlignType (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's AutoAlignType (Agilent.SA.Types): the auto-alignment settings.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum AutoAlignType
 	{
+		Normal,
+		Partial,
+		Light,
+		Off,
+		Auto,
 	}
 }

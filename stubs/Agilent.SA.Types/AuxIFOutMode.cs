@@ -1,9 +1,13 @@
-// Stand-in for the instrument host's AuxIFOutMode (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's AuxIFOutMode (Agilent.SA.Types): the modes of the auxiliary IF output.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum AuxIFOutMode
 	{
+		Off,
+		SecondIf,
+		ArbitraryIf,
+		FastLogVideo,
 	}
 }

@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's BacklightState (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's BacklightState (Agilent.SA.Types): the display backlight states.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum BacklightState
 	{
+		Off,
+		On,
 	}
 }

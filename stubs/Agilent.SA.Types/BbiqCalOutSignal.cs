@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's BbiqCalOutSignal (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's BbiqCalOutSignal (Agilent.SA.Types): the signals of the baseband I/Q calibration output.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public static partial class BbiqCalOutSignal
+	public enum BbiqCalOutSignal
 	{
+		Off,
+		Off1KHz,
+		Off4039kHz,
 	}
 }

@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's BbiqInputConfig (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's BbiqInputConfig (Agilent.SA.Types): the baseband I/Q input configuration switch.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public static partial class BbiqInputConfig
+	public enum BbiqInputConfig
 	{
+		Off,
+		On,
 	}
 }

@@ -1,9 +1,13 @@
-// Stand-in for the instrument host's BbiqInputImpedance (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's BbiqInputImpedance (Agilent.SA.Types): the baseband I/Q input impedances; two names for each.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum BbiqInputImpedance
 	{
+		FiftyOhmsInp,
+		MOhmInp,
+		Z50 = FiftyOhmsInp,
+		Z1M = MOhmInp,
 	}
 }

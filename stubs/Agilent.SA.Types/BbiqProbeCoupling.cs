@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's BbiqProbeCoupling (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's BbiqProbeCoupling (Agilent.SA.Types): the coupling of a baseband I/Q probe (one soft key per member).
 using System;
 
 namespace Agilent.SA.Types
 {
-	public partial class BbiqProbeCoupling
+	public enum BbiqProbeCoupling
 	{
+		DC,
+		AC,
 	}
 }

@@ -1,9 +1,21 @@
-// Stand-in for the instrument host's BbiqSignalInput (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's BbiqSignalInput (Agilent.SA.Types): the baseband I/Q signal paths; the panels name each path in several ways.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public partial class BbiqSignalInput
+	public enum BbiqSignalInput
 	{
+		IQ,
+		IChan,
+		QChan,
+		IndIQ,
+		Differential,
+		I = IChan,
+		Q = QChan,
+		IJoinedQ = IQ,
+		IOnly = IChan,
+		QOnly = QChan,
+		Independent = IndIQ,
+		IndependentIQ = IndIQ,
 	}
 }

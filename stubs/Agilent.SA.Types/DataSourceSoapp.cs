@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's DataSourceSoapp (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's DataSourceSoapp (Agilent.SA.Types): the data sources of the measurement.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public partial class DataSourceSoapp
+	public enum DataSourceSoapp
 	{
+		Inputs,
 	}
 }

@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's EnumLogLin (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's EnumLogLin (Agilent.SA.Types): logarithmic or linear interpolation; two names for log.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum EnumLogLin
 	{
+		Logarithmic,
+		Linear,
+		Log = Logarithmic,
 	}
 }

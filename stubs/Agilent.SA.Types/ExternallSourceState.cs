@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's ExternallSourceState (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ExternallSourceState (Agilent.SA.Types): the verify state of an external source.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public partial class ExternallSourceState
+	public enum ExternallSourceState
 	{
+		NOT_VERIFIED,
+		VERIFIED,
+		VERIFY_FAILED,
 	}
 }

@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's LanStatus (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's LanStatus (Agilent.SA.Types): the LAN status.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum LanStatus
 	{
+		Off,
+		On,
+		Identify,
 	}
 }

@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's MixerIFPath (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's MixerIFPath (Agilent.SA.Types): the IF paths of the external mixer.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public static partial class MixerIFPath
+	public enum MixerIFPath
 	{
+		Normal,
+		DualConversion,
+		AuxEquipment,
 	}
 }

@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's RFCalibrator (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's RFCalibrator (Agilent.SA.Types): the settings of the RF calibrator (amplitude reference).
 using System;
 
 namespace Agilent.SA.Types
 {
-	public static partial class RFCalibrator
+	public enum RFCalibrator
 	{
+		off,
+		r_100MHz,
+		r_1600MHz,
 	}
 }

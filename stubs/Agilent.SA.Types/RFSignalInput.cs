@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's RFSignalInput (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's RFSignalInput (Agilent.SA.Types): the kinds of signal at the RF input.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum RFSignalInput
 	{
+		Normal,
+		Baseband,
 	}
 }

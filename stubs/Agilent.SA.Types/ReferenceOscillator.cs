@@ -1,9 +1,13 @@
-// Stand-in for the instrument host's ReferenceOscillator (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ReferenceOscillator (Agilent.SA.Types): the frequency reference inputs.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public static partial class ReferenceOscillator
+	public enum ReferenceOscillator
 	{
+		Sense,
+		Internal,
+		External,
+		Pulse,
 	}
 }

@@ -1,9 +1,18 @@
-// Stand-in for the instrument host's RfCorrectionPort (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's RfCorrectionPort (Agilent.SA.Types): the RF ports a correction applies to.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum RfCorrectionPort
 	{
+		In,
+		Out,
+		RFIO1,
+		RFIO2,
+		RFIOHD,
+		RFIOFD,
+		Gps,
+		Rfio3,
+		Rfio4,
 	}
 }

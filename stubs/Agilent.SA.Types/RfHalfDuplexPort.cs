@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's RfHalfDuplexPort (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's RfHalfDuplexPort (Agilent.SA.Types): the half-duplex RF ports.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum RfHalfDuplexPort
 	{
+		Port3,
+		Port4,
 	}
 }

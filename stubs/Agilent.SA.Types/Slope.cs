@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's Slope (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's Slope (Agilent.SA.Types): the polarity of a trigger output.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public static partial class Slope
+	public enum Slope
 	{
+		Positive,
+		Negative,
 	}
 }

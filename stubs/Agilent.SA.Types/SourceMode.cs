@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's SourceMode (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's SourceMode (Agilent.SA.Types): the external source modes.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public enum SourceMode
 	{
+		Off,
+		On,
+		Connect,
 	}
 }

@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's SystemSelections (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's SystemSelections (Agilent.SA.Types): the systems a multi-system instrument can select.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public static partial class SystemSelections
+	public enum SystemSelections
 	{
+		None,
+		A,
 	}
 }
