@@ -1,9 +1,15 @@
-// Stand-in for the instrument host's ExternalSourceInterface (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ExternalSourceInterface (Agilent.SA.Types): the interfaces an external source is scanned on.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public static partial class ExternalSourceInterface
+	public enum ExternalSourceInterface
 	{
+		Usb,
+		Gpib,
+		GpibAddress,
+		Lan,
+		HiSlip,
+		EXT_RF,
 	}
 }

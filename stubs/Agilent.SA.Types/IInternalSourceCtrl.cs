@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's IInternalSourceCtrl (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IInternalSourceCtrl (Agilent.SA.Types): control of the internal source.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public partial interface IInternalSourceCtrl
 	{
+		/// <summary>Saves the source's waveform sequence to the file.</summary>
+		void SaveWfmSequence(string fileName);
 	}
 }

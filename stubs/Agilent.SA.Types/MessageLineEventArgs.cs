@@ -1,9 +1,17 @@
-// Stand-in for the instrument host's MessageLineEventArgs (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's MessageLineEventArgs (Agilent.SA.Types): the message line raised by the message service.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public partial class MessageLineEventArgs : System.EventArgs
+	public partial class MessageLineEventArgs : EventArgs
 	{
+		public StatusEntryType m_type;
+		public string m_messageStr;
+
+		public MessageLineEventArgs(StatusEntryType type, string message)
+		{
+			m_type = type;
+			m_messageStr = message;
+		}
 	}
 }

@@ -1,9 +1,25 @@
-// Stand-in for the instrument host's MessageOrStatusItem (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's MessageOrStatusItem (Agilent.SA.Types): one entry of the error/status history.
 using System;
 
 namespace Agilent.SA.Types
 {
 	public partial class MessageOrStatusItem
 	{
+		public MessageOrStatusItem() : this(0, string.Empty, StatusEntryType.Info) { }
+
+		public MessageOrStatusItem(int id, string message, StatusEntryType severity)
+		{
+			Id = id;
+			Message = message;
+			Severity = severity;
+			Time = DateTime.Now.ToString("HH:mm:ss");
+		}
+
+		/// <summary>The error number.</summary>
+		public int Id { get; set; }
+		public string Message { get; set; }
+		public StatusEntryType Severity { get; set; }
+		/// <summary>When the entry was made, as the error list shows it.</summary>
+		public string Time { get; set; }
 	}
 }

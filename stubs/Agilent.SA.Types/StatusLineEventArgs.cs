@@ -1,9 +1,17 @@
-// Stand-in for the instrument host's StatusLineEventArgs (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's StatusLineEventArgs (Agilent.SA.Types): the status line raised by the message service.
 using System;
 
 namespace Agilent.SA.Types
 {
-	public partial class StatusLineEventArgs : System.EventArgs
+	public partial class StatusLineEventArgs : EventArgs
 	{
+		public StatusEntryType m_type;
+		public string m_statusStr;
+
+		public StatusLineEventArgs(StatusEntryType type, string status)
+		{
+			m_type = type;
+			m_statusStr = status;
+		}
 	}
 }

@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's XFamilyMarket (Agilent.SA.Types); shell, members written from the callers in src/.
+// Stand-in for the instrument host's XFamilyMarket (Agilent.SA.Types): the market attributes of a product family (ProductNames.ProductFamilyHasAttribute).
 using System;
 
 namespace Agilent.SA.Types
 {
-	public static partial class XFamilyMarket
+	[Flags]
+	public enum XFamilyMarket
 	{
+		ExternalSignalGenerator = 1,
 	}
 }
