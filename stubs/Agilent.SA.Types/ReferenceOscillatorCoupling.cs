@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's ReferenceOscillatorCoupling (Agilent.SA.Types): the coupling of the frequency reference to acquisition.
+// Stand-in for the instrument host's ReferenceOscillatorCoupling (Agilent.SA.Types): the coupling of the external frequency reference; two names for stopping acquisition.
 using System;
 
 namespace Agilent.SA.Types
@@ -6,7 +6,7 @@ namespace Agilent.SA.Types
 	public enum ReferenceOscillatorCoupling
 	{
 		Normal,
-		NACQuisition,
 		StopAcq,
+		NACQuisition = StopAcq,
 	}
 }
