@@ -7,11 +7,5 @@ namespace Agilent.SA.Types
 	{
 		public StatusEntryType m_type;
 		public string m_messageStr;
-
-		public MessageLineEventArgs(StatusEntryType type, string message)
-		{
-			m_type = type;
-			m_messageStr = message;
-		}
 	}
 }

@@ -5,21 +5,11 @@ namespace Agilent.SA.Types
 {
 	public partial class MessageOrStatusItem
 	{
-		public MessageOrStatusItem() : this(0, string.Empty, StatusEntryType.Info) { }
-
-		public MessageOrStatusItem(int id, string message, StatusEntryType severity)
-		{
-			Id = id;
-			Message = message;
-			Severity = severity;
-			Time = DateTime.Now.ToString("HH:mm:ss");
-		}
-
 		/// <summary>The error number.</summary>
 		public int Id { get; set; }
-		public string Message { get; set; }
+		public string Message { get; set; } = string.Empty;
 		public StatusEntryType Severity { get; set; }
 		/// <summary>When the entry was made, as the error list shows it.</summary>
-		public string Time { get; set; }
+		public string Time { get; set; } = string.Empty;
 	}
 }

@@ -7,11 +7,5 @@ namespace Agilent.SA.Types
 	{
 		public StatusEntryType m_type;
 		public string m_statusStr;
-
-		public StatusLineEventArgs(StatusEntryType type, string status)
-		{
-			m_type = type;
-			m_statusStr = status;
-		}
 	}
 }
