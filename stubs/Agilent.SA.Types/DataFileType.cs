@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's DataFileType (Agilent.SA.Types): the file types of a correction export or import; the import panel names them differently.
+// Stand-in for the instrument host's DataFileType (Agilent.SA.Types): the file types of the save and recall panels (corrections, sequences); the correction import panel names them differently.
 using System;
 
 namespace Agilent.SA.Types
@@ -7,6 +7,7 @@ namespace Agilent.SA.Types
 	{
 		RAW,
 		MP_AMPCOR,
+		Sequence,
 		CORRECTION_FILE_TYPE = RAW,
 		CORRECTION_FILE_TYPE_MPADAPTER = MP_AMPCOR,
 	}
