@@ -30,5 +30,16 @@ namespace Agilent.SA.Types
 		{
 			Array.Resize(ref m_items, length);
 		}
+
+		/// <summary>A copy as doubles, for the trace updates that take double[].</summary>
+		public static implicit operator double[](SpannedArray<T> array)
+		{
+			if (array == null)
+				return null;
+			double[] values = new double[array.m_items.Length];
+			for (int i = 0; i < values.Length; i++)
+				values[i] = Convert.ToDouble(array.m_items[i]);
+			return values;
+		}
 	}
 }
