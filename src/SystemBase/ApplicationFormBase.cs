@@ -1504,6 +1504,8 @@ namespace Agilent.Sa.SystemBase
 			}
 		}
 
+		public object CurrentAppView { get { return _theAppView; } }
+
 		public void Run()
 		{
 			Application.Run(this);

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using Agilent.SA.InstInterfaces;
+using Syncfusion.Windows.Forms.Tools;
 
 namespace Agilent.SA.Application.Controls
 {

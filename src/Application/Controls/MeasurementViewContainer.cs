@@ -1,8 +1,461 @@
 using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Agilent.SA.AppCommon;
+using Agilent.SA.InstInterfaces;
+using Keysight.SA.Data;
 
 namespace Agilent.SA.Application.Controls
 {
-	public partial class MeasurementViewContainer : System.Windows.Forms.UserControl
+	/// <summary>
+	/// View of one measurement: its measurement bar on top, its result views below (one shown at a
+	/// time), and the front panel keys that reach it from the application view.
+	/// </summary>
+	public partial class MeasurementViewContainer : System.Windows.Forms.UserControl, IMeasurementViewContainer
 	{
+		private IMeasurement _measurement;
+		private MeasurementBar _measBar;
+		private List<IResultsView> _views = new List<IResultsView>();
+		private IResultsView _currentView;
+		private Control _editor;
+		private PreferencesDialog _preferences;
+		private bool _displayEnable = true;
+
+		protected List<IMenuEntry> _saveMenu = new List<IMenuEntry>();
+		protected List<IMenuEntry> _saveAsMenu = new List<IMenuEntry>();
+		protected List<IMenuEntry> _exportMenu = new List<IMenuEntry>();
+		protected List<IMenuEntry> _importMenu = new List<IMenuEntry>();
+
+		public MeasurementViewContainer()
+		{
+			EventConnectionManager = new EventConnectionManager();
+			_measBar = new MeasurementBar();
+			_measBar.Dock = DockStyle.Top;
+			Controls.Add(_measBar);
+		}
+
+		/// <summary>
+		/// The constructor ApplicationView uses for views it builds on demand.
+		/// </summary>
+		public MeasurementViewContainer(IMeasurement measurement, IApplicationView parentView) : this()
+		{
+			_measurement = measurement;
+			ParentView = parentView;
+		}
+
+		#region IMeasurementViewContainer
+		public IMeasurement Measurement
+		{
+			get { return _measurement; }
+		}
+
+		public IApplicationView ParentView { get; set; }
+
+		/// <summary>
+		/// The soft panel container of the application view.
+		/// </summary>
+		public SoftPanelContainer PanelBase
+		{
+			get { return ParentView == null ? null : ParentView.PanelBase; }
+		}
+
+		public PanelProvider PanelProvider
+		{
+			get { return PanelBase == null ? null : PanelBase.AppPanelProvider; }
+		}
+
+		public InstrumentStyle DisplayStyle
+		{
+			get { return ParentView == null ? default(InstrumentStyle) : ParentView.DisplayStyle; }
+		}
+
+		/// <summary>
+		/// The active function control, which lives in the measurement bar.
+		/// </summary>
+		public ActiveFunctionControl ActiveFunction
+		{
+			get { return _measBar.ActiveFunction; }
+		}
+
+		public MeasurementBar MeasurementBar
+		{
+			get { return _measBar; }
+		}
+
+		public EventConnectionManager EventConnectionManager { get; private set; }
+
+		/// <summary>
+		/// The view shown first; the first view added unless set.
+		/// </summary>
+		public IResultsView DefaultView { get; set; }
+
+		/// <summary>
+		/// What the soft panel container shows when this measurement becomes current (a panel
+		/// type or a SoftPanelActivationInfo).
+		/// </summary>
+		public object DefaultPanel { get; set; }
+
+		public IResultsView CurrentView
+		{
+			get { return _currentView; }
+		}
+
+		public bool MeasBarVisible
+		{
+			set { _measBar.Visible = value; }
+		}
+
+		public bool ActiveFunctionVisible
+		{
+			set { ActiveFunction.Visible = value; }
+		}
+
+		public bool ScreenAnnotationVisible
+		{
+			set
+			{
+				foreach (IResultsView view in _views)
+					view.ScreenAnnotationVisible = value;
+			}
+		}
+
+		public bool TraceAnnotationVisible
+		{
+			set
+			{
+				foreach (IResultsView view in _views)
+					view.TraceAnnotationVisible = value;
+			}
+		}
+
+		public List<IMenuEntry> SaveMenu
+		{
+			get { return _saveMenu; }
+		}
+
+		public List<IMenuEntry> SaveAsMenu
+		{
+			get { return _saveAsMenu; }
+		}
+
+		public List<IMenuEntry> ExportMenu
+		{
+			get { return _exportMenu; }
+		}
+
+		public List<IMenuEntry> ImportMenu
+		{
+			get { return _importMenu; }
+		}
+
+		/// <summary>
+		/// The preferences dialog, made on first use for the application's data.
+		/// </summary>
+		public IPreferencesDialog Preferences
+		{
+			get
+			{
+				if (_preferences == null || _preferences.IsDisposed)
+				{
+					IApplication app = ParentView == null ? null : ParentView.Application;
+					_preferences = app == null ? new PreferencesDialog() : new PreferencesDialog(app.DataDictionary);
+				}
+				return _preferences;
+			}
+		}
+
+		/// <summary>
+		/// The measurement's choice of result views for the menu; none unless a measurement sets it.
+		/// </summary>
+		public IResultViewsMenuEntry ResultViewsMenu { get; protected set; }
+
+		/// <summary>
+		/// Marker readouts of the measurement; measurements with markers override this.
+		/// </summary>
+		public virtual string GetMarkerResultText()
+		{
+			return string.Empty;
+		}
+
+		public void AddView(IResultsView theView)
+		{
+			if (theView == null || _views.Contains(theView))
+				return;
+			_views.Add(theView);
+			if (DefaultView == null)
+				DefaultView = theView;
+			Control c = theView as Control;
+			if (c != null)
+			{
+				c.Dock = DockStyle.Fill;
+				c.Visible = false;
+				Controls.Add(c);
+				c.BringToFront();
+			}
+		}
+
+		public void RemoveView(IResultsView theView)
+		{
+			if (!_views.Remove(theView))
+				return;
+			if (_currentView == theView)
+				_currentView = null;
+			if (DefaultView == theView)
+				DefaultView = _views.Count > 0 ? _views[0] : null;
+			Control c = theView as Control;
+			if (c != null)
+				Controls.Remove(c);
+		}
+
+		/// <summary>
+		/// Shows the view (adding it if needed) and hides the one shown before.
+		/// </summary>
+		public void ActiveView(IResultsView theView)
+		{
+			if (theView == null)
+				return;
+			AddView(theView);
+			if (_currentView == theView)
+				return;
+			IResultsView previous = _currentView;
+			_currentView = theView;
+			ResultsView view = theView as ResultsView;
+			if (view != null)
+			{
+				view.DoActivate();
+				view.Visible = true;
+				view.BringToFront();
+			}
+			ResultsView prev = previous as ResultsView;
+			if (prev != null)
+			{
+				prev.Visible = false;
+				prev.DoInActivate();
+			}
+		}
+
+		public void ActiveView(string viewName)
+		{
+			ActiveView(_views.Find(v => v.ViewName == viewName));
+		}
+
+		/// <summary>
+		/// Keys the application view hands on: entry keys go to the active function, window keys
+		/// to the current view, and the root menus in this tree open in the soft panel container.
+		/// </summary>
+		public virtual void ProcessKeys(Keys e)
+		{
+			ActiveFunctionControl af = ActiveFunction;
+			switch (e)
+			{
+				case Keys.Control | Keys.Shift | Keys.O:
+					SetContext(typeof(IOPanelInfo));
+					break;
+				case Keys.Control | Keys.Shift | Keys.V:
+					SetContext(typeof(ViewDisplayPanelInfo));
+					break;
+				case Keys.Control | Keys.Shift | Keys.N:
+					if (_currentView != null)
+						_currentView.NextWindow();
+					break;
+				case Keys.Control | Keys.Shift | Keys.Z:
+					if (_currentView != null)
+						_currentView.ZoomWindow();
+					break;
+				case Keys.Enter:
+				case Keys.Control | Keys.Shift | Keys.R:
+					if (af.InputInProgress())
+					{
+						af.TerminateInput("Enter");
+						af.EndInput();
+					}
+					break;
+				case Keys.Escape:
+					if (af.InputInProgress())
+						af.EndInput();
+					HideEditor();
+					break;
+				case Keys.Up:
+				case Keys.Right:
+				case Keys.Control | Keys.Shift | Keys.Up:
+					DoRpg(1);
+					break;
+				case Keys.Down:
+				case Keys.Left:
+				case Keys.Control | Keys.Shift | Keys.Down:
+					DoRpg(-1);
+					break;
+				default:
+					if ((e & (Keys.Control | Keys.Alt)) == Keys.None)
+						af.InputText(e);
+					break;
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// The view's window number that is selected (-1 without a view).
+		/// </summary>
+		public int SelectedWindow
+		{
+			get { return _currentView == null ? -1 : _currentView.SelectedWindow; }
+			set
+			{
+				if (_currentView != null)
+					_currentView.SelectedWindow = value;
+			}
+		}
+
+		/// <summary>
+		/// A dynamic view is disposed by the application view once another replaces it.
+		/// </summary>
+		public bool IsDynamic { get; set; }
+
+		/// <summary>
+		/// While false the view does not update its display.
+		/// </summary>
+		public bool DisplayEnable
+		{
+			get { return _displayEnable; }
+			set
+			{
+				_displayEnable = value;
+				if (!value)
+					StopDisplayUpdate();
+			}
+		}
+
+		/// <summary>
+		/// The measurement became current: connect its events and show its view.
+		/// </summary>
+		public virtual void DoActivate()
+		{
+			EventConnectionManager.ConnectEvents();
+			_measBar.ConnectEvents();
+			if (_currentView == null)
+				ActiveView(DefaultView);
+			else if (_currentView is ResultsView)
+				((ResultsView)_currentView).DoActivate();
+		}
+
+		public virtual void DoInactivate()
+		{
+			HideEditor();
+			EventConnectionManager.DisconnectEvents();
+			_measBar.DisconnectEvents();
+			if (_currentView is ResultsView)
+				((ResultsView)_currentView).DoInActivate();
+		}
+
+		/// <summary>
+		/// Ties the soft panel container to this view's active function.
+		/// </summary>
+		public virtual void UpdateAssociations()
+		{
+			if (PanelBase != null)
+				PanelBase.ActiveFunction = ActiveFunction;
+		}
+
+		/// <summary>
+		/// The application view became active again.
+		/// </summary>
+		public virtual void OnApplicationViewActive()
+		{
+			UpdateAssociations();
+		}
+
+		public virtual void StartDisplayUpdate()
+		{
+			ResultsView view = _currentView as ResultsView;
+			if (_displayEnable && view != null)
+				view.ConnectEvents();
+		}
+
+		public virtual void StopDisplayUpdate()
+		{
+			ResultsView view = _currentView as ResultsView;
+			if (view != null)
+				view.DisconnectEvents();
+		}
+
+		/// <summary>
+		/// Mode preset: every view back to its first window unzoomed, the default view shown.
+		/// </summary>
+		public virtual void DoModePreset()
+		{
+			foreach (IResultsView view in _views)
+				view.Preset();
+			ActiveView(DefaultView);
+		}
+
+		/// <summary>
+		/// Knob turn: steps the active function's parameter, up for positive counts.
+		/// </summary>
+		public virtual void DoRpg(int rpgCount)
+		{
+			IParameter p = ActiveFunction.SelectedObject;
+			if (p == null)
+				return;
+			for (int i = 0; i < Math.Abs(rpgCount); i++)
+			{
+				if (rpgCount > 0)
+					p.StepUp();
+				else
+					p.StepDown();
+			}
+		}
+
+		/// <summary>
+		/// One knob step per wheel notch (120).
+		/// </summary>
+		public virtual void DoMouseWheel(MouseEventArgs e)
+		{
+			DoRpg(e.Delta / 120);
+		}
+
+		/// <summary>
+		/// Shows an edit box over the active function in the measurement bar.
+		/// </summary>
+		public void ShowEditor(Control editor)
+		{
+			if (_editor != null && _editor != editor)
+				HideEditor();
+			_editor = editor;
+			editor.Bounds = ActiveFunction.Bounds;
+			if (!_measBar.Controls.Contains(editor))
+				_measBar.Controls.Add(editor);
+			editor.Visible = true;
+			editor.BringToFront();
+			editor.Focus();
+		}
+
+		public void HideEditor()
+		{
+			if (_editor == null)
+				return;
+			_measBar.Controls.Remove(_editor);
+			_editor = null;
+		}
+
+		/// <summary>
+		/// Drops a title being edited.
+		/// </summary>
+		public void CancelTitleEdit()
+		{
+			HideEditor();
+		}
+
+		private void SetContext(Type panelType)
+		{
+			if (PanelBase != null)
+				PanelBase.SetContext(new SoftPanelActivationInfo(panelType, new object[] { this }));
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && _preferences != null)
+				_preferences.Dispose();
+			base.Dispose(disposing);
+		}
 	}
 }

@@ -1,8 +1,0 @@
-using System;
-
-namespace Agilent.SA.Application.Controls
-{
-	public enum DockingStyle
-	{
-	}
-}
