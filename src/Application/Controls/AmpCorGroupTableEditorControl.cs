@@ -14,6 +14,7 @@ using System.ComponentModel.Design;
 using System.Drawing.Imaging;
 using System.Reflection;
 using System.IO;
+using DataObject = Keysight.SA.Data.DataObject;
 
 namespace Agilent.SA.Application.Controls
 {

@@ -330,9 +330,9 @@ namespace Agilent.SA.Application.Controls
 		private void InitializeComponent()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TripleHorzResultView));
-            this._topView = new Agilent.SA.Application.ResultControl();
-            this._centerView = new Agilent.SA.Application.ResultControl();
-            this._bottomView = new Agilent.SA.Application.ResultControl();
+            this._topView = new Agilent.SA.Application.Controls.ResultControl();
+            this._centerView = new Agilent.SA.Application.Controls.ResultControl();
+            this._bottomView = new Agilent.SA.Application.Controls.ResultControl();
             ((System.ComponentModel.ISupportInitialize)(this._dockingManager)).BeginInit();
             // 
             // _dockingManager
