@@ -1190,7 +1190,7 @@ namespace Agilent.Sa.SystemBase
 			//When it comes to One_of_N Soft-keys, both context and ToggleMeusSoftKeys had to be updated
 			if(s is OneOfNBranchButton || s is OneOfNFanoutButton || s is OneOfNSelectionButton)
 			{
-				OneOfNButtonCollection[] butList = container.CurrentContext.OneOfNButtonList;
+				ArrayList butList = container.CurrentContext.OneOfNButtonList;
 				foreach(OneOfNButtonCollection oonbc in butList)
 				{
 					if(oonbc != null)

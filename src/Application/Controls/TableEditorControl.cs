@@ -11,6 +11,7 @@ using Agilent.SA.Instrument.Shared.Utils;
 using Agilent.SA.Utils;
 using Data = Keysight.SA.Data;
 using UnitConversions = Keysight.Ccl.Api.UnitConversions;
+using DataObject = Keysight.SA.Data.DataObject;
 
 namespace Agilent.SA.Application.Controls
 {
