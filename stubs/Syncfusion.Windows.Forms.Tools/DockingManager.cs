@@ -331,8 +331,9 @@ namespace Syncfusion.Windows.Forms.Tools
 				foreach (Control item in container.Controls.Cast<Control>().Where(c => c is DockPanel || IsDocked(c)).ToList())
 				{
 					DockInfo info = item is DockPanel ? ((DockPanel)item).Host : _infos[item];
-					item.Visible = Shown(item);
-					bool filled = fill && item.Visible;
+					bool shown = Shown(item);
+					item.Visible = shown;
+					bool filled = fill && shown;
 					if (filled)
 					{
 						item.Dock = DockStyle.Fill;
@@ -351,7 +352,7 @@ namespace Syncfusion.Windows.Forms.Tools
 					if (item == info.Outer)
 						info.Filled = filled;
 					if (info.Splitter != null && info.Splitter.Parent == container)
-						info.Splitter.Visible = item.Visible && !filled;
+						info.Splitter.Visible = shown && !filled;
 				}
 				container.ResumeLayout();
 			}
