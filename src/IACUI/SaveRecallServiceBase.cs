@@ -69,10 +69,14 @@ namespace Agilent.SA.IACUI
             return ShowSaveScreenImageToFileDialog("Screen", StateDirectory, 0);
         }
 
+        /// <summary>
+        /// Unlike the other entry points, true means nothing was saved (the screen image menu
+        /// then steps back further).
+        /// </summary>
         public bool SaveAsScreenImageToFile()
         {
             _forceSaveDialogDisplay = true;
-            return SaveScreenImageToFile();
+            return !SaveScreenImageToFile();
         }
 
         public virtual bool ExportDataToFile(DataContainerType dataType, int index)
