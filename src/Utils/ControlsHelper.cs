@@ -14,7 +14,7 @@ namespace Agilent.SA.Utils
 		/// <summary>
 		/// Name that Program.Main gives the UI thread.
 		/// </summary>
-		public const string UIThreadName = "IacUI";
+		private const string UIThreadName = "IacUI";
 
 		/// <summary>
 		/// True on the thread that runs the main window.

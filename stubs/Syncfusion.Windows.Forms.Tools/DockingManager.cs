@@ -50,7 +50,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
 			protected override void OnMouseDown(MouseEventArgs e)
 			{
-				DragAllowEventArgs args = new DragAllowEventArgs(_info.Control);
+				DragAllowEventArgs args = new DragAllowEventArgs();
 				if (_manager.DragAllow != null)
 					_manager.DragAllow(_manager, args);
 				if (!args.Cancel)

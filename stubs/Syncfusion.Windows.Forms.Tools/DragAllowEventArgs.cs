@@ -5,14 +5,6 @@ namespace Syncfusion.Windows.Forms.Tools
 {
 	public partial class DragAllowEventArgs : System.EventArgs
 	{
-		public DragAllowEventArgs(System.Windows.Forms.Control control)
-		{
-			Control = control;
-		}
-
-		/// <summary>The docked control next to the splitter being dragged.</summary>
-		public System.Windows.Forms.Control Control { get; private set; }
-
 		public bool Cancel { get; set; }
 	}
 }
