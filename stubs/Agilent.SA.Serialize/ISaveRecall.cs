@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's ISaveRecall (Agilent.SA.Serialize); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ISaveRecall (Agilent.SA.Serialize): the state manager's preset entry.
 using System;
+using Agilent.SA.InstInterfaces;
 
 namespace Agilent.SA.Serialize
 {
 	public partial interface ISaveRecall
 	{
+		void Preset(PresetType type);
 	}
 }

@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's ErrorCode (Agilent.TMFrameworkInternal); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ErrorCode (Agilent.TMFrameworkInternal): error numbers posted through IMessageService.
 using System;
 
 namespace Agilent.TMFrameworkInternal
 {
-	public static partial class ErrorCode
+	public enum ErrorCode
 	{
+		Err_EXTERNAL_EXECUTION_ERROR = -200,
 	}
 }

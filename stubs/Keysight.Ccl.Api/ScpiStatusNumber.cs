@@ -1,9 +1,16 @@
-// Stand-in for the instrument host's ScpiStatusNumber (Keysight.Ccl.Api); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ScpiStatusNumber (Keysight.Ccl.Api): SCPI error numbers the UI posts.
 using System;
 
 namespace Keysight.Ccl.Api
 {
 	public enum ScpiStatusNumber
 	{
+		ExecutionError = -200,
+		SettingsConflict = -221,
+		Settings_Conflict = -221,
+		SettingsConflict_ExecutionErrorInRelatedSetting = -221,
+		SH_ERR_SCAN_RANGE_ERROR = -222,
+		IllegalParameterValue = -224,
+		systemError = -310,
 	}
 }

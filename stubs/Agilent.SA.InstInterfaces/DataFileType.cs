@@ -1,9 +1,0 @@
-// Stand-in for the instrument host's DataFileType (Agilent.SA.InstInterfaces); shell, members written from the callers in src/.
-using System;
-
-namespace Agilent.SA.InstInterfaces
-{
-	public enum DataFileType
-	{
-	}
-}
