@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's ScpiCommand (Agilent.SA.Utils); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ScpiCommand (Agilent.SA.Utils): the set form of a SCPI node (none is made by the UI).
 using System;
 
 namespace Agilent.SA.Utils

@@ -1,9 +1,0 @@
-// Stand-in for the instrument host's CcdfBarCollection (Agilent.SA.Utils); shell, members written from the callers in src/.
-using System;
-
-namespace Agilent.SA.Utils
-{
-	public partial class CcdfBarCollection
-	{
-	}
-}
