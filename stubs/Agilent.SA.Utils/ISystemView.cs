@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's ISystemView (Agilent.SA.Utils); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ISystemView (Agilent.SA.Utils): marks a control that shows a system view (the error list); no members are called.
 using System;
 
 namespace Agilent.SA.Utils
