@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's IInternalSourceCtrlDataService (Agilent.SA.InstInterfaces); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IInternalSourceCtrlDataService (Agilent.SA.InstInterfaces): the data of the internal signal source.
 using System;
 
 namespace Agilent.SA.InstInterfaces
 {
 	public partial interface IInternalSourceCtrlDataService
 	{
+		IDataDictionary DataDictionary { get; }
 	}
 }
