@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's IMPAdapterAmpcorHandler (Agilent.SA.GPSA); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IMPAdapterAmpcorHandler (Agilent.SA.GPSA): the amplitude correction tables of the multiport adapter.
 using System;
 
 namespace Agilent.SA.GPSA
 {
 	public partial interface IMPAdapterAmpcorHandler
 	{
+		bool ApplyCorrections { get; set; }
+		/// <summary>The table at a 0-based index.</summary>
+		MPAdapterAmpcorTable this[int index] { get; }
 	}
 }
