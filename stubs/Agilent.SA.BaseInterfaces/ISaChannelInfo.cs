@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's ISaChannelInfo (Agilent.SA.BaseInterfaces); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ISaChannelInfo (Agilent.SA.BaseInterfaces): the port of the application's programming (API) channel.
 using System;
 
 namespace Agilent.SA.BaseInterfaces
 {
 	public partial interface ISaChannelInfo
 	{
+		int Port { get; }
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's Add (Agilent.SA.Controls); shell, members written from the callers in src/.
+// Stand-in for the instrument host's Add (Agilent.SA.Controls): gives the namespace Agilent.SA.Controls that src/ imports; no member is used.
 using System;
 
 namespace Agilent.SA.Controls

@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's Presentation (Agilent.SA.Framework); shell, members written from the callers in src/.
+// Stand-in for the instrument host's Presentation (Agilent.SA.Framework): named only by a using alias of src/, no member is used.
 using System;
 
 namespace Agilent.SA.Framework

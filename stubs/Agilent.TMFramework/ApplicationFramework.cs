@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's ApplicationFramework (Agilent.TMFramework); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ApplicationFramework (Agilent.TMFramework): named only by a using alias of src/, no member is used.
 using System;
 
 namespace Agilent.TMFramework

@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's InstPhysical (Agilent.TMFramework); shell, members written from the callers in src/.
+// Stand-in for the instrument host's InstPhysical (Agilent.TMFramework): named only by a using alias of src/, no member is used.
 using System;
 
 namespace Agilent.TMFramework

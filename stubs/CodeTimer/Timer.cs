@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's Timer (CodeTimer); shell, members written from the callers in src/.
+// Stand-in for the instrument host's Timer (CodeTimer): a code timing service the UI looks up but does not call.
 using System;
 
 namespace CodeTimer
