@@ -1,4 +1,5 @@
-// Stand-in for the instrument host's EnumUtils (Agilent.SA.Utils): the GUI texts of enum members; a member's [Description] when it has one, else the fallback or its name.
+// Stand-in for the instrument host's EnumUtils (Agilent.SA.Utils): the GUI texts of enum members: a member's [Description] when it has one,
+// else the fallback given; without a fallback, readbacks, short names and abbreviations fall back to the member's name, a soft key label to null.
 using System;
 using System.ComponentModel;
 using System.Reflection;
@@ -7,10 +8,14 @@ namespace Agilent.SA.Utils
 {
 	public static partial class EnumUtils
 	{
-		public static string GetGuiAbbreviation(Enum value, string fallback = null) { return GuiText(value, fallback); }
-		public static string GetGuiShortName(Enum value, string fallback = null) { return GuiText(value, fallback); }
-		public static string GetSoftkeyLabel(Enum value, string fallback = null) { return GuiText(value, fallback); }
-		public static string GetSoftkeyReadback(Enum value, string fallback = null) { return GuiText(value, fallback); }
+		public static string GetGuiAbbreviation(this Enum value) { return GuiText(value, value == null ? null : value.ToString()); }
+		public static string GetGuiAbbreviation(this Enum value, string fallback) { return GuiText(value, fallback); }
+		public static string GetGuiShortName(this Enum value) { return GuiText(value, value == null ? null : value.ToString()); }
+		public static string GetGuiShortName(this Enum value, string fallback) { return GuiText(value, fallback); }
+		public static string GetSoftkeyReadback(this Enum value) { return GuiText(value, value == null ? null : value.ToString()); }
+		public static string GetSoftkeyReadback(this Enum value, string fallback) { return GuiText(value, fallback); }
+		public static string GetSoftkeyLabel(this Enum value) { return GuiText(value, null); }
+		public static string GetSoftkeyLabel(this Enum value, string fallback) { return GuiText(value, fallback); }
 
 		private static string GuiText(Enum value, string fallback)
 		{
@@ -18,9 +23,7 @@ namespace Agilent.SA.Utils
 				return fallback;
 			FieldInfo field = value.GetType().GetField(value.ToString());
 			DescriptionAttribute description = field == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
-			if (description != null)
-				return description.Description;
-			return fallback ?? value.ToString();
+			return description != null ? description.Description : fallback;
 		}
 	}
 }
