@@ -5,11 +5,28 @@ namespace Agilent.SA.Utils
 {
 	public partial class StringDataElement
 	{
+		private string _value;
+
 		public StringDataElement(string value)
 		{
-			Value = value;
+			_value = value;
 		}
 
-		public string Value { get; set; }
+		/// <summary>Raised when Value changes.</summary>
+		public event EventHandler ValueChanged;
+
+		public string Value
+		{
+			get { return _value; }
+			set
+			{
+				if (value == _value)
+					return;
+				_value = value;
+				EventHandler handler = ValueChanged;
+				if (handler != null)
+					handler(this, EventArgs.Empty);
+			}
+		}
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for the instrument host's StringParameter (Agilent.SA.Utils): a string parameter, kept in its own store or in a StringDataElement.
+// Stand-in for the instrument host's StringParameter (Agilent.SA.Utils): a string parameter (its parameter behaviour comes from the data
+// part's text parameter, its base); made on a StringDataElement, it follows that element's value.
 using System;
 using Keysight.SA.Data;
 
@@ -6,38 +7,14 @@ namespace Agilent.SA.Utils
 {
 	public partial class StringParameter : Keysight.SA.Data.IStringParameter
 	{
-		private readonly StringDataElement _element;
-
-		public StringParameter() : this(new StringDataElement(string.Empty))
+		public StringParameter()
 		{
 		}
 
 		public StringParameter(StringDataElement element)
 		{
-			_element = element;
-			MaximumLength = int.MaxValue;
-		}
-
-		public event EventHandler ValueChanged;
-		public event EventHandler AfterValueChanged;
-
-		public int MaximumLength { get; set; }
-
-		/// <summary>Longer text is cut to MaximumLength; the events are raised only on a change.</summary>
-		public string Value
-		{
-			get { return _element.Value; }
-			set
-			{
-				string v = value != null && value.Length > MaximumLength ? value.Substring(0, MaximumLength) : value;
-				if (v == _element.Value)
-					return;
-				_element.Value = v;
-				if (ValueChanged != null)
-					ValueChanged(this, EventArgs.Empty);
-				if (AfterValueChanged != null)
-					AfterValueChanged(this, EventArgs.Empty);
-			}
+			element.ValueChanged += delegate { SetValue(element.Value); };
+			SetValue(element.Value);
 		}
 	}
 }
