@@ -1,11 +1,8 @@
-// Stand-in for the instrument host's DiagRuntimeCategory (Agilent.SA.InstInterfaces): the categories of IDiagRuntimeData entries.
-using System;
-
+// Stand-in for the instrument host's DiagRuntimeCategory (Agilent.SA.InstInterfaces): the category a runtime diagnostics marker (IDiagRuntimeData) is filed under.
 namespace Agilent.SA.InstInterfaces
 {
 	public enum DiagRuntimeCategory
 	{
-		/// <summary>Timings inside this process.</summary>
-		LocalPerf,
+		LocalPerf
 	}
 }
