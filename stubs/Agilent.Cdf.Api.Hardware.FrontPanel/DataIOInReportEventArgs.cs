@@ -12,8 +12,8 @@ namespace Agilent.Cdf.Api.Hardware.FrontPanel
 			_report = report;
 		}
 
-		/// <summary>The raw report bytes (a byte[]).</summary>
-		public object GetInputReport()
+		/// <summary>The raw report bytes.</summary>
+		public byte[] GetInputReport()
 		{
 			return _report;
 		}
