@@ -5,6 +5,7 @@ using Agilent.SA.Graph;
 using System.Drawing;
 using System.Drawing.Printing;
 using Agilent.SA.InstInterfaces;
+using Agilent.SA.Types;
 using Agilent.SA.GraticuleOverlay;
 using Agilent.SA.Application;
 

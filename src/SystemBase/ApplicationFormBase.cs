@@ -1505,6 +1505,7 @@ namespace Agilent.Sa.SystemBase
 		}
 
 		public object CurrentAppView { get { return _theAppView; } }
+		public bool ProcessFrontPanelInput { get; set; } = true;
 
 		public void Run()
 		{

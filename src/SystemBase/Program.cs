@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using Agilent.SA.BaseInterfaces;
 using Agilent.SA.InstInterfaces;
 using StandInHost;
 
@@ -20,6 +21,10 @@ namespace Agilent.Sa.SystemBase
 			Application.EnableVisualStyles();
 
 			StandInHostServices.Register(null);
+			InstrumentServiceProvider.AddService<IMessageService>(new MessageService());
+			InstrumentServiceProvider.AddService<IPrintService>(new PrintService());
+			ScpiInfo scpiInfo = new ScpiInfo();
+			InstrumentServiceProvider.AddService<IScpiInfo>(scpiInfo);
 			MainForm form = new MainForm();
 			InstrumentServiceProvider.AddService<IContainerForm>(form);
 			form.Start<IApplication>(SpectrumApplication.AppName);
