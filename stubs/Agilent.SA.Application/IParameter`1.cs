@@ -1,9 +1,9 @@
-// Stand-in for the instrument host's IParameter<T> (Agilent.SA.Application); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IParameter<T> (Agilent.SA.Application): the application-side name of a typed parameter.
 using System;
 
 namespace Agilent.SA.Application
 {
-	public partial interface IParameter<T>
+	public partial interface IParameter<T> : Keysight.SA.Data.IParameter<T>
 	{
 	}
 }

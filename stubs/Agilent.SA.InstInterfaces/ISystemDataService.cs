@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's ISystemDataService (Agilent.SA.InstInterfaces); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ISystemDataService (Agilent.SA.InstInterfaces): the system-wide data dictionary.
 using System;
 
 namespace Agilent.SA.InstInterfaces
 {
 	public partial interface ISystemDataService
 	{
+		IDataDictionary DataDictionary { get; }
+
+		object this[string name] { get; }
 	}
 }

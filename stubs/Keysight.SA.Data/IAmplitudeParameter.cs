@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's IAmplitudeParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IAmplitudeParameter (Keysight.SA.Data): an amplitude with its unit and impedance.
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IAmplitudeParameter : Keysight.SA.Data.IParameter
+	public partial interface IAmplitudeParameter : IDoubleParameter
 	{
+		IAmplitudeUnitParameter AmplitudeUnit { get; }
+		IImpedanceParameter Impedance { get; }
 	}
 }

@@ -1,9 +1,9 @@
-// Stand-in for the instrument host's IAmplitudeUnitParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IAmplitudeUnitParameter (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IAmplitudeUnitParameter
+	public partial interface IAmplitudeUnitParameter : IEnumParameter<AntennaAmplitudeUnit>
 	{
 	}
 }

@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's IBooleanParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IBooleanParameter (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IBooleanParameter : Keysight.SA.Data.IParameter
+	public partial interface IBooleanParameter : IParameter<bool>
 	{
+		bool DefaultValue { get; set; }
 	}
 }

@@ -1,9 +1,13 @@
-// Stand-in for the instrument host's IDoubleParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IDoubleParameter (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IDoubleParameter : Keysight.SA.Data.IParameter
+	public partial interface IDoubleParameter : IParameter<double>, INumericParameter
 	{
+		double DefaultValue { get; set; }
+		double MinValue { get; set; }
+		double MaxValue { get; set; }
+		string FormattedValueSuffix { get; }
 	}
 }

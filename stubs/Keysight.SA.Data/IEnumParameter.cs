@@ -1,9 +1,12 @@
-// Stand-in for the instrument host's IEnumParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IEnumParameter (Keysight.SA.Data): a choice among the members of an enum.
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IEnumParameter : Keysight.SA.Data.IParameter
+	public partial interface IEnumParameter : IParameter
 	{
+		object PreviousValue { get; }
+		EnumMemberInfoHashtable Members { get; }
+		EnumMemberInfo GetEnumMemberInfo(object value);
 	}
 }

@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's IEnumParameter<T> (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IEnumParameter<T> (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IEnumParameter<T>
+	public partial interface IEnumParameter<T> : IEnumParameter, IParameter<T>
 	{
+		new T Value { get; set; }
 	}
 }

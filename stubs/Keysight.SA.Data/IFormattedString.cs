@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's IFormattedString (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IFormattedString (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
 	public partial interface IFormattedString
 	{
+		string FormattedString { get; }
 	}
 }

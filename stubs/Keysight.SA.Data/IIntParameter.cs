@@ -1,9 +1,15 @@
-// Stand-in for the instrument host's IIntParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IIntParameter (Keysight.SA.Data).
 using System;
+using Agilent.SA.InstInterfaces;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IIntParameter
+	public partial interface IIntParameter : IParameter<int>
 	{
+		int DefaultValue { get; set; }
+		int MinValue { get; set; }
+		int MaxValue { get; set; }
+		INumericStepProvider StepProvider { get; set; }
+		INumericStepProvider RpgProvider { get; set; }
 	}
 }

@@ -1,9 +1,9 @@
-// Stand-in for the instrument host's IMarkerYParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IMarkerYParameter (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IMarkerYParameter
+	public partial interface IMarkerYParameter : IDoubleParameter
 	{
 	}
 }

@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's INumericParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's INumericParameter (Keysight.SA.Data): a parameter with a numeric value and a format.
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface INumericParameter : Keysight.SA.Data.IParameter
+	public partial interface INumericParameter : IParameter
 	{
+		string FormatString { get; set; }
 	}
 }

@@ -1,9 +1,9 @@
-// Stand-in for the instrument host's IOnOffParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IOnOffParameter (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IOnOffParameter : Keysight.SA.Data.IEnumParameter
+	public partial interface IOnOffParameter : IEnumParameter<OnOffValue>
 	{
 	}
 }

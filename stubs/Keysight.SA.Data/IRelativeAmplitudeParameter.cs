@@ -1,9 +1,9 @@
-// Stand-in for the instrument host's IRelativeAmplitudeParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IRelativeAmplitudeParameter (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IRelativeAmplitudeParameter : Keysight.SA.Data.IParameter
+	public partial interface IRelativeAmplitudeParameter : IDoubleParameter
 	{
 	}
 }

@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's IStringParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IStringParameter (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface IStringParameter
+	public partial interface IStringParameter : IParameter<string>
 	{
+		int MaximumLength { get; set; }
 	}
 }

@@ -1,9 +1,9 @@
-// Stand-in for the instrument host's ITimeParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ITimeParameter (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public partial interface ITimeParameter : Keysight.SA.Data.IParameter
+	public partial interface ITimeParameter : ITimeFreqParameter
 	{
 	}
 }

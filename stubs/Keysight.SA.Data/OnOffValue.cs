@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's OnOffValue (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's OnOffValue (Keysight.SA.Data).
 using System;
 
 namespace Keysight.SA.Data
 {
-	public static partial class OnOffValue
+	public enum OnOffValue
 	{
+		Off,
+		On
 	}
 }
