@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's ILogicalLicenseInfo (Agilent.SA.Application); shell, members written from the callers in src/.
+// Stand-in for the instrument host's ILogicalLicenseInfo (Agilent.SA.Application): a logical licence and its licensed property (e.g. the frequency range).
 using System;
 
 namespace Agilent.SA.Application
 {
 	public partial interface ILogicalLicenseInfo
 	{
+		/// <summary>The licensed property (an ILogicalLicenseProperty&lt;T&gt;), or null when not licensed.</summary>
+		object Property { get; }
 	}
 }

@@ -9,6 +9,9 @@ namespace Agilent.SA.InstInterfaces
 
 		void QuickSave();
 
+		/// <summary>Saves the current state as the user preset.</summary>
+		void SaveUserPresetState();
+
 		/// <summary>Raised after a register was saved: register number and the suffix of its data type.</summary>
 		event Action<int, string> RegisterSaved;
 	}

@@ -15,6 +15,7 @@ namespace Agilent.SA.InstInterfaces
 		string ProcessConfigDisplayName { get; }
 		ProductFamilyEnum ProductFamily { get; }
 		bool IsFacelessInstrument { get; }
+		bool LxiCompliant { get; }
 
 		/// <summary>Rereads the state register names (from the files when fromFiles is true).</summary>
 		void RefreshRegisterNames(bool fromFiles);

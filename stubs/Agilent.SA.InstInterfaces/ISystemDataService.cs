@@ -7,6 +7,7 @@ namespace Agilent.SA.InstInterfaces
 	{
 		IDataDictionary DataDictionary { get; }
 
-		object this[string name] { get; }
+		/// <summary>The entry of that name, or null.</summary>
+		Keysight.SA.Data.IDataObject this[string name] { get; }
 	}
 }

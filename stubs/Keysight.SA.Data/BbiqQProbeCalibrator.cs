@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's BbiqQProbeCalibrator (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's BbiqQProbeCalibrator (Keysight.SA.Data): the port sequence of the Q probe calibration.
 using System;
 
 namespace Keysight.SA.Data
 {
 	public partial class BbiqQProbeCalibrator : Keysight.SA.Data.BbiqCalibrator
 	{
+		public BbiqQProbeCalibrator() : base("Q", "Q_bar") { }
 	}
 }

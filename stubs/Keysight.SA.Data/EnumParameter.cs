@@ -33,6 +33,8 @@ namespace Keysight.SA.Data
 
 		public object PreviousValue { get; private set; }
 
+		int IEnumParameter.Enum { get { return m_value == null ? 0 : Convert.ToInt32(m_value); } }
+
 		public EnumMemberInfoHashtable Members { get { return m_members; } }
 
 		public EnumMemberInfo GetEnumMemberInfo(object value)

@@ -1,9 +1,10 @@
-// Stand-in for the instrument host's IApplicationContainerRelease (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IApplicationContainerRelease (Keysight.SA.Data): an application container that can release its applications at shutdown.
 using System;
 
 namespace Keysight.SA.Data
 {
 	public partial interface IApplicationContainerRelease
 	{
+		void ReleaseApplications();
 	}
 }

@@ -6,6 +6,8 @@ namespace Keysight.SA.Data
 	public partial interface IEnumParameter : IParameter
 	{
 		object PreviousValue { get; }
+		/// <summary>The value as its integer.</summary>
+		int Enum { get; }
 		EnumMemberInfoHashtable Members { get; }
 		EnumMemberInfo GetEnumMemberInfo(object value);
 	}

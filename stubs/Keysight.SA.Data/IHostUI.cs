@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's IHostUI (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IHostUI (Keysight.SA.Data): what the host asks of the UI.
 using System;
 
 namespace Keysight.SA.Data
 {
 	public partial interface IHostUI
 	{
+		void SafeClose();
+		bool ShowOkCancelMessage(string msg, string title);
 	}
 }

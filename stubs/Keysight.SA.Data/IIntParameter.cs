@@ -7,6 +7,7 @@ namespace Keysight.SA.Data
 	public partial interface IIntParameter : IParameter<int>
 	{
 		int DefaultValue { get; set; }
+		int PreviousValue { get; }
 		int MinValue { get; set; }
 		int MaxValue { get; set; }
 		INumericStepProvider StepProvider { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's IScpiServer (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's IScpiServer (Keysight.SA.Data): the SCPI remote-control server (its session is an IScpiSession).
 using System;
 
 namespace Keysight.SA.Data

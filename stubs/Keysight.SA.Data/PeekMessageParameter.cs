@@ -1,9 +1,11 @@
-// Stand-in for the instrument host's PeekMessageParameter (Keysight.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's PeekMessageParameter (Keysight.SA.Data): the Win32 PeekMessage flags.
 using System;
 
 namespace Keysight.SA.Data
 {
-	public static partial class PeekMessageParameter
+	public enum PeekMessageParameter : uint
 	{
+		PM_NOREMOVE = 0,
+		PM_REMOVE = 1
 	}
 }

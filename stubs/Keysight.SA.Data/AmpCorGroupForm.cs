@@ -1,9 +1,0 @@
-// Stand-in for the instrument host's AmpCorGroupForm (Keysight.SA.Data); shell, members written from the callers in src/.
-using System;
-
-namespace Keysight.SA.Data
-{
-	public partial class AmpCorGroupForm
-	{
-	}
-}
