@@ -112,6 +112,17 @@ namespace Keysight.SA.Data
 			}
 		}
 
+		public override string SaveText()
+		{
+			return Convert.ToString(m_value);
+		}
+
+		public override void RecallText(string text)
+		{
+			object v = Parse(text);
+			if (v != null) SetValue(v);
+		}
+
 		public override void Preset()
 		{
 			SetValue(DefaultValue);

@@ -13,6 +13,13 @@ namespace Keysight.SA.Data
 			DisplayName = displayName;
 		}
 
+		/// <summary>Starts on the first member of T.</summary>
+		public EnumParameter(string key, string displayName) : base(typeof(T), null)
+		{
+			Key = key;
+			DisplayName = displayName;
+		}
+
 		public EnumParameter(string key, string displayName, T defaultValue) : base(typeof(T), (Enum)(object)defaultValue)
 		{
 			Key = key;

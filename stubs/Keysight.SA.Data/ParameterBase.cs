@@ -52,6 +52,16 @@ namespace Keysight.SA.Data
 		/// <summary>Sets the value back to the default (instrument preset).</summary>
 		public abstract void Preset();
 
+		/// <summary>The value as invariant text, for a state file.</summary>
+		public virtual string SaveText()
+		{
+			object v = BoxedValue;
+			return v is double ? ((double)v).ToString("R", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>Sets the value from SaveText's text, whatever the enabled state.</summary>
+		public abstract void RecallText(string text);
+
 		public IParameter CloneParameter()
 		{
 			ParameterBase p = (ParameterBase)MemberwiseClone();

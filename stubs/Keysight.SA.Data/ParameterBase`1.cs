@@ -77,6 +77,12 @@ namespace Keysight.SA.Data
 			catch (InvalidCastException) { return null; }
 		}
 
+		public override void RecallText(string text)
+		{
+			object v = Parse(text);
+			if (v != null) SetValue((T)v);
+		}
+
 		public override void Preset()
 		{
 			SetValue(DefaultValue);

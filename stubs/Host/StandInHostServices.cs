@@ -1,0 +1,22 @@
+// Stand-in for the instrument host's start-up (StandInHost): creates the stand-in host and registers its services for the UI.
+using System;
+using System.IO;
+using Agilent.SA.InstInterfaces;
+
+namespace StandInHost
+{
+	public static class StandInHostServices
+	{
+		/// <summary>Registers IApplicationContainer, ISystemDataService, ISystemApplication and IStateManager; state files go to stateFolder.</summary>
+		public static ApplicationContainer Register(string stateFolder)
+		{
+			SystemDataService system = new SystemDataService();
+			ApplicationContainer container = new ApplicationContainer();
+			InstrumentServiceProvider.AddService<ISystemDataService>(system);
+			InstrumentServiceProvider.AddService<ISystemApplication>(new SystemApplication(system));
+			InstrumentServiceProvider.AddService<IApplicationContainer>(container);
+			InstrumentServiceProvider.AddService<IStateManager>(new StateManager(system, container, stateFolder ?? Path.Combine(Path.GetTempPath(), "FrontPanelUI")));
+			return container;
+		}
+	}
+}
