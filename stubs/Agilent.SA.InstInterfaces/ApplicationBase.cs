@@ -37,8 +37,8 @@ namespace Agilent.SA.InstInterfaces
 
 		public IDataDictionary DataDictionary { get { return m_data; } }
 
-		/// <summary>The application's own dictionary, for adding its entries.</summary>
-		protected ParameterDictionary Data { get { return m_data; } }
+		/// <summary>The application's own dictionary; its parent is set to the system dictionary by the container.</summary>
+		public ParameterDictionary Data { get { return m_data; } }
 
 		public IDictionary<string, IMeasurement> Measurements { get { return m_measurements; } }
 
@@ -68,6 +68,8 @@ namespace Agilent.SA.InstInterfaces
 		protected void AddMeasurement(IMeasurement measurement, bool licensed)
 		{
 			m_measurements.Add(measurement.Name, measurement);
+			ParameterDictionary d = measurement.DataDictionary as ParameterDictionary;
+			if (d != null) d.Parent = m_data;
 			if (!licensed) UnlicensedMeasurements.Add(measurement.Name);
 			if (m_current == null && licensed) m_current = measurement;
 		}

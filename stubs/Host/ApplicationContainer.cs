@@ -13,8 +13,12 @@ namespace StandInHost
 		private readonly Dictionary<string, ApplicationBase> m_loaded = new Dictionary<string, ApplicationBase>();
 		private ApplicationBase m_current;
 
-		public ApplicationContainer()
+		private readonly ParameterDictionary m_system;
+
+		/// <param name="system">The system dictionary, seen through every application's dictionary.</param>
+		public ApplicationContainer(ParameterDictionary system)
 		{
+			m_system = system;
 			Register(new ApplicationInfo(SpectrumApplication.AppName, "SA", "Spectrum Analyzer"), () => new SpectrumApplication());
 		}
 
@@ -44,6 +48,7 @@ namespace StandInHost
 			{
 				if (!m_factories.TryGetValue(name, out factory)) return null;
 				app = m_loaded[name] = factory();
+				app.Data.Parent = m_system;
 			}
 			if (m_current != null && m_current != app) m_current.IsSelected = false;
 			m_current = app;

@@ -11,14 +11,18 @@ namespace Agilent.SA.InstInterfaces
 	{
 		private readonly Dictionary<string, object> m_entries = new Dictionary<string, object>();
 
-		/// <summary>The entry of that name, or null; setting null removes it.</summary>
+		/// <summary>Dictionary whose entries are seen here too (a measurement sees its application's, an application the system's).</summary>
+		public ParameterDictionary Parent { get; set; }
+
+		/// <summary>The entry of that name (own, else the parent's), or null; setting null removes an own entry.</summary>
 		public object this[string name]
 		{
 			get
 			{
 				object entry;
 				lock (m_entries)
-					return name != null && m_entries.TryGetValue(name, out entry) ? entry : null;
+					if (name != null && m_entries.TryGetValue(name, out entry)) return entry;
+				return Parent != null ? Parent[name] : null;
 			}
 			set
 			{
@@ -54,10 +58,11 @@ namespace Agilent.SA.InstInterfaces
 		public bool Contains(string name)
 		{
 			lock (m_entries)
-				return name != null && m_entries.ContainsKey(name);
+				if (name != null && m_entries.ContainsKey(name)) return true;
+			return Parent != null && Parent.Contains(name);
 		}
 
-		/// <summary>The parameters held, by name.</summary>
+		/// <summary>The own parameters, by name.</summary>
 		public KeyValuePair<string, ParameterBase>[] Parameters
 		{
 			get

@@ -11,7 +11,7 @@ namespace StandInHost
 		public static ApplicationContainer Register(string stateFolder)
 		{
 			SystemDataService system = new SystemDataService();
-			ApplicationContainer container = new ApplicationContainer();
+			ApplicationContainer container = new ApplicationContainer(system.Data);
 			InstrumentServiceProvider.AddService<ISystemDataService>(system);
 			InstrumentServiceProvider.AddService<ISystemApplication>(new SystemApplication(system));
 			InstrumentServiceProvider.AddService<IApplicationContainer>(container);

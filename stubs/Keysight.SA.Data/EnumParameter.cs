@@ -23,7 +23,7 @@ namespace Keysight.SA.Data
 				m_members.Add(new EnumMemberInfo(v, d != null ? d.Description : f.Name, order++));
 			}
 			DefaultValue = defaultValue ?? (order > 0 ? m_members.GetEnumMemberInfo()[0].EnumValue : null);
-			m_value = DefaultValue;
+			m_value = DefaultValue != null && m_members[DefaultValue] != null ? m_members[DefaultValue].EnumValue : DefaultValue;
 			PreviousValue = m_value;
 		}
 
@@ -61,7 +61,7 @@ namespace Keysight.SA.Data
 			{
 				if (Equals(m_value, v)) return;
 				PreviousValue = m_value;
-				m_value = v;
+				m_value = info.EnumValue;
 			}
 			RaiseValueChanged();
 		}
