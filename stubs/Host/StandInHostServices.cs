@@ -7,7 +7,7 @@ namespace StandInHost
 {
 	public static class StandInHostServices
 	{
-		/// <summary>Registers IApplicationContainer, ISystemDataService, ISystemApplication and IStateManager; state files go to stateFolder.</summary>
+		/// <summary>Registers IApplicationContainer, ISystemDataService, ISystemApplication, IStateManager and IScpiServer; state files go to stateFolder.</summary>
 		public static ApplicationContainer Register(string stateFolder)
 		{
 			SystemDataService system = new SystemDataService();
@@ -16,6 +16,7 @@ namespace StandInHost
 			InstrumentServiceProvider.AddService<ISystemApplication>(new SystemApplication(system));
 			InstrumentServiceProvider.AddService<IApplicationContainer>(container);
 			InstrumentServiceProvider.AddService<IStateManager>(new StateManager(system, container, stateFolder ?? Path.Combine(Path.GetTempPath(), "FrontPanelUI")));
+			InstrumentServiceProvider.AddService<Keysight.SA.Data.IScpiServer>(new ScpiServer());
 			return container;
 		}
 	}
