@@ -54,7 +54,10 @@ namespace Keysight.SA.Data
 			if (value == null) return;
 			Enum v = value as Enum;
 			if (v == null || v.GetType() != EnumType)
-				v = (Enum)(value is string ? Enum.Parse(EnumType, (string)value, true) : Enum.ToObject(EnumType, value));
+			{
+				try { v = (Enum)(value is string ? Enum.Parse(EnumType, (string)value, true) : Enum.ToObject(EnumType, value)); }
+				catch (ArgumentException) { return; }
+			}
 			EnumMemberInfo info = m_members[v];
 			if (info == null || !info.Enabled) return;
 			lock (SyncRoot)

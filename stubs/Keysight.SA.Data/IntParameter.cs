@@ -1,5 +1,6 @@
 // Stand-in for the instrument host's IntParameter (Keysight.SA.Data): an integer with limits.
 using System;
+using System.Reflection;
 using Agilent.SA.InstInterfaces;
 
 namespace Keysight.SA.Data
@@ -47,14 +48,22 @@ namespace Keysight.SA.Data
 			return NumberText.TryParse(text, null, out d) ? (object)(int)Math.Round(d) : null;
 		}
 
+		/// <summary>One step; a step provider with GetNextValue(double, int) decides the next value.</summary>
 		public override void StepUp()
 		{
-			if (Value < m_max) Value = Value + 1;
+			Value = Next(1);
 		}
 
 		public override void StepDown()
 		{
-			if (Value > m_min) Value = Value - 1;
+			Value = Next(-1);
+		}
+
+		private int Next(int count)
+		{
+			MethodInfo next = StepProvider == null ? null : StepProvider.GetType().GetMethod("GetNextValue", new[] { typeof(double), typeof(int) });
+			if (next == null) return Value + count;
+			return (int)Math.Round((double)next.Invoke(StepProvider, new object[] { (double)Value, count }));
 		}
 	}
 }
