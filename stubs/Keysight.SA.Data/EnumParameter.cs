@@ -17,8 +17,8 @@ namespace Keysight.SA.Data
 			int order = 0;
 			foreach (FieldInfo f in enumType.GetFields(BindingFlags.Public | BindingFlags.Static))
 			{
-				Enum v = (Enum)f.GetValue(null);
-				if (m_members[v] != null) continue;
+				Enum v = f.GetValue(null) as Enum;
+				if (v == null || m_members[v] != null) continue;
 				DescriptionAttribute d = (DescriptionAttribute)Attribute.GetCustomAttribute(f, typeof(DescriptionAttribute));
 				m_members.Add(new EnumMemberInfo(v, d != null ? d.Description : f.Name, order++));
 			}
