@@ -9,12 +9,13 @@ using Agilent.SA.InstInterfaces;
 using Agilent.SA.Application.Controls.Functions;
 using Agilent.SA.Instrument.Shared.Utils;
 using Agilent.SA.Utils;
-using Data = Keysight.SA.Data;
 using UnitConversions = Keysight.Ccl.Api.UnitConversions;
 using DataObject = Keysight.SA.Data.DataObject;
 
 namespace Agilent.SA.Application.Controls
 {
+    using Data = Keysight.SA.Data;
+
     /// <summary>
     /// Grid editor over two or more parallel list parameters, one grid column per list. Row i of
     /// every list forms one table point, and the first column is kept in sorted order. The grid
