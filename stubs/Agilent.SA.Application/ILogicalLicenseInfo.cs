@@ -7,5 +7,7 @@ namespace Agilent.SA.Application
 	{
 		/// <summary>The licensed property (an ILogicalLicenseProperty&lt;T&gt;), or null when not licensed.</summary>
 		object Property { get; }
+		/// <summary>True while the licence is active.</summary>
+		bool State { get; }
 	}
 }

@@ -6,7 +6,7 @@ namespace Keysight.SA.Data
 	public partial interface IParameter : IDataObject
 	{
 		string Key { get; set; }
-		string DisplayName { get; }
+		string DisplayName { get; set; }
 		bool Enabled { get; set; }
 		string DisabledErrorMessage { get; }
 		string FormattedValue { get; set; }

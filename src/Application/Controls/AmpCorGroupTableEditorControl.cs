@@ -105,6 +105,13 @@ namespace Agilent.SA.Application.Controls
         private const int FileColumn = 3;
         private const int ErrorColumn = 4;
 
+        /// <summary>The columns the selection moves through; Max counts them, Activation is the last one (the error column is not selectable).</summary>
+        public enum Columns { Range = RangeColumn, StartFrequency = StartColumn, StopFrequency = StopColumn, LoadCorrectionFrom = FileColumn, Max = NumOfColumn - 1, Activation = Max - 1, CorrectionActivation = Activation }
+        /// <summary>Rows the selection may reach: one per range, up to NumOfRow.</summary>
+        public enum TableActualSize { Rows = NumOfRow }
+        /// <summary>0-based slot of a correction file in a range's file list.</summary>
+        public enum FileNumber { FILE1, FILE2, FILE3, FILE4, FILE5, FILE6, FILE7, FILE8 }
+
         private Color m_insertingColor = Color.FromArgb(155, 155, 155);
         private Pen m_highlightCellPen;
 
