@@ -189,7 +189,7 @@ namespace Agilent.SA.Application
                 else
                 {
                     this.m_RFPreselectorButton.Visible = true;
-                    this.m_RFPreselectorButton.KeyState = m_rfPreselectorKeyState;
+                    this.m_RFPreselectorButton.KeyState = m_rfPreselectorKeyState == KeyState.Unavailable ? SoftKeyStates.SelectedUnavailable : SoftKeyStates.Normal;
                 }
                 this.m_RFPreselectorButton.Enabled = false;
                 m_rfPresel = isd["EMIPreselectorState"] as IBooleanParameter;

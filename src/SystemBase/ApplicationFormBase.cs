@@ -1252,7 +1252,7 @@ namespace Agilent.Sa.SystemBase
 						container.CurrentContext.PerformClick(position);
 
 						/*Check whether we need to update the OneOfNButtonList */
-						OneOfNButtonCollection[] butList = container.CurrentContext.OneOfNButtonList;
+						ArrayList butList = container.CurrentContext.OneOfNButtonList;
 
 						foreach(OneOfNButtonCollection oonbc in butList)
 						{

@@ -13,6 +13,8 @@ namespace Agilent.SA.InstInterfaces
 		bool FloppyIconVisible { get; set; }
 		/// <summary>Writes an image of the window to the stream; returns the exception instead of throwing.</summary>
 		Exception SaveScreenImage(Stream stream);
+		/// <summary>Writes the image to a new file at the path.</summary>
+		Exception SaveScreenImage(string path);
 		void UpdateViewData();
 	}
 }

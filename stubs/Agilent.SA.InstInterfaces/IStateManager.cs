@@ -1,5 +1,6 @@
 // Stand-in for the instrument host's IStateManager (Agilent.SA.InstInterfaces): presets and the save/recall of the instrument state.
 using System;
+using Agilent.SA.Serialize;
 
 namespace Agilent.SA.InstInterfaces
 {
@@ -14,5 +15,14 @@ namespace Agilent.SA.InstInterfaces
 
 		/// <summary>Raised after a register was saved: register number and the suffix of its data type.</summary>
 		event Action<int, string> RegisterSaved;
+
+		/// <summary>Writes data of the given type (index selects e.g. the trace) to the file; false when nothing was written.</summary>
+		bool Save(DataContainerType type, string fileName, int index);
+		/// <summary>Loads data of the given type from the file; false when nothing was loaded.</summary>
+		bool Recall(DataContainerType type, string fileName, int index);
+		bool ExportSequence(string fileName, bool hasSource, bool hasAnalyzer);
+		bool ImportSequence(string fileName, bool hasSource, bool hasAnalyzer);
+		/// <summary>Remembers the file last saved for a data type and index.</summary>
+		void StoreSavedInfo(DataContainerType type, string fileName, int index);
 	}
 }

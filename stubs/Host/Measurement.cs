@@ -6,7 +6,7 @@ using Keysight.SA.Data;
 
 namespace StandInHost
 {
-	public class Measurement : IMeasurement
+	public class Measurement : MeasurementBase, IMeasurement
 	{
 		private readonly ParameterDictionary m_data = new ParameterDictionary();
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Agilent.SA.InstInterfaces;
+using Agilent.SA.Serialize;
 using Keysight.SA.Data;
 
 namespace StandInHost
@@ -59,6 +60,33 @@ namespace StandInHost
 		{
 			SaveState(RegisterPath(register, suffix));
 			RegisterSaved?.Invoke(register, suffix);
+		}
+
+		/// <summary>The file last saved, by data type and index.</summary>
+		private readonly Dictionary<string, string> m_savedInfo = new Dictionary<string, string>();
+
+		/// <summary>Only states are kept: the stand-in host holds no trace, correction or sequence data.</summary>
+		public bool Save(DataContainerType type, string fileName, int index)
+		{
+			if (type != DataContainerType.State) return false;
+			SaveState(fileName);
+			return true;
+		}
+
+		public bool Recall(DataContainerType type, string fileName, int index)
+		{
+			if (type != DataContainerType.State || !File.Exists(fileName)) return false;
+			RecallState(fileName);
+			return true;
+		}
+
+		public bool ExportSequence(string fileName, bool hasSource, bool hasAnalyzer) { return false; }
+
+		public bool ImportSequence(string fileName, bool hasSource, bool hasAnalyzer) { return false; }
+
+		public void StoreSavedInfo(DataContainerType type, string fileName, int index)
+		{
+			m_savedInfo[type + "/" + index] = fileName;
 		}
 
 		/// <summary>The dictionaries of a state: "System", the application and its measurements, by name.</summary>

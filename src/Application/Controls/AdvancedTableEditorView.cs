@@ -61,7 +61,7 @@ namespace Agilent.SA.Application.Controls
 
         // Add the given result controls to the view.
 
-        public virtual void LayoutView(object[] args)
+        public virtual void LayoutView(params object[] args)
         {
             // get the resource manager
             ResourceManager resources = new ResourceManager(typeof(AdvancedTableEditorView));
