@@ -64,11 +64,11 @@ namespace Agilent.SA.Application
 
             m_pathParameter = _dataDictionary["BBIQ SignalInput"] as IEnumParameter;
 
-            if (((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.I)
+            if (((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.IChan)
             {
                 m_qExtGainEnable = false;
             }
-            else if (((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.Q)
+            else if (((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.QChan)
             {
                 m_iExtGainEnable = false;
             }
@@ -332,7 +332,7 @@ namespace Agilent.SA.Application
             bool qGainCoupled = ((IParameter<bool>)m_qGainCoupledParameter).Value;
 
 
-            if (((BbiqSignalInput)m_pathParameter.Value) != BbiqSignalInput.IQ && ((BbiqSignalInput)m_pathParameter.Value) != BbiqSignalInput.Independent)
+            if (((BbiqSignalInput)m_pathParameter.Value) != BbiqSignalInput.IQ && ((BbiqSignalInput)m_pathParameter.Value) != BbiqSignalInput.IndIQ)
             {
                 if (qGainCoupled == true)
                 {
@@ -361,7 +361,7 @@ namespace Agilent.SA.Application
 
         private void OnIQPathValueChanged(object sender, EventArgs e)
         {
-            if (((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.IQ || ((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.Independent)
+            if (((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.IQ || ((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.IndIQ)
             {
                 m_iExtGain.Enabled = true;
                 bool qGainCoupled = ((IParameter<bool>)m_qGainCoupledParameter).Value;
@@ -375,7 +375,7 @@ namespace Agilent.SA.Application
                 }
 
             }
-            else if (((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.I)
+            else if (((BbiqSignalInput)m_pathParameter.Value) == BbiqSignalInput.IChan)
             {
                 m_iExtGain.Enabled = true;
                 m_qExtGain.Enabled = false;

@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's BbiqSignalInput (Agilent.SA.Types): the baseband I/Q signal paths; the panels name each path in several ways.
+// Stand-in for the instrument host's BbiqSignalInput (Agilent.SA.Types): the baseband I/Q signal paths; one member a path, so that the I/Q path menu built from Enum.GetValues gets one key each.
 using System;
 
 namespace Agilent.SA.Types
@@ -10,12 +10,5 @@ namespace Agilent.SA.Types
 		QChan,
 		IndIQ,
 		Differential,
-		I = IChan,
-		Q = QChan,
-		IJoinedQ = IQ,
-		IOnly = IChan,
-		QOnly = QChan,
-		Independent = IndIQ,
-		IndependentIQ = IndIQ,
 	}
 }

@@ -1275,7 +1275,7 @@ namespace Agilent.SA.Application.Controls
 				var rfPort   = (RfInputPort)m_rfInputPort.Value;
 				var rfSig    = (RFSignalInput)m_rfSignalInput.Value;
 				// With no BBIQ parameter the baseband label falls back to I+jQ.
-				var bbiqsig = m_bbiqInput == null ? BbiqSignalInput.IJoinedQ : (BbiqSignalInput)m_bbiqInput.Value;
+				var bbiqsig = m_bbiqInput == null ? BbiqSignalInput.IQ : (BbiqSignalInput)m_bbiqInput.Value;
 				switch (port)
 				{
 					case SignalInput.RF100Khz:
@@ -1356,16 +1356,16 @@ namespace Agilent.SA.Application.Controls
 					case SignalInput.AuxDataLinks:
 						switch (bbiqsig)
 						{
-							case BbiqSignalInput.IOnly:
+							case BbiqSignalInput.IChan:
 								this._signalInput = "I only";
 								break;
-							case BbiqSignalInput.QOnly:
+							case BbiqSignalInput.QChan:
 								this._signalInput = "Q only";
 								break;
-							case BbiqSignalInput.IndependentIQ:
+							case BbiqSignalInput.IndIQ:
 								this._signalInput = "I,Q";
 								break;
-							case BbiqSignalInput.IJoinedQ:
+							case BbiqSignalInput.IQ:
 							default:
 								this._signalInput = "I+jQ";
 								break;
