@@ -317,14 +317,36 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 		}
 
 		/// <summary>
-		/// Types one character into the focused control.
+		/// Types one character into the focused control. Mono's SendKeys loses shifted and
+		/// punctuation characters, so there a focused text box gets the character put in directly.
 		/// </summary>
 		public static void SendUnicodeCharacter(char character)
 		{
 			if (NativeMethods.IsWin32)
+			{
 				NativeMethods.SendKey(0, character, NativeMethods.KEYEVENTF_UNICODE);
-			else
-				SendKeysWait("+^%~(){}[]".IndexOf(character) >= 0 ? "{" + character + "}" : character.ToString());
+				return;
+			}
+			TextBoxBase textBox = FocusedControl() as TextBoxBase;
+			if (textBox != null)
+				textBox.SelectedText = character.ToString();
+			else if (character < 128 && char.IsLetterOrDigit(character))
+				SendKeysWait(character.ToString());
+		}
+
+		private static Control FocusedControl()
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (!form.ContainsFocus)
+					continue;
+				Control control = form;
+				ContainerControl container;
+				while ((container = control as ContainerControl) != null && container.ActiveControl != null)
+					control = container.ActiveControl;
+				return control;
+			}
+			return null;
 		}
 
 		/// <summary>
@@ -352,7 +374,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 				case 0x09: keys = "{TAB}"; break;
 				case 0x0D: keys = "{ENTER}"; break;
 				case 0x1B: keys = "{ESC}"; break;
-				case 0x20: keys = " "; break;
+				case 0x20: SendUnicodeCharacter(' '); return; // also while Ctrl is held
 				case 0x21: keys = "{PGUP}"; break;
 				case 0x22: keys = "{PGDN}"; break;
 				case 0x23: keys = "{END}"; break;
@@ -364,11 +386,9 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 				case 0x2D: keys = "{INSERT}"; break;
 				case 0x2E: keys = "{DELETE}"; break;
 				default:
-					if (virtualKey >= 0x70 && virtualKey <= 0x7B)
-						keys = "{F" + (virtualKey - 0x6F) + "}";
-					else if ((virtualKey >= '0' && virtualKey <= '9') || (virtualKey >= 'A' && virtualKey <= 'Z'))
+					if ((virtualKey >= '0' && virtualKey <= '9') || (virtualKey >= 'A' && virtualKey <= 'Z'))
 						keys = char.ToLowerInvariant((char)virtualKey).ToString();
-					break; // others (e.g. VK_APPS) have no equivalent here
+					break; // others (function keys, VK_APPS) are not sent right by Mono's SendKeys
 			}
 			if (keys != null)
 				SendKeysWait(keys);
