@@ -169,7 +169,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 				Array.Sort(folders, StringComparer.OrdinalIgnoreCase);
 				Array.Sort(files, StringComparer.OrdinalIgnoreCase);
 				foreach (string folder in folders)
-					AddItem(folder, "");
+					AddItem(folder, "Folder");
 				foreach (string file in files)
 				{
 					if (Matches(Path.GetFileName(file)))
