@@ -1,8 +1,129 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 
 namespace Agilent.SA.Graph
 {
-	public partial class BasicTrace
+	/// <summary> A data point of a trace </summary>
+	public struct TracePoint
 	{
+		public double X;
+		public double Y;
+
+		public TracePoint(double x, double y)
+		{
+			X = x;
+			Y = y;
+		}
+	}
+
+	/// <summary> The points of a trace </summary>
+	public class TraceData
+	{
+		private TracePoint[] m_points = new TracePoint[0];
+
+		public int Length { get { return m_points.Length; } }
+
+		public TracePoint this[int index] { get { return m_points[index]; } }
+
+		/// <summary> Sets the number of points; kept points stay </summary>
+		public void ReSize(int length)
+		{
+			Array.Resize(ref m_points, Math.Max(0, length));
+		}
+
+		/// <summary> Sets one point </summary>
+		public void Update(int index, double x, double y)
+		{
+			m_points[index] = new TracePoint(x, y);
+		}
+	}
+
+	/// <summary>
+	/// A trace of a graph: its points (RawData, of which NumValidPoints are drawn) and its colors.
+	/// It draws itself through the graph's CoordMap.
+	/// </summary>
+	public class BasicTrace
+	{
+		private Color m_normalColor;
+		private Color m_viewColor;
+		private readonly DisplayBase m_parent;
+		private readonly TraceData m_rawData = new TraceData();
+		private int m_numValidPoints;
+		private bool m_on = true;
+		private TraceDrawMode m_drawMode = TraceDrawMode.TraceDraw;
+		private readonly TextDisplay m_label = new TextDisplay("", "");
+
+		public BasicTrace(Color normalColor, Color viewColor, DisplayBase parent, int index)
+		{
+			m_normalColor = normalColor;
+			m_viewColor = viewColor;
+			m_parent = parent;
+		}
+
+		/// <summary> Color while the trace updates </summary>
+		public Color NormalColor { get { return m_normalColor; } set { m_normalColor = value; } }
+		/// <summary> Color while the trace is only viewed (not updating) </summary>
+		public Color ViewColor { get { return m_viewColor; } set { m_viewColor = value; } }
+		/// <summary> The color the trace is drawn in now </summary>
+		public Color CurrentColor { get { return m_normalColor; } }
+		public bool On { get { return m_on; } set { m_on = value; } }
+		public TraceDrawMode DrawMode { get { return m_drawMode; } set { m_drawMode = value; } }
+		public TraceData RawData { get { return m_rawData; } }
+		/// <summary> Number of leading points of RawData that hold data </summary>
+		public int NumValidPoints { get { return m_numValidPoints; } set { m_numValidPoints = Math.Max(0, Math.Min(value, m_rawData.Length)); } }
+		/// <summary> The name of the trace </summary>
+		public TextDisplay Label { get { return m_label; } }
+
+		/// <summary>
+		/// Takes numPoints points; of them the first numValidPoints hold data. An x array shorter
+		/// than the points spreads them evenly over the graph's x range.
+		/// </summary>
+		public virtual void Update(double[] x, double[] y, int numPoints, int numValidPoints)
+		{
+			if (m_rawData.Length != numPoints)
+				m_rawData.ReSize(numPoints);
+			int valid = Math.Min(Math.Min(numValidPoints, numPoints), y == null ? 0 : y.Length);
+			bool spread = x == null || x.Length < valid;
+			DoubleRange range = m_parent != null ? m_parent.Coordinate.HorzDoubleRange : new DoubleRange(0, Math.Max(1, numPoints - 1));
+			for (int i = 0; i < valid; i++)
+			{
+				double xi = spread ? range.RangeBegin + (numPoints > 1 ? (range.RangeEnd - range.RangeBegin) * i / (numPoints - 1) : 0) : x[i];
+				if (m_drawMode == TraceDrawMode.TraceMax && i < m_numValidPoints)
+					m_rawData.Update(i, xi, Math.Max(y[i], m_rawData[i].Y));
+				else
+					m_rawData.Update(i, xi, y[i]);
+			}
+			NumValidPoints = valid;
+		}
+
+		/// <summary> Draws the valid points joined by lines (dots or a fill after DrawMode) </summary>
+		public virtual void Draw(CoordMap map, Graphics g)
+		{
+			if (!m_on || m_numValidPoints < 1 || m_drawMode == TraceDrawMode.TraceClear)
+				return;
+			Point[] points = new Point[m_numValidPoints];
+			for (int i = 0; i < points.Length; i++)
+				points[i] = map.TransformStr(m_rawData[i]);
+			Region clip = g.Clip;
+			g.SetClip(map.ClipArea);
+			Pen pen = PenBrushFontFactory.GetPen(CurrentColor);
+			if (points.Length == 1)
+				g.DrawLine(pen, points[0].X - 1, points[0].Y, points[0].X + 1, points[0].Y);
+			else if (m_parent != null && m_parent.DrawPointType == Xsa.Presentation.DrawEngineBase.PointDrawType.Dot)
+				foreach (Point p in points)
+					g.FillRectangle(PenBrushFontFactory.GetSolidBrush(CurrentColor), p.X - 1, p.Y - 1, 2, 2);
+			else if (m_drawMode == TraceDrawMode.Fill || m_drawMode == TraceDrawMode.Negative)
+			{
+				int baseY = m_drawMode == TraceDrawMode.Fill ? map.VertIntRange.RangeEnd : map.VertIntRange.RangeBegin;
+				List<Point> area = new List<Point>(points);
+				area.Add(new Point(points[points.Length - 1].X, baseY));
+				area.Add(new Point(points[0].X, baseY));
+				g.FillPolygon(PenBrushFontFactory.GetSolidBrush(CurrentColor), area.ToArray());
+			}
+			else
+				g.DrawLines(pen, points);
+			g.Clip = clip;
+		}
 	}
 }

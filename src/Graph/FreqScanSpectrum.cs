@@ -8,6 +8,7 @@ using Xsa.Presentation.DrawEngineBase;
 using BaseColor = Xsa.Presentation.BaseColor.Color;
 using MkrShapeType = Xsa.Presentation.DrawEngineBase.MkrShapeType;
 using RefreshType = Agilent.SA.Graph.DrawEngine.RefreshType;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 
 using Agilent.SA.Graph.DrawEngine;
 using Agilent.SA.Spectrum;

@@ -2,7 +2,8 @@ using System;
 
 namespace Xsa.Presentation.DrawEngineBase
 {
-	public partial class GTCDrawEngineAdapter : Agilent.SA.Graph.DisplayBase
+	/// <summary> Adapts the draw engine control to the graphs of this UI (DisplayBase derives from it) </summary>
+	public partial class GTCDrawEngineAdapter : GTCDrawEngineWinform
 	{
 	}
 }

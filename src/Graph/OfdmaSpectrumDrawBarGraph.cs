@@ -10,7 +10,7 @@ namespace Agilent.SA.Graph
     /// Channel bar for the spectrum view: a filled column whose width spans ReferenceBw around X
     /// and whose height tracks Value.
     /// </summary>
-    public class OfdmaSpectrumDrawBarGraph : DrawBarGraph
+    public class OfdmaSpectrumDrawBarGraph : ChannelPower.DrawBarGraph
     {
         public OfdmaSpectrumDrawBarGraph(OfdmaSpectrumGraph theDisplayBase) : base(theDisplayBase)
         {
@@ -83,7 +83,7 @@ namespace Agilent.SA.Graph
 
                 // The fill stops two pixels short of the bottom, matching the two-pixel inset of
                 // the edge lines.
-                g.FillRectangle(PenBrushFontFactory.GetSolidBrush(DrawBarGraph.BAR_PASS_COLOR),
+                g.FillRectangle(PenBrushFontFactory.GetSolidBrush(ChannelPower.DrawBarGraph.BAR_PASS_COLOR),
                     barLeft, barTop, barWidth, barHeight - 2);
 
                 ValueText.X = barLeft;

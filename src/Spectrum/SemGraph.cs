@@ -7,6 +7,7 @@ using Agilent.SA.Graph.DrawEngine;
 using Agilent.SA.Graph;
 using Agilent.SA.Util;
 using RefreshType = Xsa.Presentation.DrawEngineBase.RefreshType;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 
 namespace Agilent.SA.Spectrum
 {
