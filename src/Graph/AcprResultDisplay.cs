@@ -135,7 +135,7 @@ namespace Agilent.SA.Graph
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.m_CarrierPowerView = new Agilent.SA.Utils.FlickerFreeListView();
+            this.m_CarrierPowerView = new FlickerFreeListView();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();

@@ -11,7 +11,7 @@ namespace Agilent.SA.Graph
 	/// Base of the result graphs: a control that draws a graticule, its traces, lines, marker
 	/// readout and annotations onto itself with GDI+. The data range set by SetUpXRange and
 	/// SetUpYRange is mapped onto the graticule's draw area by Coordinate. A paint runs, in
-	/// order: background and graticule, annotations, OnDrawAfterBackground, OnDrawBeforeData, for
+	/// order: background and graticule, OnDrawAfterBackground, annotations, OnDrawBeforeData, for
 	/// each trace OnDrawBeforeDataTrace / the trace / OnDrawAfterDataTrace, OnDrawAfterData,
 	/// OnDrawCustomMarker and UpdateMarkerText. Subclasses add their drawing in those steps.
 	/// </summary>
@@ -225,8 +225,8 @@ namespace Agilent.SA.Graph
 			m_coordinate.YDivision = m_graticule.YDivision;
 			DrawTraceEventArgs args = new DrawTraceEventArgs(g);
 			m_graticule.Draw(g, m_coordinate, AnnotationOn);
-			DrawAnnotations(g);
 			OnDrawAfterBackground(args);
+			DrawAnnotations(g);
 			OnDrawBeforeData(args);
 			foreach (BasicTrace trace in m_traces.Items.ToArray())
 			{
@@ -255,7 +255,7 @@ namespace Agilent.SA.Graph
 					text.DrawString(g, m_annotTitleFont, m_annotValueFont, brush, AnnotationOn);
 		}
 
-		/// <summary> Draws after the graticule and the annotations, before the data </summary>
+		/// <summary> Draws after the graticule, before the annotations and the data </summary>
 		protected virtual void OnDrawAfterBackground(DrawTraceEventArgs e)
 		{
 		}

@@ -137,7 +137,7 @@ namespace Agilent.SA.Graph.ChannelPower
 		{
             this.m_ChPwr_Lbl = new System.Windows.Forms.Label();
             this.m_ChPSD_Lbl = new System.Windows.Forms.Label();
-            this.m_FailedPointTable = new Agilent.SA.Graph.ChannelPower.FlickerFreeListView();
+            this.m_FailedPointTable = new FlickerFreeListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();

@@ -1,8 +1,0 @@
-using System;
-
-namespace Agilent.SA.Graph
-{
-	public partial class ControllerBase
-	{
-	}
-}
