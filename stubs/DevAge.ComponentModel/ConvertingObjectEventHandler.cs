@@ -1,9 +1,8 @@
-// Stand-in for the instrument host's ConvertingObjectEventHandler (DevAge.ComponentModel); shell, members written from the callers in src/.
+// Replacement for DevAge's ConvertingObjectEventHandler (DevAge.ComponentModel, used by the SourceGrid grid).
 using System;
 
 namespace DevAge.ComponentModel
 {
-	public partial class ConvertingObjectEventHandler
-	{
-	}
+	/// <summary> Handler that converts a value for display </summary>
+	public delegate void ConvertingObjectEventHandler(object sender, ConvertingObjectEventArgs e);
 }

@@ -1,9 +1,23 @@
-// Stand-in for the instrument host's BorderLine (DevAge.Drawing); shell, members written from the callers in src/.
+// Replacement for DevAge's BorderLine (DevAge.Drawing, used by the SourceGrid grid): one line of a cell border.
 using System;
+using System.Drawing;
 
 namespace DevAge.Drawing
 {
-	public partial class BorderLine
+	/// <summary> One line of a border: color and width in pixels </summary>
+	public struct BorderLine
 	{
+		public BorderLine(Color color) : this(color, 1)
+		{
+		}
+
+		public BorderLine(Color color, float width)
+		{
+			Color = color;
+			Width = width;
+		}
+
+		public Color Color;
+		public float Width;
 	}
 }

@@ -1,9 +1,13 @@
-// Stand-in for the instrument host's ContentAlignment (DevAge.Drawing); shell, members written from the callers in src/.
+// Replacement for DevAge's ContentAlignment (DevAge.Drawing, used by the SourceGrid grid): where a cell's text stands.
 using System;
 
 namespace DevAge.Drawing
 {
-	public static partial class ContentAlignment
+	/// <summary> Where text stands in its rectangle </summary>
+	public enum ContentAlignment
 	{
+		TopLeft, TopCenter, TopRight,
+		MiddleLeft, MiddleCenter, MiddleRight,
+		BottomLeft, BottomCenter, BottomRight,
 	}
 }

@@ -1,9 +1,13 @@
-// Stand-in for the instrument host's TextBox (SourceGrid.Cells.Editors); shell, members written from the callers in src/.
+// Replacement for SourceGrid's Cells.Editors.TextBox (SourceGrid.Cells.Editors), written from its callers in src/: the editor of a text or value cell.
 using System;
 
 namespace SourceGrid.Cells.Editors
 {
-	public partial class TextBox : SourceGrid.Cells.Editors.EditorBase
+	/// <summary> The editor of a cell holding a value of the given type </summary>
+	public class TextBox : EditorBase
 	{
+		public TextBox(Type valueType) : base(valueType)
+		{
+		}
 	}
 }

@@ -1,9 +1,18 @@
-// Stand-in for the instrument host's Position (SourceGrid); shell, members written from the callers in src/.
+// Replacement for SourceGrid's Position (SourceGrid), written from its callers in src/: a cell's row and column.
 using System;
 
 namespace SourceGrid
 {
-	public partial class Position
+	/// <summary> Row and column of a cell </summary>
+	public struct Position
 	{
+		public Position(int row, int column)
+		{
+			Row = row;
+			Column = column;
+		}
+
+		public int Row;
+		public int Column;
 	}
 }

@@ -1,9 +1,0 @@
-// Stand-in for the instrument host's CellBackColorAlternate (DevAge.Drawing); shell, members written from the callers in src/.
-using System;
-
-namespace DevAge.Drawing
-{
-	public partial class CellBackColorAlternate : SourceGrid.Cells.Cell
-	{
-	}
-}
