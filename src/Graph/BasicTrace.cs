@@ -48,6 +48,7 @@ namespace Agilent.SA.Graph
 		private Color m_normalColor;
 		private Color m_viewColor;
 		private readonly DisplayBase m_parent;
+		private readonly int m_index;
 		private readonly TraceData m_rawData = new TraceData();
 		private int m_numValidPoints;
 		private bool m_on = true;
@@ -59,6 +60,7 @@ namespace Agilent.SA.Graph
 			m_normalColor = normalColor;
 			m_viewColor = viewColor;
 			m_parent = parent;
+			m_index = index;
 		}
 
 		/// <summary> Color while the trace updates </summary>
@@ -97,33 +99,65 @@ namespace Agilent.SA.Graph
 			NumValidPoints = valid;
 		}
 
-		/// <summary> Draws the valid points joined by lines (dots or a fill after DrawMode) </summary>
+		/// <summary>
+		/// Draws the valid points joined by lines (or as dots, or filled, after DrawMode and the
+		/// graph's settings: line width, symbols, shown point ranges), clipped to the graph.
+		/// </summary>
 		public virtual void Draw(CoordMap map, Graphics g)
 		{
 			if (!m_on || m_numValidPoints < 1 || m_drawMode == TraceDrawMode.TraceClear)
 				return;
-			Point[] points = new Point[m_numValidPoints];
-			for (int i = 0; i < points.Length; i++)
-				points[i] = map.TransformStr(m_rawData[i]);
+			float width = 1f;
+			int[] regions = null;
+			bool dots = false, symbols = false, lines = true;
+			if (m_parent != null)
+			{
+				float[] widths = m_parent.CDraw.LineWidth;
+				if (m_index >= 0 && widths != null && m_index < widths.Length)
+					width = widths[m_index];
+				if (m_index >= 0)
+					regions = m_parent.CData[m_index].DispRegions;
+				dots = m_parent.DrawPointType == Xsa.Presentation.DrawEngineBase.PointDrawType.Dot;
+				symbols = m_parent.CDraw.SymType != SymbolDrawType.None;
+				lines = !(symbols && m_parent.CDraw.IsOnlySymbols);
+			}
 			Region clip = g.Clip;
 			g.SetClip(map.ClipArea);
-			Pen pen = PenBrushFontFactory.GetPen(CurrentColor);
-			if (points.Length == 1)
-				g.DrawLine(pen, points[0].X - 1, points[0].Y, points[0].X + 1, points[0].Y);
-			else if (m_parent != null && m_parent.DrawPointType == Xsa.Presentation.DrawEngineBase.PointDrawType.Dot)
+			if (regions == null || regions.Length < 2)
+				DrawRange(map, g, 0, m_numValidPoints - 1, width, dots, symbols, lines);
+			else
+				for (int r = 0; r + 1 < regions.Length; r += 2)
+					DrawRange(map, g, Math.Max(0, regions[r]), Math.Min(m_numValidPoints - 1, regions[r + 1]), width, dots, symbols, lines);
+			g.Clip = clip;
+		}
+
+		private void DrawRange(CoordMap map, Graphics g, int first, int last, float width, bool dots, bool symbols, bool lines)
+		{
+			if (last < first)
+				return;
+			Point[] points = new Point[last - first + 1];
+			for (int i = 0; i < points.Length; i++)
+				points[i] = map.TransformStr(m_rawData[first + i]);
+			Color color = CurrentColor;
+			Brush brush = PenBrushFontFactory.GetSolidBrush(color);
+			if (dots)
 				foreach (Point p in points)
-					g.FillRectangle(PenBrushFontFactory.GetSolidBrush(CurrentColor), p.X - 1, p.Y - 1, 2, 2);
-			else if (m_drawMode == TraceDrawMode.Fill || m_drawMode == TraceDrawMode.Negative)
+					g.FillRectangle(brush, p.X - 1, p.Y - 1, 2, 2);
+			else if (lines && points.Length == 1)
+				g.DrawLine(PenBrushFontFactory.GetPen(color, width), points[0].X - 1, points[0].Y, points[0].X + 1, points[0].Y);
+			else if (lines && (m_drawMode == TraceDrawMode.Fill || m_drawMode == TraceDrawMode.Negative))
 			{
 				int baseY = m_drawMode == TraceDrawMode.Fill ? map.VertIntRange.RangeEnd : map.VertIntRange.RangeBegin;
 				List<Point> area = new List<Point>(points);
 				area.Add(new Point(points[points.Length - 1].X, baseY));
 				area.Add(new Point(points[0].X, baseY));
-				g.FillPolygon(PenBrushFontFactory.GetSolidBrush(CurrentColor), area.ToArray());
+				g.FillPolygon(brush, area.ToArray());
 			}
-			else
-				g.DrawLines(pen, points);
-			g.Clip = clip;
+			else if (lines)
+				g.DrawLines(PenBrushFontFactory.GetPen(color, width), points);
+			if (symbols)
+				foreach (Point p in points)
+					g.FillPolygon(brush, new Point[] { new Point(p.X, p.Y - 3), new Point(p.X + 3, p.Y), new Point(p.X, p.Y + 3), new Point(p.X - 3, p.Y) });
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using Agilent.SA.Graph.DrawEngine;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 using Agilent.SA.Graph;
 using System;
 using System.Drawing;

@@ -37,11 +37,16 @@ namespace Agilent.SA.Graph
 		private bool m_isChanged;
 		private Xsa.Presentation.DrawEngineBase.PointDrawType m_drawPointType = Xsa.Presentation.DrawEngineBase.PointDrawType.Linear;
 		private Size m_lastSize;
+		private readonly ScaleSettings m_cScale = new ScaleSettings();
+		private readonly DrawSettings m_cDraw = new DrawSettings();
+		private readonly DataSettings m_cData = new DataSettings();
+		private readonly GridSettings m_cGrid = new GridSettings();
+		private readonly GraphMarkerCollection m_cMarkers = new GraphMarkerCollection();
 
 		/// <summary> The title at the top centre </summary>
 		protected SimpleTextDisplay m_title = new SimpleTextDisplay("");
 		/// <summary> Further annotations drawn on every paint </summary>
-		protected List<TextDisplay> m_annotList = new List<TextDisplay>();
+		protected List<SimpleTextDisplay> m_annotList = new List<SimpleTextDisplay>();
 		/// <summary> Font of the annotation titles </summary>
 		protected Font m_annotTitleFont = PenBrushFontFactory.GetFont("Arial", 10, FontStyle.Bold);
 		/// <summary> Font of the annotation values </summary>
@@ -53,7 +58,12 @@ namespace Agilent.SA.Graph
 			Color.FromArgb(0, 255, 0), Color.FromArgb(0, 95, 255), Color.FromArgb(255, 96, 0),
 		};
 
-		public DisplayBase()
+		public DisplayBase() : this(s_traceColors.Length)
+		{
+		}
+
+		/// <summary> A graph with the given number of traces </summary>
+		public DisplayBase(int numOfTraces)
 		{
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
 			BackColor = Color.Black;
@@ -63,7 +73,7 @@ namespace Agilent.SA.Graph
 			m_dirtyMarker.TextColor = Color.Yellow;
 			m_dirtyMarker.Visible = false;
 			m_xRightText.TextAlign = StringAlignment.Far;
-			NumOfTraces = s_traceColors.Length;
+			NumOfTraces = numOfTraces;
 			NumHDisplayLines = 2;
 			m_lastSize = Size;
 			FitToControl();
@@ -109,6 +119,27 @@ namespace Agilent.SA.Graph
 		/// <summary> Whether the data changed since the graph was last drawn </summary>
 		public bool IsChanged { get { return m_isChanged; } set { m_isChanged = value; } }
 		public Xsa.Presentation.DrawEngineBase.PointDrawType DrawPointType { get { return m_drawPointType; } set { m_drawPointType = value; } }
+
+		/// <summary> Scale settings </summary>
+		public ScaleSettings CScale { get { return m_cScale; } }
+		/// <summary> Drawing settings (line widths, symbols, limit colors) </summary>
+		public DrawSettings CDraw { get { return m_cDraw; } }
+		/// <summary> Data settings per trace and the ideal constellation states </summary>
+		public DataSettings CData { get { return m_cData; } }
+		/// <summary> Grid settings </summary>
+		public GridSettings CGrid { get { return m_cGrid; } }
+		/// <summary> The markers </summary>
+		public GraphMarkerCollection CMarkers { get { return m_cMarkers; } }
+		/// <summary> How the y range is laid out (CScale.YCoordinate) </summary>
+		public YCoordType SclYCoordinate { get { return m_cScale.YCoordinate; } set { m_cScale.YCoordinate = value; } }
+		/// <summary> Smallest x data value shown (CScale.XDataMin) </summary>
+		public float SclXDataMin { get { return m_cScale.XDataMin; } set { m_cScale.XDataMin = value; } }
+		/// <summary> X data value at the left edge </summary>
+		public double XMin { get { return m_coordinate.HorzDoubleRange.RangeBegin; } }
+		/// <summary> Width of the x data range </summary>
+		public double XRange { get { return m_coordinate.HorzDoubleRange.RangeEnd - m_coordinate.HorzDoubleRange.RangeBegin; } }
+		/// <summary> The control the graph draws on </summary>
+		public Control FormsControl { get { return this; } }
 
 		/// <summary> Number of traces; setting it makes new traces in the default colors </summary>
 		public int NumOfTraces
@@ -158,6 +189,8 @@ namespace Agilent.SA.Graph
 		public void SetUpYRange(double min, double max)
 		{
 			m_coordinate.VertDoubleRange = new DoubleRange(min, max);
+			m_cScale.YMin = min;
+			m_cScale.YMax = max;
 			m_coordinate.YDivision = m_graticule.YDivision;
 			if (m_yRef != null)
 				m_yRef.Value = max;
@@ -188,6 +221,28 @@ namespace Agilent.SA.Graph
 				base.Refresh();
 			else
 				Invalidate();
+		}
+
+		#endregion
+
+		#region Child controls
+
+		/// <summary> Adds a child control (a label over the graph) </summary>
+		public void Add(Control control)
+		{
+			Controls.Add(control);
+		}
+
+		/// <summary> Sets the z-order of a child control </summary>
+		public void SetChildIndex(Control control, int index)
+		{
+			Controls.SetChildIndex(control, index);
+		}
+
+		/// <summary> Gives the graph its designer name </summary>
+		protected void InitializeComponent()
+		{
+			Name = GetType().Name;
 		}
 
 		#endregion
@@ -224,7 +279,8 @@ namespace Agilent.SA.Graph
 			FitToControl();
 			m_coordinate.YDivision = m_graticule.YDivision;
 			DrawTraceEventArgs args = new DrawTraceEventArgs(g);
-			m_graticule.Draw(g, m_coordinate, AnnotationOn);
+			m_graticule.Draw(g, m_coordinate, AnnotationOn, m_cGrid.Visible);
+			DrawSymbolStates(g);
 			OnDrawAfterBackground(args);
 			DrawAnnotations(g);
 			OnDrawBeforeData(args);
@@ -242,6 +298,20 @@ namespace Agilent.SA.Graph
 			m_isChanged = false;
 		}
 
+		/// <summary> Marks the ideal states of a constellation (CData.SymStates) </summary>
+		private void DrawSymbolStates(Graphics g)
+		{
+			float[] states = m_cData.SymStates;
+			if (states == null || m_cDraw.SymStateShape == StateType.None)
+				return;
+			Pen pen = PenBrushFontFactory.GetPen(m_graticule.AnnotColor);
+			for (int i = 0; i + 1 < states.Length; i += 2)
+			{
+				int x = m_coordinate.XTransform(states[i]), y = m_coordinate.YTransform(states[i + 1]);
+				g.DrawPolygon(pen, new Point[] { new Point(x, y - 5), new Point(x + 5, y), new Point(x, y + 5), new Point(x - 5, y) });
+			}
+		}
+
 		/// <summary> Draws the title, the x and y readouts and the annotation list </summary>
 		private void DrawAnnotations(Graphics g)
 		{
@@ -250,9 +320,11 @@ namespace Agilent.SA.Graph
 			foreach (TextDisplay text in new TextDisplay[] { m_xLeftText, m_xRightText, m_yRef, m_yCenter })
 				if (text != null)
 					text.DrawString(g, m_annotTitleFont, m_annotValueFont, brush, AnnotationOn);
-			foreach (TextDisplay text in m_annotList)
-				if (text != null)
-					text.DrawString(g, m_annotTitleFont, m_annotValueFont, brush, AnnotationOn);
+			foreach (SimpleTextDisplay text in m_annotList)
+				if (text is TextDisplay)
+					((TextDisplay)text).DrawString(g, m_annotTitleFont, m_annotValueFont, brush, AnnotationOn);
+				else if (text != null)
+					text.DrawString(g, m_annotTitleFont, brush, AnnotationOn);
 		}
 
 		/// <summary> Draws after the graticule, before the annotations and the data </summary>

@@ -6,6 +6,7 @@ using Agilent.SA.Utils;
 using Agilent.SA.Graph;
 using Agilent.SA.UI.Presentation.UserControls;
 using Agilent.SA.Graph.DrawEngine;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 using Agilent.SA.Types;
 using Agilent.SA.Data;
 using Xsa.Presentation.DrawEngineBase;

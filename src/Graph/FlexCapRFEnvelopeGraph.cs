@@ -11,6 +11,7 @@ using Agilent.SA.Data;
 using Agilent.Cdf.Api.Hardware.FrontPanel;
 using Xsa.Presentation.DrawEngineBase;
 using Agilent.SA.Graph.DrawEngine;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 
 
 namespace Agilent.SA.Graph

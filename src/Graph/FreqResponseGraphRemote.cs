@@ -31,7 +31,7 @@ namespace Agilent.SA.Graph
             // Set up the graph 
 			//
 			// Use point type draw, no line.
-            DrawPointType = PointDrawType.Dot;
+            DrawPointType = (Xsa.Presentation.DrawEngineBase.PointDrawType)PointDrawType.Dot;
 
 			// The Y axis uses a sparse table scale, and the constructor turns off its
 			// scale-per-division and top/bottom annotations.

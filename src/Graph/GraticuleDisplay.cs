@@ -80,19 +80,19 @@ namespace Agilent.SA.Graph
 		/// <summary> Extra room, in pixels, kept left of the grid for the per-division text </summary>
 		public int YScalePerDivMargin { get { return m_yScalePerDivMargin; } set { m_yScalePerDivMargin = value; } }
 
-		/// <summary> Draws the grid and, with annotation on, the y annotations </summary>
-		public void Draw(Graphics g, CoordMap map, bool annotationOn)
+		/// <summary> Draws the grid (if gridVisible) and, with annotation on, the y annotations </summary>
+		public void Draw(Graphics g, CoordMap map, bool annotationOn, bool gridVisible)
 		{
 			Rectangle area = DrawArea;
 			if (area.Width <= 0 || area.Height <= 0)
 				return;
 			Pen pen = PenBrushFontFactory.GetPen(m_currentColor);
-			for (int i = 0; i <= m_xDivision; i++)
+			for (int i = 0; gridVisible && i <= m_xDivision; i++)
 			{
 				int x = area.Left + area.Width * i / m_xDivision;
 				g.DrawLine(pen, x, area.Top, x, area.Bottom);
 			}
-			for (int i = 0; i <= m_yDivision; i++)
+			for (int i = 0; gridVisible && i <= m_yDivision; i++)
 			{
 				int y = area.Top + area.Height * i / m_yDivision;
 				g.DrawLine(pen, area.Left, y, area.Right, y);

@@ -45,7 +45,7 @@ namespace Agilent.SA.Graph
             m_CaptureTimeValueText = new SimpleTextDisplay("0.0 Sec", Coordinate.HorzIntRange.RangeEnd - 70, 200, 70, 20);
 
             //remove spectrum specific info
-            Coordinate.YScale = Types.ScaleType.Linear;
+            Coordinate.YScale = ScaleType.Linear;
             // The center reference line and the axis labels belong to the spectrum layout. They
             // are hidden here until waveform mode turns the axis labels back on.
             YCenter.Visible = false;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Agilent.SA.Types;
 using Agilent.SA.Utils;
 using Agilent.SA.Graph.DrawEngine;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 using Agilent.SA.Measurement;
 using Agilent.SA.Measurement.DemodProcessor;
 using Agilent.SA.Application.ResourceCatalog;

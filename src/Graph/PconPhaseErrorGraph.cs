@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Agilent.SA.Drawing;
 using Agilent.SA.Graph.DrawEngine;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 using Agilent.SA.InstInterfaces;
 using Agilent.SA.Types;
 using Agilent.SA.Utils;

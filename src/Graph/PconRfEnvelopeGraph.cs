@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Agilent.SA.Graph.DrawEngine;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 using Agilent.SA.Types;
 using Agilent.SA.Utils;
 using System.Drawing.Drawing2D;

@@ -11,6 +11,7 @@ using Agilent.TM.GraphLib;
 using Agilent.SA.Types;
 using infoController = Agilent.SA.Data.PersistInfo<Agilent.SA.Graph.PvTRFInfo>;
 using Agilent.SA.Graph.DrawEngine;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 
 
 namespace Agilent.SA.Graph

@@ -1,6 +1,7 @@
 namespace Agilent.SA.Graph
 {
     using Agilent.SA.Graph.DrawEngine;
+    using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
     using Agilent.SA.Instrument.Shared.Types;
     using Agilent.SA.Types;
     using Agilent.SA.Utils;

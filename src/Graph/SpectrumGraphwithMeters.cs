@@ -295,18 +295,18 @@ namespace Agilent.SA.Graph
 				for (int i = 0; i < 3; i++)
 					switch (Themes.CurrentValue)
 					{
-						case Themes.Graph3D:
-						case Themes.Special:
+						case ColorThemes.Type.Graph3D:
+						case ColorThemes.Type.Special:
 							m_powerBrush[i] = PenBrushFontFactory.GetSolidBrush(graph3D[i]);
 							break;
-						case Themes.GraphFlat:
-						case Themes.SpecialF:
+						case ColorThemes.Type.GraphFlat:
+						case ColorThemes.Type.SpecialF:
 							m_powerBrush[i] = PenBrushFontFactory.GetSolidBrush(graphFlat[i]);
 							break;
-						case Themes.Graph3DM:
+						case ColorThemes.Type.Graph3DM:
 							m_powerBrush[i] = PenBrushFontFactory.GetSolidBrush(graph3DM[i]);
 							break;
-						case Themes.GraphFlatM:
+						case ColorThemes.Type.GraphFlatM:
 							m_powerBrush[i] = PenBrushFontFactory.GetSolidBrush(graphFlatM[i]);
 							break;
 					}

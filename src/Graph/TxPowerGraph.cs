@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using Agilent.SA.Logger;
 using Xsa.Presentation.DrawEngineBase;
 using Agilent.SA.Graph.DrawEngine;
+using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 using Agilent.SA.Graph;
 using GTC = Agilent.SA.Framework.Presentation;
 using Agilent.SA.Types;

@@ -368,7 +368,7 @@ namespace Agilent.SA.Graph
                             {
                                 if (((symbols1[index] - 1) % 3) == 0)
                                 {
-                                    if (uplinkBurst.AllocType == WiMaxOfdmaEnums.AmcMode.Mode4)
+                                    if ((int)uplinkBurst.AllocType == (int)WiMaxOfdmaEnums.AmcMode.Mode4)
                                     {
                                         // Mode4 picks the half cells by symbol value (min or max
                                         // symbol). The other modes pick them by position in the

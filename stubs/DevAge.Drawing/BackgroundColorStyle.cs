@@ -8,6 +8,8 @@ namespace DevAge.Drawing
 	{
 		/// <summary> Not filled </summary>
 		None,
+		/// <summary> Not filled: what is under the header shows through </summary>
+		Transparency,
 		/// <summary> One color </summary>
 		Solid,
 		/// <summary> A vertical gradient from the color to a lighter one </summary>

@@ -318,7 +318,7 @@ namespace Agilent.SA.Graph.ChannelPower
         /// <summary>
         /// X scale
         /// </summary>
-        public Syncfusion.Windows.Forms.PerfGraphLib.ScaleType XScale
+        public DrawEngine.ScaleType XScale
         {
             set
             {
@@ -337,7 +337,7 @@ namespace Agilent.SA.Graph.ChannelPower
         /// <summary>
         /// Y scale
         /// </summary>
-        public Syncfusion.Windows.Forms.PerfGraphLib.ScaleType YScale
+        public DrawEngine.ScaleType YScale
         {
             set
             {

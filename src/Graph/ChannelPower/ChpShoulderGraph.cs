@@ -3,6 +3,7 @@ namespace Agilent.SA.Graph.ChannelPower
     using System.ComponentModel;
     using System.Drawing;
     using Agilent.SA.Spectrum;
+    using ScaleType = Agilent.SA.Graph.DrawEngine.ScaleType;
 
     [Description("This is the Channel Power Shoulder display graph object")]
     public class ChpShoulderGraph : DisplayBase

@@ -11,6 +11,7 @@ namespace Agilent.SA.Graph.WiMaxOfdmaEnums
         FFB = 3,
         SM = 4,
         STTD = 5,
+        DL = 6,
         Unknown = 99
     }
 }

@@ -6,6 +6,7 @@ namespace Agilent.SA.Graph.WiMaxOfdmaEnums
     public enum WrapType        
     {
         Subch = 0,
+        Sub = Subch,
         Sym   = 1,
         Unknown = 99
     };

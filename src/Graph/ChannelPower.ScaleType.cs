@@ -1,8 +1,0 @@
-using System;
-
-namespace Agilent.SA.Graph.ChannelPower
-{
-	public enum ScaleType
-	{
-	}
-}
