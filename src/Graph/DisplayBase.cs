@@ -225,6 +225,20 @@ namespace Agilent.SA.Graph
 
 		#endregion
 
+		/// <summary>
+		/// Runs the method on the UI thread without waiting: through BeginInvoke once the handle
+		/// exists, else at once on the calling thread. Nothing runs after the control is disposed.
+		/// </summary>
+		public void SafeBeginInvoke(Delegate method)
+		{
+			if (IsDisposed || Disposing)
+				return;
+			if (IsHandleCreated)
+				BeginInvoke(method);
+			else
+				method.DynamicInvoke();
+		}
+
 		#region Child controls
 
 		/// <summary> Adds a child control (a label over the graph) </summary>

@@ -53,6 +53,20 @@ namespace Agilent.SA.Graph
 		public SimpleTextDisplay DirtyMarker { get { return m_dirtyMarker; } }
 		public Font DirtyMarkerFont { get { return m_dirtyMarkerFont; } set { m_dirtyMarkerFont = value; } }
 
+		/// <summary>
+		/// Runs the method on the UI thread without waiting: through BeginInvoke once the handle
+		/// exists, else at once on the calling thread. Nothing runs after the control is disposed.
+		/// </summary>
+		public void SafeBeginInvoke(Delegate method)
+		{
+			if (IsDisposed || Disposing)
+				return;
+			if (IsHandleCreated)
+				BeginInvoke(method);
+			else
+				method.DynamicInvoke();
+		}
+
 		#region Theme colors
 
 		public Color MetricsBackColor { get { return m_lightTheme ? Color.White : Color.Black; } }
