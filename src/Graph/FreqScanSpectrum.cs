@@ -487,21 +487,21 @@ namespace Agilent.SA.Graph
 
 			switch (themes)
 			{
-			case Themes.LightTheme:
-			case Themes.XDepLightTheme:
+			case Agilent.SA.Types.Themes.LightTheme:
+			case Agilent.SA.Types.Themes.XDepLightTheme:
                 base.Themes.CurrentValue = (ColorThemes.Type)ColorThemes.Type.LightXDepThemes;
 				break;
 
-			case Themes.BlackTheme:
+			case Agilent.SA.Types.Themes.BlackTheme:
 				base.Themes.CurrentValue = (ColorThemes.Type)ColorThemes.Type.DarkXDepThemes;
 				break;
 
-			case Themes.XDepDarkTheme:
-			case Themes.DarkTheme:
+			case Agilent.SA.Types.Themes.XDepDarkTheme:
+			case Agilent.SA.Types.Themes.DarkTheme:
 				base.Themes.CurrentValue = (ColorThemes.Type)ColorThemes.Type.DarkThemes;
 				break;
 
-			case Themes.BlueTheme:
+			case Agilent.SA.Types.Themes.BlueTheme:
 				base.Themes.CurrentValue = (ColorThemes.Type)ColorThemes.Type.BlueXDepThemes;
 				break;
 
