@@ -99,6 +99,18 @@ namespace Agilent.SA.Graph
 			NumValidPoints = valid;
 		}
 
+		/// <summary> As Update with arrays, from lists (x in the graph's x unit, y as floats) </summary>
+		public void Update(IList<double> x, IList<float> y, int numPoints, int numValidPoints)
+		{
+			double[] xs = x == null ? null : new double[x.Count];
+			double[] ys = y == null ? null : new double[y.Count];
+			for (int i = 0; xs != null && i < xs.Length; i++)
+				xs[i] = x[i];
+			for (int i = 0; ys != null && i < ys.Length; i++)
+				ys[i] = y[i];
+			Update(xs, ys, numPoints, numValidPoints);
+		}
+
 		/// <summary>
 		/// Draws the valid points joined by lines (or as dots, or filled, after DrawMode and the
 		/// graph's settings: line width, symbols, shown point ranges), clipped to the graph.
