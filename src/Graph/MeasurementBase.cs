@@ -1,8 +1,0 @@
-using System;
-
-namespace Agilent.SA.Graph.DrawEngine
-{
-	public partial class MeasurementBase
-	{
-	}
-}
