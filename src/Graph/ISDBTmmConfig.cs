@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Agilent.  SA.GpsaEngine;
 using Agilent.SA.InstInterfaces;
 using Agilent.SA.SAcCommonPhysicsData;
 using Agilent.SA.SystemInternal;
