@@ -34,7 +34,7 @@ namespace Agilent.SA.Graph
 	/// Maps data values onto the pixels of a graph's draw area: the horizontal data range
 	/// (HorzDoubleRange) onto the pixel columns (HorzIntRange), the vertical one onto the rows
 	/// (VertIntRange, begin at the top, so larger values sit higher). A log scale maps decades
-	/// evenly.
+	/// evenly over a positive range.
 	/// </summary>
 	public partial class CoordMap
 	{
@@ -96,6 +96,10 @@ namespace Agilent.SA.Graph
 
 		private static int Map(double value, DoubleRange from, IntRange to, ScaleType scale)
 		{
+			// A log scale needs a positive range; over a range reaching zero or below (a time axis)
+			// the axis stays linear.
+			if (from.RangeBegin <= 0 || from.RangeEnd <= 0)
+				scale = ScaleType.Linear;
 			double begin = Axis(from.RangeBegin, scale), end = Axis(from.RangeEnd, scale);
 			if (end == begin)
 				return to.RangeBegin;

@@ -127,10 +127,11 @@ namespace Agilent.SA.Graph
 			}
 			if (m_showScalePDiv)
 			{
-				string perDiv = log ? map.YScalePerDiv.ToString("G3") + " dec/div" : map.YScalePerDiv.ToString("G3") + " " + m_annotUnit + "/div";
-				g.DrawString(perDiv, m_sideFont, brush, 2, 2);
+				// The per-division value stands in the left margin just above the grid.
+				string perDiv = map.YScalePerDiv.ToString("G3") + (log ? " dec" : " " + m_annotUnit) + "/div";
 				if (m_showYScaleType)
-					g.DrawString(log ? "Log" : "Lin", m_sideFont, brush, 2, 4 + m_sideFont.Height);
+					perDiv += log ? " Log" : " Lin";
+				g.DrawString(perDiv, m_sideFont, brush, 2, Math.Max(0, area.Top - m_sideFont.Height - 2));
 			}
 		}
 	}

@@ -57,8 +57,9 @@ namespace Agilent.SA.Graph.DrawEngine
 		{
 			base.OnDrawAfterBackground(e);
 			m_annotation.Draw(e.Graphics, Graticule, Width, Height, AnnotationOn);
-			int x = Graticule.Xorig + Graticule.Width / 3;
-			int y = Math.Max(0, Graticule.Yorig - m_annotTitleFont.Height - 2);
+			// The readouts stand in a row above the graticule, right of the scale text in the margin.
+			int x = Graticule.Xorig + 40;
+			int y = Math.Max(0, Graticule.Yorig - m_annotValueFont.Height - 2);
 			Brush brush = PenBrushFontFactory.GetSolidBrush(Themes.NormalAnnotColor);
 			foreach (TextDisplay t in new TextDisplay[] { m_mechAtten, m_elecAtten, m_refOffset })
 			{
@@ -67,7 +68,7 @@ namespace Agilent.SA.Graph.DrawEngine
 				t.X = x;
 				t.Y = y;
 				t.DrawString(e.Graphics, m_annotTitleFont, m_annotValueFont, brush, AnnotationOn);
-				x += Graticule.Width / 4;
+				x += (int)e.Graphics.MeasureString(t.Name + " " + t.ValueText, m_annotValueFont).Width + 12;
 			}
 		}
 	}

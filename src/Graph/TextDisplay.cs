@@ -78,12 +78,14 @@ namespace Agilent.SA.Graph
 				return;
 			string name = string.IsNullOrEmpty(Name) ? string.Empty : Name + " ";
 			string value = ValueText;
-			float wName = name.Length > 0 ? g.MeasureString(name, titleFont).Width : 0;
-			float w = wName + g.MeasureString(value, valueFont).Width;
+			StringFormat format = new StringFormat(StringFormat.GenericTypographic);
+			format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+			float wName = name.Length > 0 ? g.MeasureString(name, titleFont, PointF.Empty, format).Width : 0;
+			float w = wName + g.MeasureString(value, valueFont, PointF.Empty, format).Width;
 			float x = TextAlign == StringAlignment.Near ? X : TextAlign == StringAlignment.Center ? X - w / 2 : X - w;
 			if (name.Length > 0)
-				g.DrawString(name, titleFont, brush, x, Y);
-			g.DrawString(value, valueFont, brush, x + wName, Y);
+				g.DrawString(name, titleFont, brush, x, Y, format);
+			g.DrawString(value, valueFont, brush, x + wName, Y, format);
 		}
 
 		/// <summary> Draws the text so that it ends at X </summary>

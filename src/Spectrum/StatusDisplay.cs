@@ -7,7 +7,7 @@ namespace Agilent.SA.Spectrum
 	/// <summary>
 	/// The annotations under a spectrum graph: the x axis limits (start/stop or center/span) and
 	/// the sweep settings (resolution and video bandwidth, sweep time, number of points), plus the
-	/// frequency offset above the graticule.
+	/// frequency offset above the right of the graticule.
 	/// </summary>
 	public partial class StatusDisplay
 	{
@@ -55,23 +55,22 @@ namespace Agilent.SA.Spectrum
 			m_xAxis.Rbw.X = left;
 			m_xAxis.Vbw.X = (left + right) / 2;
 			m_xAxis.Vbw.TextAlign = StringAlignment.Center;
-			m_xAxis.SweepTime.X = right;
 			m_xAxis.SweepTime.TextAlign = StringAlignment.Far;
 			m_xAxis.Rbw.Y = m_xAxis.Vbw.Y = m_xAxis.SweepTime.Y = row2;
 			m_xAxis.FreqOffset.X = right;
-			m_xAxis.FreqOffset.Y = grid.Yorig - m_valueFont.Height - 2;
+			m_xAxis.FreqOffset.Y = Math.Max(0, grid.Yorig - m_valueFont.Height - 2);
 			m_xAxis.FreqOffset.TextAlign = StringAlignment.Far;
+			// The number of points follows the sweep time on its row.
+			SimpleTextDisplay points = new SimpleTextDisplay(" (" + m_xAxis.NumPoints + " pts)", right, row2, 0, 0);
+			points.TextAlign = StringAlignment.Far;
+			points.Visible = m_pointsVisible;
+			m_xAxis.SweepTime.X = m_pointsVisible ? right - (int)g.MeasureString(points.Name, m_valueFont).Width : right;
 			if (!annotationOn)
 				return;
 			Brush brush = PenBrushFontFactory.GetSolidBrush(m_xAxis.Rbw.TextColor);
 			foreach (TextDisplay text in new TextDisplay[] { m_xAxis.Rbw, m_xAxis.Vbw, m_xAxis.SweepTime, m_xAxis.FreqOffset })
 				text.DrawString(g, m_titleFont, m_valueFont, brush, true);
-			if (m_pointsVisible)
-			{
-				SimpleTextDisplay points = new SimpleTextDisplay(m_xAxis.NumPoints + " pts", right, row2 + m_valueFont.Height, 0, 0);
-				points.TextAlign = StringAlignment.Far;
-				points.DrawString(g, m_valueFont, brush, true);
-			}
+			points.DrawString(g, m_valueFont, brush, true);
 		}
 	}
 
