@@ -73,6 +73,7 @@ namespace Agilent.SA.Graph
 			m_dirtyMarker.TextColor = Color.Yellow;
 			m_dirtyMarker.Visible = false;
 			m_xRightText.TextAlign = StringAlignment.Far;
+			m_themes.ThemeChanged += Themes_ThemeChanged;
 			NumOfTraces = numOfTraces;
 			NumHDisplayLines = 2;
 			m_lastSize = Size;
@@ -175,6 +176,13 @@ namespace Agilent.SA.Graph
 		}
 
 		#endregion
+
+		/// <summary> A light theme gets a white background, a dark one a black background </summary>
+		private void Themes_ThemeChanged(object sender, EventArgs e)
+		{
+			BackColor = m_themes.IsLight ? Color.White : Color.Black;
+			Invalidate();
+		}
 
 		#region Ranges and refresh
 
