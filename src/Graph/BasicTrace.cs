@@ -97,6 +97,8 @@ namespace Agilent.SA.Graph
 					m_rawData.Update(i, xi, y[i]);
 			}
 			NumValidPoints = valid;
+			if (m_parent != null)
+				m_parent.IsChanged = true;
 		}
 
 		/// <summary> As Update with arrays, from lists (x in the graph's x unit, y as floats) </summary>
