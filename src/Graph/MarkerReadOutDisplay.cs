@@ -16,9 +16,10 @@ namespace Agilent.SA.Graph
 		private Font m_secondFont = PenBrushFontFactory.GetFont("Arial", 14, FontStyle.Bold);
 		private Color m_color = Color.White;
 
+		/// <summary> Both lines start blank: they show the text a graph sets (FormatedString) </summary>
 		public MarkerReadOutDisplay()
 		{
-			m_firstLineText.Visible = m_secondLineText.Visible = false;
+			m_firstLineText.UseExternalFormat = m_secondLineText.UseExternalFormat = true;
 		}
 
 		public TextDisplay FirstLineText { get { return m_firstLineText; } set { m_firstLineText = value; } }
