@@ -1,34 +1,30 @@
 // Stand-in for the instrument host's SpannedArray<T> (Agilent.SA.Types): an array that can be resized in place.
 using System;
+using System.Collections.Generic;
 
 namespace Agilent.SA.Types
 {
-	public partial class SpannedArray<T>
+	public partial class SpannedArray<T> : List<T>
 	{
-		private T[] m_items;
-
 		public SpannedArray() : this(0) { }
 
 		public SpannedArray(int length)
 		{
-			m_items = new T[length];
+			Resize(length);
 		}
 
 		public int Length
 		{
-			get { return m_items.Length; }
-		}
-
-		public T this[int index]
-		{
-			get { return m_items[index]; }
-			set { m_items[index] = value; }
+			get { return Count; }
 		}
 
 		/// <summary>Changes the length; the values that fit are kept, new ones are default.</summary>
 		public void Resize(int length)
 		{
-			Array.Resize(ref m_items, length);
+			if (length < Count)
+				RemoveRange(length, Count - length);
+			while (Count < length)
+				Add(default(T));
 		}
 
 		/// <summary>A copy as doubles, for the trace updates that take double[].</summary>
@@ -36,9 +32,9 @@ namespace Agilent.SA.Types
 		{
 			if (array == null)
 				return null;
-			double[] values = new double[array.m_items.Length];
+			double[] values = new double[array.Count];
 			for (int i = 0; i < values.Length; i++)
-				values[i] = Convert.ToDouble(array.m_items[i]);
+				values[i] = Convert.ToDouble(array[i]);
 			return values;
 		}
 	}

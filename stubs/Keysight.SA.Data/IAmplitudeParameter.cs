@@ -5,7 +5,7 @@ namespace Keysight.SA.Data
 {
 	public partial interface IAmplitudeParameter : IDoubleParameter
 	{
-		IAmplitudeUnitParameter AmplitudeUnit { get; }
+		IAmplitudeUnitParameter AmplitudeUnit { get; set; }
 		IImpedanceParameter Impedance { get; }
 	}
 }
