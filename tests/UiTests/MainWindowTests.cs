@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Agilent.SA.AppCommon;
+using Agilent.SA.Application.Controls;
+using Agilent.SA.IACUI;
+using Agilent.SA.InstInterfaces;
+using StandInHost;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("UiTests.ExitLast", "UiTests")]
+
+namespace UiTests
+{
+	/// <summary>The program's start: main window, Measure menu, Single/Continuous, File > Exit.</summary>
+	public class MainWindowTests
+	{
+		private readonly RunningProgram p = RunningProgram.Instance;
+
+		private ApplicationBase App
+		{
+			get { return ((ApplicationContainer)InstrumentServiceProvider.GetService<IApplicationContainer>()).LoadedApplications.First(); }
+		}
+
+		private MeasurementViewContainer VisibleMeasurementView()
+		{
+			return RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().FirstOrDefault(v => v.Visible);
+		}
+
+		[Fact]
+		public void Start_ShowsMenusViewSoftKeysAndStatusBar()
+		{
+			p.Ui(() =>
+			{
+				string[] menus = p.Form.Controls.OfType<MenuStrip>().First().Items.Cast<ToolStripItem>().Select(i => i.Text.Replace("&", "")).ToArray();
+				Assert.Contains("File", menus);
+				Assert.Contains("Measure", menus);
+				Assert.NotNull(RunningProgram.All(p.Form).OfType<ToolStrip>().FirstOrDefault(t => !(t is MenuStrip) && t.Items.Cast<ToolStripItem>().Any(i => i.ToolTipText == "Single")));
+				Assert.True(RunningProgram.All(p.Form).OfType<SystemStatusBar>().Single().Visible);
+				Assert.NotNull(VisibleMeasurementView());
+				SoftKey[] keys = RunningProgram.All(p.Form).OfType<SoftKey>().Where(k => k.Visible).ToArray();
+				Assert.NotEmpty(keys);
+				Assert.Contains(keys, k => !string.IsNullOrWhiteSpace(k.Text));
+			});
+		}
+
+		[Fact]
+		public void MeasureMenu_ListsLicensedMeasurements_AndSwapsTheView()
+		{
+			string[] items = p.Ui(() => p.MenuItem("Measure").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+			Assert.Equal(new[] { "Swept SA", "Channel Power", "Occupied BW" }, items);
+
+			p.Ui(() => p.MenuItem("Measure", "Channel Power").PerformClick());
+			Assert.True(p.WaitFor(() => VisibleMeasurementView() != null && VisibleMeasurementView().Measurement.DisplayName == "Channel Power"));
+			Assert.Equal("Channel Power", App.CurrentMeasurement.DisplayName);
+
+			p.Ui(() => p.MenuItem("Measure", "Swept SA").PerformClick());
+			Assert.True(p.WaitFor(() => VisibleMeasurementView() != null && VisibleMeasurementView().Measurement.DisplayName == "Swept SA"));
+		}
+
+		[Fact]
+		public void SingleAndContinuous_ReachTheApplication()
+		{
+			ToolStripItem single = p.Ui(() => RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == "Single"));
+			ToolStripItem cont = p.Ui(() => RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == "Continuous"));
+			p.Ui(() => single.PerformClick());
+			Assert.False(App.Continuous);
+			p.Ui(() => cont.PerformClick());
+			Assert.True(App.Continuous);
+		}
+	}
+
+	/// <summary>Runs last: it closes the program.</summary>
+	[Collection("Exit")]
+	public class ExitTests
+	{
+		[Fact]
+		public void FileExit_ClosesTheWindow()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			p.Ui(() => p.MenuItem("File", "Exit").PerformClick());
+			Assert.True(p.Form.IsDisposed || !p.Ui(() => p.Form.Visible));
+		}
+	}
+
+	/// <summary>Orders the test collections so that the one that exits the program runs last.</summary>
+	public class ExitLast : ITestCollectionOrderer
+	{
+		public System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> collections)
+		{
+			return collections.OrderBy(c => c.DisplayName == "Exit" ? 1 : 0);
+		}
+	}
+}
