@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Agilent.SA.IACUI;
 using Agilent.SA.InstInterfaces;
 using StandInHost;
+using Agilent.SA.Serialize;
 using Keysight.Ccl.Api.UI.Gui.Dialogs;
 using Xunit;
 
@@ -80,6 +81,30 @@ namespace UiTests
 			return f => { Item(f, NameBox).Text = name; f.BeginInvoke(new Action(() => ((Button)Item(f, OkButton)).PerformClick())); };
 		}
 
+		private static Action<Form> Click(string id)
+		{
+			return f => f.BeginInvoke(new Action(() => ((Button)Item(f, id)).PerformClick()));
+		}
+
+		/// <summary>A step that answers the message box on top and remembers that it came.</summary>
+		private static Action<Form> Answer(string button, List<string> seen)
+		{
+			return f =>
+			{
+				seen.Add(f.Text);
+				Button b = RunningProgram.All(f).OfType<Button>().First(x => x.Text.Replace("&", "") == button);
+				f.BeginInvoke(new Action(b.PerformClick));
+			};
+		}
+
+		/// <summary>The stand-in host as Program.Main registers it, with its application loaded.</summary>
+		private static void Host()
+		{
+			if (InstrumentServiceProvider.GetService<IStateManager>() == null)
+				StandInHostServices.Register(null).LoadApplication(SpectrumApplication.AppName, null);
+			InstrumentServiceProvider.AddService(SynchronizationContext.Current);
+		}
+
 		/// <summary>
 		/// The save service with the instrument save dialog (SaveCdfUI), on the stand-in host that
 		/// Program.Main registers, over a window of its own.
@@ -91,14 +116,93 @@ namespace UiTests
 			using (Form owner = new Form())
 			{
 				owner.Show();
-				if (InstrumentServiceProvider.GetService<IStateManager>() == null)
-					StandInHostServices.Register(null).LoadApplication(SpectrumApplication.AppName, null);
-				InstrumentServiceProvider.AddService(SynchronizationContext.Current);
+				Host();
 				SaveRecallService service = new SaveRecallService();
 				service.ParentControl = owner;
 				Assert.True(Drive(() => service.SaveStateToFile(true), Type(chosen)));
 			}
 			Assert.True(File.Exists(chosen + ".state"));
+		}
+
+		/// <summary>The recall service's open dialog: go to a folder, pick a file in the list.</summary>
+		[Fact]
+		public void RecallStateThroughOpenDialog_RecallsThePickedFile()
+		{
+			string picked = Path.Combine(m_dir, "b.state");
+			using (Form owner = new Form())
+			{
+				owner.Show();
+				Host();
+				IStateManager states = InstrumentServiceProvider.GetService<IStateManager>();
+				states.Save(DataContainerType.State, Path.Combine(m_dir, "a.state"), 0);
+				states.Save(DataContainerType.State, picked, 0);
+				SaveRecallService service = new SaveRecallService();
+				service.ParentControl = owner;
+				Assert.True(Drive(() => service.RecallStateFromFile(true), f =>
+				{
+					Item(f, NameBox).Text = m_dir;
+					((Button)Item(f, OkButton)).PerformClick(); // opens the folder
+					ListView list = (ListView)Item(f, ListBox);
+					list.Items.Cast<ListViewItem>().Single(x => x.Text == "b.state").Selected = true;
+					Assert.Equal("b.state", Item(f, NameBox).Text);
+					Click(OkButton)(f);
+				}));
+			}
+			IApplication app = (IApplication)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication;
+			Assert.Equal(picked, app.LastStatePath);
+		}
+
+		/// <summary>
+		/// The automatic name: prefix_number.extension, the first number from the start number
+		/// whose file does not exist yet (the check joins folder and name with a backslash: on
+		/// Linux it needs MONO_IOMAP=all, as the program is run).
+		/// </summary>
+		[Theory]
+		[InlineData("", 0, "FILE_0000.EXT")]
+		[InlineData("FILE_0000.EXT FILE_0001.EXT", 0, "FILE_0002.EXT")]
+		[InlineData("FILE_0000.EXT", 9999, "FILE_9999.EXT")]
+		[InlineData("FILE_9999.EXT FILE_0000.EXT", 9999, "FILE_0001.EXT")]
+		public void SaveDialog_ProposesTheFirstFreeAutomaticName(string existing, int start, string proposed)
+		{
+			foreach (string name in existing.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+				File.WriteAllText(Path.Combine(m_dir, name), "");
+			InstrumentSaveFileDialog dialog = new InstrumentSaveFileDialog { InitialDirectory = m_dir, AutoFileNameStartNumber = start };
+			string shown = null;
+			Assert.Equal(DialogResult.Cancel, Drive(() => dialog.ShowDialog(), f => { shown = Item(f, NameBox).Text; Click("2")(f); }));
+			Assert.Equal(proposed, shown);
+		}
+
+		/// <summary>The default extension is added to a typed name without one, if AddExtension.</summary>
+		[Theory]
+		[InlineData("abc", "csv", true, "abc.csv")]
+		[InlineData("abc", ".csv", true, "abc.csv")]
+		[InlineData("abc.txt", "csv", true, "abc.txt")]
+		[InlineData("abc", "csv", false, "abc")]
+		[InlineData("abc", "", true, "abc")]
+		public void SaveDialog_AddsTheDefaultExtension(string typed, string defaultExt, bool add, string saved)
+		{
+			InstrumentSaveFileDialog dialog = new InstrumentSaveFileDialog { InitialDirectory = m_dir, DefaultExt = defaultExt, AddExtension = add };
+			Assert.Equal(DialogResult.OK, Drive(() => dialog.ShowDialog(), Type(typed)));
+			Assert.Equal(Path.Combine(m_dir, saved), dialog.FileName);
+		}
+
+		/// <summary>
+		/// A missing folder (CheckPathExists), a missing file (CheckFileExists, open) and an existing
+		/// file (OverwritePrompt, save) each bring a message box and keep the dialog open.
+		/// </summary>
+		[Theory]
+		[InlineData(false, "nofolder/x.txt")]
+		[InlineData(true, "missing.txt")]
+		[InlineData(false, "there.txt")]
+		public void FileDialogs_RefuseAMissingPathOrFileAndAskBeforeReplacing(bool open, string typed)
+		{
+			File.WriteAllText(Path.Combine(m_dir, "there.txt"), "");
+			InstrumentFileDialog dialog = open ? (InstrumentFileDialog)new InstrumentOpenFileDialog { CheckFileExists = true } : new InstrumentSaveFileDialog();
+			dialog.InitialDirectory = m_dir;
+			List<string> boxes = new List<string>();
+			Func<DialogResult> show = open ? (Func<DialogResult>)((InstrumentOpenFileDialog)dialog).ShowDialog : ((InstrumentSaveFileDialog)dialog).ShowDialog;
+			Assert.Equal(DialogResult.Cancel, Drive(show, Type(typed), Answer(typed == "there.txt" ? "No" : "OK", boxes), Click("2")));
+			Assert.Single(boxes);
 		}
 
 		[Fact]
