@@ -8,6 +8,7 @@ using Agilent.SA.IACUI;
 using Agilent.SA.InstInterfaces;
 using StandInHost;
 using Agilent.SA.Serialize;
+using Agilent.SA.Application;
 using Keysight.Ccl.Api.UI.Gui.Dialogs;
 using Xunit;
 
@@ -205,16 +206,69 @@ namespace UiTests
 			Assert.Single(boxes);
 		}
 
+		private const int VK_RIGHT = 39, VK_DOWN = 40;
+
+		private static void Press(AlphaEditor editor, int key)
+		{
+			editor.ProcessKeys(0, key, 0, true, true, new bool[256]);
+		}
+
+		/// <summary>
+		/// The save dialog's file name layer with the name entry panel's alpha editor, as the save
+		/// service joins them: the cursor keys pick a character, Return types it into the name box.
+		/// </summary>
 		[Fact]
-		public void Probe()
+		public void AlphaEditor_TypesTheFileNameIntoTheSaveDialog()
 		{
 			using (Form owner = new Form())
 			{
+				Host();
+				FileDirectoryNameEntryPanel panel = new FileDirectoryNameEntryPanel();
+				owner.Controls.Add(panel);
 				owner.Show();
-				InstrumentSaveFileDialog d = new InstrumentSaveFileDialog();
-				d.InitialDirectory = m_dir;
-				Assert.Equal(DialogResult.OK, Drive(() => d.ShowDialog(owner), Type("abc")));
-				Assert.Equal(Path.Combine(m_dir, "abc"), d.FileName);
+				AlphaEditor editor = panel.AlphaEditor;
+				InstrumentSaveFileDialog dialog = new InstrumentSaveFileDialog { InitialDirectory = m_dir };
+				dialog.FileNameEntryMenuSetup.AlphaEditor = editor;
+				string typed = "";
+				Assert.Equal(DialogResult.OK, Drive(() => dialog.ShowDialog(owner), f =>
+				{
+					TextBox name = (TextBox)Item(f, NameBox);
+					name.Text = "";
+					name.Focus();
+					dialog.CurrentSoftKeySetup = dialog.FileNameEntryMenuSetup;
+					foreach (int key in new[] { VK_DOWN, VK_RIGHT, VK_DOWN })
+					{
+						Press(editor, key);
+						typed += editor.SelectedCharacter;
+						dialog.FileNameEntryMenuSetup.ProcessKeys(0, 13, 0, true, true, new bool[256]); // Return
+					}
+					Assert.Equal(typed, name.Text);
+				}, Click(OkButton)));
+				Assert.Equal(3, typed.Length);
+				Assert.Equal(Path.Combine(m_dir, typed), dialog.FileName);
+			}
+		}
+
+		/// <summary>Each Allow... choice offers exactly its characters (filename punctuation has none of \/:*?"&lt;&gt;|).</summary>
+		[Theory]
+		[InlineData("Numeric", "0123456789")]
+		[InlineData("Alphabetic", "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz")]
+		[InlineData("PunctuationFilename", "!#$%&'()+,-.=@[]^_{}~")]
+		[InlineData("SpaceCharacter", " ")]
+		public void AlphaEditor_OffersOnlyTheAllowedCharacters(string allow, string offered)
+		{
+			using (Form host = new Form())
+			{
+				AlphaEditor editor = new AlphaEditor();
+				host.Controls.Add(editor);
+				host.Show();
+				foreach (string style in new[] { "Alphabetic", "Numeric", "Punctuation", "PunctuationFilename", "PunctuationEmail", "SpaceCharacter", "Symbolic", "Navigation" })
+					typeof(AlphaEditor).GetProperty("Allow" + style).SetValue(editor, style == allow);
+				SortedSet<char> seen = new SortedSet<char>();
+				for (int column = 0; column <= editor.NumberColumns; column++, Press(editor, VK_RIGHT))
+					for (int row = 0; row < 40; row++, Press(editor, VK_DOWN))
+						seen.Add(editor.SelectedCharacter);
+				Assert.Equal(offered, new string(seen.ToArray()));
 			}
 		}
 	}
