@@ -271,5 +271,37 @@ namespace UiTests
 				Assert.Equal(offered, new string(seen.ToArray()));
 			}
 		}
+
+		/// <summary>A soft key as the front panel sends it: Ctrl+Shift+key, down.</summary>
+		private static void SoftKey(SoftKeyMenuSetup menu, int key)
+		{
+			bool[] states = new bool[256];
+			states[0x10] = states[0x11] = states[key] = true;
+			menu.ProcessKeys(0, key, 0, true, true, states);
+		}
+
+		/// <summary>
+		/// The save dialog's soft keys with the save service's key numbers: Enter File Name goes to
+		/// the name box and its layer, Done comes back, Save Now saves under the automatic name.
+		/// </summary>
+		[Fact]
+		public void SaveDialogSoftKeys_EnterNameDoneAndSaveNow()
+		{
+			InstrumentSaveFileDialog dialog = new InstrumentSaveFileDialog { InitialDirectory = m_dir };
+			SaveFileDialogMainSoftKeyMenuSetup main = dialog.MainMenuSetup;
+			main.SaveNowKey = 112;
+			main.EnterFileNameKey = 114;
+			dialog.FileNameEntryMenuSetup.DoneKey = 118;
+			Assert.Equal(DialogResult.OK, Drive(() => dialog.ShowDialog(), f =>
+			{
+				SoftKey(main, 114);
+				Assert.Same(dialog.FileNameEntryMenuSetup, dialog.CurrentSoftKeySetup);
+				Assert.True(Item(f, NameBox).Focused);
+				SoftKey(dialog.FileNameEntryMenuSetup, 118);
+				Assert.Same(main, dialog.CurrentSoftKeySetup);
+				SoftKey(main, 112);
+			}));
+			Assert.Equal(Path.Combine(m_dir, "FILE_0000.EXT"), dialog.FileName);
+		}
 	}
 }
