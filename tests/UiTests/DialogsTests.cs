@@ -21,6 +21,7 @@ namespace UiTests
 	public class DialogsTests : IDisposable
 	{
 		private const string NameBox = "1148", OkButton = "1", ListBox = "1121";
+		private SynchronizationContext m_hostContext;
 		private readonly string m_dir = Path.Combine(Path.GetTempPath(), "DialogsTests" + Guid.NewGuid().ToString("N"));
 
 		public DialogsTests()
@@ -30,6 +31,8 @@ namespace UiTests
 
 		public void Dispose()
 		{
+			if (m_hostContext != null)
+				InstrumentServiceProvider.AddService(m_hostContext);
 			Directory.Delete(m_dir, true);
 		}
 
@@ -98,11 +101,15 @@ namespace UiTests
 			};
 		}
 
-		/// <summary>The stand-in host as Program.Main registers it, with its application loaded.</summary>
-		private static void Host()
+		/// <summary>
+		/// The stand-in host as Program.Main registers it, with its application loaded; the soft
+		/// keys post to this thread until Dispose puts the program's context back.
+		/// </summary>
+		private void Host()
 		{
 			if (InstrumentServiceProvider.GetService<IStateManager>() == null)
 				StandInHostServices.Register(null).LoadApplication(SpectrumApplication.AppName, null);
+			m_hostContext = InstrumentServiceProvider.GetService<SynchronizationContext>();
 			InstrumentServiceProvider.AddService(SynchronizationContext.Current);
 		}
 
@@ -302,6 +309,26 @@ namespace UiTests
 				SoftKey(main, 112);
 			}));
 			Assert.Equal(Path.Combine(m_dir, "FILE_0000.EXT"), dialog.FileName);
+		}
+
+		/// <summary>The open dialog's Open Now key: on a selected folder it goes in, on a file it opens it.</summary>
+		[Fact]
+		public void OpenDialogSoftKeys_OpenNowEntersTheFolderThenOpensTheFile()
+		{
+			string sub = Directory.CreateDirectory(Path.Combine(m_dir, "sub")).FullName;
+			File.WriteAllText(Path.Combine(sub, "c.txt"), "");
+			InstrumentOpenFileDialog dialog = new InstrumentOpenFileDialog { InitialDirectory = m_dir, CheckFileExists = true };
+			dialog.MainMenuSetup.OpenNowKey = 112;
+			Assert.Equal(DialogResult.OK, Drive(() => dialog.ShowDialog(), f =>
+			{
+				ListView list = (ListView)Item(f, ListBox);
+				list.Items.Cast<ListViewItem>().Single(x => x.Text == "sub").Selected = true;
+				SoftKey(dialog.MainMenuSetup, 112);
+				Assert.Equal(sub, Item(f, "1137").Text);
+				list.Items.Cast<ListViewItem>().Single(x => x.Text == "c.txt").Selected = true;
+				SoftKey(dialog.MainMenuSetup, 112);
+			}));
+			Assert.Equal(Path.Combine(sub, "c.txt"), dialog.FileName);
 		}
 	}
 }
