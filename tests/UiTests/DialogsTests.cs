@@ -22,6 +22,7 @@ namespace UiTests
 	{
 		private const string NameBox = "1148", OkButton = "1", ListBox = "1121";
 		private SynchronizationContext m_hostContext;
+		private bool m_hosted;
 		private readonly string m_dir = Path.Combine(Path.GetTempPath(), "DialogsTests" + Guid.NewGuid().ToString("N"));
 
 		public DialogsTests()
@@ -33,6 +34,8 @@ namespace UiTests
 		{
 			if (m_hostContext != null)
 				InstrumentServiceProvider.AddService(m_hostContext);
+			else if (m_hosted)
+				InstrumentServiceProvider.RemoveService<SynchronizationContext>();
 			Directory.Delete(m_dir, true);
 		}
 
@@ -82,7 +85,7 @@ namespace UiTests
 
 		private static Action<Form> Type(string name)
 		{
-			return f => { Item(f, NameBox).Text = name; f.BeginInvoke(new Action(() => ((Button)Item(f, OkButton)).PerformClick())); };
+			return f => { Item(f, NameBox).Text = name; Click(OkButton)(f); };
 		}
 
 		private static Action<Form> Click(string id)
@@ -110,6 +113,7 @@ namespace UiTests
 			if (InstrumentServiceProvider.GetService<IStateManager>() == null)
 				StandInHostServices.Register(null).LoadApplication(SpectrumApplication.AppName, null);
 			m_hostContext = InstrumentServiceProvider.GetService<SynchronizationContext>();
+			m_hosted = true;
 			InstrumentServiceProvider.AddService(SynchronizationContext.Current);
 		}
 
