@@ -29,6 +29,7 @@ namespace StandInHost
 			m_data.Add(new EnumParameter<AutoAlignMode>("Auto Align Mode", "Auto Align"));
 			m_data.Add(new EnumParameter<AutoAlignType>("Auto Align Type", "Auto Align Type"));
 			m_data["PlatformDatabase"] = new Hashtable();
+			SystemParameters.Add(m_data);
 		}
 
 		public IDataDictionary DataDictionary { get { return m_data; } }

@@ -1,0 +1,116 @@
+// Stand-in for the instrument host's amplitude corrections (StandInHost): the correction tables, correction groups and multiport adapter corrections on the system dictionary.
+using System;
+using System.Linq;
+using Agilent.SA.InstInterfaces;
+using Agilent.SA.Types;
+using Keysight.SA.Data;
+
+namespace StandInHost
+{
+	public static partial class SystemParameters
+	{
+		/// <summary>Number of correction tables (Amptd Corrections 1..6), of correction group ranges and files per range.</summary>
+		public const int Corrections = 6, GroupRanges = 10, GroupFiles = 8, CorrectionPoints = 2000;
+
+		/// <summary>A list of strings holding n empty strings.</summary>
+		private static SAListParameter<string> Texts(string key, string displayName, int n)
+		{
+			SAListParameter<string> l = new SAListParameter<string>(key, displayName, n, new TextParameter());
+			l.SetValue(new Keysight.Ccl.Api.UI.ListValue(Enumerable.Repeat("", n).ToArray()));
+			return l;
+		}
+
+		private static SAListParameter<double> Freqs(string key) { return new SAListParameter<double>(key, "Frequency", CorrectionPoints, new FrequencyParameter()); }
+
+		private static SAListParameter<double> Levels(string key) { return new SAListParameter<double>(key, "Amplitude", CorrectionPoints, new AmplitudeParameter("", "Amplitude", 0, -1000, 1000, "dB")); }
+
+		/// <summary>Empties a correction table.</summary>
+		private static void Clear(IListParameter list)
+		{
+			list.Value = new Keysight.Ccl.Api.UI.ListValue(new double[0]);
+		}
+
+		/// <summary>Amplitude corrections menu: the six tables, their properties and the correction groups.</summary>
+		private static void AddCorrections(ParameterDictionary d)
+		{
+			d.Add(new IntParameter("AmpcorSelected", "Select Correction", 1, 1, Corrections));
+			d.Add(new IntParameter("AmpcorSaveSelection", "Correction", 1, 1, Corrections));
+			d.Add(new BooleanParameter("AmpcorApplyCorrections", "Apply Corrections", true));
+			d.Add(new BooleanParameter("AmpcorTableEditorState", "Edit Correction", false));
+			d["AmpcorLLAllowed"] = false;
+			Array(d, "AmpcorState", Corrections, i => new BooleanParameter("AmpcorState" + i, "Correction " + (i + 1), false));
+			ParameterArray x = Array(d, "AmpcorX", Corrections, i => Freqs("AmpcorX" + i));
+			ParameterArray y = Array(d, "AmpcorY", Corrections, i => Levels("AmpcorY" + i));
+			Array(d, "AmpcorMaxFreqLow", Corrections, i => new FrequencyParameter("AmpcorMaxFreqLow" + i, "Max Freq Low", 0, 0, 1e12));
+			Array(d, "AmpcorMinFreqUp", Corrections, i => new FrequencyParameter("AmpcorMinFreqUp" + i, "Min Freq Up", 1e12, 0, 1e12));
+			EnumArray<EnumLogLin>(d, "AmpcorFrequencyInterpolation", "Freq Interpolation", Corrections);
+			EnumArray<RfCorrectionPort>(d, "AmpcorRfPort", "Correction Port", Corrections);
+			foreach (string io in new[] { "1", "2", "3", "4", "FD", "HD" })
+				EnumArray<RfCorrectionRFIODevice>(d, "AmpcorRFIO" + io + "Device", "RFIO " + io + " Device", Corrections);
+			d.Add(new EnumParameter<AntennaUnit>("AmpcorAntennaUnit", "Antenna Unit"));
+			d.Add(Texts("AmpcorDescription", "Description", Corrections));
+			d.Add(Texts("AmpcorComment", "Comment", Corrections));
+			d["AmpcorDelete"] = (HppCclUtil.Delegate_int)(i => { Clear((IListParameter)x[i]); Clear((IListParameter)y[i]); });
+			d["AmpcorDeleteAll"] = (HppCclUtil.Delegate)(() => { for (int i = 0; i < Corrections; i++) { Clear((IListParameter)x[i]); Clear((IListParameter)y[i]); } });
+
+			d.Add(new BooleanParameter("AmpcorGroupState", "Correction Group", false));
+			d.Add(new BooleanParameter("AmpcorGroupGraphState", "Group Graph", false));
+			d.Add(new BooleanParameter("AmpcorGroupTableEditorState", "Edit Group", false));
+			IntParameter ranges = d.Add(new IntParameter("AmpCorGroupNumOfRanges", "Ranges", 1, 1, GroupRanges));
+			d.Add(new IntParameter("AmpCorGroupSelectedRange", "Range", 1, 1, GroupRanges));
+			Array(d, "AmpcorGroupRangeStart", GroupRanges, i => new FrequencyParameter("AmpcorGroupRangeStart" + i, "Start", 0, -80e6, 26.5e9));
+			Array(d, "AmpcorGroupRangeStop", GroupRanges, i => new FrequencyParameter("AmpcorGroupRangeStop" + i, "Stop", 26.5e9, -80e6, 26.5e9));
+			Array(d, "AmpcorGroupRangeCompositeX", GroupRanges, i => Freqs("AmpcorGroupRangeCompositeX" + i));
+			Array(d, "AmpcorGroupRangeCompositeY", GroupRanges, i => Levels("AmpcorGroupRangeCompositeY" + i));
+			ParameterArray files = Array(d, "AmpcorGroupRangeCorrFile", GroupRanges, i => Texts("AmpcorGroupRangeCorrFile" + i, "Files", GroupFiles));
+			d.Add(Texts("AmpcorGroupRangeCorrFileDisp", "Files", GroupRanges));
+			for (int r = 0; r < GroupRanges; r++)
+			{
+				// The UI reads the range back from the 18th character of the list keys.
+				int range = r;
+				Array(d, "AmpcorGroupRangeX" + r, GroupFiles, f => Freqs("AmpcorGroupRangeX" + range + "." + f));
+				Array(d, "AmpcorGroupRangeY" + r, GroupFiles, f => Levels("AmpcorGroupRangeY" + range + "." + f));
+			}
+			// Ranges and files are 0-based here; a file is only named, the stand-in reads no correction file.
+			d["AmpcorGroupLoadFromFile"] = (HppCclUtil.Delegate_int_int_string)((r, f, name) => ((IListParameter)files[r]).SetListValue(f, name ?? ""));
+			d["AmpcorGroupRemoveFile"] = (HppCclUtil.Delegate_int_int)((r, f) => ((IListParameter)files[r]).SetListValue(f, ""));
+			d["AmpcorGroupInsertRange"] = (HppCclUtil.Delegate_int)(r => ranges.Value = ranges.Value + 1);
+			d["AmpcorGroupDeleteRange"] = (HppCclUtil.Delegate_int)(r => ranges.Value = ranges.Value - 1);
+		}
+
+		/// <summary>Multiport adapter menu and its corrections (the adapter is not connected).</summary>
+		private static void AddMultiportAdapter(ParameterDictionary d)
+		{
+			d.Add(new BooleanParameter("Multiport Adapter Ready", "Multiport Adapter", false));
+			d.Add(new BooleanParameter("Multiport Adapter Used", "Multiport Adapter", false));
+			d.Add(new BooleanParameter("Multiport Adapter Preamp", "Preamp", false));
+			d.Add(new BooleanParameter("Multiport Adapter GPS Out", "GPS Out", false));
+			d.Add(new EnumParameter<MultiportAdapterInputPort>("Multiport Adapter Input Port", "Input Port"));
+			d.Add(new IntParameter("Multiport Adapter Output Port", "Output Port", 0, 0, 7));
+			for (int i = 0; i < 8; i++) d.Add(new EnumParameter<MultiportAdapterOutputPort>("Multiport Adapter Output Port RFIO" + i, "RFIO " + i));
+			d.Add(new EnumParameter<MultiportAdapterDuplexMode>("Multiport Adapter Duplex Mode", "Duplex Mode"));
+			d.Add(new EnumParameter<MultiportAdapterDuplexTddType>("Multiport Adapter Duplex Tdd Type", "TDD Type"));
+
+			d.Add(new IntParameter("MPAdapterAmpcorSelected", "Select Correction", 1, 1, Corrections));
+			d.Add(new EnumParameter<MPAdapterAmptdCorrection>("MPAdapterAmpcorSelected2", "Select Correction"));
+			d.Add(new IntParameter("MPAdapterAmpcorSaveSelection", "Correction", 1, 1, Corrections));
+			d.Add(new IntParameter("MPAdapterAmpcorRecallSelection", "Correction", 1, 1, Corrections));
+			d.Add(new BooleanParameter("MPAdapterAmpcorApplyCorrections", "Apply Corrections", true));
+			d.Add(new BooleanParameter("MPAdapterAmpcorTableEditorState", "Edit Correction", false));
+			d["MPAdapterAmpcorLLAllowed"] = false;
+			Array(d, "MPAdapterAmpcorState", Corrections, i => new BooleanParameter("MPAdapterAmpcorState" + i, "Correction " + (i + 1), false));
+			ParameterArray x = Array(d, "MPAdapterAmpcorX", Corrections, i => Freqs("MPAdapterAmpcorX" + i));
+			ParameterArray y = Array(d, "MPAdapterAmpcorY", Corrections, i => Levels("MPAdapterAmpcorY" + i));
+			Array(d, "MPAdapterAmpcorMaxFreqLow", Corrections, i => new FrequencyParameter("MPAdapterAmpcorMaxFreqLow" + i, "Max Freq Low", 0, 0, 1e12));
+			Array(d, "MPAdapterAmpcorMinFreqUp", Corrections, i => new FrequencyParameter("MPAdapterAmpcorMinFreqUp" + i, "Min Freq Up", 1e12, 0, 1e12));
+			EnumArray<EnumLogLin>(d, "MPAdapterAmpcorFrequencyInterpolation", "Freq Interpolation", Corrections);
+			EnumArray<MPAdapterRfCorrectionPort>(d, "MPAdapterAmpcorRfPort", "Correction Port", Corrections);
+			for (int io = 0; io < 8; io++) EnumArray<RfCorrectionRFIODevice>(d, "MPAdapterAmpcorRFIO" + io + "Device", "RFIO " + io + " Device", Corrections);
+			d.Add(new EnumParameter<AntennaUnit>("MPAdapterAmpcorAntennaUnit", "Antenna Unit"));
+			d.Add(Texts("MPAdapterAmpcorDescription", "Description", Corrections));
+			d.Add(Texts("MPAdapterAmpcorComment", "Comment", Corrections));
+			d["MPAdapterAmpcorDelete"] = (HppCclUtil.Delegate_int)(i => { Clear((IListParameter)x[i]); Clear((IListParameter)y[i]); });
+			d["MPAdapterAmpcorDeleteAll"] = (HppCclUtil.Delegate)(() => { for (int i = 0; i < Corrections; i++) { Clear((IListParameter)x[i]); Clear((IListParameter)y[i]); } });
+		}
+	}
+}
