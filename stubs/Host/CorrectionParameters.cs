@@ -9,8 +9,8 @@ namespace StandInHost
 {
 	public static partial class SystemParameters
 	{
-		/// <summary>Number of correction tables (Amptd Corrections 1..6), of correction group ranges and files per range.</summary>
-		public const int Corrections = 6, GroupRanges = 10, GroupFiles = 8, CorrectionPoints = 2000;
+		/// <summary>Number of correction tables (as many as the UI lists), of correction group ranges and files per range.</summary>
+		public const int Corrections = Agilent.SA.Utils.AmpcorPhysicsUtil.AmpcorDefaultNumber, GroupRanges = 10, GroupFiles = 8, CorrectionPoints = 2000;
 
 		/// <summary>A list of strings holding n empty strings.</summary>
 		private static SAListParameter<string> Texts(string key, string displayName, int n)
