@@ -9,7 +9,7 @@ using Keysight.SA.Data;
 
 namespace StandInHost
 {
-	public class StateManager : IStateManager
+	public class StateManager : IStateManager, ISaveRecall
 	{
 		private readonly SystemDataService m_system;
 		private readonly ApplicationContainer m_container;
