@@ -17,6 +17,7 @@ namespace StandInHost
 			Data.Add(new BooleanParameter("ActiveFunctionVisible", "Active Function Values", true));
 			Data.Add(new BooleanParameter("TraceAnnotState", "Trace Annotation", false));
 			Data.Add(new BooleanParameter("GraticuleState", "Graticule", true));
+			Data.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
 
 			AddMeasurement(Swept("SAN", "Swept SA"), true);
 			AddMeasurement(Swept("CHP", "Channel Power"), true);
@@ -35,6 +36,9 @@ namespace StandInHost
 			m.Data.Add(new FrequencyParameter("Res BW", "Res BW", 3e6, 1, 8e6));
 			m.Data.Add(new FrequencyParameter("Video BW", "Video BW", 3e6, 1, 50e6));
 			m.Data.Add(new TimeParameter("Sweep Time", "Sweep Time", 0.0662, 1e-6, 4000));
+			m.Data.Add(new AmplitudeParameter("ReferenceLevelOffset", "Ref Lvl Offset", 0, -327.6, 327.6, "dB"));
+			m.Data.Add(new AmplitudeUnitParameter("Y Axis Unit", "Y Axis Unit", AntennaAmplitudeUnit.dBm));
+			m.Data.Add(new BooleanParameter("DirtyMarker", "Marker Outdated", false));
 			return m;
 		}
 

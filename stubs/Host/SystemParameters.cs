@@ -54,6 +54,9 @@ namespace StandInHost
 			p["DigBusAvail"] = false; p["DigBusLvdsAvail"] = false; p["DigBusPciExpAvail"] = false; p["AnalogOutConfigAvailable"] = true; p["AuxIFOutAvailable"] = true;
 			p["ARef4800Avail"] = false; p["PulseRefAvailable"] = false; p["ExternalRefOnly"] = false; p["ExtRefLockBWAppliesToInt"] = false;
 			p["TimeTempAutoAlignAvailable"] = true; p["EMCSupportAvail"] = false;
+			p["AnalogOutAvailable"] = true; p["DemodAudioAvailable"] = false; p["ExternalRefLockBwAvailable"] = false; p["FreqRefControllable"] = true;
+			p["EmbeddedMpaAvailable"] = false; p["LinVideoAvailable"] = false; p["LogVideoAvailable"] = false; p["RFCalibratorAvailable"] = false;
+			p["RFInputPowerRangingAvailable"] = false; p["FeGainAvailable"] = false; p["ModelNumber"] = "Stand-in Analyzer";
 		}
 
 		/// <summary>Display and annotation menus, the status bars.</summary>
@@ -63,6 +66,7 @@ namespace StandInHost
 			d.Add(new IntParameter("BacklightIntensity", "Backlight Intensity", 100, 0, 100));
 			d.Add(new BooleanParameter("FrequencyAnnotationVisible", "Frequency Annotation", true));
 			d.Add(new EnumParameter<KeyState>("TraceAnnotSupport", "Trace Annotation", KeyState.BothEnabled));
+			d.Add(new BooleanParameter("FullScreen", "Full Screen", false));
 			d.Add(new BooleanParameter("Error Verbosity", "Verbose SCPI", false));
 			d.Add(new BooleanParameter("ListSeqState", "List Sequencer", false));
 			d.Add(new EnumParameter<TraceWOAll>("TraceRecall", "Recall Trace"));
@@ -120,6 +124,7 @@ namespace StandInHost
 			d.Add(new BooleanParameter("Analog Out Auto", "Analog Out Auto", true));
 			d["AnalogOutSupported"] = new MeasEnumSupportTable<AnalogOutMode>();
 			d.Add(new EnumParameter<AuxIFOutMode>("Aux IF Out", "Aux IF Out"));
+			d.Add(new FrequencyParameter("AuxIFOutSecondIFFreq", "Second IF", 322.5e6, 10e6, 4e9));
 			d.Add(new FrequencyParameter("Aux IF Freq", "Aux IF Freq", 322.5e6, 10e6, 4e9));
 			d.Add(new BooleanParameter("Digital Bus LVDS Out", "LVDS Out", false));
 			d.Add(new EnumParameter<DigitalBusPcieMode>("Digital Bus PCI-Express Out", "PCIe Out"));
