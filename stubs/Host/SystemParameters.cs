@@ -72,6 +72,8 @@ namespace StandInHost
 			d.Add(new EnumParameter<TraceWOAll>("TraceRecall", "Recall Trace"));
 			d.Add(new EnumParameter<TraceWAll>("TraceSave", "Save Trace"));
 			d.Add(new IntParameter("SelectedTrace", "Trace", 1, 1, 6));
+			Array(d, "StateRegisterNames", 16, i => new TextParameter("StateRegisterNames" + i, "Register " + (i + 1), ""));
+			Array(d, "TraceRegisterNames", 16, i => new TextParameter("TraceRegisterNames" + i, "Register " + (i + 1), ""));
 			d.Add(new BooleanParameter("ZoneSpanViewOn", "Zone Span", false));
 			d.Add(new BooleanParameter("TraceZoom", "Trace Zoom", false));
 			d.Add(new BooleanParameter("SpectrogramViewOn", "Spectrogram", false));
