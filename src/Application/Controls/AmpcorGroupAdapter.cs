@@ -49,7 +49,7 @@ namespace Agilent.SA.Application.Controls
                 _cf.Value = 0.0;
             } 
 
-            _span = _state["Sweep Points"] as IFrequencyParameter;
+            _span = _state[_spanName] as IFrequencyParameter;
             
             if (_span == null)
             {
