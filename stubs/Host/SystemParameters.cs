@@ -97,7 +97,7 @@ namespace StandInHost
 			d.Add(new EnumParameter<ReferenceOscillator>("Reference Oscillator", "Freq Ref In"));
 			d.Add(new EnumParameter<ReferenceOscillator>("RefOscillatorPhysics", "Freq Ref"));
 			d.Add(new EnumParameter<ReferenceOscillatorCoupling>("RefOscillatorCoupling", "Ext Ref Coupling"));
-			d.Add(new EnumParameter<OnOffValue>("ExtFreqRefLockBW", "Ext Ref Lock BW"));
+			d.Add(new EnumParameter<ReferenceLockBandwidth>("ExtFreqRefLockBW", "Ext Ref Lock BW"));
 			d.Add(new FrequencyParameter("Ext. FreqRef", "Ext Ref Freq", 10e6, 1e6, 50e6));
 			d.Add(new EnumParameter<RfHalfDuplexPort>("RF Half Duplex Input Port", "Half Duplex Input"));
 			d.Add(new EnumParameter<RfHalfDuplexPort>("RF Half Duplex Output Port", "Half Duplex Output"));
@@ -195,5 +195,12 @@ namespace StandInHost
 			d.Add(new BooleanParameter("DtmBtDutTxTestState", "Tx Test", false));
 			d.Add(new BooleanParameter("DtmBtDutRxTestState", "Rx Test", false));
 		}
+	}
+
+	/// <summary>Lock bandwidth of the external frequency reference (a two-label key: Narrow/Wide).</summary>
+	public enum ReferenceLockBandwidth
+	{
+		Narrow,
+		Wide
 	}
 }
