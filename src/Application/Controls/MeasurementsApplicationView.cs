@@ -14,7 +14,7 @@ namespace Agilent.SA.Application.Controls
 		{
 			foreach (KeyValuePair<string, IMeasurement> kvp in theApp.Measurements)
 			{
-				AddView(kvp.Value, typeof(MeasurementViewContainer));
+				AddView(kvp.Value, typeof(MeasurementView));
 			}
 		}
 	}
