@@ -41,7 +41,7 @@ namespace UiTests
 				Assert.NotNull(VisibleMeasurementView());
 				SoftKey[] keys = RunningProgram.All(p.Form).OfType<SoftKey>().Where(k => k.Visible).ToArray();
 				Assert.NotEmpty(keys);
-				Assert.Contains(keys, k => !string.IsNullOrWhiteSpace(k.Text));
+				Assert.Contains(keys, k => !string.IsNullOrWhiteSpace(k.LabelText1));
 			});
 		}
 
