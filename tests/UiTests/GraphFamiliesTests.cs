@@ -2,7 +2,11 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using System.Collections;
+using System.Reflection;
 using Agilent.SA.Graph;
+using Agilent.SA.Graph.OfdmaUtilities;
+using Agilent.SA.Graph.SAM;
 using Xunit;
 
 namespace UiTests
@@ -31,6 +35,51 @@ namespace UiTests
 		private static void Pump()
 		{
 			for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+		}
+
+		/// <summary>The readout a display draws from one of its own text displays.</summary>
+		private static TextDisplay Readout(object display, string field)
+		{
+			return (TextDisplay)display.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+		}
+
+		private static Bitmap Snap(Control c)
+		{
+			c.Refresh();
+			Pump();
+			Bitmap b = new Bitmap(c.Width, c.Height);
+			using (Graphics g = Graphics.FromImage(b))
+				g.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, c.Size);
+			return b;
+		}
+
+		/// <summary>Pixels of the colour in the area of the control's image.</summary>
+		private static int Count(Control c, Rectangle area, Func<Color, bool> match)
+		{
+			using (Bitmap b = Snap(c))
+			{
+				b.Save("/tmp/gt2c_" + c.GetType().Name + ".png"); int n = 0;
+				area.Intersect(new Rectangle(Point.Empty, b.Size));
+				for (int x = area.Left; x < area.Right; x++)
+					for (int y = area.Top; y < area.Bottom; y++)
+						if (match(b.GetPixel(x, y))) n++;
+				return n;
+			}
+		}
+
+		/// <summary>A value label of the display shows what the measurement writes into it.</summary>
+		private static void AssertLabelShows(Control display, Label label, string text)
+		{
+			Rectangle area = display.RectangleToClient(label.RectangleToScreen(label.ClientRectangle));
+			Assert.True(display.ClientRectangle.Contains(area), label.Name + " lies outside the display");
+			Func<Color, bool> ink = px => px.ToArgb() == label.ForeColor.ToArgb() || (px.R + px.G + px.B > 300 && label.ForeColor.GetBrightness() > 0.5f);
+			label.Text = "";
+			Pump();
+			int blank = Count(display, area, ink);
+			label.Text = text;
+			Pump();
+			Assert.True(label.Visible, label.Name + " hidden");
+			Assert.True(Count(display, display.RectangleToClient(label.RectangleToScreen(label.ClientRectangle)), ink) > blank + 5, label.Name + " shows nothing");
 		}
 
 		private static string[] Row(ListViewItem item)
@@ -77,6 +126,183 @@ namespace UiTests
 				Assert.Equal(d.MetricsRedColor, row.SubItems[3].ForeColor);
 				Assert.Equal(d.MetricsTextColor, row.SubItems[8].ForeColor);
 			});
+		}
+
+		[Theory]
+		[InlineData(0.000577, "577.00μs")]
+		[InlineData(0.0021, "2.10ms")]
+		[InlineData(2.5, "2.50s")]
+		[InlineData(0, "0.00s")]
+		public void PvTGsmBurstWidthPicksTimeUnit(double seconds, string shown)
+		{
+			Shown(new PvTGsmNumericResultDisplay(), d => d.BurstWidth = seconds,
+				d => Assert.Equal(shown, Readout(d, "m_BurstWidth").ValueText));
+		}
+
+		[Fact]
+		public void EdgeEvmFailMarkerShowsInRed()
+		{
+			Shown(new IqErrorMetricsEdgeEvm(), d =>
+			{
+				d.ValueEvmRmsAvg.Value = 1.25;
+				d.FailIndEvmRms.Visible = false;
+			}, d =>
+			{
+				Rectangle failColumn = new Rectangle((int)(d.Width * 0.9), d.ValueEvmRmsAvg.Y, d.Width / 10, 20);
+				Func<Color, bool> red = px => px.R > 150 && px.G < 80 && px.B < 80;
+				Assert.Equal(0, Count(d, failColumn, red));
+				d.FailIndEvmRms.Visible = true;
+				Assert.True(Count(d, failColumn, red) > 10);
+			});
+		}
+
+		[Fact]
+		public void PconSlotTableShowsSlotPowers()
+		{
+			Shown(new PconSlotPowerResultDisplay(), d => d.AddSlotPower(new[]
+			{
+				new PconSlotPowerResultsTableMember { SlotNumber = "0", SlotPowerResult = "-10.00", DeltaAdjPower = "---", RelativePower = "0.00" },
+				new PconSlotPowerResultsTableMember { SlotNumber = "1", SlotPowerResult = "-11.00", DeltaAdjPower = "-1.00", RelativePower = "-1.00" },
+			}), d =>
+			{
+				Assert.Equal(new[] { "1", "-11.00", "-1.00", "-1.00" }, Row(d.SlotPowerTable.Items[1]).Take(4));
+				Assert.Equal(d.MetricsTextColor, d.SlotPowerTable.Items[0].ForeColor);
+			});
+		}
+
+		[Fact]
+		public void BluetoothLabelsShowResults()
+		{
+			Shown(new BlueTNumericResultsBasic(), d =>
+			{
+				AssertLabelShows(d, d.avg_PwrAvg, "-12.34");
+				AssertLabelShows(d, d.value_PacketType, "DH5");
+			}, d => { });
+		}
+
+		[Fact]
+		public void WlanLabelsShowResults()
+		{
+			Shown(new WLANNumericResultsOFDM(), d =>
+			{
+				AssertLabelShows(d, d.Max_EVM, "-35.21");
+				AssertLabelShows(d, d.Bit_Rate, "54.0");
+			}, d => { });
+		}
+
+		[Fact]
+		public void DownlinkZoneMapDrawsBurstCells()
+		{
+			new OfdmaColorUtilities(); // the measurement fills the burst colour tables
+			DownlinkZone zone = new DownlinkZone();
+			zone.Bursts.Add(new DownlinkBurst { ColorIndex = 2, Symbols = new[] { 0, 1 }, Subchannels = new[] { 0, 0 } });
+			Shown(new DownlinkZoneMap(), d =>
+			{
+				d.DownlinkZone = zone;
+				zone.LastSymInFrame = 40;
+				zone.SymbolOffset = 1;
+				zone.NumSubchannels = 30;
+				zone.MaxOccupiedSubch = 30;
+				zone.SymbolLength = 20;
+			}, d =>
+			{
+				Assert.Equal("20", d.MaxSymbol.Text);
+				Assert.Equal("29", d.MaxSubch.Text);
+				Control grid = d.PictureFoundation.Controls[0];
+				Rectangle firstCell = new Rectangle(2, 2, grid.Width / 20 - 4, grid.Height / 30 - 4);
+				Color burstColor = OfdmaColorUtilities.GetColor(2);
+				Assert.True(Count(grid, firstCell, px => px.ToArgb() == burstColor.ToArgb()) > 0);
+			});
+		}
+
+		[Fact]
+		public void BroadcastTablesGrowAndTrim()
+		{
+			Shown(new DVBT2PLPLocation(), d =>
+			{
+				d.SetPLPTableValue(new[] { new DVBT2PLPConfigTableMember { PLPID = "0", ModType = "QPSK" }, new DVBT2PLPConfigTableMember { PLPID = "1" } });
+				Pump();
+				Assert.Equal(2, d.PLPTable.Items.Count);
+				d.SetPLPTableValue(new[] { new DVBT2PLPConfigTableMember { PLPID = "7", ModType = "256QAM" } });
+			}, d =>
+			{
+				Assert.Equal("7", d.PLPTable.Items.Cast<ListViewItem>().Single().Text);
+				Assert.Equal("256QAM", d.PLPTable.Items[0].SubItems[5].Text);
+			});
+			Shown(new ISDBTmmConfig(), d => d.SetTypeBTableValue(new[] { new TypeBTableMember { SegIndex = "3", ModFormat = "16QAM" } }),
+				d => Assert.Equal(new[] { "3", null, null, null, "16QAM" }.Select(t => t ?? ""), Row(d.TmmConfig_TypeBTable.Items.Cast<ListViewItem>().Single()).Take(5)));
+			Shown(new CMMBLCHConfig(), d => d.SetLCHTableValue(new CMMBLCHConfigTableMember[0]),
+				d => Assert.Equal("---", Row(d.LCHTable.Items.Cast<ListViewItem>().Single()).Distinct().Single()));
+		}
+
+		[Fact]
+		public void SamSummaryShowsCategoriesAndGreysDisabledOnes()
+		{
+			MeasurementList category = new MeasurementList("ACP");
+			category.Add(new MeasurementDetails("Lower", "-45 dBc", true, true, true, true));
+			category.Add(new MeasurementDetails("Upper", "-45 dBc", true, true, false, false));
+			Shown(new SAMSummaryGraph(), d => d.AddMeasurementCategories(new ArrayList { category }), d =>
+			{
+				Assert.Equal(3, d.Grid.RowsCount);
+				Assert.Equal(new[] { "Enabled", "ACP", "Enabled", "Lower", "-45 dBc" }, Enumerable.Range(0, 5).Select(c => d.Grid[1, c].DisplayText));
+				Assert.Equal("Upper", d.Grid[2, 3].DisplayText);
+				d.Grid[1, 0].Value = false;
+				Assert.Equal("Disabled", d.Grid[1, 0].DisplayText);
+				Assert.Equal(Color.Gray, d.Grid[2, 3].View.ForeColor);
+			});
+			Shown(new SAMParameterGraph(), d => d.AddData("Center Freq", ":FREQ:CENT", "1 GHz"),
+				d => Assert.Equal("1 GHz", d.Grid[d.Grid.RowsCount - 1, 2].DisplayText));
+		}
+
+		[Fact]
+		public void SimpleBarChartFillsBarToValue()
+		{
+			Shown(new ListViewInUserControlTest.SimpleBarChart(), c =>
+			{
+				c.Dock = DockStyle.None;
+				c.BarColor = Color.FromArgb(0, 0, 255);
+				c.CurrentValue = 25;
+			}, c =>
+			{
+				Func<Color, bool> bar = px => px.ToArgb() == Color.FromArgb(0, 0, 255).ToArgb();
+				int row = c.Height - 20;
+				int quarter = Count(c, new Rectangle(0, row, c.Width, 1), bar);
+				c.CurrentValue = 75;
+				Assert.InRange(Count(c, new Rectangle(0, row, c.Width, 1), bar), quarter * 3 - 5, quarter * 3 + 5);
+			});
+		}
+
+		[Fact]
+		public void MessageBoardShowsAppendedMessages()
+		{
+			using (Agilent.SA.Forms.MessageBoard board = new Agilent.SA.Forms.MessageBoard())
+			{
+				board.Show();
+				Pump();
+				board.ShowMessage("old");
+				board.ShowMessage("Aligning");
+				board.AppendMessage("done");
+				Pump();
+				Assert.Equal("Aligning\ndone\n", board.ContentControl.Text.Replace("\r", ""));
+				Assert.True(board.ContentControl.Visible);
+			}
+		}
+
+		[Fact]
+		public void ProgressBarOnTopTicksFromEmpty()
+		{
+			using (FrameworkPresentation.Misc.ProgressBarOnTop bar = new FrameworkPresentation.Misc.ProgressBarOnTop())
+			{
+				bar.ProgressBarLength = 2;
+				bar.Show();
+				bar.StartTicking();
+				ProgressBar progress = bar.Controls.OfType<ProgressBar>().Single();
+				Assert.Equal(0, progress.Value);
+				DateTime end = DateTime.Now.AddSeconds(3);
+				while (progress.Value < 1 && DateTime.Now < end) Pump();
+				Assert.Equal(1, progress.Value);
+				Assert.Equal(progress.Width, bar.Width);
+			}
 		}
 	}
 }
