@@ -58,7 +58,7 @@ namespace UiTests
 		{
 			using (Bitmap b = Snap(c))
 			{
-				b.Save("/tmp/gt2c_" + c.GetType().Name + ".png"); int n = 0;
+				int n = 0;
 				area.Intersect(new Rectangle(Point.Empty, b.Size));
 				for (int x = area.Left; x < area.Right; x++)
 					for (int y = area.Top; y < area.Bottom; y++)
