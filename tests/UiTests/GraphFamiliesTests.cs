@@ -7,6 +7,7 @@ using System.Reflection;
 using Agilent.SA.Graph;
 using Agilent.SA.Graph.OfdmaUtilities;
 using Agilent.SA.Graph.SAM;
+using Agilent.SA.Utils;
 using Xunit;
 
 namespace UiTests
@@ -303,6 +304,40 @@ namespace UiTests
 				Assert.Equal(1, progress.Value);
 				Assert.Equal(progress.Width, bar.Width);
 			}
+		}
+
+		[Fact]
+		public void WlanSemTableMarksFailedMarginRed()
+		{
+			Shown(new CWlanTxOutputSpecResultMetric(), d =>
+			{
+				d.Column6_MarginResult[0] = false;
+				d.AddOffsetPower(new[] { new CWLanSemOffsetTableMember { ColumnHeader = "Peak", RefBurstNo = "3", RefTotalPower = "-10.5", Column4_Margin = "2.0", Column6_Margin = "-1.5" } });
+			}, d =>
+			{
+				ListViewItem row = d.SemOffsetPowerWindow.Items[0];
+				Assert.Equal("3/-10.5", row.Text);
+				Assert.Equal(d.MetricsTextColor, row.SubItems[5].ForeColor);
+				Assert.Equal(d.MetricsRedColor, row.SubItems[8].ForeColor);
+			});
+		}
+
+		[Fact]
+		public void IsdbtSegMapFillsSelectedSegmentOnly()
+		{
+			new Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities(); // the measurement fills the segment colour tables
+			Agilent.SA.Graph.ISDBTUtilities.Frame frame = new Agilent.SA.Graph.ISDBTUtilities.Frame();
+			frame.Segs.Add(new Agilent.SA.Graph.ISDBTUtilities.Segment { Active = true, Selected = true, ColorIndex = 3, Position = 0 });
+			frame.Segs.Add(new Agilent.SA.Graph.ISDBTUtilities.Segment { Active = false, ColorIndex = 3, Position = 1 });
+			Shown(new SegMap(), d => d.Frame = frame, d =>
+			{
+				Control strip = d.PictureFoundation.Controls[0];
+				int cell = strip.Width / 33;
+				Color fill = Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities.GetColor(3, false);
+				Func<Color, bool> filled = px => px.ToArgb() == fill.ToArgb();
+				Assert.True(Count(strip, new Rectangle(2, 2, cell - 4, 4), filled) > 0);
+				Assert.Equal(0, Count(strip, new Rectangle(cell + 2, 2, cell - 4, strip.Height - 4), filled));
+			});
 		}
 	}
 }
