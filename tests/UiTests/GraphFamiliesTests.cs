@@ -339,5 +339,25 @@ namespace UiTests
 				Assert.Equal(0, Count(strip, new Rectangle(cell + 2, 2, cell - 4, strip.Height - 4), filled));
 			});
 		}
+
+		[Theory]
+		[InlineData(2, false, "Stream 1|Stream 2||")]
+		[InlineData(6, true, "Stream 5|Stream 6||")]
+		[InlineData(4, false, "Stream 1|Stream 2|Stream 3|Stream 4")]
+		public void WlanMimoTableShowsOnlyActiveStreams(int streams, bool secondWindow, string headers)
+		{
+			Shown(new EvmMaxAvgResultsMimo(4), d =>
+			{
+				d[0, 3, true].Text = "-30.1";
+				d.DrawResults(streams, false, false, false, secondWindow, false);
+			}, d =>
+			{
+				Assert.Equal(headers, string.Join("|", d.StrmChan.Take(4).Select(l => l.Text)));
+				bool fourth = headers.EndsWith("4");
+				Assert.Equal(fourth ? "-30.1" : "", d[0, 3, true].Text);
+				Assert.Equal(fourth ? Color.LightBlue : Color.Black, d.MaxAvg[6].ForeColor);
+				AssertLabelShows(d, d[0, 0, true], "-31.5");
+			});
+		}
 	}
 }
