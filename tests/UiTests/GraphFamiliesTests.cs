@@ -359,5 +359,27 @@ namespace UiTests
 				AssertLabelShows(d, d[0, 0, true], "-31.5");
 			});
 		}
+
+		[Theory]
+		[InlineData(20, 20, true, true)]
+		[InlineData(-10, 30, false, true)]
+		[InlineData(90, 20, true, false)]
+		public void SymbolPowerSlotLinesClipToRange(double x, double width, bool leftLine, bool rightLine)
+		{
+			Shown(new SymbolPowerGraph(), g =>
+			{
+				g.SetUpXRange(0, 100);
+				g.SlotLineInterval.Visible = false;
+				g.SlotLineOffset.X = x;
+				g.SlotLineOffset.Width = width;
+			}, g =>
+			{
+				Func<Color, bool> red = px => px.R > 200 && px.G < 60 && px.B < 60;
+				int top = g.Coordinate.VertIntRange.RangeBegin + 10, height = 20;
+				Func<double, int> redNear = v => Count(g, new Rectangle(g.Coordinate.XTransform(v) - 2, top, 4, height), red);
+				Assert.Equal(leftLine, redNear(Math.Max(x, 0)) >= height);
+				Assert.Equal(rightLine, redNear(Math.Min(x + width, 100)) >= height);
+			});
+		}
 	}
 }
