@@ -381,5 +381,19 @@ namespace UiTests
 				Assert.Equal(rightLine, redNear(Math.Min(x + width, 100)) >= height);
 			});
 		}
+
+		[Fact]
+		public void TddLteSlotTableShowsWidthInMicroseconds()
+		{
+			Shown(new PvTNumericResultDisplayTddLte(), d => d.SetSlotTableValue(new[]
+			{
+				new PvTNumericResultTableMemberTddLte { SlotName = "UpPTS", AvgPwrAbs = -3.456, SlotWidth = 0.0005 },
+				new PvTNumericResultTableMemberTddLte { SlotName = "GP", AvgPwrAbs = -80, SlotWidth = double.NaN },
+			}), d =>
+			{
+				Assert.Equal(new[] { "UpPTS", "-3.46", "500.00" }, Row(d.SlotTable.Items[0]).Take(3));
+				Assert.Equal("---", d.SlotTable.Items[1].SubItems[2].Text);
+			});
+		}
 	}
 }
