@@ -395,5 +395,24 @@ namespace UiTests
 				Assert.Equal("---", d.SlotTable.Items[1].SubItems[2].Text);
 			});
 		}
+
+		[Fact]
+		public void SamResultMarksFailedItemRed()
+		{
+			MeasurementList category = new MeasurementList("ACP,Lower");
+			category.Add(new MeasurementDetails("Offset A", "-45 dBc", true, true, true, true));
+			category.Add(new MeasurementDetails("Offset B", "-45 dBc", true, true, false, false));
+			Shown(new SAMResultGraph(), d => d.AddMeasurementCategories(new ArrayList { category }), d =>
+			{
+				Assert.Equal(new[] { "ACP", "Lower", "", "Offset A", "-45 dBc", "P" }, Enumerable.Range(0, 6).Select(c => d.Grid[1, c] == null ? "" : d.Grid[1, c].DisplayText));
+				Assert.Equal("---", d.Grid[2, 5].DisplayText);
+				Func<Color, bool> red = px => px.R > 200 && px.G < 60 && px.B < 60;
+				Assert.Equal(0, Count(d.Grid, d.Grid.ClientRectangle, red));
+				d.Grid[1, 5].Value = false;
+				Assert.Equal("F", d.Grid[1, 5].DisplayText);
+				Assert.Equal(Color.Red, d.Grid[1, 3].View.ForeColor);
+				Assert.True(Count(d.Grid, d.Grid.ClientRectangle, red) > 10);
+			});
+		}
 	}
 }
