@@ -21,7 +21,7 @@ namespace UiTests
 		/// <summary>Shows c in a form, runs feed, lets the posted updates run, then checks.</summary>
 		private static void Shown<T>(T c, Action<T> feed, Action<T> check) where T : Control
 		{
-			using (Form f = new Form { ClientSize = new Size(900, 600) })
+			using (Form f = new Form { ClientSize = new Size(900, 600), TopMost = true })
 			{
 				c.Dock = DockStyle.Fill;
 				f.Controls.Add(c);
