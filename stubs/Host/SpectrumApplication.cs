@@ -24,6 +24,10 @@ namespace StandInHost
 			AddMeasurement(Swept("OBW", "Occupied BW"), true);
 			// Needs a measurement licence, which the stand-in never grants.
 			AddMeasurement(Swept("PN", "Log Plot"), false);
+
+			// The application's "DisplayTitle" is the current measurement's (Preferences edits it through the application).
+			Data["DisplayTitle"] = CurrentMeasurement.DataDictionary["DisplayTitle"];
+			MeasurementSwappedEvent += (s, e) => Data["DisplayTitle"] = CurrentMeasurement.DataDictionary["DisplayTitle"];
 		}
 
 		/// <summary>The settings of a swept measurement.</summary>
