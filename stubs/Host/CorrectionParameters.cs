@@ -34,7 +34,6 @@ namespace StandInHost
 		private static void AddCorrections(ParameterDictionary d)
 		{
 			d.Add(new IntParameter("AmpcorSelected", "Select Correction", 1, 1, Corrections));
-			d.Add(new IntParameter("AmpcorSaveSelection", "Correction", 1, 1, Corrections));
 			d.Add(new BooleanParameter("AmpcorApplyCorrections", "Apply Corrections", true));
 			d.Add(new BooleanParameter("AmpcorTableEditorState", "Edit Correction", false));
 			d["AmpcorLLAllowed"] = false;
