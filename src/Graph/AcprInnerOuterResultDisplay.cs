@@ -77,7 +77,7 @@ namespace Agilent.SA.Graph
             _totalCalPowValueText.TextAlign = StringAlignment.Near;
             // Ugly hack to get the table to display (DataGridView is not handling this case right [object[]]...
             dataGridView1.Rows.Add("", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
-            dataGridView1.Rows.Add("", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
+            dataGridView1.Rows.Add("", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
             dataGridView1.Rows.Add("offs", "", "Offset Freq", "Integ BW", DBC, DBM, "", DBM, "index", DBC,DBM, "", DBM, "index", "Type", "Fltr");
             // Both styles are clones, so later changes to DefaultCellStyle do not reach them.
             // Display_OnThemeChanged sets their colours again for that reason.

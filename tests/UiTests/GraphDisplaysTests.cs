@@ -13,6 +13,81 @@ namespace UiTests
 	/// </summary>
 	public class GraphDisplaysTests
 	{
+		#region Showing a display
+
+		/// <summary> Shows the control in a Form, lets it paint and returns what it draws </summary>
+		private static Bitmap Shot(Control c, int width, int height, Action handIn = null)
+		{
+			using (Form f = new Form())
+			{
+				f.ClientSize = new Size(width, height);
+				c.Dock = DockStyle.Fill;
+				f.Controls.Add(c);
+				f.Show();
+				Application.DoEvents();
+				if (handIn != null)
+					handIn();
+				Application.DoEvents();
+				Bitmap b = new Bitmap(c.Width, c.Height);
+				c.DrawToBitmap(b, new Rectangle(0, 0, c.Width, c.Height));
+				return b;
+			}
+		}
+
+		/// <summary> Number of pixels in the area that have the color </summary>
+		private static int Count(Bitmap b, Rectangle area, Func<Color, bool> like)
+		{
+			int n = 0;
+			area.Intersect(new Rectangle(0, 0, b.Width, b.Height));
+			for (int x = area.Left; x < area.Right; x++)
+				for (int y = area.Top; y < area.Bottom; y++)
+					if (like(b.GetPixel(x, y)))
+						n++;
+			return n;
+		}
+
+		private static bool Yellowish(Color c) { return c.R > 200 && c.G > 200 && c.B < 80; }
+		private static bool Light(Color c) { return c.R > 150 && c.G > 150 && c.B > 150; }
+
+		#endregion
+
+		#region Graphs: a trace handed in is drawn in its color
+
+		[Theory]
+		[InlineData(typeof(Agilent.SA.Graph.ChannelPower.ChpGraph))]
+		[InlineData(typeof(AcprGraph))]
+		[InlineData(typeof(SpuriousEmissionGraph))]
+		[InlineData(typeof(Agilent.SA.Spectrum.SemGraph))]
+		[InlineData(typeof(CcdfGraph))]
+		[InlineData(typeof(CcdfWaveGraph))]
+		[InlineData(typeof(IQWaveformGraph))]
+		[InlineData(typeof(IQWaveformOrgGraph))]
+		[InlineData(typeof(IQEnvelopePCalGraph))]
+		[InlineData(typeof(FlexCapRFEnvelopeGraph))]
+		[InlineData(typeof(LogPlotGraph))]
+		[InlineData(typeof(Agilent.SA.Graph.SpotFrequencyGraph.SpotFrequencyGraph))]
+		public void GraphDrawsTheTraceItIsHanded(Type graphType)
+		{
+			DisplayBase graph = (DisplayBase)Activator.CreateInstance(graphType);
+			Bitmap empty = Shot(graph, 800, 500);
+			graph = (DisplayBase)Activator.CreateInstance(graphType);
+			Bitmap shown = Shot(graph, 800, 500, () =>
+			{
+				graph.SetUpXRange(0, 100);
+				graph.SetUpYRange(-100, 0);
+				BasicTrace trace = (BasicTrace)graph.Traces.Items[0];
+				trace.NormalColor = Color.Yellow;
+				trace.On = true;
+				trace.Update(new double[] { 0, 25, 50, 75, 100 }, new double[] { -50, -50, -50, -50, -50 }, 5, 5);
+				graph.Refresh(RefreshType.Synchronously);
+			});
+			Rectangle area = graph.Graticule.DrawArea;
+			Assert.True(Count(shown, area, Yellowish) > area.Width / 2 + Count(empty, area, Yellowish),
+				"no trace in " + area);
+		}
+
+		#endregion
+
 		#region Base classes
 
 		[Theory]
