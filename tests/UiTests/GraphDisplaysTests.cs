@@ -46,6 +46,17 @@ namespace UiTests
 			return n;
 		}
 
+		/// <summary> Number of pixels in the area that differ between two shots </summary>
+		private static int Diff(Bitmap a, Bitmap b, Rectangle area)
+		{
+			int n = 0;
+			for (int x = area.Left; x < area.Right; x++)
+				for (int y = area.Top; y < area.Bottom; y++)
+					if (a.GetPixel(x, y) != b.GetPixel(x, y))
+						n++;
+			return n;
+		}
+
 		private static bool Yellowish(Color c) { return c.R > 200 && c.G > 200 && c.B < 80; }
 		private static bool Light(Color c) { return c.R > 150 && c.G > 150 && c.B > 150; }
 
@@ -84,6 +95,128 @@ namespace UiTests
 			Rectangle area = graph.Graticule.DrawArea;
 			Assert.True(Count(shown, area, Yellowish) > area.Width / 2 + Count(empty, area, Yellowish),
 				"no trace in " + area);
+		}
+
+		#endregion
+
+		#region Result panels: the values handed in are what they show
+
+		[Fact]
+		public void ChannelPowerPanelShowsPowerAndDensity()
+		{
+			var panel = new Agilent.SA.Graph.ChannelPower.ChpResultDisplay();
+			Bitmap empty = Shot(panel, 800, 176);
+			panel = new Agilent.SA.Graph.ChannelPower.ChpResultDisplay();
+			Bitmap shown = Shot(panel, 800, 176, () =>
+			{
+				panel.ChannelPower.FormatedString = "-12.34 dBm";
+				panel.IntegBw = 3.84e6;
+				panel.PowerSpectralDensity.FormatedString = "-78.18 dBm";
+				panel.SetPowerFail = false;
+				panel.Refresh();
+			});
+			Assert.Equal("-12.34 dBm", panel.ChannelPower.Text);
+			Assert.Equal(3.84e6, panel.IntegBw);
+			// The power ends at x=245 and the density at x=690, on the row at y=73.
+			Rectangle power = new Rectangle(20, 70, 225, 40), density = new Rectangle(450, 70, 240, 40);
+			Assert.True(Count(shown, power, Light) > Count(empty, power, Light) + 50);
+			Assert.True(Count(shown, density, Light) > Count(empty, density, Light) + 50);
+		}
+
+		[Fact]
+		public void OccupiedBandwidthPanelScalesTheBandwidth()
+		{
+			var panel = new Agilent.SA.Graph.OccupiedBW.ObwResultDisplay();
+			Bitmap empty = Shot(panel, 800, 300);
+			panel = new Agilent.SA.Graph.OccupiedBW.ObwResultDisplay();
+			Bitmap shown = Shot(panel, 800, 300, () =>
+			{
+				panel.OccupiedBW = 4.5e6;
+				panel.TotalPower = -10.5;
+				panel.TransmitFreqError = 1200;
+				panel.XdBBandwidth = 5e6;
+				panel.Refresh();
+			});
+			Assert.Equal(4.5, panel.OccupiedBW, 6);
+			Assert.True(Count(shown, new Rectangle(0, 0, 800, 300), Light) > Count(empty, new Rectangle(0, 0, 800, 300), Light) + 200);
+		}
+
+		[Fact]
+		public void AcpPanelListsTheCarriersAndMarksTheSelectedOne()
+		{
+			var panel = new AcprResultDisplay();
+			Shot(panel, 800, 400, () => panel.AddCarrierPower(new[]
+			{
+				new Agilent.SA.Utils.CarrierPowerValue { CarrierPower = "-10.00 dBm", IntegBW = "3.84 MHz", Filter = "RRC" },
+				new Agilent.SA.Utils.CarrierPowerValue { CarrierPower = "-11.00 dBm", IntegBW = "3.84 MHz", Filter = "RRC" },
+			}, 2));
+			ListView table = panel.CarrierPowerTable;
+			Assert.Equal(2, table.Items.Count);
+			Assert.Equal(new[] { "2", "-11.00 dBm", "3.84 MHz", "RRC" },
+				new[] { table.Items[1].SubItems[1].Text, table.Items[1].SubItems[2].Text, table.Items[1].SubItems[3].Text, table.Items[1].SubItems[4].Text });
+			Assert.Equal(panel.MetricsSelectColor, table.Items[1].ForeColor);
+			Assert.Equal(panel.MetricsTextColor, table.Items[0].ForeColor);
+		}
+
+		[Fact]
+		public void AcpPanelDrawsTheOffsetPowers()
+		{
+			var panel = new AcprResultDisplay();
+			Bitmap empty = Shot(panel, 800, 400);
+			panel = new AcprResultDisplay();
+			Bitmap shown = Shot(panel, 800, 400, () =>
+			{
+				panel.AddOffsetPower(new[] { new Agilent.SA.Utils.OffsetPowerValue { OffsetFreq = "5.000 MHz", IntegBW = "3.84 MHz", LowerDBc = "-45.1", LowerDBm = "-55.1", UpperDBc = "-44.9", UpperDBm = "-54.9", Filter = "RRC" } });
+				panel.Refresh();
+			});
+			Rectangle all = new Rectangle(0, 0, 800, 400);
+			Assert.True(Count(shown, all, Light) > Count(empty, all, Light) + 200);
+		}
+
+		[Fact]
+		public void SemPanelFillsTheOffsetTableAndMarksFailingMargins()
+		{
+			var panel = new SemResultDisplay(5);
+			Shot(panel, 800, 400, () =>
+			{
+				panel.Column4_MarginResult[0] = false;
+				var rows = new SemOffsetTableMember[5];
+				for (int i = 0; i < rows.Length; i++)
+				{
+					rows[i].StartFreq = (i + 1) + " MHz";
+					rows[i].Column4 = "-50." + i;
+					rows[i].Column4_Margin = "-1." + i;
+					rows[i].ColumnHeader = "H" + i;
+				}
+				panel.AddOffsetPower(rows);
+			});
+			ListView table = panel.SemOffsetPowerWindow;
+			Assert.Equal("1 MHz", table.Items[0].SubItems[0].Text);
+			Assert.Equal("-50.3", table.Items[3].SubItems[3].Text);
+			Assert.Equal(panel.MetricsRedColor, table.Items[0].SubItems[4].ForeColor);
+			Assert.Equal(panel.MetricsTextColor, table.Items[1].SubItems[4].ForeColor);
+		}
+
+		[Fact]
+		public void CcdfPanelDrawsThePercentages()
+		{
+			var panel = new CcdfResultWindow();
+			Bitmap empty = Shot(panel, 300, 608);
+			panel = new CcdfResultWindow();
+			Bitmap shown = Shot(panel, 300, 608, () =>
+			{
+				panel.AvgPowDbmValue = -20.5;
+				panel.AvgPowPercentValue = 45.2;
+				panel.TenPerValue = 3.5;
+				panel.OnePerValue = 5.9;
+				panel.PeakRelValue = 9.8;
+				panel.PeakAbsValue = -10.7;
+				panel.Refresh();
+			});
+			// Each value ends left of its unit on the row of its label; the 0.1 % row keeps 0.00.
+			Assert.True(Diff(empty, shown, new Rectangle(100, 285, 200, 30)) > 50);
+			Assert.True(Diff(empty, shown, new Rectangle(100, 322, 200, 30)) > 50);
+			Assert.Equal(0, Diff(empty, shown, new Rectangle(100, 364, 200, 30)));
 		}
 
 		#endregion
