@@ -1,4 +1,8 @@
 using System;
+using System.Linq;
+using Agilent.SA.InstInterfaces;
+using Detector = Agilent.SA.Types.Detector;
+using Keysight.SA.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Agilent.SA.Graph;
@@ -217,6 +221,101 @@ namespace UiTests
 			Assert.True(Diff(empty, shown, new Rectangle(100, 285, 200, 30)) > 50);
 			Assert.True(Diff(empty, shown, new Rectangle(100, 322, 200, 30)) > 50);
 			Assert.Equal(0, Diff(empty, shown, new Rectangle(100, 364, 200, 30)));
+		}
+
+		#endregion
+
+		#region Meters and the spectrum with meters
+
+		private static bool Magentaish(Color c) { return c.R > 200 && c.G < 80 && c.B > 200; }
+		private static bool Turquoiseish(Color c) { return c.R < 100 && c.G > 200 && c.B > 190; }
+
+		[Fact]
+		public void MeterBarsRiseToTheCurrentPowerOfTheMetersThatAreOn()
+		{
+			Meter meter = new Meter();
+			Bitmap shown = Shot(meter, 125, 258, () =>
+			{
+				meter.BarGraphState = new[] { true, false, true };
+				meter.CurrBarPower = new[] { -20.0, -30.0, -90.0 };
+				meter.MaxBarPower = new[] { -10.0, -10.0, -10.0 };
+				meter.Refresh();
+			});
+			Rectangle all = new Rectangle(0, 0, 125, 258);
+			int yellow = Count(shown, all, Yellowish), magenta = Count(shown, all, Magentaish);
+			Assert.Equal(0, Count(shown, all, Turquoiseish));
+			Assert.True(magenta > 0);
+			// Over -120..0 dB a bar at -20 dB is 100/30 times as tall as one at -90 dB.
+			Assert.InRange((double)yellow / magenta, 2.5, 4.5);
+		}
+
+		[Fact]
+		public void FreqScanMeterShowsThePowerTextsOfTheMetersThatAreOn()
+		{
+			FreqScanMeter meter = new FreqScanMeter();
+			meter.BarGraphState = new[] { true, false, false };
+			meter.MaxPowerTxt = new[] { "-12.3456789", "---", "---" };
+			meter.CurrPowerTxt = new[] { "-20.5", "---", "---" };
+			meter.MaxPowerFreqTxt = new[] { "", "", "" };
+			meter.FreqUnitTxt = new[] { "", "", "" };
+			meter.DetFreq = 1.5e9;
+			meter.YAxisUnit = "dBm";
+			Bitmap shown = Shot(meter, 300, 500);
+			Rectangle texts = new Rectangle(0, 0, 300, meter.Graticule.Yorig);
+			Assert.True(Count(shown, texts, Yellowish) > 20);
+			Assert.Equal(0, Count(shown, texts, Turquoiseish));
+		}
+
+		/// <summary> The dictionary a swept measurement gives the spectrum with meters </summary>
+		private static ParameterDictionary MeterParameters(bool[] on, double[] curr, double[] max)
+		{
+			ParameterDictionary d = new ParameterDictionary();
+			Func<double[], ParameterArray> amplitudes = v => new ParameterArray(v.Select(x => (IParameter)new AmplitudeParameter("", "", x, -200, 100, "dBm")));
+			d[Names.MaxDetectorBarPower] = amplitudes(max);
+			d[Names.CurrDetectorPower] = amplitudes(curr);
+			d[Names.BargraphState] = new ParameterArray(on.Select(b => (IParameter)new BooleanParameter(b)));
+			d[Names.BargraphDetector] = new ParameterArray(new[] { Detector.Peak, Detector.QuasiPeak, Detector.EAvg }.Select(x => (IParameter)new EnumParameter<Detector>("", "", x)));
+			d["Y Axis Unit"] = new AmplitudeUnitParameter("Y Axis Unit", "Y Axis Unit", AntennaAmplitudeUnit.dBm);
+			return d;
+		}
+
+		[Fact]
+		public void SpectrumWithMetersShowsTheMeterReadoutsBesideTheSpectrum()
+		{
+			var graph = new SpectrumGraphwithMeters(MeterParameters(new[] { true, false, true }, new[] { -20.0, -30.0, -40.0 }, new[] { -10.0, -15.0, -25.0 }));
+			Bitmap shown = Shot(graph, 1000, 600, () =>
+			{
+				graph.CenterFreqText.Value = 1e9;
+				graph.SpanText.Value = 2e6;
+				graph.SetUpXRange(999e6, 1001e6);
+				BasicTrace trace = (BasicTrace)graph.Traces.Items[0];
+				trace.NormalColor = Color.Yellow;
+				trace.Update(new double[] { 999e6, 1000e6, 1001e6 }, new double[] { -60, -20, -60 }, 3, 3);
+				graph.CallOnDrawAfterBackground();
+				graph.Refresh();
+			});
+			Assert.Equal("Center 1.00 GHz", graph.CenterFreqText.Text);
+			Rectangle spectrum = graph.Graticule.DrawArea;
+			// The meter panel takes 288 pixels right of the spectrum; meter 2 is off.
+			Assert.True(spectrum.Right <= 1000 - 288, spectrum.ToString());
+			Rectangle meters = new Rectangle(spectrum.Right + 1, 0, 1000 - spectrum.Right - 1, 600);
+			Assert.True(Count(shown, meters, Yellowish) > 20);
+			Assert.True(Count(shown, meters, Magentaish) > 20);
+			Assert.Equal(0, Count(shown, meters, Turquoiseish));
+			Assert.True(Count(shown, spectrum, Yellowish) > 50);
+		}
+
+		[Fact]
+		public void SpectrumWithoutMetersTakesTheWholeWidth()
+		{
+			var graph = new SpectrumGraphwithMeters(MeterParameters(new[] { true, true, true }, new[] { -20.0, -30.0, -40.0 }, new[] { -10.0, -15.0, -25.0 }));
+			Shot(graph, 1000, 600, () =>
+			{
+				graph.BarGraphVisible = false;
+				graph.CallOnDrawAfterBackground();
+				graph.Refresh();
+			});
+			Assert.True(graph.Graticule.DrawArea.Right >= 1000 - 3 - 1, graph.Graticule.DrawArea.ToString());
 		}
 
 		#endregion
