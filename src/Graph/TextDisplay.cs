@@ -56,8 +56,11 @@ namespace Agilent.SA.Graph
 		/// <summary> Value and unit as shown </summary>
 		public string ValueText
 		{
-			get { return (m_useExternalFormat ? m_formatedString ?? string.Empty : FormatValue()) + m_unit; }
+			get { return (m_useExternalFormat ? m_formatedString ?? string.Empty : FormatValue()) + UnitText; }
 		}
+
+		/// <summary> The unit as shown after the value </summary>
+		protected virtual string UnitText { get { return m_unit; } }
 
 		/// <summary> Name, value and unit </summary>
 		public override string Text
