@@ -378,6 +378,28 @@ namespace UiTests
 			Assert.Equal(shown, text.ValueText);
 		}
 
+		[Theory]
+		[InlineData("dBm", "Ref -10.00 dBm")]
+		[InlineData("LINEAR_VOLTAGE", "Ref -10.00 V")]   // graphs set the unit as the name of the kind
+		[InlineData("PDF", "Ref -10.00 %")]
+		[InlineData("dBc/Hz", "Ref -10.00dBc/Hz")]      // any other text stands as it is
+		public void YDisplayShowsTheSymbolOfItsUnitKind(string unit, string shown)
+		{
+			YDisplay text = new YDisplay("Ref");
+			text.Value = -10;
+			text.Unit = unit;
+			Assert.Equal(shown, text.Text);
+		}
+
+		[Fact]
+		public void YDisplayUnitFollowsItsUnitType()
+		{
+			YDisplay text = new YDisplay("Ref");
+			text.UnitType = Agilent.SA.Types.YUnitType.Volts;
+			text.Value = 1.5;
+			Assert.Equal("Ref 1.50 V", text.Text);
+		}
+
 		[Fact]
 		public void TextDisplayShowsFormatOrExternalTextWithUnit()
 		{
