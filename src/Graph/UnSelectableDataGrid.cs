@@ -9,6 +9,12 @@ namespace Agilent.SA.Graph
 	/// </summary>
 	public partial class UnSelectableDataGrid : System.Windows.Forms.DataGrid
 	{
+		/// <summary> The grid takes no focus, so it never starts editing a cell </summary>
+		public UnSelectableDataGrid()
+		{
+			SetStyle(ControlStyles.Selectable, false);
+		}
+
 		/// <summary> Scrolls so that the row (zero based) is the top visible row </summary>
 		public void SetTopRow(int row)
 		{
