@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using Agilent.SA.InstInterfaces;
 using Detector = Agilent.SA.Types.Detector;
@@ -33,9 +34,23 @@ namespace UiTests
 					handIn();
 				Application.DoEvents();
 				Bitmap b = new Bitmap(c.Width, c.Height);
-				c.DrawToBitmap(b, new Rectangle(0, 0, c.Width, c.Height));
+				Draw(c, b, Point.Empty);
 				return b;
 			}
+		}
+
+		/// <summary> Draws the control and then its children over it (Mono's DrawToBitmap leaves the children out) </summary>
+		private static void Draw(Control c, Bitmap b, Point at)
+		{
+			using (Bitmap own = new Bitmap(c.Width, c.Height))
+			{
+				c.DrawToBitmap(own, new Rectangle(0, 0, c.Width, c.Height));
+				using (Graphics g = Graphics.FromImage(b))
+					g.DrawImageUnscaled(own, at);
+			}
+			for (int i = c.Controls.Count - 1; i >= 0; i--)
+				if (c.Controls[i].Visible && c.Controls[i].Width > 0 && c.Controls[i].Height > 0)
+					Draw(c.Controls[i], b, new Point(at.X + c.Controls[i].Left, at.Y + c.Controls[i].Top));
 		}
 
 		/// <summary> Number of pixels in the area that have the color </summary>
@@ -316,6 +331,27 @@ namespace UiTests
 				graph.Refresh();
 			});
 			Assert.True(graph.Graticule.DrawArea.Right >= 1000 - 3 - 1, graph.Graticule.DrawArea.ToString());
+		}
+
+		#endregion
+
+		#region Spot frequency table
+
+		[Fact]
+		public void SpotFrequencyTableShowsEachResultInDbcPerHz()
+		{
+			SpotFrequencyResultTable table = new SpotFrequencyResultTable();
+			DataTable shown = (DataTable)table.Controls.OfType<DataGrid>().Single().DataSource;
+			Shot(table, 220, 660, () =>
+			{
+				double[] results = Enumerable.Repeat(-100.0, shown.Rows.Count).ToArray();
+				results[0] = -112.456;
+				results[1] = double.MinValue;
+				table.ResultTrace = results;
+				table.SelectRow(1);
+			});
+			Assert.Equal("-112.46 dBc/Hz", shown.Rows[0][1]);
+			Assert.Equal("---", shown.Rows[1][1]);
 		}
 
 		#endregion
