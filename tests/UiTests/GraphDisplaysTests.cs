@@ -333,6 +333,101 @@ namespace UiTests
 			Assert.True(graph.Graticule.DrawArea.Right >= 1000 - 3 - 1, graph.Graticule.DrawArea.ToString());
 		}
 
+		[Fact]
+		public void PeakThresholdAndExcursionAreDrawnOverTheSpectrum()
+		{
+			var graph = new SpectrumGraphwithMeters(MeterParameters(new[] { false, false, false }, new[] { -20.0, -30.0, -40.0 }, new[] { -10.0, -15.0, -25.0 }));
+			Bitmap shown = Shot(graph, 1000, 600, () =>
+			{
+				graph.BarGraphVisible = false;
+				graph.PkThreshLine.Value = -70;
+				graph.PkThreshLine.LineColor = Color.Lime;
+				graph.PeakExcDisplay.Visible = true;
+				graph.PeakExcDisplay.TopY = -20;
+				graph.PeakExcDisplay.BottomwY = -50;
+				graph.CallOnDrawAfterBackground();
+				graph.Refresh();
+			});
+			Rectangle area = graph.Graticule.DrawArea;
+			int threshold = graph.Coordinate.YTransform(-70);
+			Assert.True(Count(shown, new Rectangle(area.X, threshold - 1, area.Width, 3), c => c.G > 200 && c.R < 80 && c.B < 80) > area.Width / 2);
+			// The excursion arrow runs down from the top line, 10 pixels into the draw area.
+			int top = graph.Coordinate.YTransform(-20), bottom = graph.Coordinate.YTransform(-50);
+			Assert.True(Count(shown, new Rectangle(area.X + 5, top + 5, 11, bottom - top - 10), Light) >= bottom - top - 10);
+		}
+
+		[Fact]
+		public void ScanHelpersMarkTheSignalsAndTheScanPosition()
+		{
+			DisplayBase graph = new DisplayBase();
+			graph.Size = new Size(800, 500);
+			graph.SetUpXRange(0, 100);
+			graph.SetUpYRange(-100, 0);
+			graph.CreateControl();
+			graph.Refresh(RefreshType.Synchronously);
+			var signals = new SignalListAnnotation();
+			signals.NumSignals = 2;
+			signals.Signals[0] = new Agilent.SA.Types.PointD(25, -50);
+			signals.Signals[1] = new Agilent.SA.Types.PointD(75, -50);
+			signals.ShowAnnot[0] = signals.ShowAnnot[1] = true;
+			signals.SelectedSignal = 1;
+			var indicator = new ScanTraceIndicator();
+			indicator.Visible = true;
+			indicator.Value = 50;
+			indicator.SymbolColor = Color.Yellow;
+			Bitmap b = new Bitmap(800, 500);
+			using (Graphics g = Graphics.FromImage(b))
+			{
+				g.Clear(Color.Black);
+				signals.Draw(graph, g);
+				indicator.Draw(graph.Coordinate, g, graph.Graticule);
+			}
+			int x25 = graph.Coordinate.XTransform(25), x75 = graph.Coordinate.XTransform(75), y = graph.Coordinate.YTransform(-50);
+			Func<Color, bool> lime = c => c.G > 200 && c.R < 80 && c.B < 80;
+			Assert.True(Count(b, new Rectangle(x25 - 10, y - 10, 20, 20), Light) > 10);     // not selected: white
+			Assert.Equal(0, Count(b, new Rectangle(x25 - 10, y - 10, 20, 20), lime));
+			Assert.True(Count(b, new Rectangle(x75 - 10, y - 10, 20, 20), lime) > 10);      // selected: lime
+			int x50 = graph.Coordinate.XTransform(50);
+			Assert.True(Count(b, new Rectangle(x50 - 5, graph.Graticule.DrawArea.Bottom, 11, 5), Yellowish) >= 10);
+		}
+
+		#endregion
+
+		#region Spurious and I/Q text panels
+
+		[Fact]
+		public void GsmSpurPanelShowsTheStringsItIsHandedAndFlagsAFail()
+		{
+			var panel = new GsmTxSpurTextGraph();
+			Shot(panel, 800, 300, () =>
+			{
+				panel.MeanPower = "-10.25 dBm";
+				panel.Segment = "Mod";
+				panel.PassFail = false;
+				Assert.True(panel.Controls.Find("FailIndicator", true)[0].Visible);
+				panel.PassFail = true;
+				Assert.False(panel.Controls.Find("FailIndicator", true)[0].Visible);
+				Assert.Equal("-10.25 dBm", panel.Controls.Find("MeanPower_text", true)[0].Text);
+				Assert.Equal("Mod", panel.Controls.Find("Segment_text", true)[0].Text);
+			});
+		}
+
+		[Fact]
+		public void IqWaveformPanelDrawsTheGatedPowers()
+		{
+			var panel = new IQWaveformTextGraph();
+			Bitmap empty = Shot(panel, 800, 200);
+			panel = new IQWaveformTextGraph();
+			Bitmap shown = Shot(panel, 800, 200, () =>
+			{
+				panel.MeanPower = -12.5;
+				panel.PeakToMean = 8.25;
+				panel.Refresh();
+			});
+			Assert.Equal(-12.5, panel.MeanPower);
+			Assert.True(Diff(empty, shown, new Rectangle(0, 50, 300, 80)) > 50);
+		}
+
 		#endregion
 
 		#region Spot frequency table
