@@ -143,6 +143,25 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void ChannelPowerGraphShadesTheIntegrationBandOfEachCarrier()
+		{
+			var graph = new Agilent.SA.Graph.ChannelPower.ChpGraph();
+			Bitmap shown = Shot(graph, 800, 500, () =>
+			{
+				graph.SetUpXRange(0, 100);
+				graph.SetUpYRange(-100, 0);
+				graph.DrawBarGraph.ResultsPerCarrierList.Add(new Agilent.SA.Graph.ChannelPower.ResultsPerCarrier(-20, 20, 50));
+				graph.Refresh(RefreshType.Synchronously);
+			});
+			Color bar = graph.Themes.BarPassColor;
+			Func<Color, bool> shade = c => Math.Abs(c.R - bar.R) + Math.Abs(c.G - bar.G) + Math.Abs(c.B - bar.B) < 40;
+			int left = graph.Coordinate.XTransform(40), right = graph.Coordinate.XTransform(60), top = graph.Coordinate.YTransform(-20);
+			int bottom = graph.Graticule.DrawArea.Bottom;
+			Assert.True(Count(shown, new Rectangle(left + 3, top + 3, right - left - 6, bottom - top - 6), shade) > (right - left) * (bottom - top) / 2);
+			Assert.Equal(0, Count(shown, new Rectangle(graph.Graticule.DrawArea.Left, top + 3, left - graph.Graticule.DrawArea.Left - 3, 20), shade));
+		}
+
+		[Fact]
 		public void OccupiedBandwidthPanelScalesTheBandwidth()
 		{
 			var panel = new Agilent.SA.Graph.OccupiedBW.ObwResultDisplay();
