@@ -212,6 +212,30 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void AcpInnerOuterTableShowsTheResultsInThePsdUnitAndFlagsFails()
+		{
+			var panel = new AcprInnerOuterResultDisplay();
+			Shot(panel, 900, 300, () =>
+			{
+				panel.PsdType = AcprInnerOuterResultDisplay.PsdRefType.PerMHz;
+				panel.AddScalarResults(new[]
+				{
+					new AcprInnerOuterResultDisplay.ScalarResults
+					{
+						OffsetName = "A", LowerRelPowerInDBc = -40, LowerRelPsdInDB = -45.123, LowerAbsPsdInDBmPerMHz = -60.5,
+						LowerAbsPsdInDBmPerHz = -120.5, UpperAbsPsdInDBmPerMHz = double.NaN, LowerRefCarrIndex = new[] { 0, 2 },
+						LowerAcpPassFail = false, UpperAcpPassFail = true,
+					},
+				});
+				DataGridViewRow row = ((DataGridView)panel.Controls.Find("dataGridView1", true)[0]).Rows[3];
+				Assert.Equal(new object[] { "A", "-45.12", "-60.50", "1,3", "---" },
+					new[] { row.Cells[1].Value, row.Cells[4].Value, row.Cells[5].Value, row.Cells[8].Value, row.Cells[10].Value });
+				Assert.Equal(panel.MetricsRedColor, row.Cells[6].Style.ForeColor);
+				Assert.Equal(panel.MetricsBackColor, row.Cells[11].Style.ForeColor);
+			});
+		}
+
+		[Fact]
 		public void SemPanelFillsTheOffsetTableAndMarksFailingMargins()
 		{
 			var panel = new SemResultDisplay(5);
@@ -449,7 +473,17 @@ namespace UiTests
 
 		#endregion
 
-		#region Spot frequency table
+		#region Log plot and spot frequency tables
+
+		[Theory]
+		[InlineData(typeof(LogPlotDecadeTable))]
+		[InlineData(typeof(LogPlotSpurTable))]
+		public void LogPlotTableShowsItsHeadersBeforeTheFirstResult(Type tableType)
+		{
+			Control table = (Control)Activator.CreateInstance(tableType);
+			Bitmap shown = Shot(table, 500, 200);
+			Assert.True(Count(shown, new Rectangle(0, 0, 500, 20), Light) > 50);
+		}
 
 		[Fact]
 		public void SpotFrequencyTableShowsEachResultInDbcPerHz()
