@@ -236,6 +236,23 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void DtmbAcpPanelShowsTheCarriersAndThePassFailOfEachOffset()
+		{
+			var panel = new Agilent.SA.Graph.CvoApps.DTMBAcprResultDisplay();
+			Shot(panel, 800, 400, () =>
+			{
+				panel.AddCarrierPower(new[] { new Agilent.SA.Utils.CarrierPowerValue { CarrierPower = "-5.00 dBm", IntegBW = "7.56 MHz" } }, 1);
+				panel.FirstAcpPassFail = true;
+				panel.SecondAcpPassFail = false;
+				Application.DoEvents();
+				Assert.Equal("-5.00 dBm", panel.CarrierPowerTable.Items[0].SubItems[2].Text);
+				Assert.Equal(panel.MetricsYellowColor, panel.CarrierPowerTable.Items[0].ForeColor);
+				Assert.Equal("Pass", panel.Controls.Find("m_firstAcpPassFailLabel", true)[0].Text);
+				Assert.Equal("Fail", panel.Controls.Find("m_secondAcpPassFailLabel", true)[0].Text);
+			});
+		}
+
+		[Fact]
 		public void SemPanelFillsTheOffsetTableAndMarksFailingMargins()
 		{
 			var panel = new SemResultDisplay(5);
