@@ -453,7 +453,7 @@ namespace UiTests
 
 		#endregion
 
-		#region Spurious and I/Q text panels
+		#region Spurious, I/Q and power cal displays
 
 		[Fact]
 		public void GsmSpurPanelShowsTheStringsItIsHandedAndFlagsAFail()
@@ -486,6 +486,24 @@ namespace UiTests
 			});
 			Assert.Equal(-12.5, panel.MeanPower);
 			Assert.True(Diff(empty, shown, new Rectangle(0, 50, 300, 80)) > 50);
+		}
+
+		[Fact]
+		public void PowerCalGraphMarksEachCalibrationTimeWithABar()
+		{
+			var graph = new IQEnvelopePCalGraph();
+			Bitmap shown = Shot(graph, 800, 500, () =>
+			{
+				graph.SetUpXRange(0, 100);
+				var bar = new PowerCalBarGraph { Visible = true, XStart = 20, XStop = 40, BarPassColor = Color.Blue };
+				graph.TimeBars = new[] { bar, null };
+				graph.Refresh(RefreshType.Synchronously);
+			});
+			Func<Color, bool> blue = c => c.B > 200 && c.R < 60 && c.G < 60;
+			Rectangle area = graph.Graticule.DrawArea;
+			int left = graph.Coordinate.XTransform(20), right = graph.Coordinate.XTransform(40);
+			Assert.True(Count(shown, new Rectangle(left + 2, area.Top + 2, right - left - 4, area.Height - 6), blue) > (right - left - 4) * (area.Height - 6) / 2);
+			Assert.Equal(0, Count(shown, new Rectangle(right + 2, area.Top + 2, area.Right - right - 4, area.Height - 6), blue));
 		}
 
 		#endregion
