@@ -570,6 +570,53 @@ namespace UiTests
 		}
 
 		[Theory]
+		[InlineData(StringAlignment.Near)]
+		[InlineData(StringAlignment.Center)]
+		[InlineData(StringAlignment.Far)]
+		public void SimpleTextDisplayStandsAgainstXAfterItsAlignment(StringAlignment align)
+		{
+			SimpleTextDisplay text = new SimpleTextDisplay("Ref Level", 150, 10);
+			text.TextAlign = align;
+			Bitmap b = new Bitmap(300, 40);
+			using (Graphics g = Graphics.FromImage(b))
+			{
+				g.Clear(Color.Black);
+				text.DrawString(g, new Font("Arial", 12), Brushes.White, true);
+			}
+			int left = Count(b, new Rectangle(0, 0, 150, 40), Light), right = Count(b, new Rectangle(150, 0, 150, 40), Light);
+			if (align == StringAlignment.Near)
+				Assert.True(left == 0 && right > 20);
+			else if (align == StringAlignment.Far)
+				Assert.True(right == 0 && left > 20);
+			else
+				Assert.True(left > 20 && right > 20 && Math.Abs(left - right) < (left + right) / 3);
+		}
+
+		[Theory]
+		[InlineData(ScaleType.Linear, -100, 0, -50)]
+		[InlineData(ScaleType.Log, 1, 100, 10)]     // a log axis has its centre line at the geometric mean
+		public void DisplayBaseReadsOutTheTopAndCentreOfTheYRange(ScaleType scale, double min, double max, double centre)
+		{
+			DisplayBase graph = new DisplayBase();
+			graph.Coordinate.YScale = scale;
+			graph.SetUpYRange(min, max);
+			Assert.Equal(max, graph.YRef.Value);
+			Assert.Equal(centre, graph.YCenter.Value, 9);
+		}
+
+		[Fact]
+		public void DisplayBaseRefreshClearDropsTheTraceData()
+		{
+			DisplayBase graph = new DisplayBase();
+			BasicTrace trace = (BasicTrace)graph.Traces.Items[0];
+			trace.Update(new double[] { 0, 1 }, new double[] { -10, -20 }, 2, 2);
+			graph.Refresh(RefreshType.DataUpdate);
+			Assert.Equal(2, trace.NumValidPoints);
+			graph.Refresh(RefreshType.Clear);
+			Assert.Equal(0, trace.NumValidPoints);
+		}
+
+		[Theory]
 		[InlineData(0.0, "0.00 Hz")]
 		[InlineData(999.0, "999.00 Hz")]
 		[InlineData(1500.0, "1.50 kHz")]
