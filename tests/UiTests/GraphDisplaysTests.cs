@@ -342,9 +342,9 @@ namespace UiTests
 		}
 
 		/// <summary> The dictionary a swept measurement gives the spectrum with meters </summary>
-		private static ParameterDictionary MeterParameters(bool[] on, double[] curr, double[] max)
+		private static ParameterDictionary MeterParameters(bool[] on, double[] curr, double[] max, ParameterDictionary d = null)
 		{
-			ParameterDictionary d = new ParameterDictionary();
+			d = d ?? new ParameterDictionary();
 			Func<double[], ParameterArray> amplitudes = v => new ParameterArray(v.Select(x => (IParameter)new AmplitudeParameter("", "", x, -200, 100, "dBm")));
 			d[Names.MaxDetectorBarPower] = amplitudes(max);
 			d[Names.CurrDetectorPower] = amplitudes(curr);
@@ -378,6 +378,27 @@ namespace UiTests
 			Assert.True(Count(shown, meters, Magentaish) > 20);
 			Assert.Equal(0, Count(shown, meters, Turquoiseish));
 			Assert.True(Count(shown, spectrum, Yellowish) > 50);
+		}
+
+		[Fact]
+		public void SweptMeasurementViewShowsTheSpectrumWithMetersAndFollowsTheSpan()
+		{
+			StandInHost.Measurement swept = new StandInHost.Measurement("SAN", "Swept SA");
+			swept.AddFrequencies(1e9, 2e6, -80e6, 26.5e9);
+			MeterParameters(new[] { true, false, false }, new[] { -20.0, -30.0, -40.0 }, new[] { -10.0, -15.0, -25.0 }, swept.Data);
+			var view = new Agilent.SA.Application.Controls.SweptMeasurementView(swept, null);
+			Bitmap shown = Shot(view, 1000, 650, () =>
+			{
+				view.DoActivate();
+				Application.DoEvents();
+				((FrequencyParameter)swept.Data["Span"]).Value = 10e6;
+				Application.DoEvents();
+				view.Graph.Refresh();
+				Assert.True(view.Graph.Visible);
+			});
+			Assert.Equal("Span 10.00 MHz", view.Graph.SpanText.Text);
+			Assert.Equal(995e6, view.Graph.XMin);
+			Assert.Equal(10e6, view.Graph.XRange);
 		}
 
 		[Fact]

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Agilent.SA.Graph;
+using Agilent.SA.InstInterfaces;
+using Keysight.SA.Data;
+
+namespace Agilent.SA.Application.Controls
+{
+	/// <summary>
+	/// View of the swept measurement: one result window with the spectrum and the detector meters
+	/// beside it (SpectrumGraphwithMeters, made on the measurement's data). The x axis and the
+	/// center, span, RBW and sweep time readouts follow the measurement's parameters.
+	/// </summary>
+	public class SweptMeasurementView : MeasurementViewContainer
+	{
+		public const string LayoutName = "Spectrum";
+		private static readonly string[] s_followed = { "Center Frequency", "Span", "Res BW", "Sweep Time" };
+		private readonly SpectrumGraphwithMeters m_graph;
+		private readonly IDataDictionary m_data;
+
+		public SweptMeasurementView(IMeasurement measurement, IApplicationView parentView) : base(measurement, parentView)
+		{
+			m_data = measurement.DataDictionary;
+			m_graph = new SpectrumGraphwithMeters(m_data);
+			ResultsView view = new ResultsView();
+			view.AddLayout(LayoutName, LayoutType.Single, new List<Control> { m_graph });
+			view.ActiveLayout(LayoutName, 0);
+			AddView(view);
+			foreach (string name in s_followed)
+			{
+				IDoubleParameter p = m_data.SafeGetIfExists<IDoubleParameter>(name);
+				if (p != null)
+					p.AfterValueChanged += Setting_AfterValueChanged;
+			}
+			ShowSettings();
+		}
+
+		/// <summary> The spectrum with meters shown in the result window </summary>
+		public SpectrumGraphwithMeters Graph { get { return m_graph; } }
+
+		private double Value(string name)
+		{
+			IDoubleParameter p = m_data.SafeGetIfExists<IDoubleParameter>(name);
+			return p == null ? 0 : p.Value;
+		}
+
+		private void Setting_AfterValueChanged(object sender, EventArgs e)
+		{
+			m_graph.SafeBeginInvoke(new MethodInvoker(ShowSettings));
+		}
+
+		/// <summary> Sets the x axis and the readouts from the measurement's settings, and the meter texts </summary>
+		private void ShowSettings()
+		{
+			double center = Value(s_followed[0]), span = Value(s_followed[1]);
+			m_graph.SetUpXRange(center - span / 2, center + span / 2);
+			m_graph.CenterFreqText.Value = center;
+			m_graph.SpanText.Value = span;
+			m_graph.ResBWText.Value = Value(s_followed[2]);
+			m_graph.MeasTimeText.Value = Value(s_followed[3]);
+			m_graph.CallOnDrawAfterBackground();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				foreach (string name in s_followed)
+				{
+					IDoubleParameter p = m_data.SafeGetIfExists<IDoubleParameter>(name);
+					if (p != null)
+						p.AfterValueChanged -= Setting_AfterValueChanged;
+				}
+			base.Dispose(disposing);
+		}
+	}
+}
