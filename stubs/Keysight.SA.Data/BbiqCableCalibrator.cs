@@ -5,6 +5,6 @@ namespace Keysight.SA.Data
 {
 	public partial class BbiqCableCalibrator : Keysight.SA.Data.BbiqCalibrator
 	{
-		public BbiqCableCalibrator() : base("Isolation", "I", "I_bar", "Q", "Q_bar") { }
+		public BbiqCableCalibrator() : base("Cable", "Isolation", "I", "I_bar", "Q", "Q_bar") { }
 	}
 }

@@ -5,6 +5,6 @@ namespace Keysight.SA.Data
 {
 	public partial class BbiqIProbeCalibrator : Keysight.SA.Data.BbiqCalibrator
 	{
-		public BbiqIProbeCalibrator() : base("I", "I_bar") { }
+		public BbiqIProbeCalibrator() : base("Probe", "I", "I_bar") { }
 	}
 }

@@ -5,6 +5,6 @@ namespace Keysight.SA.Data
 {
 	public partial class BbiqQProbeCalibrator : Keysight.SA.Data.BbiqCalibrator
 	{
-		public BbiqQProbeCalibrator() : base("Q", "Q_bar") { }
+		public BbiqQProbeCalibrator() : base("Probe", "Q", "Q_bar") { }
 	}
 }

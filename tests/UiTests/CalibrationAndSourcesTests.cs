@@ -1,0 +1,117 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Agilent.SA.AppCommon;
+using Agilent.SA.Application;
+using Agilent.SA.Application.BbiqGuidedCal;
+using Agilent.SA.Application.ResourceCatalog;
+using Agilent.SA.InstInterfaces;
+using Keysight.SA.Data;
+using Xunit;
+
+namespace UiTests
+{
+	/// <summary>
+	/// Guided I/Q calibration, external source control and the I/Q menus. Both features are
+	/// licence-gated (the stand-in refuses), so the tests begin behind the gate: they open the
+	/// panels in a soft panel container of their own, as the IQ and source menus would.
+	/// </summary>
+	public class CalibrationAndSourcesTests : IDisposable
+	{
+		private readonly Form m_form;
+		private SoftPanelContainer m_container;
+		private readonly ParameterDictionary m_system;
+
+		public CalibrationAndSourcesTests()
+		{
+			ISystemDataService sds = InstrumentServiceProvider.GetService<ISystemDataService>();
+			if (sds == null) { StandInHost.StandInHostServices.Register(null); sds = InstrumentServiceProvider.GetService<ISystemDataService>(); }
+			m_system = (ParameterDictionary)sds.DataDictionary;
+			foreach (string port in new[] { "Isolation", "Cable I", "Cable IBar", "Cable Q", "Cable QBar", "Probe I", "Probe IBar", "Probe Q", "Probe QBar" })
+				if (!m_system.Contains("BBIQ CalTime " + port)) m_system.Add(new DoubleParameter("BBIQ CalTime " + port, port, 0, 0, double.MaxValue, "s"));
+			ManualResetEvent ready = new ManualResetEvent(false);
+			Thread ui = new Thread(() =>
+			{
+				Form form = new Form { Width = 1100, Height = 800 };
+				m_container = new SoftPanelContainer { AppPanelProvider = new PanelProvider(), Dock = DockStyle.Right };
+				form.Controls.Add(m_container);
+				form.Shown += (s, e) => ready.Set();
+				Application.Run(form);
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.IsBackground = true;
+			ui.Start();
+			Assert.True(ready.WaitOne(20000));
+			m_form = Ui(() => m_container.FindForm());
+		}
+
+		public void Dispose()
+		{
+			Ui(() => { foreach (Form f in Application.OpenForms.OfType<Form>().Reverse().ToList()) f.Close(); return 0; });
+		}
+
+		private T Ui<T>(Func<T> f)
+		{
+			return m_form == null ? (T)m_container.Invoke(f) : (T)m_form.Invoke(f);
+		}
+
+		private bool WaitFor(Func<bool> condition)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(10); DateTime.Now < end; Thread.Sleep(50))
+				if (Ui(condition)) return true;
+			return false;
+		}
+
+		/// <summary>Presses the soft key of that name on the panel shown.</summary>
+		private void Press(string key)
+		{
+			Assert.True(WaitFor(() => Key(key) != null && Key(key).Enabled), key + " is not offered: " + Ui(() => string.Join(",", m_container.CurrentContextInfo.PageInfoList(m_container.CurrentContextInfo.CurrentPage).Keys.OfType<ISoftKeyInfo>().Select(k => k.Name + "/" + k.Visible + "/" + k.Enabled + "/" + (k.SoftKey == null ? "null" : k.SoftKey.Enabled + "" + k.SoftKey.Visible)))));
+			Ui(() => { Key(key).PerformClick(); return 0; });
+		}
+
+		/// <summary>The key of that name on the panel shown (null while it is hidden).</summary>
+		/// <summary>Clicks the button of that name on a wizard form.</summary>
+		private void Click(Form form, string name)
+		{
+			Ui(() => { ((Button)form.Controls.Find(name, true).Single()).PerformClick(); return 0; });
+		}
+
+		private SoftKey Key(string name)
+		{
+			SoftPanelInfo info = m_container.CurrentContextInfo;
+			ISoftKeyInfo key = info == null ? null : info.PageInfoList(info.CurrentPage).Keys.OfType<ISoftKeyInfo>().FirstOrDefault(k => k.Name == name);
+			return key == null || !key.Visible ? null : key.SoftKey;
+		}
+
+		private string Text(Control c, string name)
+		{
+			return Ui(() => c.Controls.Find(name, true).Single().Text);
+		}
+
+		private CalibrationStep Step()
+		{
+			CalibrationStep step = null;
+			Assert.True(WaitFor(() => (step = Application.OpenForms.OfType<CalibrationStep>().FirstOrDefault(f => f.Visible)) != null));
+			return step;
+		}
+
+		[Fact]
+		public void CableCalibration_WalksIsolationAndTheFourPorts_StampsEachPort()
+		{
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(GuidedCableCalibration))); return 0; });
+			CalibrationStep step = Step();
+			string[] titles = { SoftpanelResources.TitleIsolationCal, SoftpanelResources.TitleCableI, SoftpanelResources.TitleCableIBar, SoftpanelResources.TitleCableQ, SoftpanelResources.TitleCableQBar };
+			for (int i = 0; i < 5; i++)
+			{
+				Assert.True(WaitFor(() => step.Text == titles[i] && step.NextEnabled), step.Text);
+				Assert.Equal(i > 0, Ui(() => Key("_backButton") != null));
+				Click(step, "NextButton");
+			}
+			Assert.True(WaitFor(() => !step.Visible));
+			DateTime today = DateTime.Now.Date;
+			foreach (string port in new[] { "Isolation", "Cable I", "Cable IBar", "Cable Q", "Cable QBar" })
+				Assert.Equal(today, Agilent.SA.Utils.IoUtils.ConvertCalTime(((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value).Date);
+		}
+	}
+}
