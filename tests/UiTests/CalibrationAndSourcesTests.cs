@@ -102,16 +102,57 @@ namespace UiTests
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(GuidedCableCalibration))); return 0; });
 			CalibrationStep step = Step();
 			string[] titles = { SoftpanelResources.TitleIsolationCal, SoftpanelResources.TitleCableI, SoftpanelResources.TitleCableIBar, SoftpanelResources.TitleCableQ, SoftpanelResources.TitleCableQBar };
+			string[] texts = { "IsolationCal", "CableCal_IPort", "CableCal_I_barPort", "CableCal_QPort", "CableCal_Q_barPort" };
+			string today = DateTime.Now.ToString("MM/dd/yyyy");
 			for (int i = 0; i < 5; i++)
 			{
 				Assert.True(WaitFor(() => step.Text == titles[i] && step.NextEnabled), step.Text);
+				Assert.Contains(RtfResources.ResourceManager.GetString(texts[i]), Text(step, "InstructionsBox"));
+				Assert.NotNull(Ui(() => step.Diagram));
 				Assert.Equal(i > 0, Ui(() => Key("_backButton") != null));
+				// From the second port on, the ports done so far show today's calibration.
+				if (i > 1) Assert.True(WaitFor(() => Text(step, "LastCalDate1").StartsWith(today)), Text(step, "LastCalDate1"));
+				if (i == 2)
+				{
+					Click(step, "BackButton");
+					Assert.True(WaitFor(() => step.Text == titles[1]), step.Text);
+					Click(step, "NextButton");
+					Assert.True(WaitFor(() => step.Text == titles[2] && step.NextEnabled), step.Text);
+				}
 				Click(step, "NextButton");
 			}
 			Assert.True(WaitFor(() => !step.Visible));
-			DateTime today = DateTime.Now.Date;
 			foreach (string port in new[] { "Isolation", "Cable I", "Cable IBar", "Cable Q", "Cable QBar" })
-				Assert.Equal(today, Agilent.SA.Utils.IoUtils.ConvertCalTime(((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value).Date);
+				Assert.StartsWith(today, Agilent.SA.Utils.IoUtils.ConvertCalTime(((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value).ToString("MM/dd/yyyy"));
+		}
+
+		[Theory]
+		[InlineData(typeof(GuidedProbeICalibration), "Probe I")]
+		[InlineData(typeof(GuidedProbeQCalibration), "Probe Q")]
+		public void ProbeCalibration_ShowsTheAdapterThenCalibratesTheMainPort(Type wizard, string port)
+		{
+			((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value = 0;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(wizard)); return 0; });
+			CalibrationStep step = Step();
+			Assert.True(WaitFor(() => step.Text == (port == "Probe I" ? SoftpanelResources.TitleProbeI : SoftpanelResources.TitleProbeQ) && step.ShowAdapterEnabled), step.Text);
+			Assert.Equal(SoftpanelResources.CompleteInstructions, Text(step, "PressLine2Label"));
+			Click(step, "ShowAdapterButton");
+			ShowAdapter adapter = null;
+			Assert.True(WaitFor(() => (adapter = Application.OpenForms.OfType<ShowAdapter>().FirstOrDefault(f => f.Visible)) != null));
+			Assert.Equal(SoftpanelResources.TitlePassiveAdapter, Ui(() => adapter.Text));
+			Assert.True(WaitFor(() => Key("_okButton") != null && Key("_nextButton") == null));
+			Click(adapter, "OkButton");
+			Assert.True(WaitFor(() => !adapter.Visible && Key("_nextButton") != null && Key("_okButton") == null));
+			// Exit Cal leaves without calibrating; the wizard then starts again at its first port.
+			Click(step, "ExitButton");
+			Assert.True(WaitFor(() => !step.Visible));
+			Assert.Equal(0, ((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value);
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(wizard)); return 0; });
+			Assert.Same(step, Step());
+			Assert.True(WaitFor(() => step.NextEnabled));
+			Click(step, "NextButton");
+			Assert.True(WaitFor(() => !step.Visible));
+			Assert.Equal(DateTime.Now.Date, Agilent.SA.Utils.IoUtils.ConvertCalTime(((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value).Date);
 		}
 	}
 }
