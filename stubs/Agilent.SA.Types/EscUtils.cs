@@ -1,7 +1,13 @@
 // Stand-in for the instrument host's EscUtils (Agilent.SA.Types): external source control (ESC) and tracking generator helpers.
-// The stand-in has no instrument bus, so a scan finds no source; the licence checks refuse.
+// The stand-in has no instrument bus and sends nothing on any network: a scan of a whole bus finds no source, and a source
+// given by a well-formed VISA address is kept and answers as if it were there. The source list is published in the "SourceList..."
+// parameters of the system data service (slot 0 the analyzer, slot 1 the internal source, external sources from slot 2 on).
+// The licence checks refuse.
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Agilent.SA.InstInterfaces;
+using Keysight.SA.Data;
 
 namespace Agilent.SA.Types
 {
@@ -9,7 +15,9 @@ namespace Agilent.SA.Types
 	{
 		private static readonly object s_lock = new object();
 		private static readonly List<string> s_sources = new List<string>();
-		private static int s_selected = -1;
+		private static readonly List<ExternallSourceState> s_states = new List<ExternallSourceState>();
+		private static readonly Regex s_visa = new Regex(@"^(TCPIP\d*::(?<host>[^:]+)|GPIB\d*::(?<gpib>\d{1,2})|USB\d*::[^:]+::[^:]+::[^:]+)::INSTR$", RegexOptions.IgnoreCase);
+		private static readonly Regex s_host = new Regex(@"^([A-Za-z][A-Za-z0-9\-]*(\.[A-Za-z0-9\-]+)*|(25[0-5]|2[0-4]\d|1?\d?\d)(\.(25[0-5]|2[0-4]\d|1?\d?\d)){3})$");
 
 		/// <summary>Source type of the internal tracking generator, as the "SourceSlctType" parameter holds it.</summary>
 		public const string TgType = "TG";
@@ -21,54 +29,112 @@ namespace Agilent.SA.Types
 		/// <summary>Stepped tracking generator licence: refused.</summary>
 		public static bool SteppedTgLicensed { get { return false; } }
 
+		private static T Param<T>(string name) where T : class
+		{
+			ISystemDataService sds = InstrumentServiceProvider.GetService<ISystemDataService>();
+			return sds == null || sds.DataDictionary == null ? null : sds.DataDictionary.SafeGetIfExists<T>(name);
+		}
+
+		/// <summary>True for a VISA address a source can answer on: TCPIP host (IPv4 or name, not 0.0.0.0), GPIB 0-30, or USB.</summary>
+		private static bool Answers(string address)
+		{
+			Match m = s_visa.Match(address ?? "");
+			if (!m.Success) return false;
+			if (m.Groups["gpib"].Success) return int.Parse(m.Groups["gpib"].Value) <= 30;
+			return !m.Groups["host"].Success || (s_host.IsMatch(m.Groups["host"].Value) && m.Groups["host"].Value != "0.0.0.0");
+		}
+
 		/// <summary>
-		/// Looks for sources on the interface (at the address, when one is given). No instrument
-		/// answers on the stand-in's buses, so the list keeps only the sources it had.
+		/// Looks for sources on the interface, at the address when one is given. A bus scan finds
+		/// nothing; a source at a well-formed address is added (EXT_RF: the listed source is verified).
 		/// </summary>
 		public static void ScanSources(string address, ExternalSourceInterface sourceInterface, bool verify)
 		{
-		}
-
-		/// <summary>Publishes the source list; the stand-in keeps it only in memory.</summary>
-		public static void UpdateSourceListParameters(bool select)
-		{
-		}
-
-		/// <summary>Refreshes the verify state of the sources; with no bus none can be verified.</summary>
-		public static void UpdateSourceVerifyState()
-		{
-		}
-
-		/// <summary>Makes the highlighted source the selected one.</summary>
-		public static void SelectSource()
-		{
-			lock (s_lock)
-				s_selected = s_sources.Count > 0 ? 0 : -1;
-		}
-
-		/// <summary>Removes the selected source from the list.</summary>
-		public static void DeleteSource()
-		{
+			if (string.IsNullOrEmpty(address)) return;
 			lock (s_lock)
 			{
-				if (s_selected >= 0 && s_selected < s_sources.Count)
-					s_sources.RemoveAt(s_selected);
-				s_selected = -1;
+				int i = s_sources.IndexOf(address);
+				bool answers = Answers(address);
+				if (sourceInterface == ExternalSourceInterface.EXT_RF)
+				{
+					if (i >= 0) s_states[i] = answers ? ExternallSourceState.VERIFIED : ExternallSourceState.VERIFY_FAILED;
+				}
+				else if (answers && i < 0)
+				{
+					s_sources.Add(address);
+					s_states.Add(verify ? ExternallSourceState.VERIFIED : ExternallSourceState.NOT_VERIFIED);
+				}
 			}
 		}
 
-		/// <summary>Returns the source settings to their preset; the selection is cleared.</summary>
-		public static void DoSourcePreset()
+		/// <summary>Publishes the external sources in slots 2 on of the source list parameters; select also selects the highlighted one.</summary>
+		public static void UpdateSourceListParameters(bool select)
 		{
+			IStringParameterArray address = Param<IStringParameterArray>("SourceListAddress");
+			IStringParameterArray maker = Param<IStringParameterArray>("SourceListManufacturer");
+			IStringParameterArray model = Param<IStringParameterArray>("SourceListModel");
+			IStringParameterArray serial = Param<IStringParameterArray>("SourceListSerialNumber");
+			if (address == null) return;
 			lock (s_lock)
-				s_selected = -1;
+				for (int slot = 2; slot < address.Size; slot++)
+				{
+					bool used = slot - 2 < s_sources.Count;
+					address[slot].Value = used ? s_sources[slot - 2] : "";
+					if (maker != null) maker[slot].Value = used ? "Stand-in" : "";
+					if (model != null) model[slot].Value = used ? "External Source" : "";
+					if (serial != null) serial[slot].Value = used ? "SN" + (slot - 1) : "";
+				}
+			UpdateSourceVerifyState();
+			if (select) SelectSource();
 		}
 
-		/// <summary>True when the selected source is the internal tracking generator.</summary>
+		/// <summary>Publishes the verify state of the external sources.</summary>
+		public static void UpdateSourceVerifyState()
+		{
+			IEnumParameterArray states = Param<IEnumParameterArray>("SourceListVerifyState");
+			if (states == null) return;
+			lock (s_lock)
+				for (int slot = 2; slot < states.Size; slot++)
+					states[slot].Value = slot - 2 < s_states.Count ? s_states[slot - 2] : ExternallSourceState.NOT_VERIFIED;
+		}
+
+		/// <summary>Makes the highlighted source ("SourceOrder") the selected one ("SourceOrderSelected").</summary>
+		public static void SelectSource()
+		{
+			IIntParameter order = Param<IIntParameter>("SourceOrder");
+			IIntParameter selected = Param<IIntParameter>("SourceOrderSelected");
+			if (order != null && selected != null) selected.Value = order.Value;
+		}
+
+		/// <summary>Removes the highlighted external source from the list; a deleted selection selects none.</summary>
+		public static void DeleteSource()
+		{
+			IIntParameter order = Param<IIntParameter>("SourceOrder");
+			IIntParameter selected = Param<IIntParameter>("SourceOrderSelected");
+			if (order == null || order.Value < 2) return;
+			lock (s_lock)
+			{
+				if (order.Value - 2 >= s_sources.Count) return;
+				s_sources.RemoveAt(order.Value - 2);
+				s_states.RemoveAt(order.Value - 2);
+			}
+			if (selected != null && selected.Value >= order.Value) selected.Value = selected.Value == order.Value ? 0 : selected.Value - 1;
+			order.Value = 0;
+			UpdateSourceListParameters(false);
+		}
+
+		/// <summary>Returns the source settings to their preset: no source is selected.</summary>
+		public static void DoSourcePreset()
+		{
+			IIntParameter selected = Param<IIntParameter>("SourceOrderSelected");
+			if (selected != null) selected.Value = 0;
+		}
+
+		/// <summary>True when the selected source is the internal one (slot 1).</summary>
 		public static bool InternalSource()
 		{
-			lock (s_lock)
-				return s_selected >= 0 && s_sources[s_selected] == TgType;
+			IIntParameter selected = Param<IIntParameter>("SourceOrderSelected");
+			return selected != null && selected.Value == 1;
 		}
 	}
 }

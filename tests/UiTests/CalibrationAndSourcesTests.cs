@@ -22,6 +22,7 @@ namespace UiTests
 		private readonly Form m_form;
 		private SoftPanelContainer m_container;
 		private readonly ParameterDictionary m_system;
+		private Exception m_uiFault;
 
 		public CalibrationAndSourcesTests()
 		{
@@ -36,14 +37,32 @@ namespace UiTests
 				Form form = new Form { Width = 1100, Height = 800 };
 				m_container = new SoftPanelContainer { AppPanelProvider = new PanelProvider(), Dock = DockStyle.Right };
 				form.Controls.Add(m_container);
+				// The soft keys post their drawing to the UI context registered as a service.
+				InstrumentServiceProvider.AddService<SynchronizationContext>(new WindowsFormsSynchronizationContext());
 				form.Shown += (s, e) => ready.Set();
-				Application.Run(form);
+				Application.ThreadException += (s, e) => m_uiFault = e.Exception;
+				try { Application.Run(form); } catch (Exception e) { m_uiFault = e; }
 			});
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.IsBackground = true;
 			ui.Start();
 			Assert.True(ready.WaitOne(20000));
 			m_form = Ui(() => m_container.FindForm());
+		}
+
+		/// <summary>The external source parameters of the host (slot 0 the analyzer, 1 the internal source, 2 on external).</summary>
+		private void AddSourceParameters()
+		{
+			Func<string, string, string, ParameterArray> texts = (key, analyzer, tg) => new ParameterArray(Enumerable.Range(0, 6).Select(i => (IParameter)new TextParameter(key + i, key, i == 0 ? analyzer : i == 1 ? tg : "")));
+			foreach (IParameter p in new IParameter[] {
+				new TextParameter("SourceLanAddress", "LAN Address", "0.0.0.0"), new BooleanParameter("SourceVerifyInProgress", "Verify", false),
+				new IntParameter("SourceListUpdate", "Update", 0, 0, int.MaxValue), new IntParameter("SourceOrder", "Order", 0, 0, 5), new IntParameter("SourceOrderSelected", "Selected", 0, 0, 5) })
+				m_system[p.Key] = p;
+			m_system["SourceListAddress"] = texts("Address", "None", "ILB::TG");
+			m_system["SourceListManufacturer"] = texts("Manufacturer", "Analyzer", "Internal");
+			m_system["SourceListModel"] = texts("Model", "", "TG");
+			m_system["SourceListSerialNumber"] = texts("Serial", "", "");
+			m_system["SourceListVerifyState"] = new ParameterArray(Enumerable.Range(0, 6).Select(i => (IParameter)new EnumParameter<Agilent.SA.Types.ExternallSourceState>("Verify" + i, "Verify")));
 		}
 
 		public void Dispose()
@@ -53,6 +72,7 @@ namespace UiTests
 
 		private T Ui<T>(Func<T> f)
 		{
+			Assert.True(m_uiFault == null, m_uiFault?.ToString());
 			return m_form == null ? (T)m_container.Invoke(f) : (T)m_form.Invoke(f);
 		}
 
@@ -66,7 +86,7 @@ namespace UiTests
 		/// <summary>Presses the soft key of that name on the panel shown.</summary>
 		private void Press(string key)
 		{
-			Assert.True(WaitFor(() => Key(key) != null && Key(key).Enabled), key + " is not offered: " + Ui(() => string.Join(",", m_container.CurrentContextInfo.PageInfoList(m_container.CurrentContextInfo.CurrentPage).Keys.OfType<ISoftKeyInfo>().Select(k => k.Name + "/" + k.Visible + "/" + k.Enabled + "/" + (k.SoftKey == null ? "null" : k.SoftKey.Enabled + "" + k.SoftKey.Visible)))));
+			Assert.True(WaitFor(() => Key(key) != null && Key(key).Enabled), key + " is not offered: " + Ui(() => m_container.CurrentContextInfo.GetType().Name + string.Join(",", m_container.CurrentContextInfo.PageInfoList(m_container.CurrentContextInfo.CurrentPage).Keys.OfType<ISoftKeyInfo>().Select(k => k.Name + (k as SoftKeyInfo)?.LabelText1 + "/" + k.Visible + "/" + k.Enabled + "/" + (k.SoftKey == null ? "null" : k.SoftKey.Enabled + "" + k.SoftKey.Visible)))));
 			Ui(() => { Key(key).PerformClick(); return 0; });
 		}
 
@@ -79,9 +99,15 @@ namespace UiTests
 
 		private SoftKey Key(string name)
 		{
-			SoftPanelInfo info = m_container.CurrentContextInfo;
-			ISoftKeyInfo key = info == null ? null : info.PageInfoList(info.CurrentPage).Keys.OfType<ISoftKeyInfo>().FirstOrDefault(k => k.Name == name);
+			SoftKeyInfo key = KeyInfo(name);
 			return key == null || !key.Visible ? null : key.SoftKey;
+		}
+
+		/// <summary>The key of that name or first label on the panel shown.</summary>
+		private SoftKeyInfo KeyInfo(string name)
+		{
+			SoftPanelInfo info = m_container.CurrentContextInfo;
+			return info == null ? null : info.PageInfoList(info.CurrentPage).Keys.OfType<SoftKeyInfo>().FirstOrDefault(k => k.Name == name || k.LabelText1 == name);
 		}
 
 		private string Text(Control c, string name)
@@ -147,12 +173,59 @@ namespace UiTests
 			Click(step, "ExitButton");
 			Assert.True(WaitFor(() => !step.Visible));
 			Assert.Equal(0, ((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value);
+			Ui(() => 0); // lets the return to the previous menu, which Exit posts, take place first
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(wizard)); return 0; });
 			Assert.Same(step, Step());
 			Assert.True(WaitFor(() => step.NextEnabled));
 			Click(step, "NextButton");
 			Assert.True(WaitFor(() => !step.Visible));
 			Assert.Equal(DateTime.Now.Date, Agilent.SA.Utils.IoUtils.ConvertCalTime(((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value).Date);
+		}
+	
+		/// <summary>Opens Add Source > LAN > LAN Address, types the address and verifies it; returns the source list as shown.</summary>
+		private string[] AddLanSource(string typed)
+		{
+			AddSourceParameters();
+			Agilent.SA.Application.SourceControlWindows.EscSelectSourcesControl list = Ui(() =>
+			{
+				var c = new Agilent.SA.Application.SourceControlWindows.EscSelectSourcesControl(m_system) { Dock = DockStyle.Fill };
+				m_form.Controls.Add(c);
+				c.ActivateControl();
+				c.UpdateSourceListForm();
+				m_container.SetContext(new SoftPanelActivationInfo(typeof(EscAddSourcePanelInfo), new object[] { null }));
+				return c;
+			});
+			Press("Lan");
+			Press("Lan Address");
+			((IStringParameter)m_system["SourceLanAddress"]).Value = typed;
+			Assert.True(WaitFor(() => KeyInfo("Lan Address").SupplementalText == typed));
+			IIntParameter update = (IIntParameter)m_system["SourceListUpdate"];
+			if (typed != "0.0.0.0")
+			{
+				Press("Verify Address");
+				Assert.True(WaitFor(() => update.Value == 1 && !((IBooleanParameter)m_system["SourceVerifyInProgress"]).Value));
+			}
+			else Assert.False(Ui(() => KeyInfo("Verify Address").Enabled));
+			return Ui(() => list.Controls.Find("lvConnectedSources", true).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray());
+		}
+
+		[Fact]
+		public void AddLanSource_VerifiesTheTypedAddressAndListsIt()
+		{
+			string[] shown = AddLanSource("192.0.2.15");
+			Assert.Equal(new[] { "None", "INTERNAL" }, shown.Take(2));
+			Assert.Equal("TCPIP0::192.0.2.15::INSTR", shown.Last());
+		}
+
+		[Theory]
+		[InlineData("siggen-3.example.com", true)]
+		[InlineData("192.0.2", false)]
+		[InlineData("192.0.2.256", false)]
+		[InlineData("192.0.2.15::hislip0", false)]
+		[InlineData("0.0.0.0", false)]
+		public void LanAddress_OnlyAWellFormedAddressAddsASource(string typed, bool added)
+		{
+			Assert.Equal(added, AddLanSource(typed).Contains("TCPIP0::" + typed + "::INSTR"));
 		}
 	}
 }
