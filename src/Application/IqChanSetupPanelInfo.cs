@@ -356,7 +356,7 @@ namespace Agilent.SA.Application
             StringBuilder strBuilder = new StringBuilder();
             foreach (string wordS in TokenS)
             {
-                if (!wordS.Equals("probe", StringComparison.OrdinalIgnoreCase))
+                if (wordS.Length > 0 && !wordS.Equals("probe", StringComparison.OrdinalIgnoreCase))
                 {
                     // The extra 1 reserves room for the separating space, so the result never
                     // exceeds ProbeNameMaxLength; words that do not fit are skipped, not

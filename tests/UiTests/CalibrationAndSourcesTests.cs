@@ -227,5 +227,55 @@ namespace UiTests
 		{
 			Assert.Equal(added, AddLanSource(typed).Contains("TCPIP0::" + typed + "::INSTR"));
 		}
+	
+		/// <summary>The I/Q input parameters of one channel ("I" or "Q"), as the host's measurement holds them.</summary>
+		private static ParameterDictionary IqParameters(string ch)
+		{
+			ParameterDictionary dic = new ParameterDictionary();
+			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputConfig>("BBIQ InputConfig " + ch, "Differential", Agilent.SA.Types.BbiqInputConfig.Off));
+			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputImpedance>("BBIQ InputImpedance " + ch, "Input Z", Agilent.SA.Types.BbiqInputImpedance.Z50));
+			dic.Add(new TimeParameter("BBIQ InputSkew " + ch, "Skew", 0, -1e-7, 1e-7));
+			dic.Add(new BooleanParameter("BBIQ InputImp Set By Probe " + ch, "Z By Probe", false));
+			dic.Add(new BooleanParameter("BBIQ InputConfig " + ch + " Set By Probe", "Config By Probe", false));
+			dic.Add(new TextParameter("BBIQ Probe Model " + ch, "Probe", ""));
+			dic.Add(new OnOffParameter("BBIQ I/O Setup QSameAsI", "Q Same As I", OnOffValue.Off));
+			return dic;
+		}
+
+		[Theory]
+		[InlineData(typeof(IChanSetupPanelInfo), "I")]
+		[InlineData(typeof(QChanSetupPanelInfo), "Q")]
+		public void ChannelSetup_KeysStepTheChannelsInputParameters(Type panel, string ch)
+		{
+			ParameterDictionary dic = IqParameters(ch);
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(panel, dic)); return 0; });
+			Press(SoftpanelResources.Differential);
+			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputConfig " + ch]).Value, Agilent.SA.Types.BbiqInputConfig.On)));
+			Press("m_inputImpedanceButton");
+			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputImpedance " + ch]).Value, Agilent.SA.Types.BbiqInputImpedance.Z1M)));
+			// An input set by the probe cannot be changed from its key.
+			((IBooleanParameter)dic["BBIQ InputImp Set By Probe " + ch]).Value = true;
+			Assert.True(WaitFor(() => !KeyInfo("m_inputImpedanceButton").Enabled && KeyInfo("m_inputConfigButton").Enabled));
+		}
+
+		[Fact]
+		public void QSetup_QSameAsILocksTheQInputKeys()
+		{
+			ParameterDictionary dic = IqParameters("Q");
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(QChanSetupPanelInfo), dic)); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("m_inputConfigButton").Enabled));
+			Press("m_QSameAsIButton");
+			Assert.True(WaitFor(() => ((IOnOffParameter)dic["BBIQ I/O Setup QSameAsI"]).Value == OnOffValue.On));
+			Assert.True(WaitFor(() => !KeyInfo("m_inputConfigButton").Enabled && !KeyInfo("m_inputImpedanceButton").Enabled));
+		}
+
+		[Theory]
+		[InlineData("N1153A Probe", "N1153A")]
+		[InlineData("1131A InfiniiMax 3.5 GHz Probe", "1131A")]
+		[InlineData("Passive 50Ohm Probe", "Passive 50Ω")]
+		public void ShortProbeModel_DropsTheWordProbeAndStopsAtTheModelNumber(string full, string shown)
+		{
+			Assert.Equal(shown, IQChanSetupPanelInfo.GetShortProbeModel(full));
+		}
 	}
 }
