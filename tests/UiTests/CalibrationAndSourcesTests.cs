@@ -228,10 +228,10 @@ namespace UiTests
 			Assert.Equal(added, AddLanSource(typed).Contains("TCPIP0::" + typed + "::INSTR"));
 		}
 	
-		/// <summary>The I/Q input parameters of one channel ("I" or "Q"), as the host's measurement holds them.</summary>
-		private static ParameterDictionary IqParameters(string ch)
+		/// <summary>Fresh I/Q input parameters of one channel ("I" or "Q") in the host's system data, where the panels find them.</summary>
+		private ParameterDictionary IqParameters(string ch)
 		{
-			ParameterDictionary dic = new ParameterDictionary();
+			ParameterDictionary dic = m_system;
 			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputConfig>("BBIQ InputConfig " + ch, "Differential", Agilent.SA.Types.BbiqInputConfig.Off));
 			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputImpedance>("BBIQ InputImpedance " + ch, "Input Z", Agilent.SA.Types.BbiqInputImpedance.Z50));
 			dic.Add(new TimeParameter("BBIQ InputSkew " + ch, "Skew", 0, -1e-7, 1e-7));
@@ -248,7 +248,7 @@ namespace UiTests
 		public void ChannelSetup_KeysStepTheChannelsInputParameters(Type panel, string ch)
 		{
 			ParameterDictionary dic = IqParameters(ch);
-			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(panel, dic)); return 0; });
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(panel)); return 0; });
 			Press(SoftpanelResources.Differential);
 			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputConfig " + ch]).Value, Agilent.SA.Types.BbiqInputConfig.On)));
 			Press("m_inputImpedanceButton");
@@ -262,7 +262,7 @@ namespace UiTests
 		public void QSetup_QSameAsILocksTheQInputKeys()
 		{
 			ParameterDictionary dic = IqParameters("Q");
-			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(QChanSetupPanelInfo), dic)); return 0; });
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(QChanSetupPanelInfo))); return 0; });
 			Assert.True(WaitFor(() => KeyInfo("m_inputConfigButton").Enabled));
 			Press("m_QSameAsIButton");
 			Assert.True(WaitFor(() => ((IOnOffParameter)dic["BBIQ I/O Setup QSameAsI"]).Value == OnOffValue.On));
@@ -276,6 +276,49 @@ namespace UiTests
 		public void ShortProbeModel_DropsTheWordProbeAndStopsAtTheModelNumber(string full, string shown)
 		{
 			Assert.Equal(shown, IQChanSetupPanelInfo.GetShortProbeModel(full));
+		}
+	
+		[Fact]
+		public void ProbeSetup_CalibrateLeadsToTheWizardAndClearCalibrationClearsIt()
+		{
+			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
+			ParameterDictionary dic = m_system;
+			dic.Add(new TextParameter("BBIQ Probe Model I", "Probe", "N1153A Probe"));
+			dic.Add(new BooleanParameter("BBIQ Probe Offset I Supported", "Offset", false));
+			dic.Add(new BooleanParameter("BBIQ Probe Coupling I Supported", "Coupling", false));
+			IDoubleParameter calTime = (IDoubleParameter)m_system["BBIQ CalTime Probe I"];
+			calTime.Value = 0;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IProbeSetupPanelInfo))); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("m_calProbeButton").SupplementalText == SoftpanelResources.NoCal));
+			Press("m_calProbeButton");
+			CalibrationStep step = Step();
+			Assert.True(WaitFor(() => step.Text == SoftpanelResources.TitleProbeI && step.NextEnabled), step.Text);
+			Click(step, "NextButton");
+			Assert.True(WaitFor(() => !step.Visible));
+			// Back in the probe menu, the Calibrate key shows the calibration just made.
+			string last = SoftpanelResources.Last + " " + DateTime.Now.ToShortDateString();
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is IProbeSetupPanelInfo && KeyInfo("m_calProbeButton").SupplementalText == last), Ui(() => KeyInfo("m_calProbeButton")?.SupplementalText));
+			Press("m_clearCalButton");
+			Assert.True(WaitFor(() => KeyInfo("m_calProbeButton").SupplementalText == SoftpanelResources.NoCal));
+			Assert.Equal(0, calTime.Value);
+		}
+
+		[Fact]
+		public void IqMenu_ISetupBranchesToTheIChannelAndCableCalibrateOpensTheWizard()
+		{
+			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
+			ParameterDictionary dic = IqParameters("I");
+			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqSignalInput>("BBIQ SignalInput", "I/Q Path", Agilent.SA.Types.BbiqSignalInput.IQ));
+			dic.Add(new DoubleParameter("BBIQ RefImpedance", "Ref Z", 50, 1, 1e6, "Ω"));
+			dic.Add(new BooleanParameter("BBIQ IndIQEnabled", "Independent I/Q", false));
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IQPanelInfo))); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("_pathIndIQButton") == null || !KeyInfo("_pathIndIQButton").Visible));
+			Press("_iSetup");
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is IChanSetupPanelInfo));
+			Ui(() => { m_container.Previous(); return 0; });
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is IQPanelInfo));
+			Press("_cableCalButton");
+			Assert.True(WaitFor(() => Step().Text == SoftpanelResources.TitleIsolationCal));
 		}
 	}
 }
