@@ -147,7 +147,7 @@ namespace UiTests
 				}
 				Click(step, "NextButton");
 			}
-			Assert.True(WaitFor(() => !step.Visible));
+			Assert.True(WaitFor(() => !step.Visible && !step.Modal));
 			foreach (string port in new[] { "Isolation", "Cable I", "Cable IBar", "Cable Q", "Cable QBar" })
 				Assert.StartsWith(today, Agilent.SA.Utils.IoUtils.ConvertCalTime(((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value).ToString("MM/dd/yyyy"));
 		}
@@ -171,14 +171,14 @@ namespace UiTests
 			Assert.True(WaitFor(() => !adapter.Visible && Key("_nextButton") != null && Key("_okButton") == null));
 			// Exit Cal leaves without calibrating; the wizard then starts again at its first port.
 			Click(step, "ExitButton");
-			Assert.True(WaitFor(() => !step.Visible));
+			Assert.True(WaitFor(() => !step.Visible && !step.Modal));
 			Assert.Equal(0, ((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value);
 			Ui(() => 0); // lets the return to the previous menu, which Exit posts, take place first
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(wizard)); return 0; });
 			Assert.Same(step, Step());
 			Assert.True(WaitFor(() => step.NextEnabled));
 			Click(step, "NextButton");
-			Assert.True(WaitFor(() => !step.Visible));
+			Assert.True(WaitFor(() => !step.Visible && !step.Modal));
 			Assert.Equal(DateTime.Now.Date, Agilent.SA.Utils.IoUtils.ConvertCalTime(((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value).Date);
 		}
 	
@@ -294,7 +294,7 @@ namespace UiTests
 			CalibrationStep step = Step();
 			Assert.True(WaitFor(() => step.Text == SoftpanelResources.TitleProbeI && step.NextEnabled), step.Text);
 			Click(step, "NextButton");
-			Assert.True(WaitFor(() => !step.Visible));
+			Assert.True(WaitFor(() => !step.Visible && !step.Modal));
 			// Back in the probe menu, the Calibrate key shows the calibration just made.
 			string last = SoftpanelResources.Last + " " + DateTime.Now.ToShortDateString();
 			Assert.True(WaitFor(() => m_container.CurrentContextInfo is IProbeSetupPanelInfo && KeyInfo("m_calProbeButton").SupplementalText == last), Ui(() => KeyInfo("m_calProbeButton")?.SupplementalText));
