@@ -321,4 +321,22 @@ namespace UiTests
 			Assert.True(WaitFor(() => Step().Text == SoftpanelResources.TitleIsolationCal));
 		}
 	}
+
+	/// <summary>In the started program the licence stand-in refuses, so the gated keys stay as the code gates them.</summary>
+	public class CalibrationAndSourcesGateTests
+	{
+		[Fact(Skip = "Program.Main does not start on this base yet (NullReferenceException in AmpCorForm.Initialize); unskip once main has the start fixes")]
+		public void StartedProgram_InputOutputMenuHidesTheUnlicensedIqKey()
+		{
+			RunningProgram program = RunningProgram.Instance;
+			ToolStripMenuItem io = program.MenuItem("Input / Output");
+			program.Ui(() => io.PerformClick());
+			Assert.True(program.WaitFor(() =>
+			{
+				SoftPanelInfo info = RunningProgram.All(program.Form).OfType<SoftPanelContainer>().Select(c => c.CurrentContextInfo).OfType<IOPanelInfo>().FirstOrDefault();
+				ISoftKeyInfo iq = info?.InfoList.OfType<ISoftKeyInfo>().FirstOrDefault(k => k.Name == "_iqButton");
+				return iq != null && !iq.Visible && !iq.Enabled;
+			}));
+		}
+	}
 }
