@@ -325,11 +325,11 @@ namespace UiTests
 	/// <summary>In the started program the licence stand-in refuses, so the gated keys stay as the code gates them.</summary>
 	public class CalibrationAndSourcesGateTests
 	{
-		[Fact(Skip = "Program.Main does not start on this base yet (NullReferenceException in AmpCorForm.Initialize); unskip once main has the start fixes")]
+		[Fact(Skip = "Opening Input / Output in the started program fails: a soft key bound to a parameter paints (SoftKey.InvalidateDataParameter -> Update) before it has a parent, so SoftKey.OnPaint fills a null Region; unskip once AppCommon mends it")]
 		public void StartedProgram_InputOutputMenuHidesTheUnlicensedIqKey()
 		{
 			RunningProgram program = RunningProgram.Instance;
-			ToolStripMenuItem io = program.MenuItem("Input / Output");
+			ToolStripMenuItem io = program.MenuItem("Setup", "Input / Output");
 			program.Ui(() => io.PerformClick());
 			Assert.True(program.WaitFor(() =>
 			{
