@@ -23,6 +23,7 @@ namespace UiTests
 		private SoftPanelContainer m_container;
 		private readonly ParameterDictionary m_system;
 		private Exception m_uiFault;
+		private readonly SynchronizationContext m_programSync = InstrumentServiceProvider.GetService<SynchronizationContext>();
 
 		public CalibrationAndSourcesTests()
 		{
@@ -67,7 +68,8 @@ namespace UiTests
 
 		public void Dispose()
 		{
-			Ui(() => { foreach (Form f in Application.OpenForms.OfType<Form>().Reverse().ToList()) f.Close(); return 0; });
+			Ui(() => { foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f == m_form || f is CalibrationStep || f is ShowAdapter).Reverse().ToList()) f.Close(); return 0; });
+			InstrumentServiceProvider.AddService<SynchronizationContext>(m_programSync);
 		}
 
 		private T Ui<T>(Func<T> f)
