@@ -322,6 +322,19 @@ namespace UiTests
 			Press("_cableCalButton");
 			Assert.True(WaitFor(() => Step().Text == SoftpanelResources.TitleIsolationCal));
 		}
+
+		[Fact]
+		public void AddGpibSource_VerifiesTheAddressOnTheBusAndListsIt()
+		{
+			AddSourceParameters();
+			m_system["SourceGpibAddress"] = new IntParameter("SourceGpibAddress", "GPIB Address", 19, 0, 30);
+			m_system["GPIB Controller Enabled"] = new BooleanParameter("GPIB Controller Enabled", "GPIB Controller", true);
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscGpibAddressPanelInfo))); return 0; });
+			Press("Verify Address");
+			IStringParameterArray list = (IStringParameterArray)m_system["SourceListAddress"];
+			Assert.True(WaitFor(() => ((IIntParameter)m_system["SourceListUpdate"]).Value == 1));
+			Assert.Contains("GPIB1::19::INSTR", list.Value.Cast<string>());
+		}
 	}
 
 	/// <summary>In the started program the licence stand-in refuses, so the gated keys stay as the code gates them.</summary>
