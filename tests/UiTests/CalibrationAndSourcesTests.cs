@@ -85,20 +85,20 @@ namespace UiTests
 			return false;
 		}
 
-		/// <summary>Presses the soft key of that name on the panel shown.</summary>
+		/// <summary>Presses the soft key of that name (or first label) on the panel shown.</summary>
 		private void Press(string key)
 		{
-			Assert.True(WaitFor(() => Key(key) != null && Key(key).Enabled), key + " is not offered: " + Ui(() => m_container.CurrentContextInfo.GetType().Name + string.Join(",", m_container.CurrentContextInfo.PageInfoList(m_container.CurrentContextInfo.CurrentPage).Keys.OfType<ISoftKeyInfo>().Select(k => k.Name + (k as SoftKeyInfo)?.LabelText1 + "/" + k.Visible + "/" + k.Enabled + "/" + (k.SoftKey == null ? "null" : k.SoftKey.Enabled + "" + k.SoftKey.Visible)))));
+			Assert.True(WaitFor(() => Key(key) != null && Key(key).Enabled), key + " is not offered");
 			Ui(() => { Key(key).PerformClick(); return 0; });
 		}
 
-		/// <summary>The key of that name on the panel shown (null while it is hidden).</summary>
 		/// <summary>Clicks the button of that name on a wizard form.</summary>
 		private void Click(Form form, string name)
 		{
 			Ui(() => { ((Button)form.Controls.Find(name, true).Single()).PerformClick(); return 0; });
 		}
 
+		/// <summary>The key of that name on the panel shown (null while it is hidden).</summary>
 		private SoftKey Key(string name)
 		{
 			SoftKeyInfo key = KeyInfo(name);
