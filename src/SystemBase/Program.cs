@@ -22,6 +22,7 @@ namespace Agilent.Sa.SystemBase
 
 			StandInHostServices.Register(null);
 			InstrumentServiceProvider.AddService<IMessageService>(new MessageService());
+			InstrumentServiceProvider.AddService<Agilent.SA.Types.ISAScpiEvents>((MessageService)InstrumentServiceProvider.GetService<IMessageService>());
 			InstrumentServiceProvider.AddService<IPrintService>(new PrintService());
 			ScpiInfo scpiInfo = new ScpiInfo();
 			InstrumentServiceProvider.AddService<IScpiInfo>(scpiInfo);
