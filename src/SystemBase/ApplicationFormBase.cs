@@ -1046,6 +1046,7 @@ namespace Agilent.Sa.SystemBase
 		{
 			Form f = new Form();
 			ShowErrorsControl ctrl = new ShowErrorsControl(_theAppView.PanelBase);
+			ctrl.ShowErrorsHistoryList();
 			ctrl.Dock = DockStyle.Fill;
 
 			f.Size = ctrl.Size;

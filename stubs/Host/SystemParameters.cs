@@ -68,6 +68,7 @@ namespace StandInHost
 			d.Add(new EnumParameter<KeyState>("TraceAnnotSupport", "Trace Annotation", KeyState.BothEnabled));
 			d.Add(new BooleanParameter("FullScreen", "Full Screen", false));
 			d.Add(new BooleanParameter("Error Verbosity", "Verbose SCPI", false));
+			d.Add(new EnumParameter<SystemSelections>("Select System", "Select System"));
 			d.Add(new BooleanParameter("ListSeqState", "List Sequencer", false));
 			d.Add(new EnumParameter<TraceWOAll>("TraceRecall", "Recall Trace"));
 			d.Add(new EnumParameter<TraceWAll>("TraceSave", "Save Trace"));

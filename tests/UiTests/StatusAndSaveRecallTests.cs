@@ -32,7 +32,7 @@ namespace UiTests
 			foreach (Form f in p.Ui(() => Application.OpenForms.Cast<Form>().Where(x => x != p.Form).ToArray()))
 				p.Ui(() => f.Close());
 			p.Settle();
-			Directory.Delete(m_dir, true);
+			// m_dir stays: the file dialogs open in the folder last used and complain if it is gone.
 		}
 
 		private static MessageService Messages { get { return (MessageService)InstrumentServiceProvider.GetService<IMessageService>(); } }
@@ -51,7 +51,7 @@ namespace UiTests
 		private SoftPanelContainer Panels { get { return p.Ui(() => RunningProgram.All(p.Form).OfType<SoftPanelContainer>().First(c => c.Visible)); } }
 
 		/// <summary>Starts a step that opens a modal dialog on the UI thread and returns the dialog once it shows.</summary>
-		private Form Open(Action show, out IAsyncResult running)
+		private Form Open(Func<object> show, out IAsyncResult running)
 		{
 			Form[] before = p.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
 			running = p.Form.BeginInvoke(show);
@@ -80,7 +80,8 @@ namespace UiTests
 
 		private T Finish<T>(IAsyncResult running)
 		{
-			Assert.True(running.AsyncWaitHandle.WaitOne(10000));
+			bool done = running.AsyncWaitHandle.WaitOne(10000);
+			Assert.True(done, "still open: " + string.Join(", ", p.Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.Text + "/" + string.Join(";", RunningProgram.All(f).Where(c => c.Visible).Select(c => c.Text))).ToArray())));
 			return (T)p.Form.EndInvoke(running);
 		}
 
@@ -129,7 +130,7 @@ namespace UiTests
 			Messages.PostErrorMsg(Err.Overload, "Input overload");
 			Messages.PostErrorMsg(Err.Unlock, "LO unlocked");
 			IAsyncResult running;
-			Form errors = Open(() => p.MenuItem("System", "Show Errors").PerformClick(), out running);
+			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
 			Assert.Equal("Errors", p.Ui(() => errors.Text));
 			ListView list = ErrorList(errors);
 			Assert.Equal(new[] { new[] { "222", "LO unlocked", "" }, new[] { "221", "Input overload", "" } }, Rows(list));
@@ -163,7 +164,7 @@ namespace UiTests
 				Messages.PostErrorMsg(Err.Overload, "Input overload " + i);
 			Messages.PostStatusMsg(StatusEntryType.Error, "Source unleveled");
 			IAsyncResult running;
-			Form errors = Open(() => p.MenuItem("System", "Show Errors").PerformClick(), out running);
+			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
 			ListView list = ErrorList(errors);
 			SoftPanelContainer panels = Panels;
 			p.Ui(() => panels.SetContext(typeof(ShowErrorsControl).Assembly.GetType("Agilent.SA.IACUI.ErrorsPanelInfo")));
@@ -202,7 +203,7 @@ namespace UiTests
 			Assert.True(File.Exists(path + ".state"));
 
 			p.Ui(() => CenterFrequency.Value = 2.5e9);
-			dialog = Open(() => p.MenuItem("File", "Open State (Recall)").PerformClick(), out running);
+			dialog = Open(() => { p.MenuItem("File", "Open State (Recall)").PerformClick(); return null; }, out running);
 			Choose(dialog, path + ".state");
 			Finish<object>(running);
 			Assert.Equal(1.5e9, p.Ui(() => (double)CenterFrequency.Value));
