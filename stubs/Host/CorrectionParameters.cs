@@ -90,6 +90,7 @@ namespace StandInHost
 			for (int i = 0; i < 8; i++) d.Add(new EnumParameter<MultiportAdapterOutputPort>("Multiport Adapter Output Port RFIO" + i, "RFIO " + i));
 			d.Add(new EnumParameter<MultiportAdapterDuplexMode>("Multiport Adapter Duplex Mode", "Duplex Mode"));
 			d.Add(new EnumParameter<MultiportAdapterDuplexTddType>("Multiport Adapter Duplex Tdd Type", "TDD Type"));
+			d.Add(new EnumParameter<MultiportAdapterDuplexTddType>("Multiport Adapter Duplex Tdd Type", "TDD Type"));
 
 			d.Add(new IntParameter("MPAdapterAmpcorSelected", "Select Correction", 1, 1, Corrections));
 			d.Add(new EnumParameter<MPAdapterAmptdCorrection>("MPAdapterAmpcorSelected2", "Select Correction"));

@@ -7,7 +7,7 @@ using Agilent.SA.AppCommon;
 using Agilent.SA.IACUI;
 using Agilent.SA.InstInterfaces;
 using Agilent.SA.Types;
-using Keysight.SA.Data;
+using IDataObject = Keysight.SA.Data.IDataObject;
 using StandInHost;
 using Xunit;
 
@@ -172,18 +172,18 @@ namespace UiTests
 			Func<string, SoftKey> key = label => p.Ui(() => RunningProgram.All(panels).OfType<SoftKey>().First(k => k.Visible && k.LabelText1.Replace("\n", " ").StartsWith(label)));
 
 			p.Ui(() => key("Status").PerformClick());
-			Assert.True(p.WaitFor(() => list.Items.Count == 1 && list.Items[0].SubItems[2].Text == "Source unleveled"));
+			Assert.True(p.WaitFor(() => list.Items.Count == 1 && list.Items[0].SubItems[2].Text == "Source unleveled"), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
 			p.Ui(() => key("History").PerformClick());
-			Assert.True(p.WaitFor(() => list.Items.Count == 60));
+			Assert.True(p.WaitFor(() => list.Items.Count == 60), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
 
 			Messages.PostErrorMsg(Err.Unlock, "LO unlocked");
 			p.Ui(() => key("Refresh").PerformClick());
-			Assert.True(p.WaitFor(() => list.Items.Count == 61 && list.Items[0].SubItems[2].Text == "LO unlocked"));
+			Assert.True(p.WaitFor(() => list.Items.Count == 61 && list.Items[0].SubItems[2].Text == "LO unlocked"), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
 
 			p.Ui(() => key("Next Page").PerformClick());
-			Assert.True(p.WaitFor(() => list.TopItem != null && list.TopItem.Index > 0));
+			Assert.True(p.WaitFor(() => list.TopItem != null && list.TopItem.Index > 0), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
 			p.Ui(() => key("Previous Page").PerformClick());
-			Assert.True(p.WaitFor(() => list.TopItem.Index == 0));
+			Assert.True(p.WaitFor(() => list.TopItem.Index == 0), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
 
 			Messages.ClearStatusMsg("Source unleveled");
 			p.Ui(() => errors.Close());
@@ -246,29 +246,54 @@ namespace UiTests
 				Assert.Equal(p.Ui(() => p.Form.Size), image.Size);
 		}
 
-		/// <summary>Each IACUI soft panel opens in the program's soft panel container with its title and keys; the licence-gated ones keep their gated keys disabled.</summary>
+		/// <summary>
+		/// Each IACUI soft panel opens in the program's soft panel container with its title and keys
+		/// (multiport adapter ready). Without the licence the direct test mode keys stay disabled;
+		/// without half-duplex RF hardware its keys are hidden.
+		/// </summary>
 		[Theory]
-		[InlineData("Agilent.SA.IACUI.MPAdapterInputPortPanelInfo", "MPA Input Port")]
-		[InlineData("Agilent.SA.IACUI.MPAdapterOutputPortPanelInfo", "MPA Output Port")]
-		[InlineData("Agilent.SA.IACUI.MPAdapterDuplexModePanelInfo", "MPA Duplex Mode")]
-		[InlineData("Agilent.SA.IACUI.MPAdapterDuplexTddTypePanelInfo", "TDD Type")]
-		[InlineData("Agilent.SA.IACUI.RFOutputPortPanelInfo", null)]
-		[InlineData("Agilent.SA.IACUI.HalfDuplexCfgPanelInfo", "Half Duplex Config")]
-		[InlineData("Agilent.SA.IACUI.DirectTestModePanelInfo", null)]
-		[InlineData("Agilent.SA.IACUI.DtmConnectControlPanelInfo", null)]
-		[InlineData("Agilent.SA.IACUI.DtmBtDutControlPanelInfo", null)]
-		[InlineData("Agilent.SA.IACUI.Service.AuxIoControlPanelInfo", "AUX I/O Control")]
-		public void IacuiPanels_OpenWithTheirKeys(string type, string title)
+		[InlineData("Agilent.SA.IACUI.MPAdapterInputPortPanelInfo", "MPA Input Port", "More|OFF|RFIO 0|RFIO 1|RFIO 2|RFIO 3|RFIO 4")]
+		[InlineData("Agilent.SA.IACUI.MPAdapterOutputPortPanelInfo", "MPA Output Port", "More|RFIO 0|RFIO 1|RFIO 2|RFIO 3|RFIO 4|RFIO 5")]
+		[InlineData("Agilent.SA.IACUI.MPAdapterDuplexModePanelInfo", "MPA Duplex Mode", "FDD|TDD")]
+		[InlineData("Agilent.SA.IACUI.MPAdapterDuplexTddTypePanelInfo", "TDD Type", "TDD Triggered|TDD Downlink|TDD Uplink")]
+		[InlineData("Agilent.SA.IACUI.RFOutputPortPanelInfo", null, "RF Output")]
+		[InlineData("Agilent.SA.IACUI.HalfDuplexCfgPanelInfo", "Half Duplex Config", "")]
+		[InlineData("Agilent.SA.IACUI.DirectTestModePanelInfo", null, "Connect Control(off)|Bt Dut Control(off)")]
+		[InlineData("Agilent.SA.IACUI.DtmConnectControlPanelInfo", null, "Serial Com State|Serial Com Port Number|Serial Com Baud Rate")]
+		[InlineData("Agilent.SA.IACUI.DtmBtDutControlPanelInfo", null, "Dut Tx Test State|DUT Rx Test State|Channel|Payload")]
+		[InlineData("Agilent.SA.IACUI.Service.AuxIoControlPanelInfo", "AUX I/O Control", "More|Data 0|Data 1|Data 2|Data 3|Data 4|Data 5")]
+		public void IacuiPanels_OpenWithTheirKeys(string type, string title, string labels)
 		{
 			SoftPanelContainer panels = Panels;
 			Type t = typeof(ShowErrorsControl).Assembly.GetType(type, true);
+			IDataObject ready = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
+			p.Ui(() => ready.Value = true);
 			p.Ui(() => panels.SetContext(t));
 			p.Settle();
-			Assert.Equal(t, p.Ui(() => panels.CurrentContextInfo.GetType()));
-			if (title != null)
-				Assert.Equal(title, p.Ui(() => panels.CurrentContextInfo.Title));
-			Assert.Contains(p.Ui(() => RunningProgram.All(panels).OfType<SoftKey>().Where(k => k.Visible).ToArray()), k => !string.IsNullOrWhiteSpace(k.LabelText1));
-			p.Ui(() => panels.Previous());
+			try
+			{
+				Assert.Equal(t, p.Ui(() => panels.CurrentContextInfo.GetType()));
+				if (title != null)
+					Assert.Equal(title, p.Ui(() => panels.CurrentContextInfo.Title));
+				string shown = string.Join("|", p.Ui(() => RunningProgram.All(panels).OfType<SoftKey>().Where(k => k.Visible).Select(k => k.LabelText1 + (k.Enabled ? "" : "(off)")).ToArray()));
+				Assert.Equal(labels, shown);
+			}
+			finally
+			{
+				p.Ui(() => panels.Previous());
+				p.Ui(() => ready.Value = false);
+			}
+		}
+
+		/// <summary>The multiport adapter port panels go back to the previous panel while the adapter is not ready.</summary>
+		[Fact]
+		public void MPAdapterPortPanel_ClosesItselfWhileTheAdapterIsNotReady()
+		{
+			SoftPanelContainer panels = Panels;
+			Type before = p.Ui(() => panels.CurrentContextInfo.GetType());
+			p.Ui(() => panels.SetContext(typeof(ShowErrorsControl).Assembly.GetType("Agilent.SA.IACUI.MPAdapterInputPortPanelInfo", true)));
+			p.Settle();
+			Assert.Equal(before, p.Ui(() => panels.CurrentContextInfo.GetType()));
 		}
 	}
 }
