@@ -163,31 +163,30 @@ namespace UiTests
 			for (int i = 0; i < 60; i++)
 				Messages.PostErrorMsg(Err.Overload, "Input overload " + i);
 			Messages.PostStatusMsg(StatusEntryType.Error, "Source unleveled");
-			IAsyncResult running;
-			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
-			ListView list = ErrorList(errors);
 			SoftPanelContainer panels = Panels;
+			// The list beside the main window (not modal), so that the soft keys take clicks.
+			Form errors = p.Ui(() => { Form f = new Form(); f.Controls.Add(new ShowErrorsControl(panels) { Dock = DockStyle.Fill }); f.Show(); return f; });
+			ListView list = ErrorList(errors);
 			p.Ui(() => panels.SetContext(typeof(ShowErrorsControl).Assembly.GetType("Agilent.SA.IACUI.ErrorsPanelInfo")));
 			p.Settle();
 			Func<string, SoftKey> key = label => p.Ui(() => RunningProgram.All(panels).OfType<SoftKey>().First(k => k.Visible && k.LabelText1.Replace("\n", " ").StartsWith(label)));
 
 			p.Ui(() => key("Status").PerformClick());
-			Assert.True(p.WaitFor(() => list.Items.Count == 1 && list.Items[0].SubItems[2].Text == "Source unleveled"), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
+			Assert.True(p.WaitFor(() => list.Items.Count == 1 && list.Items[0].SubItems[2].Text == "Source unleveled"));
 			p.Ui(() => key("History").PerformClick());
-			Assert.True(p.WaitFor(() => list.Items.Count == 60), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
+			Assert.True(p.WaitFor(() => list.Items.Count == 60));
 
 			Messages.PostErrorMsg(Err.Unlock, "LO unlocked");
 			p.Ui(() => key("Refresh").PerformClick());
-			Assert.True(p.WaitFor(() => list.Items.Count == 61 && list.Items[0].SubItems[2].Text == "LO unlocked"), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
+			Assert.True(p.WaitFor(() => list.Items.Count == 61 && list.Items[0].SubItems[2].Text == "LO unlocked"));
 
 			p.Ui(() => key("Next Page").PerformClick());
-			Assert.True(p.WaitFor(() => list.TopItem != null && list.TopItem.Index > 0), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
+			Assert.True(p.WaitFor(() => list.TopItem != null && list.TopItem.Index > 0));
 			p.Ui(() => key("Previous Page").PerformClick());
-			Assert.True(p.WaitFor(() => list.TopItem.Index == 0), "step " + p.Ui(() => list.Items.Count + " top " + (list.TopItem == null ? -1 : list.TopItem.Index)));
+			Assert.True(p.WaitFor(() => list.TopItem.Index == 0));
 
 			Messages.ClearStatusMsg("Source unleveled");
 			p.Ui(() => errors.Close());
-			Finish<object>(running);
 			p.Ui(() => panels.Previous());
 		}
 
