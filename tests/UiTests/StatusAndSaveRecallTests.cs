@@ -16,7 +16,7 @@ namespace UiTests
 	/// <summary>Status bar, error list, save/recall and the IACUI soft panels in the started program.</summary>
 	public class StatusAndSaveRecallTests : IDisposable
 	{
-		private enum Err { Overload = 221, Unlock = 222, Info = -1 }
+		private enum Err { Overload = 221, Unlock = 222 }
 
 		private readonly RunningProgram p = RunningProgram.Instance;
 		private readonly string m_dir = Path.Combine(Path.GetTempPath(), "StatusAndSaveRecallTests" + Guid.NewGuid().ToString("N"));
@@ -44,7 +44,7 @@ namespace UiTests
 			get { return (ApplicationBase)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication; }
 		}
 
-		private static Keysight.SA.Data.IDataObject CenterFrequency { get { return (Keysight.SA.Data.IDataObject)App.CurrentMeasurement.DataDictionary["Center Frequency"]; } }
+		private static IDataObject CenterFrequency { get { return (IDataObject)App.CurrentMeasurement.DataDictionary["Center Frequency"]; } }
 
 		private SystemStatusBar Bar { get { return p.Ui(() => RunningProgram.All(p.Form).OfType<SystemStatusBar>().Single()); } }
 
@@ -80,8 +80,7 @@ namespace UiTests
 
 		private T Finish<T>(IAsyncResult running)
 		{
-			bool done = running.AsyncWaitHandle.WaitOne(10000);
-			Assert.True(done, "still open: " + string.Join(", ", p.Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.Text + "/" + string.Join(";", RunningProgram.All(f).Where(c => c.Visible).Select(c => c.Text))).ToArray())));
+			Assert.True(running.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
 			return (T)p.Form.EndInvoke(running);
 		}
 
@@ -293,6 +292,16 @@ namespace UiTests
 			p.Ui(() => panels.SetContext(typeof(ShowErrorsControl).Assembly.GetType("Agilent.SA.IACUI.MPAdapterInputPortPanelInfo", true)));
 			p.Settle();
 			Assert.Equal(before, p.Ui(() => panels.CurrentContextInfo.GetType()));
+		}
+
+		/// <summary>DIAGnostic:TRESult:MARKer? answers the marker result text of the active measurement view of the form.</summary>
+		[Fact]
+		public void DiagMarkerResultQuery_ReadsTheActiveMeasurementView()
+		{
+			Agilent.SA.Utils.ScpiTree tree = new Agilent.SA.Utils.ScpiTree();
+			TextResultReader.CreateDiagCommand(tree);
+			string expected = p.Ui(() => ((Agilent.SA.Application.Controls.IMeasurementViewContainer)((Agilent.SA.Application.Controls.IApplicationView)((IFormsPresentation)p.Form).CurrentAppView).ActiveMeasurementView).GetMarkerResultText());
+			Assert.Equal(expected, p.Ui(() => tree.FindNode("DIAGnostic:TRESult:MARKer").Query.Execute()));
 		}
 	}
 }
