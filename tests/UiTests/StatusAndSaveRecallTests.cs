@@ -303,5 +303,18 @@ namespace UiTests
 			string expected = p.Ui(() => ((Agilent.SA.Application.Controls.IMeasurementViewContainer)((Agilent.SA.Application.Controls.IApplicationView)((IFormsPresentation)p.Form).CurrentAppView).ActiveMeasurementView).GetMarkerResultText());
 			Assert.Equal(expected, p.Ui(() => tree.FindNode("DIAGnostic:TRESult:MARKer").Query.Execute()));
 		}
+
+		/// <summary>Import/export panels are registered per application: the form's service hands out the current application's, and none where nothing is registered.</summary>
+		[Fact]
+		public void ImportPanels_AreLookedUpForTheCurrentApplication()
+		{
+			SaveRecallService service = (SaveRecallService)SaveRecall;
+			Agilent.SA.Application.SoftPanelActivationInfo mine = new Agilent.SA.Application.SoftPanelActivationInfo(typeof(ShowErrorsControl).Assembly.GetType("Agilent.SA.IACUI.HalfDuplexCfgPanelInfo", true));
+			Agilent.SA.Application.SoftPanelActivationInfo other = new Agilent.SA.Application.SoftPanelActivationInfo(typeof(ShowErrorsControl).Assembly.GetType("Agilent.SA.IACUI.RFOutputPortPanelInfo", true));
+			service.Register(SaveRecallPanelType.Import, "OtherApp", other);
+			service.Register(SaveRecallPanelType.Import, InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplicationInfo.Name, mine);
+			Assert.Same(mine, service.GetPanelActivationInfo(SaveRecallPanelType.ImportPanel));
+			Assert.Null(service.GetPanelActivationInfo(SaveRecallPanelType.ExportData));
+		}
 	}
 }
