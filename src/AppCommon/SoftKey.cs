@@ -275,6 +275,7 @@ namespace Agilent.SA.AppCommon
         /// <param name="e">A <see cref="PaintEventArgs"/> that contains the event data.</param>
         protected override void OnPaint(PaintEventArgs e)
         {
+            if (Region == null) CreateRegion(); // Mono paints a key bound before it has a parent (and so a region)
             e.Graphics.Clear(BackColor);
             e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
 
