@@ -71,16 +71,70 @@ namespace UiTests
 			Assert.Equal(!before, g.Value);
 		}
 	
-		[Theory]
-		[InlineData(Keys.Control | Keys.Shift | Keys.O)]
-		[InlineData(Keys.Control | Keys.S)]
-		[InlineData(Keys.Control | Keys.Shift | Keys.L)]
-		[InlineData(Keys.Control | Keys.Alt | Keys.M)]
-		[InlineData(Keys.Control | Keys.U)]
-		public void Explore(Keys k)
+		private SystemDataService System
 		{
-			Press(k);
-			System.IO.File.AppendAllText("/tmp/softrun/ex.txt", k + " " + p.Ui(() => Panels.CurrentContextInfo.GetType().Name) + ": " + string.Join(" | ", Labels()) + "\n");
+			get { return (SystemDataService)InstrumentServiceProvider.GetService<ISystemDataService>(); }
+		}
+
+		private string ContextName()
+		{
+			return p.Ui(() => Panels.CurrentContextInfo.GetType().Name);
+		}
+
+		/// <summary>The root menus: each chord opens its panel with its labelled keys.</summary>
+		[Theory]
+		[InlineData(Keys.Control | Keys.S, "SavePanelInfo", "State")]
+		[InlineData(Keys.Control | Keys.Shift | Keys.O, "IOPanelInfo", "RF Input")]
+		[InlineData(Keys.Control | Keys.Shift | Keys.L, "FilePanelInfo", "Maximize")]
+		[InlineData(Keys.Control | Keys.Alt | Keys.M, "MeasurePanelInfo", "Channel Power")]
+		[InlineData(Keys.Control | Keys.U, "UserPresetPanelInfo", "Save User Preset")]
+		public void RootChord_OpensItsMenu(Keys chord, string panel, string label)
+		{
+			Press(chord);
+			Assert.Equal(panel, ContextName());
+			Assert.Contains(label, Labels());
+		}
+
+		[Fact]
+		public void MoreKey_PagesTheInputOutputMenu()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Assert.Contains("External Gain", Labels());
+			Click("More");
+			Assert.Contains("Freq Ref In", Labels());
+			Assert.DoesNotContain("External Gain", Labels());
+			Click("More");
+			Assert.Contains("External Gain", Labels());
+		}
+
+		/// <summary>Digits typed into the active function, ended by a unit key of the units menu, set the parameter; beyond the limit it clamps.</summary>
+		[Theory]
+		[InlineData(new[] { Keys.D1, Keys.D2 }, 12.0)]
+		[InlineData(new[] { Keys.D9, Keys.D9, Keys.D9 }, 120.0)]
+		public void NumericEntry_WithUnitKey_SetsExtPreampGain(Keys[] digits, double expected)
+		{
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Click("External Gain");
+			Click("Ext Preamp");
+			Assert.Equal("ExtGainPreampDb", p.Ui(() => Panels.ActiveFunction.SelectedObject.Key));
+			p.Ui(() => { foreach (Keys k in digits) Panels.ActiveFunction.InputText(k); });
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(TermPanelInfo), new object[] { System.Data, new[] { "dB" }, new[] { "dB" }, "dB" })));
+			p.Settle();
+			Click("dB");
+			Assert.Equal(expected, System.Data.SafeGet<IAmplitudeParameter>("ExtGainPreampDb").Value);
+			Assert.Equal("ExtGainPanelInfo", ContextName());
+		}
+
+		[Fact]
+		public void ArrowKey_StepsTheActiveFunction()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Click("External Gain");
+			Click("Ext Preamp");
+			IAmplitudeParameter g = System.Data.SafeGet<IAmplitudeParameter>("ExtGainPreampDb");
+			double before = g.Value;
+			Press(Keys.Up);
+			Assert.True(g.Value > before);
 		}
 	}
 }
