@@ -6,6 +6,7 @@ using Agilent.SA.Application;
 using Agilent.SA.Application.Controls;
 using Agilent.SA.InstInterfaces;
 using Keysight.SA.Data;
+using Agilent.SA.Types;
 using StandInHost;
 using Xunit;
 
@@ -60,18 +61,7 @@ namespace UiTests
 			Assert.Equal(typeof(ViewDisplayPanelInfo), p.Ui(() => Panels.CurrentContextInfo.GetType()));
 		}
 
-		[Fact]
-		public void GraticuleBinaryKey_TogglesTheParameter()
-		{
-			Press(Keys.Control | Keys.Shift | Keys.V);
-			Click("Display");
-			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
-			bool before = g.Value;
-			Click("Graticule");
-			Assert.Equal(!before, g.Value);
-		}
-	
-		private SystemDataService System
+		private SystemDataService Sys
 		{
 			get { return (SystemDataService)InstrumentServiceProvider.GetService<ISystemDataService>(); }
 		}
@@ -118,10 +108,10 @@ namespace UiTests
 			Click("Ext Preamp");
 			Assert.Equal("ExtGainPreampDb", p.Ui(() => Panels.ActiveFunction.SelectedObject.Key));
 			p.Ui(() => { foreach (Keys k in digits) Panels.ActiveFunction.InputText(k); });
-			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(TermPanelInfo), new object[] { System.Data, new[] { "dB" }, new[] { "dB" }, "dB" })));
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(TermPanelInfo), new object[] { Sys.Data, new[] { "dB" }, new[] { "dB" }, "dB" })));
 			p.Settle();
 			Click("dB");
-			Assert.Equal(expected, System.Data.SafeGet<IAmplitudeParameter>("ExtGainPreampDb").Value);
+			Assert.Equal(expected, Sys.Data.SafeGet<IAmplitudeParameter>("ExtGainPreampDb").Value);
 			Assert.Equal("ExtGainPanelInfo", ContextName());
 		}
 
@@ -131,10 +121,40 @@ namespace UiTests
 			Press(Keys.Control | Keys.Shift | Keys.O);
 			Click("External Gain");
 			Click("Ext Preamp");
-			IAmplitudeParameter g = System.Data.SafeGet<IAmplitudeParameter>("ExtGainPreampDb");
+			IAmplitudeParameter g = Sys.Data.SafeGet<IAmplitudeParameter>("ExtGainPreampDb");
 			double before = g.Value;
 			Press(Keys.Up);
 			Assert.True(g.Value > before);
+		}
+	
+		/// <summary>On/off keys of the View/Display menus toggle their parameter.</summary>
+		[Theory]
+		[InlineData("Display", "Graticule", "GraticuleState")]
+		[InlineData("Annotation", "Screen", "ScreenAnnotState")]
+		public void OnOffKey_TogglesItsParameter(string branch, string key, string parameter)
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Click("Display");
+			if (branch != "Display") Click(branch);
+			IBooleanParameter b = Data.SafeGet<IBooleanParameter>(parameter);
+			bool before = b.Value;
+			Click(key);
+			Assert.Equal(!before, b.Value);
+		}
+
+		[Fact]
+		public void ThemeKey_SelectsTheTheme_AndShowsTheSelection()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Click("Display");
+			Click("System Display Settings");
+			Click("Theme");
+			Click("Flat Monochrome");
+			Assert.Equal(Themes.ThemeFlatMono, Sys.Data.SafeGet<IUiThemeParameter>("Themes").Value);
+			Click("Theme");
+			Assert.Equal(SoftKeyStates.Selected, p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1.StartsWith("Flat Mono")).KeyState));
+			Click("Three D Color");
+			Assert.Equal(Themes.Theme3Dcolor, Sys.Data.SafeGet<IUiThemeParameter>("Themes").Value);
 		}
 	}
 }
