@@ -119,6 +119,7 @@ namespace Agilent.Sa.SystemBase
 
             AmpCorForm form = new AmpCorForm();
             InstrumentServiceProvider.AddService<AmpCorForm>(form);
+            InstrumentServiceProvider.AddService<AmpCorGroupForm>(new AmpCorGroupForm());
 
             MPAdapterAmpCorForm mpForm = new MPAdapterAmpCorForm();
             InstrumentServiceProvider.AddService<MPAdapterAmpCorForm>(mpForm);

@@ -1,9 +1,0 @@
-// Stand-in for the instrument host's AmpcorGroupPanel (Agilent.SA.Types); shell, members written from the callers in src/.
-using System;
-
-namespace Agilent.SA.Types
-{
-	public partial class AmpcorGroupPanel
-	{
-	}
-}
