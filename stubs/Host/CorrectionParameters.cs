@@ -67,8 +67,8 @@ namespace StandInHost
 			{
 				// The UI reads the range back from the 18th character of the list keys.
 				int range = r;
-				Array(d, "AmpcorGroupRangeX" + r, GroupFiles, f => Freqs("AmpcorGroupRangeX" + range + "." + f));
-				Array(d, "AmpcorGroupRangeY" + r, GroupFiles, f => Levels("AmpcorGroupRangeY" + range + "." + f));
+				d["AmpcorGroupRangeX" + r] = new ListParameterArray(Enumerable.Range(0, GroupFiles).Select(f => (IListParameter)Freqs("AmpcorGroupRangeX" + range + "." + f)));
+				d["AmpcorGroupRangeY" + r] = new ListParameterArray(Enumerable.Range(0, GroupFiles).Select(f => (IListParameter)Levels("AmpcorGroupRangeY" + range + "." + f)));
 			}
 			// Ranges and files are 0-based here; a file is only named, the stand-in reads no correction file.
 			d["AmpcorGroupLoadFromFile"] = (HppCclUtil.Delegate_int_int_string)((r, f, name) => ((IListParameter)files[r]).SetListValue(f, name ?? ""));

@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Agilent.SA.AppCommon;
+using Agilent.SA.Application;
+using Agilent.SA.Application.Controls;
+using Agilent.SA.InstInterfaces;
+using Agilent.SA.Types;
+using Keysight.SA.Data;
+using Xunit;
+
+namespace UiTests
+{
+	/// <summary>
+	/// Input/Output > Corrections of the started program: the correction group menu and the RFIO
+	/// device menu. The stand-in instrument hides the keys that lead there (no low-level
+	/// corrections, no EMC support, no RFIO licence), so each step follows the hidden key's own
+	/// branch, as pressing it would.
+	/// </summary>
+	public class AmpcorPanelsTests
+	{
+		private readonly RunningProgram p = RunningProgram.Instance;
+
+		private SoftPanelContainer Panels
+		{
+			get { return RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible).PanelBase; }
+		}
+
+		private IDataDictionary Data
+		{
+			get { return InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary; }
+		}
+
+		/// <summary>Follows the branch of the current panel's key whose first label is given.</summary>
+		private void Branch(string label, string expected)
+		{
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.LabelText1 == label).BranchContext));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo != null && Panels.CurrentContextInfo.GetType().Name == expected), label + " did not open " + expected);
+		}
+
+		/// <summary>Presses the shown soft key with the given first label.</summary>
+		private void Press(string label)
+		{
+			p.Ui(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label).PerformClick());
+			p.Settle();
+		}
+
+		/// <summary>From Input/Output (the front panel key) to the corrections menu.</summary>
+		private void OpenCorrections()
+		{
+			p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible).ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.GetSoftKeyInfo("_correctionsBtn").BranchContext));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is AmptdCorrPanel));
+		}
+
+		[Fact]
+		public void CorrectionGroup_SwitchesGroupOn_AndEditOpensTheGroupTableEditor()
+		{
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			IBooleanParameter state = Data.SafeGet<IBooleanParameter>("AmpcorGroupState");
+			bool before = state.Value;
+			Press("Correction Group");
+			Assert.Equal(!before, state.Value);
+
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo));
+			Assert.True(Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value);
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
+		}
+
+		[Fact]
+		public void Rfio1Device_CorrectAnalyzerSetsTheSelectedSetsDevice_AndReturns()
+		{
+			OpenCorrections();
+			Branch("Properties", "AmpcorPropertiesPanel");
+			Branch(p.Ui(() => Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType != null && k.BranchContext.SoftPanelInfoType.Name == "AmpcorRfPortPanel").LabelText1), "AmpcorRfPortPanel");
+			Branch("RFIO 1", "AmpCorRFIODevicePanel");
+			Assert.Equal("RFIO 1 Setup", p.Ui(() => Panels.CurrentContextInfo.Title));
+
+			Press("Correct");
+			int set = Data.SafeGet<IIntParameter>("AmpcorSelected").Value - 1;
+			Assert.Equal(RfCorrectionRFIODevice.Analyzer, Data.SafeGet<IEnumParameterArray<RfCorrectionRFIODevice>>("AmpcorRFIO1Device")[set].Value);
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "AmpcorRfPortPanel"));
+		}
+	}
+}
