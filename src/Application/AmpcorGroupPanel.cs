@@ -13,7 +13,8 @@ namespace Agilent.SA.Application
 	public class AmpcorGroupPanel : SoftPanelInfo
 	{
 		/// <summary>
-		/// The group table editor, made once like the single correction table of AmpCorForm.
+		/// The group table editor, made and bound to the range files once, like the single
+		/// correction table of AmpCorForm.
 		/// </summary>
 		private static AmpCorGroupTableEditorView s_tableEditorView;
 
@@ -42,6 +43,8 @@ namespace Agilent.SA.Application
 			if (s_tableEditorView == null)
 			{
 				s_tableEditorView = new AmpCorGroupTableEditorView(data);
+				s_tableEditorView.TableEditorResult.BindDataSource(data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFile"),
+					data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFileError"));
 			}
 			_editBtn = SoftKeyInfoFactory.CreateInstance(_editBtn);
 			_editBtn.ButtonStyle = BranchStyle.OneLabel;

@@ -63,6 +63,7 @@ namespace StandInHost
 			Array(d, "AmpcorGroupRangeCompositeY", GroupRanges, i => Levels("AmpcorGroupRangeCompositeY" + i));
 			ParameterArray files = Array(d, "AmpcorGroupRangeCorrFile", GroupRanges, i => Texts("AmpcorGroupRangeCorrFile" + i, "Files", GroupFiles));
 			d.Add(Texts("AmpcorGroupRangeCorrFileDisp", "Files", GroupRanges));
+			Array(d, "AmpcorGroupRangeCorrFileError", GroupRanges, i => Texts("AmpcorGroupRangeCorrFileError" + i, "File Errors", GroupFiles));
 			for (int r = 0; r < GroupRanges; r++)
 			{
 				// The UI reads the range back from the 18th character of the list keys.

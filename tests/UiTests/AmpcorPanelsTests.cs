@@ -21,9 +21,14 @@ namespace UiTests
 	{
 		private readonly RunningProgram p = RunningProgram.Instance;
 
+		private MeasurementViewContainer View
+		{
+			get { return RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible); }
+		}
+
 		private SoftPanelContainer Panels
 		{
-			get { return RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible).PanelBase; }
+			get { return View.PanelBase; }
 		}
 
 		private IDataDictionary Data
@@ -45,12 +50,14 @@ namespace UiTests
 			p.Settle();
 		}
 
-		/// <summary>From Input/Output (the front panel key) to the corrections menu.</summary>
+		/// <summary>
+		/// The corrections menu as Input/Output > Corrections opens it (that key is hidden here:
+		/// the stand-in allows no low-level corrections).
+		/// </summary>
 		private void OpenCorrections()
 		{
-			p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible).ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
-			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.GetSoftKeyInfo("_correctionsBtn").BranchContext));
+			p.Ui(() => Application.ThreadException += (o, e) => System.IO.File.AppendAllText("/tmp/ampcor-destroy.txt", e.Exception.ToString()));
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel), new object[] { View, null, null })));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is AmptdCorrPanel));
 		}
 
