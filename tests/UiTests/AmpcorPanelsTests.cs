@@ -83,7 +83,9 @@ namespace UiTests
 		{
 			OpenCorrections();
 			Branch("Properties", "AmpcorPropertiesPanel");
-			Branch(p.Ui(() => Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType != null && k.BranchContext.SoftPanelInfoType.Name == "AmpcorRfPortPanel").LabelText1), "AmpcorRfPortPanel");
+			// RF Port is made only with a signal source, which the stand-in has not: open its target.
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel).Assembly.GetType("Agilent.SA.Application.AmpcorRfPortPanel"))));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "AmpcorRfPortPanel"));
 			Branch("RFIO 1", "AmpCorRFIODevicePanel");
 			Assert.Equal("RFIO 1 Setup", p.Ui(() => Panels.CurrentContextInfo.Title));
 
