@@ -275,6 +275,7 @@ namespace Agilent.SA.AppCommon
         /// <param name="e">A <see cref="PaintEventArgs"/> that contains the event data.</param>
         protected override void OnPaint(PaintEventArgs e)
         {
+            if (Region == null) return; // no outline before the key is on a panel (see OnParentChanged)
             e.Graphics.Clear(BackColor);
             e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
 

@@ -56,7 +56,6 @@ namespace UiTests
 		/// </summary>
 		private void OpenCorrections()
 		{
-			p.Ui(() => Application.ThreadException += (o, e) => System.IO.File.AppendAllText("/tmp/ampcor-destroy.txt", e.Exception.ToString()));
 			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel), new object[] { View, null, null })));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is AmptdCorrPanel));
 		}
