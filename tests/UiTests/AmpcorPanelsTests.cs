@@ -14,8 +14,8 @@ namespace UiTests
 	/// <summary>
 	/// Input/Output > Corrections of the started program: the correction group menu and the RFIO
 	/// device menu. The stand-in instrument hides the keys that lead there (no low-level
-	/// corrections, no EMC support, no RFIO licence), so each step follows the hidden key's own
-	/// branch, as pressing it would.
+	/// corrections, no EMC support, no RFIO licence, no signal source), so such a step follows the
+	/// hidden key's own branch, as pressing it would.
 	/// </summary>
 	public class AmpcorPanelsTests
 	{
@@ -51,12 +51,13 @@ namespace UiTests
 		}
 
 		/// <summary>
-		/// The corrections menu as Input/Output > Corrections opens it (that key is hidden here:
-		/// the stand-in allows no low-level corrections).
+		/// The Input/Output front panel key, then its Corrections key's branch.
 		/// </summary>
 		private void OpenCorrections()
 		{
-			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel), new object[] { View, null, null })));
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.GetSoftKeyInfo("_correctionsBtn").BranchContext));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is AmptdCorrPanel));
 		}
 
