@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Agilent.SA.AppCommon;
+using Agilent.SA.Application;
+using Agilent.SA.Application.Controls;
+using Agilent.SA.InstInterfaces;
+using Agilent.SA.Types;
+using Keysight.SA.Data;
+using Xunit;
+
+namespace UiTests
+{
+	/// <summary>
+	/// Input/Output > Corrections of the started program: the correction group menu and the RFIO
+	/// device menu. The stand-in instrument hides the keys that lead there (no low-level
+	/// corrections, no EMC support, no RFIO licence, no signal source), so such a step follows the
+	/// hidden key's own branch, as pressing it would.
+	/// </summary>
+	public class AmpcorPanelsTests
+	{
+		private readonly RunningProgram p = RunningProgram.Instance;
+
+		private MeasurementViewContainer View
+		{
+			get { return RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible); }
+		}
+
+		private SoftPanelContainer Panels
+		{
+			get { return View.PanelBase; }
+		}
+
+		private IDataDictionary Data
+		{
+			get { return InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary; }
+		}
+
+		/// <summary>Follows the branch of the current panel's key whose first label is given.</summary>
+		private void Branch(string label, string expected)
+		{
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.LabelText1 == label).BranchContext));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo != null && Panels.CurrentContextInfo.GetType().Name == expected), label + " did not open " + expected);
+		}
+
+		/// <summary>Presses the shown soft key with the given first label.</summary>
+		private void Press(string label)
+		{
+			p.Ui(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label).PerformClick());
+			p.Settle();
+		}
+
+		/// <summary>
+		/// The Input/Output front panel key, then its Corrections key's branch.
+		/// </summary>
+		private void OpenCorrections()
+		{
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.GetSoftKeyInfo("_correctionsBtn").BranchContext));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is AmptdCorrPanel));
+		}
+
+		[Fact]
+		public void CorrectionGroup_SwitchesGroupOn_AndEditOpensTheGroupTableEditor()
+		{
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			IBooleanParameter state = Data.SafeGet<IBooleanParameter>("AmpcorGroupState");
+			bool before = state.Value;
+			Press("Correction Group");
+			Assert.Equal(!before, state.Value);
+
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo));
+			Assert.True(Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value);
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
+		}
+
+		[Fact]
+		public void Rfio1Device_CorrectAnalyzerSetsTheSelectedSetsDevice_AndReturns()
+		{
+			OpenCorrections();
+			Branch("Properties", "AmpcorPropertiesPanel");
+			// RF Port is made only with a signal source, which the stand-in has not: open its target.
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel).Assembly.GetType("Agilent.SA.Application.AmpcorRfPortPanel"))));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "AmpcorRfPortPanel"));
+			Branch("RFIO 1", "AmpCorRFIODevicePanel");
+			Assert.Equal("RFIO 1 Setup", p.Ui(() => Panels.CurrentContextInfo.Title));
+
+			Press("Correct");
+			int set = Data.SafeGet<IIntParameter>("AmpcorSelected").Value - 1;
+			Assert.Equal(RfCorrectionRFIODevice.Analyzer, Data.SafeGet<IEnumParameterArray<RfCorrectionRFIODevice>>("AmpcorRFIO1Device")[set].Value);
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "AmpcorRfPortPanel"));
+		}
+	}
+}
