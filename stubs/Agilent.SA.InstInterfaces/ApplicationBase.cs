@@ -115,6 +115,7 @@ namespace Agilent.SA.InstInterfaces
 		public void RestartMeas()
 		{
 			StartedMeasurements++;
+			MeasurementStarted?.Invoke(this, EventArgs.Empty);
 		}
 
 		/// <summary>Sets every parameter of the application and its measurements to its default.</summary>

@@ -24,6 +24,7 @@ namespace StandInHost
 			AddMeasurement(Swept("OBW", "Occupied BW"), true);
 			// Needs a measurement licence, which the stand-in never grants.
 			AddMeasurement(Swept("PN", "Log Plot"), false);
+			SweptTrace.Attach(this);
 		}
 
 		/// <summary>The settings of a swept measurement.</summary>

@@ -14,7 +14,7 @@ namespace Agilent.SA.Application.Controls
 		{
 			foreach (KeyValuePair<string, IMeasurement> kvp in theApp.Measurements)
 			{
-				AddView(kvp.Value, typeof(MeasurementView));
+				AddView(kvp.Value, kvp.Value.DataDictionary["Trace Data"] != null ? typeof(SweptMeasurementView) : typeof(MeasurementView));
 			}
 		}
 	}
