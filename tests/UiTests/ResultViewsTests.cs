@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Agilent.SA.Application.Controls;
+using Agilent.SA.InstInterfaces;
+using Keysight.SA.Data;
+using StandInHost;
+using Xunit;
+
+namespace UiTests
+{
+	/// <summary>Result views and layouts, the swept measurement's graph.</summary>
+	public class ResultViewsTests
+	{
+		/// <summary>A shown form holding a results view laid out with n plain panels.</summary>
+		private static ResultsView ShowLayout(Form form, LayoutType type, int n)
+		{
+			form.Size = new Size(800, 600);
+			ParameterDictionary d = new ParameterDictionary();
+			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
+			ResultsView view = new ResultsView(d);
+			form.Controls.Add(view);
+			form.Show();
+			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, 100) }).ToList());
+			view.ActiveLayout("L", 1);
+			Application.DoEvents();
+			return view;
+		}
+
+		[Theory]
+		[InlineData(LayoutType.Single, 1)]
+		[InlineData(LayoutType.DualHorizontal, 2)]
+		[InlineData(LayoutType.DualVertical, 2)]
+		[InlineData(LayoutType.VerticalDualHorizontal, 3)]
+		[InlineData(LayoutType.VerticalTripleHorizontal, 4)]
+		[InlineData(LayoutType.Quad, 4)]
+		[InlineData(LayoutType.DualTopSingleBottom, 3)]
+		[InlineData(LayoutType.SingleTopDualBottom, 3)]
+		[InlineData(LayoutType.TripleHorizontal, 3)]
+		[InlineData(LayoutType.TripleTopSingleBottom, 4)]
+		[InlineData(LayoutType.TripleVertical, 3)]
+		[InlineData(LayoutType.Six, 6)]
+		[InlineData(LayoutType.FourHorizontal, 4)]
+		[InlineData(LayoutType.VerticalFourHorizontal, 5)]
+		public void SplitterLayout_ShowsEveryResultInItsOwnArea(LayoutType type, int n)
+		{
+			using (Form form = new Form())
+			{
+				ResultsView view = ShowLayout(form, type, n);
+				Assert.Equal(n, view.NextWindowList.Count);
+				Rectangle[] areas = view.NextWindowList.Values.Cast<Control>()
+					.Select(c => view.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))).ToArray();
+				Assert.All(areas, a => Assert.True(a.Width > 20 && a.Height > 20 && view.ClientRectangle.Contains(Rectangle.Inflate(a, -1, -1)), a.ToString()));
+				for (int i = 0; i < n; i++)
+					for (int j = i + 1; j < n; j++)
+						Assert.False(Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Width > 0 && Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Height > 0, areas[i] + " overlaps " + areas[j]);
+			}
+		}
+
+		[Fact]
+		public void NextWindowCycles_ZoomExpandsAndRestores()
+		{
+			using (Form form = new Form())
+			{
+				ResultsView view = ShowLayout(form, LayoutType.Quad, 4);
+				Assert.Equal(1, view.SelectedWindow);
+				int[] seen = Enumerable.Range(0, 4).Select(i => { view.NextWindow(); Application.DoEvents(); return view.SelectedWindow; }).ToArray();
+				Assert.Equal(new[] { 2, 3, 4, 1 }, seen);
+
+				Control current = (Control)view.CurrentWindow;
+				view.ZoomWindow();
+				Application.DoEvents();
+				Assert.True(current.Width > view.ClientSize.Width * 0.9 && current.Height > view.ClientSize.Height * 0.9, current.Size.ToString());
+				Assert.All(view.NextWindowList.Values.Cast<Control>().Where(c => c != current), c => Assert.False(c.Visible));
+
+				view.ZoomWindow();
+				Application.DoEvents();
+				Assert.All(view.NextWindowList.Values.Cast<Control>(), c => Assert.True(c.Visible));
+				Assert.True(current.Width < view.ClientSize.Width);
+			}
+		}
+
+		[Fact]
+		public void SweptSA_ShowsTheTraceOfEachSweep()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			p.Ui(() => p.MenuItem("Measure", "Swept SA").PerformClick());
+			Assert.True(p.WaitFor(() => RunningProgram.All(p.Form).OfType<SweptMeasurementView>().Any(v => v.Visible)));
+			SweptMeasurementView view = p.Ui(() => RunningProgram.All(p.Form).OfType<SweptMeasurementView>().First(v => v.Visible));
+			IDataDictionary d = view.Measurement.DataDictionary;
+			p.Ui(() =>
+			{
+				d.SafeGet<AmplitudeParameter>("Ref Level").Value = -20;
+				d.SafeGet<FrequencyParameter>("Center Frequency").Value = 1e9;
+				d.SafeGet<FrequencyParameter>("Span").Value = 100e6;
+				RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == "Single").PerformClick();
+			});
+			p.Settle();
+			p.Ui(() =>
+			{
+				Agilent.SA.Graph.BasicTrace trace = view.Graph.Traces[0];
+				int peak = Enumerable.Range(0, trace.NumValidPoints).OrderByDescending(i => trace.RawData[i].Y).First();
+				Assert.Equal(-30, trace.RawData[peak].Y, 1);
+				Assert.InRange(trace.RawData[peak].X, 0.999e9, 1.001e9);
+				Assert.Equal(0.95e9, trace.RawData[0].X, 0);
+				using (Bitmap b = new Bitmap(view.Graph.Width, view.Graph.Height))
+				{
+					view.Graph.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+					int x = view.Graph.Coordinate.XTransform(1e9), y = (int)view.Graph.Coordinate.YTransform(-30);
+					Assert.Contains(Enumerable.Range(-3, 7), dy => b.GetPixel(x, y + dy).R > 200 && b.GetPixel(x, y + dy).B < 100);
+				}
+			});
+		}
+	}
+}
