@@ -124,5 +124,25 @@ namespace UiTests
 			Assert.StartsWith("Res BW: ", p.Ui(() => view.MeasurementBar.CellE1));
 			Assert.True(p.Ui(() => view.MeasurementBar.Floppy));
 		}
+	
+		[Fact]
+		public void SystemPreferences_OpensTheDialog_AndItsChoicesReachTheParameters()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			ToolStripMenuItem item = p.MenuItem("System", "Preferences");
+			p.Form.BeginInvoke(new Action(() => item.PerformClick()));
+			Assert.True(p.WaitFor(() => Application.OpenForms.OfType<PreferencesDialog>().Any(f => f.Visible)));
+			IBooleanParameter measBar = ((IApplication)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication).DataDictionary.SafeGet<IBooleanParameter>("MeasBarVisible");
+			p.Ui(() =>
+			{
+				PreferencesDialog d = Application.OpenForms.OfType<PreferencesDialog>().First(f => f.Visible);
+				CheckBox check = (CheckBox)d.Controls.Find("_measBarCheck", true).Single();
+				Assert.True(check.Checked);
+				check.Checked = false;
+				d.Close();
+			});
+			Assert.False(measBar.Value);
+			p.Ui(() => measBar.Value = true);
+		}
 	}
 }
