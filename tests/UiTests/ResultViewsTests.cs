@@ -144,5 +144,42 @@ namespace UiTests
 			Assert.False(measBar.Value);
 			p.Ui(() => measBar.Value = true);
 		}
+	
+		[Fact]
+		public void CorrectionTable_DeleteRemovesTheSelectedRowFromTheTableAndTheGrid()
+		{
+			ParameterDictionary d = new ParameterDictionary();
+			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
+			SAListParameter<double> freqs = new SAListParameter<double>("F", "Frequency", 100, new FrequencyParameter());
+			SAListParameter<double> levels = new SAListParameter<double>("A", "Amplitude", 100, new AmplitudeParameter("", "Amplitude", 0, -1000, 1000, "dB"));
+			freqs.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9, 3e9 });
+			levels.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { -1, -2, -3 });
+			// The table editor draws only on the program's UI thread.
+			RunningProgram p = RunningProgram.Instance;
+			Form form = p.Ui(() => new Form());
+			TableEditorControl editor = p.Ui(() =>
+			{
+				TableEditorControl e = new TableEditorControl(new Measurement("SAN", "Swept SA"), d) { Dock = DockStyle.Fill };
+				form.Controls.Add(e);
+				form.Show();
+				e.BindStateSource(new BooleanParameter(true));
+				e.BindDataSource(freqs, levels);
+				return e;
+			});
+			p.Settle();
+			p.Ui(() =>
+			{
+				editor.SelectedCell = new Point(-1, 1);
+				editor.DeletePoint();
+			});
+			p.Settle();
+			p.Ui(() =>
+			{
+				Assert.Equal(new double[] { 1e9, 3e9 }, (double[])freqs.Value.ToArray());
+				Assert.Equal(new double[] { -1, -3 }, (double[])levels.Value.ToArray());
+				Assert.Contains("3", editor.m_tableEditorDataGrid.Rows[1].Cells[0].FormattedValue.ToString());
+				form.Close();
+			});
+		}
 	}
 }
