@@ -181,5 +181,27 @@ namespace UiTests
 				form.Close();
 			});
 		}
+	
+		[Fact]
+		public void WaitingForTriggerPopup_ShowsAfterItsDelayAndClears()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			Measurement meas = (Measurement)((IApplication)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication).CurrentMeasurement;
+			meas.ShowWaitforTriggerWarning = true;
+			meas.WaitforTriggerWarningDelay = 1;
+			try
+			{
+				DateTime start = DateTime.Now;
+				p.Ui(() => p.Form.ShowWaitingForTriggerPopup(this, EventArgs.Empty));
+				Assert.True(p.WaitFor(() => Application.OpenForms.OfType<Agilent.SA.Utils.SimplePopupForm>().Any(f => f.Visible), 5));
+				Assert.True(DateTime.Now - start >= TimeSpan.FromSeconds(0.9));
+				p.Ui(() => p.Form.ClearWaitingForTriggerPopup(this, EventArgs.Empty));
+				Assert.True(p.WaitFor(() => !Application.OpenForms.OfType<Agilent.SA.Utils.SimplePopupForm>().Any(f => f.Visible) && !p.Form.IsWaitingForTriggerShowing, 5));
+			}
+			finally
+			{
+				meas.ShowWaitforTriggerWarning = false;
+			}
+		}
 	}
 }
