@@ -203,5 +203,26 @@ namespace UiTests
 				meas.ShowWaitforTriggerWarning = false;
 			}
 		}
+	
+		[Fact]
+		public void SystemDataBar_ShowsInputAndClockAboveTheMeasurementView()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			p.Ui(() =>
+			{
+				SystemDataBar bar = RunningProgram.All(p.Form).OfType<SystemDataBar>().Single();
+				MeasurementViewContainer view = RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible);
+				Assert.True(bar.Visible && bar.Height > 10);
+				Assert.True(bar.RectangleToScreen(bar.ClientRectangle).Bottom <= view.RectangleToScreen(view.ClientRectangle).Top);
+				using (Bitmap b = new Bitmap(bar.Width, bar.Height))
+				{
+					bar.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+					// the clock at the right end and the input ("RF") at the left are drawn as text
+					Func<int, int, int> colours = (x0, x1) => Enumerable.Range(x0, x1 - x0).SelectMany(x => Enumerable.Range(2, b.Height - 4).Select(y => b.GetPixel(x, y).ToArgb())).Distinct().Count();
+					Assert.True(colours(b.Width - 120, b.Width - 5) > 3);
+					Assert.True(colours(100, 190) > 3);
+				}
+			});
+		}
 	}
 }
