@@ -37,7 +37,7 @@ namespace Keysight.SA.Data
 
 		public object GetListValue(int index)
 		{
-			return m_items[index];
+			return index >= 0 && index < m_items.Count ? m_items[index] : (object)default(T);
 		}
 
 		public void SetListValue(int index, object value)
