@@ -265,5 +265,39 @@ namespace UiTests
 				((IBooleanParameter)sys["AmpcorTableEditorState"]).Value = false;
 			});
 		}
+	
+		[Fact]
+		public void ClickSelectsAWindow_DoubleClickZoomsIt()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			MeasurementViewContainer mv = p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible));
+			IResultsView before = p.Ui(() => mv.CurrentView);
+			ParameterDictionary d = new ParameterDictionary();
+			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
+			ResultsView quad = p.Ui(() =>
+			{
+				ResultsView v = new ResultsView(d);
+				v.AddLayout("Q", LayoutType.Quad, Enumerable.Range(0, 4).Select(i => (Control)new Panel()).ToList());
+				mv.ActiveView(v);
+				v.ActiveLayout("Q", 1);
+				return v;
+			});
+			p.Settle();
+			try
+			{
+				Control third = p.Ui(() => ((Control)quad.NextWindowList[3]).Controls.OfType<Panel>().Single());
+				System.Reflection.MethodInfo raise = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				p.Ui(() => raise.Invoke(third, new object[] { EventArgs.Empty }));
+				p.Settle();
+				Assert.Equal(3, p.Ui(() => quad.SelectedWindow));
+				p.Ui(() => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(third, new object[] { EventArgs.Empty }));
+				p.Settle();
+				Assert.True(p.Ui(() => third.Width > quad.ClientSize.Width * 0.9 && !((Control)quad.NextWindowList[1]).Visible));
+			}
+			finally
+			{
+				p.Ui(() => { mv.ActiveView(before); mv.RemoveView(quad); });
+			}
+		}
 	}
 }

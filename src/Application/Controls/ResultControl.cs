@@ -228,6 +228,14 @@ namespace Agilent.SA.Application.Controls
 			base.OnResize(e);
 		}
 
+		/// <summary>A click on the hosted result selects this window, a double click zooms it (the main window's handlers).</summary>
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			e.Control.Click += (s, a) => { var f = FindForm() as Agilent.Sa.SystemBase.ApplicationFormBase; if (f != null) f.ControlClicked(this, a); };
+			e.Control.DoubleClick += (s, a) => { var f = FindForm() as Agilent.Sa.SystemBase.ApplicationFormBase; if (f != null) f.ControlDoubleClicked(this, a); };
+		}
+
 
 		/// <summary>
 		/// Removes every child, the hosted result included, without disposing them, and then
