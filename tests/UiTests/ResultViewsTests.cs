@@ -299,5 +299,23 @@ namespace UiTests
 				p.Ui(() => { mv.ActiveView(before); mv.RemoveView(quad); });
 			}
 		}
+	
+		[Fact]
+		public void ParameterTextBox_FollowsTheValueAndEnabledOfItsParameter()
+		{
+			using (Form form = new Form())
+			{
+				DoubleParameter level = new DoubleParameter("L", "Level", 1.5, -10, 10, "dB");
+				ParameterTextBox box = new ParameterTextBox { NumberDecimalPlaces = 2 };
+				form.Controls.Add(box);
+				form.Show();
+				box.Parameter = level;
+				level.Value = 2.25;
+				level.Enabled = false;
+				for (int i = 0; i < 5; i++) Application.DoEvents();
+				Assert.Equal(2.25.ToString("F2"), box.Text);
+				Assert.False(box.Enabled);
+			}
+		}
 	}
 }
