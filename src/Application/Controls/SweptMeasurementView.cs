@@ -8,12 +8,16 @@ using Keysight.SA.Data;
 namespace Agilent.SA.Application.Controls
 {
 	/// <summary>
-	/// The view of a swept measurement: a spectrum graph with meters in a single-window layout,
-	/// showing the trace the measurement publishes as "Trace Data" after each sweep.
+	/// View of the swept measurement: one result window with the spectrum and the detector meters
+	/// beside it (SpectrumGraphwithMeters, made on the measurement's data). The x axis and the
+	/// center, span, RBW and sweep time readouts follow the measurement's parameters; the trace is
+	/// the one the measurement publishes as "Trace Data" after each sweep.
 	/// </summary>
 	public class SweptMeasurementView : MeasurementView
 	{
+		public const string LayoutName = "Spectrum";
 		public const string TraceName = "Trace Data";
+		private static readonly string[] s_followed = { "Center Frequency", "Span", "Res BW", "Sweep Time" };
 		private readonly SpectrumGraphwithMeters m_graph;
 		private readonly IDataDictionary m_data;
 
@@ -21,19 +25,52 @@ namespace Agilent.SA.Application.Controls
 		{
 			m_data = measurement.DataDictionary;
 			m_graph = new SpectrumGraphwithMeters(m_data);
-			ResultsView results = new ResultsView(m_data);
-			results.AddLayout("Spectrum", LayoutType.Single, new List<Control> { m_graph });
-			results.ActiveLayout("Spectrum", 1);
-			ActiveView(results);
+			ResultsView view = new ResultsView();
+			view.AddLayout(LayoutName, LayoutType.Single, new List<Control> { m_graph });
+			view.ActiveLayout(LayoutName, 1);
+			ActiveView(view);
+			foreach (string name in s_followed)
+			{
+				IDoubleParameter p = m_data.SafeGetIfExists<IDoubleParameter>(name);
+				if (p != null)
+					p.AfterValueChanged += Setting_AfterValueChanged;
+			}
 			IParameter<double[]> trace = m_data.SafeGetIfExists<IParameter<double[]>>(TraceName);
 			if (trace != null)
-				trace.ValueChanged += (s, e) => m_graph.SafeBeginInvoke(new MethodInvoker(ShowTrace));
+				trace.ValueChanged += Trace_ValueChanged;
+			ShowSettings();
 			ShowTrace();
 		}
 
-		public SpectrumGraphwithMeters Graph
+		/// <summary> The spectrum with meters shown in the result window </summary>
+		public SpectrumGraphwithMeters Graph { get { return m_graph; } }
+
+		private double Value(string name)
 		{
-			get { return m_graph; }
+			IDoubleParameter p = m_data.SafeGetIfExists<IDoubleParameter>(name);
+			return p == null ? 0 : p.Value;
+		}
+
+		private void Setting_AfterValueChanged(object sender, EventArgs e)
+		{
+			m_graph.SafeBeginInvoke(new MethodInvoker(ShowSettings));
+		}
+
+		private void Trace_ValueChanged(object sender, EventArgs e)
+		{
+			m_graph.SafeBeginInvoke(new MethodInvoker(ShowTrace));
+		}
+
+		/// <summary> Sets the x axis and the readouts from the measurement's settings, and the meter texts </summary>
+		private void ShowSettings()
+		{
+			double center = Value(s_followed[0]), span = Value(s_followed[1]);
+			m_graph.SetUpXRange(center - span / 2, center + span / 2);
+			m_graph.CenterFreqText.Value = center;
+			m_graph.SpanText.Value = span;
+			m_graph.ResBWText.Value = Value(s_followed[2]);
+			m_graph.MeasTimeText.Value = Value(s_followed[3]);
+			m_graph.CallOnDrawAfterBackground();
 		}
 
 		/// <summary>
@@ -46,8 +83,7 @@ namespace Agilent.SA.Application.Controls
 			if (trace == null || trace.Value == null)
 				return;
 			double[] y = trace.Value;
-			double start = m_data.SafeGet<IFrequencyParameter>("Start Frequency").Value;
-			double stop = m_data.SafeGet<IFrequencyParameter>("Stop Frequency").Value;
+			double start = Value("Start Frequency"), stop = Value("Stop Frequency");
 			double rl = m_data.SafeGet<IAmplitudeParameter>("Ref Level").Value;
 			double[] x = new double[y.Length];
 			for (int i = 0; i < y.Length; i++)
@@ -56,6 +92,18 @@ namespace Agilent.SA.Application.Controls
 			m_graph.SetUpYRange(rl - 100, rl);
 			m_graph.Traces[0].Update(x, y, y.Length, y.Length);
 			m_graph.RefreshDisplay(Agilent.SA.Graph.DrawEngine.RefreshType.Data);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				foreach (string name in s_followed)
+				{
+					IDoubleParameter p = m_data.SafeGetIfExists<IDoubleParameter>(name);
+					if (p != null)
+						p.AfterValueChanged -= Setting_AfterValueChanged;
+				}
+			base.Dispose(disposing);
 		}
 	}
 }

@@ -1,0 +1,357 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Agilent.SA.AppCommon;
+using Agilent.SA.Application;
+using Agilent.SA.Application.BbiqGuidedCal;
+using Agilent.SA.Application.ResourceCatalog;
+using Agilent.SA.InstInterfaces;
+using Keysight.SA.Data;
+using Xunit;
+
+namespace UiTests
+{
+	/// <summary>
+	/// Guided I/Q calibration, external source control and the I/Q menus. Both features are
+	/// licence-gated (the stand-in refuses), so the tests begin behind the gate: they open the
+	/// panels in a soft panel container of their own, as the IQ and source menus would.
+	/// </summary>
+	public class CalibrationAndSourcesTests : IDisposable
+	{
+		private readonly Form m_form;
+		private SoftPanelContainer m_container;
+		private readonly ParameterDictionary m_system;
+		private Exception m_uiFault;
+		private readonly SynchronizationContext m_programSync = InstrumentServiceProvider.GetService<SynchronizationContext>();
+
+		public CalibrationAndSourcesTests()
+		{
+			ISystemDataService sds = InstrumentServiceProvider.GetService<ISystemDataService>();
+			if (sds == null) { StandInHost.StandInHostServices.Register(null); sds = InstrumentServiceProvider.GetService<ISystemDataService>(); }
+			m_system = (ParameterDictionary)sds.DataDictionary;
+			foreach (string port in new[] { "Isolation", "Cable I", "Cable IBar", "Cable Q", "Cable QBar", "Probe I", "Probe IBar", "Probe Q", "Probe QBar" })
+				if (!m_system.Contains("BBIQ CalTime " + port)) m_system.Add(new DoubleParameter("BBIQ CalTime " + port, port, 0, 0, double.MaxValue, "s"));
+			ManualResetEvent ready = new ManualResetEvent(false);
+			Thread ui = new Thread(() =>
+			{
+				Form form = new Form { Width = 1100, Height = 800 };
+				m_container = new SoftPanelContainer { AppPanelProvider = new PanelProvider(), Dock = DockStyle.Right };
+				form.Controls.Add(m_container);
+				// The soft keys post their drawing to the UI context registered as a service.
+				InstrumentServiceProvider.AddService<SynchronizationContext>(new WindowsFormsSynchronizationContext());
+				form.Shown += (s, e) => ready.Set();
+				Application.ThreadException += (s, e) => m_uiFault = e.Exception;
+				try { Application.Run(form); } catch (Exception e) { m_uiFault = e; }
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.IsBackground = true;
+			ui.Start();
+			Assert.True(ready.WaitOne(20000));
+			m_form = Ui(() => m_container.FindForm());
+		}
+
+		/// <summary>The external source parameters of the host (slot 0 the analyzer, 1 the internal source, 2 on external).</summary>
+		private void AddSourceParameters()
+		{
+			Func<string, string, string, ParameterArray> texts = (key, analyzer, tg) => new ParameterArray(Enumerable.Range(0, 6).Select(i => (IParameter)new TextParameter(key + i, key, i == 0 ? analyzer : i == 1 ? tg : "")));
+			foreach (IParameter p in new IParameter[] {
+				new TextParameter("SourceLanAddress", "LAN Address", "0.0.0.0"), new BooleanParameter("SourceVerifyInProgress", "Verify", false),
+				new IntParameter("SourceListUpdate", "Update", 0, 0, int.MaxValue), new IntParameter("SourceOrder", "Order", 0, 0, 5), new IntParameter("SourceOrderSelected", "Selected", 0, 0, 5) })
+				m_system[p.Key] = p;
+			m_system["SourceListAddress"] = texts("Address", "None", "ILB::TG");
+			m_system["SourceListManufacturer"] = texts("Manufacturer", "Analyzer", "Internal");
+			m_system["SourceListModel"] = texts("Model", "", "TG");
+			m_system["SourceListSerialNumber"] = texts("Serial", "", "");
+			m_system["SourceListVerifyState"] = new ParameterArray(Enumerable.Range(0, 6).Select(i => (IParameter)new EnumParameter<Agilent.SA.Types.ExternallSourceState>("Verify" + i, "Verify")));
+		}
+
+		public void Dispose()
+		{
+			Ui(() => { foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f == m_form || f is CalibrationStep || f is ShowAdapter).Reverse().ToList()) f.Close(); return 0; });
+			InstrumentServiceProvider.AddService<SynchronizationContext>(m_programSync);
+		}
+
+		private T Ui<T>(Func<T> f)
+		{
+			Assert.True(m_uiFault == null, m_uiFault?.ToString());
+			return m_form == null ? (T)m_container.Invoke(f) : (T)m_form.Invoke(f);
+		}
+
+		private bool WaitFor(Func<bool> condition)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(10); DateTime.Now < end; Thread.Sleep(50))
+				if (Ui(condition)) return true;
+			return false;
+		}
+
+		/// <summary>Presses the soft key of that name (or first label) on the panel shown.</summary>
+		private void Press(string key)
+		{
+			Assert.True(WaitFor(() => Key(key) != null && Key(key).Enabled), key + " is not offered");
+			Ui(() => { Key(key).PerformClick(); return 0; });
+		}
+
+		/// <summary>Clicks the button of that name on a wizard form.</summary>
+		private void Click(Form form, string name)
+		{
+			Ui(() => { ((Button)form.Controls.Find(name, true).Single()).PerformClick(); return 0; });
+		}
+
+		/// <summary>The key of that name on the panel shown (null while it is hidden).</summary>
+		private SoftKey Key(string name)
+		{
+			SoftKeyInfo key = KeyInfo(name);
+			return key == null || !key.Visible ? null : key.SoftKey;
+		}
+
+		/// <summary>The key of that name or first label on the panel shown.</summary>
+		private SoftKeyInfo KeyInfo(string name)
+		{
+			SoftPanelInfo info = m_container.CurrentContextInfo;
+			return info == null ? null : info.PageInfoList(info.CurrentPage).Keys.OfType<SoftKeyInfo>().FirstOrDefault(k => k.Name == name || k.LabelText1 == name);
+		}
+
+		private string Text(Control c, string name)
+		{
+			return Ui(() => c.Controls.Find(name, true).Single().Text);
+		}
+
+		private CalibrationStep Step()
+		{
+			CalibrationStep step = null;
+			Assert.True(WaitFor(() => (step = Application.OpenForms.OfType<CalibrationStep>().FirstOrDefault(f => f.Visible)) != null));
+			return step;
+		}
+
+		[Fact]
+		public void CableCalibration_WalksIsolationAndTheFourPorts_StampsEachPort()
+		{
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(GuidedCableCalibration))); return 0; });
+			CalibrationStep step = Step();
+			string[] titles = { SoftpanelResources.TitleIsolationCal, SoftpanelResources.TitleCableI, SoftpanelResources.TitleCableIBar, SoftpanelResources.TitleCableQ, SoftpanelResources.TitleCableQBar };
+			string[] texts = { "IsolationCal", "CableCal_IPort", "CableCal_I_barPort", "CableCal_QPort", "CableCal_Q_barPort" };
+			string today = DateTime.Now.ToString("MM/dd/yyyy");
+			for (int i = 0; i < 5; i++)
+			{
+				Assert.True(WaitFor(() => step.Text == titles[i] && step.NextEnabled), step.Text);
+				Assert.Contains(RtfResources.ResourceManager.GetString(texts[i]), Text(step, "InstructionsBox"));
+				Assert.NotNull(Ui(() => step.Diagram));
+				Assert.Equal(i > 0, Ui(() => Key("_backButton") != null));
+				// From the second port on, the ports done so far show today's calibration.
+				if (i > 1) Assert.True(WaitFor(() => Text(step, "LastCalDate1").StartsWith(today)), Text(step, "LastCalDate1"));
+				if (i == 2)
+				{
+					Click(step, "BackButton");
+					Assert.True(WaitFor(() => step.Text == titles[1]), step.Text);
+					Click(step, "NextButton");
+					Assert.True(WaitFor(() => step.Text == titles[2] && step.NextEnabled), step.Text);
+				}
+				Click(step, "NextButton");
+			}
+			Assert.True(WaitFor(() => !step.Visible && !step.Modal));
+			foreach (string port in new[] { "Isolation", "Cable I", "Cable IBar", "Cable Q", "Cable QBar" })
+				Assert.StartsWith(today, Agilent.SA.Utils.IoUtils.ConvertCalTime(((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value).ToString("MM/dd/yyyy"));
+		}
+
+		[Theory]
+		[InlineData(typeof(GuidedProbeICalibration), "Probe I")]
+		[InlineData(typeof(GuidedProbeQCalibration), "Probe Q")]
+		public void ProbeCalibration_ShowsTheAdapterThenCalibratesTheMainPort(Type wizard, string port)
+		{
+			((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value = 0;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(wizard)); return 0; });
+			CalibrationStep step = Step();
+			Assert.True(WaitFor(() => step.Text == (port == "Probe I" ? SoftpanelResources.TitleProbeI : SoftpanelResources.TitleProbeQ) && step.ShowAdapterEnabled), step.Text);
+			Assert.Equal(SoftpanelResources.CompleteInstructions, Text(step, "PressLine2Label"));
+			Click(step, "ShowAdapterButton");
+			ShowAdapter adapter = null;
+			Assert.True(WaitFor(() => (adapter = Application.OpenForms.OfType<ShowAdapter>().FirstOrDefault(f => f.Visible)) != null));
+			Assert.Equal(SoftpanelResources.TitlePassiveAdapter, Ui(() => adapter.Text));
+			Assert.True(WaitFor(() => Key("_okButton") != null && Key("_nextButton") == null));
+			Click(adapter, "OkButton");
+			Assert.True(WaitFor(() => !adapter.Visible && Key("_nextButton") != null && Key("_okButton") == null));
+			// Exit Cal leaves without calibrating; the wizard then starts again at its first port.
+			Click(step, "ExitButton");
+			Assert.True(WaitFor(() => !step.Visible && !step.Modal));
+			Assert.Equal(0, ((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value);
+			Ui(() => 0); // lets the return to the previous menu, which Exit posts, take place first
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(wizard)); return 0; });
+			Assert.Same(step, Step());
+			Assert.True(WaitFor(() => step.NextEnabled));
+			Click(step, "NextButton");
+			Assert.True(WaitFor(() => !step.Visible && !step.Modal));
+			Assert.Equal(DateTime.Now.Date, Agilent.SA.Utils.IoUtils.ConvertCalTime(((IDoubleParameter)m_system["BBIQ CalTime " + port]).Value).Date);
+		}
+	
+		/// <summary>Opens Add Source > LAN > LAN Address, types the address and verifies it; returns the source list as shown.</summary>
+		private string[] AddLanSource(string typed)
+		{
+			AddSourceParameters();
+			Agilent.SA.Application.SourceControlWindows.EscSelectSourcesControl list = Ui(() =>
+			{
+				var c = new Agilent.SA.Application.SourceControlWindows.EscSelectSourcesControl(m_system) { Dock = DockStyle.Fill };
+				m_form.Controls.Add(c);
+				c.ActivateControl();
+				c.UpdateSourceListForm();
+				m_container.SetContext(new SoftPanelActivationInfo(typeof(EscAddSourcePanelInfo), new object[] { null }));
+				return c;
+			});
+			Press("Lan");
+			Press("Lan Address");
+			((IStringParameter)m_system["SourceLanAddress"]).Value = typed;
+			Assert.True(WaitFor(() => KeyInfo("Lan Address").SupplementalText == typed));
+			IIntParameter update = (IIntParameter)m_system["SourceListUpdate"];
+			if (typed != "0.0.0.0")
+			{
+				Press("Verify Address");
+				Assert.True(WaitFor(() => update.Value == 1 && !((IBooleanParameter)m_system["SourceVerifyInProgress"]).Value));
+			}
+			else Assert.False(Ui(() => KeyInfo("Verify Address").Enabled));
+			return Ui(() => list.Controls.Find("lvConnectedSources", true).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray());
+		}
+
+		[Fact]
+		public void AddLanSource_VerifiesTheTypedAddressAndListsIt()
+		{
+			string[] shown = AddLanSource("192.0.2.15");
+			Assert.Equal(new[] { "None", "INTERNAL" }, shown.Take(2));
+			Assert.Equal("TCPIP0::192.0.2.15::INSTR", shown.Last());
+		}
+
+		[Theory]
+		[InlineData("siggen-3.example.com", true)]
+		[InlineData("192.0.2", false)]
+		[InlineData("192.0.2.256", false)]
+		[InlineData("192.0.2.15::hislip0", false)]
+		[InlineData("0.0.0.0", false)]
+		public void LanAddress_OnlyAWellFormedAddressAddsASource(string typed, bool added)
+		{
+			Assert.Equal(added, AddLanSource(typed).Contains("TCPIP0::" + typed + "::INSTR"));
+		}
+	
+		/// <summary>Fresh I/Q input parameters of one channel ("I" or "Q") in the host's system data, where the panels find them.</summary>
+		private ParameterDictionary IqParameters(string ch)
+		{
+			ParameterDictionary dic = m_system;
+			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputConfig>("BBIQ InputConfig " + ch, "Differential", Agilent.SA.Types.BbiqInputConfig.Off));
+			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputImpedance>("BBIQ InputImpedance " + ch, "Input Z", Agilent.SA.Types.BbiqInputImpedance.Z50));
+			dic.Add(new TimeParameter("BBIQ InputSkew " + ch, "Skew", 0, -1e-7, 1e-7));
+			dic.Add(new BooleanParameter("BBIQ InputImp Set By Probe " + ch, "Z By Probe", false));
+			dic.Add(new BooleanParameter("BBIQ InputConfig " + ch + " Set By Probe", "Config By Probe", false));
+			dic.Add(new TextParameter("BBIQ Probe Model " + ch, "Probe", ""));
+			dic.Add(new OnOffParameter("BBIQ I/O Setup QSameAsI", "Q Same As I", OnOffValue.Off));
+			return dic;
+		}
+
+		[Theory]
+		[InlineData(typeof(IChanSetupPanelInfo), "I")]
+		[InlineData(typeof(QChanSetupPanelInfo), "Q")]
+		public void ChannelSetup_KeysStepTheChannelsInputParameters(Type panel, string ch)
+		{
+			ParameterDictionary dic = IqParameters(ch);
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(panel)); return 0; });
+			Press(SoftpanelResources.Differential);
+			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputConfig " + ch]).Value, Agilent.SA.Types.BbiqInputConfig.On)));
+			Press("m_inputImpedanceButton");
+			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputImpedance " + ch]).Value, Agilent.SA.Types.BbiqInputImpedance.Z1M)));
+			// An input set by the probe cannot be changed from its key.
+			((IBooleanParameter)dic["BBIQ InputImp Set By Probe " + ch]).Value = true;
+			Assert.True(WaitFor(() => !KeyInfo("m_inputImpedanceButton").Enabled && KeyInfo("m_inputConfigButton").Enabled));
+		}
+
+		[Fact]
+		public void QSetup_QSameAsILocksTheQInputKeys()
+		{
+			ParameterDictionary dic = IqParameters("Q");
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(QChanSetupPanelInfo))); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("m_inputConfigButton").Enabled));
+			Press("m_QSameAsIButton");
+			Assert.True(WaitFor(() => ((IOnOffParameter)dic["BBIQ I/O Setup QSameAsI"]).Value == OnOffValue.On));
+			Assert.True(WaitFor(() => !KeyInfo("m_inputConfigButton").Enabled && !KeyInfo("m_inputImpedanceButton").Enabled));
+		}
+
+		[Theory]
+		[InlineData("N1153A Probe", "N1153A")]
+		[InlineData("1131A InfiniiMax 3.5 GHz Probe", "1131A")]
+		[InlineData("Passive 50Ohm Probe", "Passive 50Ω")]
+		public void ShortProbeModel_DropsTheWordProbeAndStopsAtTheModelNumber(string full, string shown)
+		{
+			Assert.Equal(shown, IQChanSetupPanelInfo.GetShortProbeModel(full));
+		}
+	
+		[Fact]
+		public void ProbeSetup_CalibrateLeadsToTheWizardAndClearCalibrationClearsIt()
+		{
+			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
+			ParameterDictionary dic = m_system;
+			dic.Add(new TextParameter("BBIQ Probe Model I", "Probe", "N1153A Probe"));
+			dic.Add(new BooleanParameter("BBIQ Probe Offset I Supported", "Offset", false));
+			dic.Add(new BooleanParameter("BBIQ Probe Coupling I Supported", "Coupling", false));
+			IDoubleParameter calTime = (IDoubleParameter)m_system["BBIQ CalTime Probe I"];
+			calTime.Value = 0;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IProbeSetupPanelInfo))); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("m_calProbeButton").SupplementalText == SoftpanelResources.NoCal));
+			Press("m_calProbeButton");
+			CalibrationStep step = Step();
+			Assert.True(WaitFor(() => step.Text == SoftpanelResources.TitleProbeI && step.NextEnabled), step.Text);
+			Click(step, "NextButton");
+			Assert.True(WaitFor(() => !step.Visible && !step.Modal));
+			// Back in the probe menu, the Calibrate key shows the calibration just made.
+			string last = SoftpanelResources.Last + " " + DateTime.Now.ToShortDateString();
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is IProbeSetupPanelInfo && KeyInfo("m_calProbeButton").SupplementalText == last), Ui(() => KeyInfo("m_calProbeButton")?.SupplementalText));
+			Press("m_clearCalButton");
+			Assert.True(WaitFor(() => KeyInfo("m_calProbeButton").SupplementalText == SoftpanelResources.NoCal));
+			Assert.Equal(0, calTime.Value);
+		}
+
+		[Fact]
+		public void IqMenu_ISetupBranchesToTheIChannelAndCableCalibrateOpensTheWizard()
+		{
+			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
+			ParameterDictionary dic = IqParameters("I");
+			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqSignalInput>("BBIQ SignalInput", "I/Q Path", Agilent.SA.Types.BbiqSignalInput.IQ));
+			dic.Add(new DoubleParameter("BBIQ RefImpedance", "Ref Z", 50, 1, 1e6, "Ω"));
+			dic.Add(new BooleanParameter("BBIQ IndIQEnabled", "Independent I/Q", false));
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IQPanelInfo))); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("_pathIndIQButton") == null || !KeyInfo("_pathIndIQButton").Visible));
+			Press("_iSetup");
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is IChanSetupPanelInfo));
+			Ui(() => { m_container.Previous(); return 0; });
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is IQPanelInfo));
+			Press("_cableCalButton");
+			Assert.True(WaitFor(() => Step().Text == SoftpanelResources.TitleIsolationCal));
+		}
+
+		[Fact]
+		public void AddGpibSource_VerifiesTheAddressOnTheBusAndListsIt()
+		{
+			AddSourceParameters();
+			m_system["SourceGpibAddress"] = new IntParameter("SourceGpibAddress", "GPIB Address", 19, 0, 30);
+			m_system["GPIB Controller Enabled"] = new BooleanParameter("GPIB Controller Enabled", "GPIB Controller", true);
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscGpibAddressPanelInfo))); return 0; });
+			Press("Verify Address");
+			IStringParameterArray list = (IStringParameterArray)m_system["SourceListAddress"];
+			Assert.True(WaitFor(() => ((IIntParameter)m_system["SourceListUpdate"]).Value == 1));
+			Assert.Contains("GPIB1::19::INSTR", list.Value.Cast<string>());
+		}
+	}
+
+	/// <summary>In the started program the licence stand-in refuses, so the gated keys stay as the code gates them.</summary>
+	public class CalibrationAndSourcesGateTests
+	{
+		[Fact(Skip = "Opening Input / Output in the started program fails: a soft key bound to a parameter paints (SoftKey.InvalidateDataParameter -> Update) before it has a parent, so SoftKey.OnPaint fills a null Region; unskip once AppCommon mends it")]
+		public void StartedProgram_InputOutputMenuHidesTheUnlicensedIqKey()
+		{
+			RunningProgram program = RunningProgram.Instance;
+			ToolStripMenuItem io = program.MenuItem("Setup", "Input / Output");
+			program.Ui(() => io.PerformClick());
+			Assert.True(program.WaitFor(() =>
+			{
+				SoftPanelInfo info = RunningProgram.All(program.Form).OfType<SoftPanelContainer>().Select(c => c.CurrentContextInfo).OfType<IOPanelInfo>().FirstOrDefault();
+				ISoftKeyInfo iq = info?.InfoList.OfType<ISoftKeyInfo>().FirstOrDefault(k => k.Name == "_iqButton");
+				return iq != null && !iq.Visible && !iq.Enabled;
+			}));
+		}
+	}
+}
