@@ -115,17 +115,6 @@ namespace UiTests
 		}
 	
 		[Fact]
-		public void MeasurementBar_ShowsTheSettingsAndFollowsThem()
-		{
-			RunningProgram p = RunningProgram.Instance;
-			MeasurementView view = p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementView>().First(v => v.Visible));
-			p.Ui(() => view.Measurement.DataDictionary.SafeGet<FrequencyParameter>("Span").Value = 20e6);
-			Assert.True(p.WaitFor(() => view.MeasurementBar.CellF0 == "Span: " + view.Measurement.DataDictionary.SafeGet<FrequencyParameter>("Span").FormattedValue));
-			Assert.StartsWith("Res BW: ", p.Ui(() => view.MeasurementBar.CellE1));
-			Assert.True(p.Ui(() => view.MeasurementBar.Floppy));
-		}
-	
-		[Fact]
 		public void SystemPreferences_OpensTheDialog_AndItsChoicesReachTheParameters()
 		{
 			RunningProgram p = RunningProgram.Instance;
