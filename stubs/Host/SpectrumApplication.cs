@@ -28,6 +28,7 @@ namespace StandInHost
 			// The application's "DisplayTitle" is the current measurement's (Preferences edits it through the application).
 			Data["DisplayTitle"] = CurrentMeasurement.DataDictionary["DisplayTitle"];
 			MeasurementSwappedEvent += (s, e) => Data["DisplayTitle"] = CurrentMeasurement.DataDictionary["DisplayTitle"];
+			SweptTrace.Attach(this);
 		}
 
 		/// <summary>The settings of a swept measurement.</summary>

@@ -10,11 +10,13 @@ namespace Agilent.SA.Application.Controls
 	/// <summary>
 	/// View of the swept measurement: one result window with the spectrum and the detector meters
 	/// beside it (SpectrumGraphwithMeters, made on the measurement's data). The x axis and the
-	/// center, span, RBW and sweep time readouts follow the measurement's parameters.
+	/// center, span, RBW and sweep time readouts follow the measurement's parameters; the trace is
+	/// the one the measurement publishes as "Trace Data" after each sweep.
 	/// </summary>
-	public class SweptMeasurementView : MeasurementViewContainer
+	public class SweptMeasurementView : MeasurementView
 	{
 		public const string LayoutName = "Spectrum";
+		public const string TraceName = "Trace Data";
 		private static readonly string[] s_followed = { "Center Frequency", "Span", "Res BW", "Sweep Time" };
 		private readonly SpectrumGraphwithMeters m_graph;
 		private readonly IDataDictionary m_data;
@@ -25,15 +27,19 @@ namespace Agilent.SA.Application.Controls
 			m_graph = new SpectrumGraphwithMeters(m_data);
 			ResultsView view = new ResultsView();
 			view.AddLayout(LayoutName, LayoutType.Single, new List<Control> { m_graph });
-			view.ActiveLayout(LayoutName, 0);
-			AddView(view);
+			view.ActiveLayout(LayoutName, 1);
+			ActiveView(view);
 			foreach (string name in s_followed)
 			{
 				IDoubleParameter p = m_data.SafeGetIfExists<IDoubleParameter>(name);
 				if (p != null)
 					p.AfterValueChanged += Setting_AfterValueChanged;
 			}
+			IParameter<double[]> trace = m_data.SafeGetIfExists<IParameter<double[]>>(TraceName);
+			if (trace != null)
+				trace.ValueChanged += Trace_ValueChanged;
 			ShowSettings();
+			ShowTrace();
 		}
 
 		/// <summary> The spectrum with meters shown in the result window </summary>
@@ -50,6 +56,11 @@ namespace Agilent.SA.Application.Controls
 			m_graph.SafeBeginInvoke(new MethodInvoker(ShowSettings));
 		}
 
+		private void Trace_ValueChanged(object sender, EventArgs e)
+		{
+			m_graph.SafeBeginInvoke(new MethodInvoker(ShowTrace));
+		}
+
 		/// <summary> Sets the x axis and the readouts from the measurement's settings, and the meter texts </summary>
 		private void ShowSettings()
 		{
@@ -60,6 +71,27 @@ namespace Agilent.SA.Application.Controls
 			m_graph.ResBWText.Value = Value(s_followed[2]);
 			m_graph.MeasTimeText.Value = Value(s_followed[3]);
 			m_graph.CallOnDrawAfterBackground();
+		}
+
+		/// <summary>
+		/// Shows the last sweep: x from the start to the stop frequency, y ten divisions of 10 dB
+		/// below the reference level.
+		/// </summary>
+		public void ShowTrace()
+		{
+			IParameter<double[]> trace = m_data.SafeGetIfExists<IParameter<double[]>>(TraceName);
+			if (trace == null || trace.Value == null)
+				return;
+			double[] y = trace.Value;
+			double start = Value("Start Frequency"), stop = Value("Stop Frequency");
+			double rl = m_data.SafeGet<IAmplitudeParameter>("Ref Level").Value;
+			double[] x = new double[y.Length];
+			for (int i = 0; i < y.Length; i++)
+				x[i] = y.Length > 1 ? start + (stop - start) * i / (y.Length - 1) : start;
+			m_graph.SetUpXRange(start, stop);
+			m_graph.SetUpYRange(rl - 100, rl);
+			m_graph.Traces[0].Update(x, y, y.Length, y.Length);
+			m_graph.RefreshDisplay(Agilent.SA.Graph.DrawEngine.RefreshType.Data);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -1,0 +1,310 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Agilent.SA.Application.Controls;
+using Agilent.SA.InstInterfaces;
+using Keysight.SA.Data;
+using StandInHost;
+using Xunit;
+
+namespace UiTests
+{
+	/// <summary>Result views and layouts, the swept measurement's graph.</summary>
+	public class ResultViewsTests
+	{
+		/// <summary>A shown form holding a results view laid out with n plain panels.</summary>
+		private static ResultsView ShowLayout(Form form, LayoutType type, int n)
+		{
+			form.Size = new Size(800, 600);
+			ParameterDictionary d = new ParameterDictionary();
+			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
+			ResultsView view = new ResultsView(d);
+			form.Controls.Add(view);
+			form.Show();
+			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, 100) }).ToList());
+			view.ActiveLayout("L", 1);
+			Application.DoEvents();
+			return view;
+		}
+
+		[Theory]
+		[InlineData(LayoutType.Single, 1)]
+		[InlineData(LayoutType.DualHorizontal, 2)]
+		[InlineData(LayoutType.DualVertical, 2)]
+		[InlineData(LayoutType.VerticalDualHorizontal, 3)]
+		[InlineData(LayoutType.VerticalTripleHorizontal, 4)]
+		[InlineData(LayoutType.Quad, 4)]
+		[InlineData(LayoutType.DualTopSingleBottom, 3)]
+		[InlineData(LayoutType.SingleTopDualBottom, 3)]
+		[InlineData(LayoutType.TripleHorizontal, 3)]
+		[InlineData(LayoutType.TripleTopSingleBottom, 4)]
+		[InlineData(LayoutType.TripleVertical, 3)]
+		[InlineData(LayoutType.Six, 6)]
+		[InlineData(LayoutType.FourHorizontal, 4)]
+		[InlineData(LayoutType.VerticalFourHorizontal, 5)]
+		public void SplitterLayout_ShowsEveryResultInItsOwnArea(LayoutType type, int n)
+		{
+			using (Form form = new Form())
+			{
+				ResultsView view = ShowLayout(form, type, n);
+				Assert.Equal(n, view.NextWindowList.Count);
+				Rectangle[] areas = view.NextWindowList.Values.Cast<Control>()
+					.Select(c => view.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))).ToArray();
+				Assert.All(areas, a => Assert.True(a.Width > 20 && a.Height > 20 && view.ClientRectangle.Contains(Rectangle.Inflate(a, -1, -1)), a.ToString()));
+				for (int i = 0; i < n; i++)
+					for (int j = i + 1; j < n; j++)
+						Assert.False(Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Width > 0 && Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Height > 0, areas[i] + " overlaps " + areas[j]);
+			}
+		}
+
+		[Fact]
+		public void NextWindowCycles_ZoomExpandsAndRestores()
+		{
+			using (Form form = new Form())
+			{
+				ResultsView view = ShowLayout(form, LayoutType.Quad, 4);
+				Assert.Equal(1, view.SelectedWindow);
+				int[] seen = Enumerable.Range(0, 4).Select(i => { view.NextWindow(); Application.DoEvents(); return view.SelectedWindow; }).ToArray();
+				Assert.Equal(new[] { 2, 3, 4, 1 }, seen);
+
+				Control current = (Control)view.CurrentWindow;
+				view.ZoomWindow();
+				Application.DoEvents();
+				Assert.True(current.Width > view.ClientSize.Width * 0.9 && current.Height > view.ClientSize.Height * 0.9, current.Size.ToString());
+				Assert.All(view.NextWindowList.Values.Cast<Control>().Where(c => c != current), c => Assert.False(c.Visible));
+
+				view.ZoomWindow();
+				Application.DoEvents();
+				Assert.All(view.NextWindowList.Values.Cast<Control>(), c => Assert.True(c.Visible));
+				Assert.True(current.Width < view.ClientSize.Width);
+			}
+		}
+
+		[Fact]
+		public void SweptSA_ShowsTheTraceOfEachSweep()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			p.Ui(() => p.MenuItem("Measure", "Swept SA").PerformClick());
+			Assert.True(p.WaitFor(() => RunningProgram.All(p.Form).OfType<SweptMeasurementView>().Any(v => v.Visible)));
+			SweptMeasurementView view = p.Ui(() => RunningProgram.All(p.Form).OfType<SweptMeasurementView>().First(v => v.Visible));
+			IDataDictionary d = view.Measurement.DataDictionary;
+			p.Ui(() =>
+			{
+				d.SafeGet<AmplitudeParameter>("Ref Level").Value = -20;
+				d.SafeGet<FrequencyParameter>("Center Frequency").Value = 1e9;
+				d.SafeGet<FrequencyParameter>("Span").Value = 100e6;
+				RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == "Single").PerformClick();
+			});
+			p.Settle();
+			p.Ui(() =>
+			{
+				Agilent.SA.Graph.BasicTrace trace = view.Graph.Traces[0];
+				int peak = Enumerable.Range(0, trace.NumValidPoints).OrderByDescending(i => trace.RawData[i].Y).First();
+				Assert.Equal(-30, trace.RawData[peak].Y, 1);
+				Assert.InRange(trace.RawData[peak].X, 0.999e9, 1.001e9);
+				Assert.Equal(0.95e9, trace.RawData[0].X, 0);
+				using (Bitmap b = new Bitmap(view.Graph.Width, view.Graph.Height))
+				{
+					view.Graph.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+					int x = view.Graph.Coordinate.XTransform(1e9), y = (int)view.Graph.Coordinate.YTransform(-30);
+					Assert.Contains(Enumerable.Range(-3, 7), dy => b.GetPixel(x, y + dy).R > 200 && b.GetPixel(x, y + dy).B < 100);
+				}
+			});
+		}
+	
+		[Fact]
+		public void SystemPreferences_OpensTheDialog_AndItsChoicesReachTheParameters()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			ToolStripMenuItem item = p.MenuItem("System", "Preferences");
+			p.Form.BeginInvoke(new Action(() => item.PerformClick()));
+			Assert.True(p.WaitFor(() => Application.OpenForms.OfType<PreferencesDialog>().Any(f => f.Visible)));
+			IBooleanParameter measBar = ((IApplication)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication).DataDictionary.SafeGet<IBooleanParameter>("MeasBarVisible");
+			p.Ui(() =>
+			{
+				PreferencesDialog d = Application.OpenForms.OfType<PreferencesDialog>().First(f => f.Visible);
+				CheckBox check = (CheckBox)d.Controls.Find("_measBarCheck", true).Single();
+				Assert.True(check.Checked);
+				check.Checked = false;
+				d.Close();
+			});
+			Assert.False(measBar.Value);
+			p.Ui(() => measBar.Value = true);
+		}
+	
+		[Fact]
+		public void CorrectionTable_DeleteRemovesTheSelectedRowFromTheTableAndTheGrid()
+		{
+			ParameterDictionary d = new ParameterDictionary();
+			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
+			SAListParameter<double> freqs = new SAListParameter<double>("F", "Frequency", 100, new FrequencyParameter());
+			SAListParameter<double> levels = new SAListParameter<double>("A", "Amplitude", 100, new AmplitudeParameter("", "Amplitude", 0, -1000, 1000, "dB"));
+			freqs.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9, 3e9 });
+			levels.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { -1, -2, -3 });
+			// The table editor draws only on the program's UI thread.
+			RunningProgram p = RunningProgram.Instance;
+			Form form = p.Ui(() => new Form());
+			TableEditorControl editor = p.Ui(() =>
+			{
+				TableEditorControl e = new TableEditorControl(new Measurement("SAN", "Swept SA"), d) { Dock = DockStyle.Fill };
+				form.Controls.Add(e);
+				form.Show();
+				e.BindStateSource(new BooleanParameter(true));
+				e.BindDataSource(freqs, levels);
+				return e;
+			});
+			p.Settle();
+			p.Ui(() =>
+			{
+				editor.SelectedCell = new Point(-1, 1);
+				editor.DeletePoint();
+			});
+			p.Settle();
+			p.Ui(() =>
+			{
+				Assert.Equal(new double[] { 1e9, 3e9 }, (double[])freqs.Value.ToArray());
+				Assert.Equal(new double[] { -1, -3 }, (double[])levels.Value.ToArray());
+				Assert.Contains("3", editor.m_tableEditorDataGrid.Rows[1].Cells[0].FormattedValue.ToString());
+				form.Close();
+			});
+		}
+	
+		[Fact]
+		public void WaitingForTriggerPopup_ShowsAfterItsDelayAndClears()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			Measurement meas = (Measurement)((IApplication)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication).CurrentMeasurement;
+			meas.ShowWaitforTriggerWarning = true;
+			meas.WaitforTriggerWarningDelay = 1;
+			try
+			{
+				DateTime start = DateTime.Now;
+				p.Ui(() => p.Form.ShowWaitingForTriggerPopup(this, EventArgs.Empty));
+				Assert.True(p.WaitFor(() => Application.OpenForms.OfType<Agilent.SA.Utils.SimplePopupForm>().Any(f => f.Visible), 5));
+				Assert.True(DateTime.Now - start >= TimeSpan.FromSeconds(0.9));
+				p.Ui(() => p.Form.ClearWaitingForTriggerPopup(this, EventArgs.Empty));
+				Assert.True(p.WaitFor(() => !Application.OpenForms.OfType<Agilent.SA.Utils.SimplePopupForm>().Any(f => f.Visible) && !p.Form.IsWaitingForTriggerShowing, 5));
+			}
+			finally
+			{
+				meas.ShowWaitforTriggerWarning = false;
+			}
+		}
+	
+		[Fact]
+		public void SystemDataBar_ShowsInputAndClockAboveTheMeasurementView()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			p.Ui(() =>
+			{
+				SystemDataBar bar = RunningProgram.All(p.Form).OfType<SystemDataBar>().Single();
+				MeasurementViewContainer view = RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible);
+				Assert.True(bar.Visible && bar.Height > 10);
+				Assert.True(bar.RectangleToScreen(bar.ClientRectangle).Bottom <= view.RectangleToScreen(view.ClientRectangle).Top);
+				using (Bitmap b = new Bitmap(bar.Width, bar.Height))
+				{
+					bar.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+					// the clock at the right end and the input ("RF") at the left are drawn as text
+					Func<int, int, int> colours = (x0, x1) => Enumerable.Range(x0, x1 - x0).SelectMany(x => Enumerable.Range(2, b.Height - 4).Select(y => b.GetPixel(x, y).ToArgb())).Distinct().Count();
+					Assert.True(colours(b.Width - 120, b.Width - 5) > 3);
+					Assert.True(colours(100, 190) > 3);
+				}
+			});
+		}
+	
+		[Fact]
+		public void AmpCorForm_EditsTheSelectedCorrection_AndTheGraphFollows()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			IDataDictionary sys = InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary;
+			IListParameter x = ((IListParameterArray)sys["AmpcorX"])[0], y = ((IListParameterArray)sys["AmpcorY"])[0];
+			Form host = p.Ui(() =>
+			{
+				((IIntParameter)sys["AmpcorSelected"]).Value = 1;
+				Agilent.SA.Application.AmpCorForm ampcor = InstrumentServiceProvider.GetService<Agilent.SA.Application.AmpCorForm>();
+				ampcor.Start();
+				((IBooleanParameterArray)sys["AmpcorState"])[0].Value = false;
+				((IBooleanParameterArray)sys["AmpcorState"])[0].Value = true;
+				((IBooleanParameter)sys["AmpcorTableEditorState"]).Value = true;
+				Form f = new Form { Size = new Size(900, 700) };
+				f.Controls.Add(ampcor.TableView);
+				f.Show();
+				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9, 3e9 });
+				y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1, 5, 2 });
+				return f;
+			});
+			p.Settle();
+			p.Ui(() =>
+			{
+				Agilent.SA.Graph.DisplayBase graph = RunningProgram.All(host).OfType<CorrectionGraphControl>().Single().DefaultGraph;
+				Agilent.SA.Graph.BasicTrace trace = graph.Traces[0];
+				double[] ys = Enumerable.Range(0, trace.NumValidPoints).Select(i => trace.RawData[i].Y).ToArray();
+				int peak = Array.IndexOf(ys, ys.Max());
+				Assert.Equal(5, ys[peak], 2);
+				Assert.InRange(trace.RawData[peak].X, 1.99e9, 2.01e9);
+				Assert.Equal(1, ys[0], 2);
+				TableEditorControl table = InstrumentServiceProvider.GetService<Agilent.SA.Application.AmpCorForm>().TableResult;
+				string[] rows = table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray();
+				Assert.Contains("2.000000000 GHz;5.00", rows);
+				Assert.Contains("3.000000000 GHz;2.00", rows);
+				host.Controls.Clear();
+				host.Close();
+				((IBooleanParameter)sys["AmpcorTableEditorState"]).Value = false;
+			});
+		}
+	
+		[Fact]
+		public void ClickSelectsAWindow_DoubleClickZoomsIt()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			MeasurementViewContainer mv = p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible));
+			IResultsView before = p.Ui(() => mv.CurrentView);
+			ParameterDictionary d = new ParameterDictionary();
+			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
+			ResultsView quad = p.Ui(() =>
+			{
+				ResultsView v = new ResultsView(d);
+				v.AddLayout("Q", LayoutType.Quad, Enumerable.Range(0, 4).Select(i => (Control)new Panel()).ToList());
+				mv.ActiveView(v);
+				v.ActiveLayout("Q", 1);
+				return v;
+			});
+			p.Settle();
+			try
+			{
+				Control third = p.Ui(() => ((Control)quad.NextWindowList[3]).Controls.OfType<Panel>().Single());
+				System.Reflection.MethodInfo raise = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				p.Ui(() => raise.Invoke(third, new object[] { EventArgs.Empty }));
+				p.Settle();
+				Assert.Equal(3, p.Ui(() => quad.SelectedWindow));
+				p.Ui(() => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(third, new object[] { EventArgs.Empty }));
+				p.Settle();
+				Assert.True(p.Ui(() => third.Width > quad.ClientSize.Width * 0.9 && !((Control)quad.NextWindowList[1]).Visible));
+			}
+			finally
+			{
+				p.Ui(() => { mv.ActiveView(before); mv.RemoveView(quad); });
+			}
+		}
+	
+		[Fact]
+		public void ParameterTextBox_FollowsTheValueAndEnabledOfItsParameter()
+		{
+			using (Form form = new Form())
+			{
+				DoubleParameter level = new DoubleParameter("L", "Level", 1.5, -10, 10, "dB");
+				ParameterTextBox box = new ParameterTextBox { NumberDecimalPlaces = 2 };
+				form.Controls.Add(box);
+				form.Show();
+				box.Parameter = level;
+				level.Value = 2.25;
+				level.Enabled = false;
+				for (int i = 0; i < 5; i++) Application.DoEvents();
+				Assert.Equal(2.25.ToString("F2"), box.Text);
+				Assert.False(box.Enabled);
+			}
+		}
+	}
+}
