@@ -340,7 +340,7 @@ namespace UiTests
 	/// <summary>In the started program the licence stand-in refuses, so the gated keys stay as the code gates them.</summary>
 	public class CalibrationAndSourcesGateTests
 	{
-		[Fact(Skip = "Opening Input / Output in the started program fails: a soft key bound to a parameter paints (SoftKey.InvalidateDataParameter -> Update) before it has a parent, so SoftKey.OnPaint fills a null Region; unskip once AppCommon mends it")]
+		[Fact]
 		public void StartedProgram_InputOutputMenuHidesTheUnlicensedIqKey()
 		{
 			RunningProgram program = RunningProgram.Instance;

@@ -9,7 +9,6 @@ using StandInHost;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
-[assembly: TestCollectionOrderer("UiTests.ExitLast", "UiTests")]
 
 namespace UiTests
 {
@@ -71,8 +70,7 @@ namespace UiTests
 		}
 	}
 
-	/// <summary>Runs last: it closes the program.</summary>
-	[Collection("Exit")]
+	/// <summary>Closes the program: tests/run-tests.sh runs each class in a test host of its own.</summary>
 	public class ExitTests
 	{
 		[Fact]
@@ -81,15 +79,6 @@ namespace UiTests
 			RunningProgram p = RunningProgram.Instance;
 			p.Ui(() => p.MenuItem("File", "Exit").PerformClick());
 			Assert.True(p.Form.IsDisposed || !p.Ui(() => p.Form.Visible));
-		}
-	}
-
-	/// <summary>Orders the test collections so that the one that exits the program runs last.</summary>
-	public class ExitLast : ITestCollectionOrderer
-	{
-		public System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> collections)
-		{
-			return collections.OrderBy(c => c.DisplayName == "Exit" ? 1 : 0);
 		}
 	}
 }

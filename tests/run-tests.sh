@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds the tests once, then runs each test class in a test host of its own: Mono's WinForms does not
+# bear the UI threads of several tests (the running program, dialogs, displays) in one process.
+# Run it under a display: xvfb-run -a bash tests/run-tests.sh. Ends with "N passed, N failed".
+set -u
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build tests/UiTests/UiTests.csproj -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+pass=0; fail=0; rc=0
+for c in $(grep -ho "public class [A-Za-z]*Tests\b" tests/UiTests/*.cs | awk '{print $3}' | sort -u); do
+	out=$(timeout 600 dotnet test tests/UiTests/UiTests.csproj --no-build --filter "FullyQualifiedName~UiTests.$c." 2>&1); r=$?
+	echo "$out" | grep -E "^\s+Failed |Passed!|Failed!|Aborted|crashed" | sed "s/^/$c: /"
+	p=$(echo "$out" | grep -oE 'Passed: +[0-9]+' | grep -oE '[0-9]+' | tail -1)
+	f=$(echo "$out" | grep -oE 'Failed: +[0-9]+' | grep -oE '[0-9]+' | tail -1)
+	pass=$((pass + ${p:-0})); fail=$((fail + ${f:-0}))
+	if [ $r -ne 0 ]; then rc=1; [ "${f:-0}" = 0 ] && fail=$((fail + 1)); fi
+done
+echo "$pass passed, $fail failed"
+exit $rc
