@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's PersistInfo<T> (Agilent.SA.Data); shell, members written from the callers in src/.
+// Stand-in for the instrument host's PersistInfo<T> (Agilent.SA.Data): named only by a using alias in PvTRFEnvelopeGraph; no member is used.
 using System;
 
 namespace Agilent.SA.Data
