@@ -115,6 +115,17 @@ namespace UiTests
 		}
 	
 		[Fact]
+		public void MeasurementBar_ShowsTheCurrentMeasurementsCenterFrequency()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			MeasurementView view = p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementView>().First(v => v.Visible));
+			FrequencyParameter cf = view.Measurement.DataDictionary.SafeGet<FrequencyParameter>("Center Frequency");
+			p.Ui(() => cf.Value = 2e9);
+			Assert.True(p.WaitFor(() => view.MeasurementBar.CellE0 == "Center Freq: " + cf.FormattedValue));
+			Assert.Equal("", p.Ui(() => view.MeasurementBar.CellA1));
+		}
+	
+		[Fact]
 		public void SystemPreferences_OpensTheDialog_AndItsChoicesReachTheParameters()
 		{
 			RunningProgram p = RunningProgram.Instance;
