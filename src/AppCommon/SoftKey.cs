@@ -218,6 +218,7 @@ namespace Agilent.SA.AppCommon
             {
                 UIAction(() =>
                 {
+                    if (_supplementalText2 == value) return; // RecallPanel sets it on every paint: no repaint loop
                     _supplementalText2 = value;
                     Invalidate();
                 });

@@ -85,6 +85,15 @@ namespace UiTests
 			Assert.Contains(label, Labels());
 		}
 
+		/// <summary>Ctrl+R opens the Recall panel (a SoftPanel, no panel info) and returns.</summary>
+		[Fact]
+		public void RecallChord_OpensTheRecallPanel()
+		{
+			Press(Keys.Control | Keys.R);
+			Assert.IsAssignableFrom<RecallPanel>(p.Ui(() => Panels.CurrentContext));
+			Assert.Contains("Recall Data", Labels());
+		}
+
 		[Fact]
 		public void MoreKey_PagesTheInputOutputMenu()
 		{
