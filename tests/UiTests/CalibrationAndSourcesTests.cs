@@ -135,7 +135,7 @@ namespace UiTests
 			for (int i = 0; i < 5; i++)
 			{
 				Assert.True(WaitFor(() => step.Text == titles[i] && step.NextEnabled), step.Text);
-				Assert.Contains(RtfResources.ResourceManager.GetString(texts[i]), Text(step, "InstructionsBox"));
+				Assert.Contains(new System.Resources.ResourceManager(typeof(RtfResources).FullName, typeof(RtfResources).Assembly).GetString(texts[i]), Text(step, "InstructionsBox"));
 				Assert.NotNull(Ui(() => step.Diagram));
 				Assert.Equal(i > 0, Ui(() => Key("_backButton") != null));
 				// From the second port on, the ports done so far show today's calibration.

@@ -1,6 +1,4 @@
 using System;
-using System.Globalization;
-using System.Resources;
 using System.Runtime.CompilerServices;
 
 namespace Agilent.SA.Application.ResourceCatalog
@@ -10,32 +8,11 @@ namespace Agilent.SA.Application.ResourceCatalog
 	/// </summary>
 	public static partial class RtfResources
 	{
-		private static ResourceManager s_resourceManager;
-		private static CultureInfo s_culture;
-
-		/// <summary>Reads the embedded RtfResources.resx beside this file.</summary>
-		public static ResourceManager ResourceManager
-		{
-			get
-			{
-				if (s_resourceManager == null)
-				{
-					s_resourceManager = new ResourceManager(typeof(RtfResources).FullName, typeof(RtfResources).Assembly);
-				}
-				return s_resourceManager;
-			}
-		}
-
-		/// <summary>Culture the entries are read for; the current UI culture until set.</summary>
-		public static CultureInfo Culture
-		{
-			get { return s_culture ?? CultureInfo.CurrentUICulture; }
-			set { s_culture = value; }
-		}
+		private static readonly CatalogResources s_resources = new CatalogResources(typeof(RtfResources));
 
 		private static string Get([CallerMemberName] string key = null)
 		{
-			return ResourceManager.GetString(key, Culture);
+			return s_resources.Get(key);
 		}
 
 		private static string Rtf(string text)

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Resources;
 using System.Runtime.CompilerServices;
 
 namespace Agilent.SA.Application.ResourceCatalog
@@ -10,32 +9,17 @@ namespace Agilent.SA.Application.ResourceCatalog
 	/// </summary>
 	public static partial class SoftpanelFontResources
 	{
-		private static ResourceManager s_resourceManager;
-		private static CultureInfo s_culture;
+		private static readonly CatalogResources s_resources = new CatalogResources(typeof(SoftpanelFontResources));
 
-		/// <summary>Reads the embedded SoftpanelFontResources.resx beside this file.</summary>
-		public static ResourceManager ResourceManager
-		{
-			get
-			{
-				if (s_resourceManager == null)
-				{
-					s_resourceManager = new ResourceManager(typeof(SoftpanelFontResources).FullName, typeof(SoftpanelFontResources).Assembly);
-				}
-				return s_resourceManager;
-			}
-		}
-
-		/// <summary>Culture the entries are read for; the current UI culture until set.</summary>
+		/// <summary>Culture the entries are read for (FontManager caches its fonts by its name).</summary>
 		public static CultureInfo Culture
 		{
-			get { return s_culture ?? CultureInfo.CurrentUICulture; }
-			set { s_culture = value; }
+			get { return CultureInfo.CurrentUICulture; }
 		}
 
 		private static string Get([CallerMemberName] string key = null)
 		{
-			return ResourceManager.GetString(key, Culture);
+			return s_resources.Get(key);
 		}
 
 		public static string ButtonLabelFontEmSize => Get();
