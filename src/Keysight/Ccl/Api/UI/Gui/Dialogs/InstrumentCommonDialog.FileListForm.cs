@@ -10,17 +10,70 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 	public partial class InstrumentCommonDialog
 	{
 		/// <summary>
+		/// A common dialog where comdlg32 cannot run, as a WinForms dialog whose controls are
+		/// named with the Win32 dialog ids, so the soft-key menus reach them.
+		/// </summary>
+		private class ItemForm : Form
+		{
+			protected readonly InstrumentCommonDialog m_dialog;
+
+			internal ItemForm(InstrumentCommonDialog dialog)
+			{
+				m_dialog = dialog;
+				StartPosition = FormStartPosition.CenterParent;
+				MinimizeBox = MaximizeBox = ShowInTaskbar = false;
+			}
+
+			/// <summary>
+			/// The control with the given dialog id, or null.
+			/// </summary>
+			internal Control Item(int id)
+			{
+				Control[] found = Controls.Find(Id(id), true);
+				return found.Length > 0 ? found[0] : null;
+			}
+
+			protected static string Id(int id)
+			{
+				return id.ToString(CultureInfo.InvariantCulture);
+			}
+
+			protected override void OnLoad(EventArgs e)
+			{
+				base.OnLoad(e);
+				if (m_dialog != null)
+				{
+					// What WM_INITDIALOG does for the Win32 dialog: the menus now reach this form.
+					m_dialog.m_itemForm = this;
+					m_dialog.DialogHandle = Handle;
+					m_dialog.InstallHook();
+					if (m_dialog.CurrentSoftKeySetup != null)
+						m_dialog.CurrentSoftKeySetup.Activate();
+				}
+			}
+
+			protected override void OnFormClosed(FormClosedEventArgs e)
+			{
+				if (m_dialog != null)
+				{
+					m_dialog.UninstallHook();
+					m_dialog.m_itemForm = null;
+				}
+				base.OnFormClosed(e);
+			}
+		}
+
+		/// <summary>
 		/// The open/save dialog where comdlg32 cannot run: the folder, its file list, a name box,
 		/// the file types and OK/Cancel, under the control ids of the Win32 dialog so the soft-key
 		/// menus reach them. Like the Win32 dialog, the OK button reads "&amp;Open" while a folder
 		/// is selected.
 		/// </summary>
-		private sealed class FileListForm : Form
+		private sealed class FileListForm : ItemForm
 		{
 			private const int OFN_PATHMUSTEXIST = 0x00000800;
 			private const int OFN_FILEMUSTEXIST = 0x00001000;
 
-			private readonly InstrumentFileDialog m_dialog;
 			private readonly bool m_save;
 			private readonly int m_flags;
 			private readonly string m_defaultExt;
@@ -38,16 +91,13 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 			private string m_folder;
 			private string m_fileName;
 
-			internal FileListForm(InstrumentFileDialog dialog, NativeMethods.OpenFileName ofn, bool save)
+			internal FileListForm(InstrumentFileDialog dialog, NativeMethods.OpenFileName ofn, bool save) : base(dialog)
 			{
-				m_dialog = dialog;
 				m_save = save;
 				m_flags = ofn.Flags;
 				m_defaultExt = string.IsNullOrEmpty(ofn.LpstrDefExt) ? null : ofn.LpstrDefExt;
 				Text = ofn.LpstrTitle ?? (save ? "Save As" : "Open");
 				Size = new Size(640, 420);
-				StartPosition = FormStartPosition.CenterParent;
-				MinimizeBox = MaximizeBox = ShowInTaskbar = false;
 
 				m_directoryBox.Name = Id(InstrumentFileDialogControls.CurrentDirectory);
 				m_directoryBox.Dock = DockStyle.Top;
@@ -127,23 +177,9 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 				get { return m_typeBox.SelectedIndex + 1; }
 			}
 
-			/// <summary>
-			/// The control with the given dialog id, or null.
-			/// </summary>
-			internal Control Item(int id)
-			{
-				Control[] found = Controls.Find(Id(id), true);
-				return found.Length > 0 ? found[0] : null;
-			}
-
 			private static string Id(InstrumentFileDialogControls control)
 			{
 				return Id((int)control);
-			}
-
-			private static string Id(int id)
-			{
-				return id.ToString(CultureInfo.InvariantCulture);
 			}
 
 			private static Label NewLabel(string text)
@@ -208,30 +244,6 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 						return true;
 				}
 				return false;
-			}
-
-			protected override void OnLoad(EventArgs e)
-			{
-				base.OnLoad(e);
-				if (m_dialog != null)
-				{
-					// What WM_INITDIALOG does for the Win32 dialog: the menus now reach this form.
-					m_dialog.m_fileListForm = this;
-					m_dialog.DialogHandle = Handle;
-					m_dialog.InstallHook();
-					if (m_dialog.CurrentSoftKeySetup != null)
-						m_dialog.CurrentSoftKeySetup.Activate();
-				}
-			}
-
-			protected override void OnFormClosed(FormClosedEventArgs e)
-			{
-				if (m_dialog != null)
-				{
-					m_dialog.UninstallHook();
-					m_dialog.m_fileListForm = null;
-				}
-				base.OnFormClosed(e);
 			}
 
 			private void List_SelectedIndexChanged(object sender, EventArgs e)

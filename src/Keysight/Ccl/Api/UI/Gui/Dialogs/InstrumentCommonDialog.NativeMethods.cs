@@ -2,6 +2,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 {
 	using System;
 	using System.Drawing;
+	using System.Drawing.Printing;
 	using System.Runtime.InteropServices;
 	using System.Text;
 	using System.Windows.Forms;
@@ -9,8 +10,9 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 	public partial class InstrumentCommonDialog
 	{
 		/// <summary>
-		/// Win32 structures and calls of the common dialogs. GetOpenFileName and GetSaveFileName
-		/// show the plain WinForms dialog where comdlg32 cannot run; the rest are the Win32 calls.
+		/// Win32 structures and calls of the common dialogs. GetOpenFileName, GetSaveFileName,
+		/// PrintDlg (32-bit layout) and PageSetupDlg show a WinForms dialog where comdlg32 cannot
+		/// run; the rest are the Win32 calls.
 		/// </summary>
 		internal static class NativeMethods
 		{
@@ -283,13 +285,18 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 				InstrumentFileDialog dialog = ofn.LpfnHook == null ? null : ofn.LpfnHook.Target as InstrumentFileDialog;
 				using (FileListForm form = new FileListForm(dialog, ofn, save))
 				{
-					Control owner = Control.FromHandle(ofn.HwndOwner);
-					if (form.ShowDialog(owner != null && owner.Visible ? owner : null) != DialogResult.OK)
+					if (form.ShowDialog(Owner(ofn.HwndOwner)) != DialogResult.OK)
 						return 0;
 					ofn.LpstrFile = form.FileName;
 					ofn.NFilterIndex = form.FilterIndex;
 					return 1;
 				}
+			}
+
+			private static IWin32Window Owner(IntPtr window)
+			{
+				Control owner = Control.FromHandle(window);
+				return owner != null && owner.Visible ? owner : null;
 			}
 
 			[DllImport("comdlg32.dll", EntryPoint = "GetOpenFileNameW", CharSet = CharSet.Unicode, SetLastError = true)]
@@ -299,14 +306,85 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 			private static extern int GetSaveFileNameW(ref OpenFileName ofn);
 			#endregion
 
+			#region Print dialogs
+			internal static bool PrintDlg(ref PRINTDLG_STRUCT lppd)
+			{
+				return IsWin32 ? PrintDlgW(ref lppd) : ShowPrintDialog(ref lppd);
+			}
+
+			internal static bool PageSetupDlg(ref PAGESETUPDLG_STRUCT lppsd)
+			{
+				return IsWin32 ? PageSetupDlgW(ref lppsd) : ShowPageSetupForm(ref lppsd);
+			}
+
+			/// <summary>
+			/// Does PrintDlg's job with the WinForms print dialog on the dialog's PrinterSettings
+			/// (the target of the hook delegate): the range and print-to-file choices come back in
+			/// Flags and the page numbers, as from PrintDlg. The print dialog's menu has no keys
+			/// that reach controls, so the WinForms dialog serves as it is.
+			/// </summary>
+			private static bool ShowPrintDialog(ref PRINTDLG_STRUCT lppd)
+			{
+				const int PD_SELECTION = 0x1, PD_PAGENUMS = 0x2, PD_NOSELECTION = 0x4, PD_NOPAGENUMS = 0x8, PD_PRINTTOFILE = 0x20, PD_SHOWHELP = 0x800, PD_DISABLEPRINTTOFILE = 0x80000;
+				InstrumentPrintDialog dialog = (InstrumentPrintDialog)lppd.lpfnPrintHook.Target;
+				PrinterSettings settings = dialog.PrinterSettings;
+				dialog.InstallHook();
+				if (dialog.CurrentSoftKeySetup != null)
+					dialog.CurrentSoftKeySetup.Activate();
+				try
+				{
+					using (PrintDialog form = new PrintDialog())
+					{
+						form.PrinterSettings = settings;
+						form.AllowSelection = (lppd.Flags & PD_NOSELECTION) == 0;
+						form.AllowSomePages = (lppd.Flags & PD_NOPAGENUMS) == 0;
+						form.AllowPrintToFile = (lppd.Flags & PD_DISABLEPRINTTOFILE) == 0;
+						form.ShowHelp = (lppd.Flags & PD_SHOWHELP) != 0;
+						if (form.ShowDialog(Owner(lppd.hwndOwner)) != DialogResult.OK)
+							return false;
+					}
+				}
+				finally
+				{
+					dialog.UninstallHook();
+				}
+				lppd.Flags &= ~(PD_SELECTION | PD_PAGENUMS | PD_PRINTTOFILE);
+				if (settings.PrintRange == PrintRange.SomePages)
+					lppd.Flags |= PD_PAGENUMS;
+				else if (settings.PrintRange == PrintRange.Selection)
+					lppd.Flags |= PD_SELECTION;
+				if (settings.PrintToFile)
+					lppd.Flags |= PD_PRINTTOFILE;
+				lppd.nFromPage = (short)settings.FromPage;
+				lppd.nToPage = (short)settings.ToPage;
+				return true;
+			}
+
+			/// <summary>
+			/// Does PageSetupDlg's job with the WinForms page setup dialog: the margins come back
+			/// in rtMargin; paper and orientation go to the page settings of the dialog (the target
+			/// of the hook delegate).
+			/// </summary>
+			private static bool ShowPageSetupForm(ref PAGESETUPDLG_STRUCT lppsd)
+			{
+				using (PageSetupForm form = new PageSetupForm((InstrumentPageSetupDialog)lppsd.lpfnPageSetupHook.Target, lppsd))
+				{
+					if (form.ShowDialog(Owner(lppsd.hwndOwner)) != DialogResult.OK)
+						return false;
+					lppsd.rtMargin = form.Margins;
+					return true;
+				}
+			}
+
 			[DllImport("comdlg32.dll", EntryPoint = "PrintDlgW", CharSet = CharSet.Unicode, SetLastError = true)]
-			internal static extern bool PrintDlg(ref PRINTDLG_STRUCT lppd);
+			private static extern bool PrintDlgW(ref PRINTDLG_STRUCT lppd);
 
 			[DllImport("comdlg32.dll", EntryPoint = "PrintDlgW", CharSet = CharSet.Unicode, SetLastError = true)]
 			internal static extern bool PrintDlg(ref PRINTDLG_STRUCT64 lppd);
 
 			[DllImport("comdlg32.dll", EntryPoint = "PageSetupDlgW", CharSet = CharSet.Unicode, SetLastError = true)]
-			internal static extern bool PageSetupDlg(ref PAGESETUPDLG_STRUCT lppsd);
+			private static extern bool PageSetupDlgW(ref PAGESETUPDLG_STRUCT lppsd);
+			#endregion
 
 			[DllImport("user32.dll", SetLastError = true)]
 			internal static extern bool EnableWindow(IntPtr hWnd, bool bEnable);

@@ -9,8 +9,8 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 	/// Base of the instrument dialogs. It wraps a Win32 common dialog, drives it from soft keys
 	/// through a keyboard hook (Ctrl+Shift chords go to CurrentSoftKeySetup) and reaches the
 	/// dialog's controls by their ids. Where the Win32 calls cannot run (Mono on Linux) the file
-	/// dialogs are shown as a plain WinForms dialog of the same ids and the hook is a message
-	/// filter.
+	/// and page setup dialogs are shown as a plain WinForms dialog of the same ids, the print
+	/// dialog as the WinForms PrintDialog, and the hook is a message filter.
 	/// </summary>
 	[DesignerCategory("")]
 	public partial class InstrumentCommonDialog : Component
@@ -35,6 +35,8 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 		private const int WM_COMMAND = 0x0111;
 		private const int WM_NEXTDLGCTL = 0x0028;
 		private const int EM_SETSEL = 0x00B1;
+		private const int BM_GETCHECK = 0x00F0;
+		private const int CB_SHOWDROPDOWN = 0x014F;
 		private const int WH_KEYBOARD = 2;
 		private const int WH_MOUSE = 7;
 		/// <summary>
@@ -66,7 +68,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 		/// <summary>
 		/// The plain WinForms dialog while it is up (platforms without comdlg32).
 		/// </summary>
-		private FileListForm m_fileListForm;
+		private ItemForm m_itemForm;
 
 		#region Properties
 		/// <summary>
@@ -415,9 +417,9 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 		/// </summary>
 		internal string getDialogItemText(int id)
 		{
-			if (m_fileListForm != null)
+			if (m_itemForm != null)
 			{
-				Control item = m_fileListForm.Item(id);
+				Control item = m_itemForm.Item(id);
 				if (item == null)
 					throw new Win32Exception();
 				return item.Text;
@@ -434,9 +436,9 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 
 		internal void setDialogItemText(int id, string text)
 		{
-			if (m_fileListForm != null)
+			if (m_itemForm != null)
 			{
-				Control item = m_fileListForm.Item(id);
+				Control item = m_itemForm.Item(id);
 				if (item != null)
 					item.Text = text;
 				return;
@@ -446,9 +448,9 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 
 		internal void setFocus(int id)
 		{
-			if (m_fileListForm != null)
+			if (m_itemForm != null)
 			{
-				Control item = m_fileListForm.Item(id);
+				Control item = m_itemForm.Item(id);
 				if (item != null)
 					item.Focus();
 				return;
@@ -463,9 +465,9 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 
 		internal void selectAllText(int id)
 		{
-			if (m_fileListForm != null)
+			if (m_itemForm != null)
 			{
-				TextBoxBase item = m_fileListForm.Item(id) as TextBoxBase;
+				TextBoxBase item = m_itemForm.Item(id) as TextBoxBase;
 				if (item != null)
 					item.SelectAll();
 				return;
@@ -478,14 +480,32 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 		/// </summary>
 		internal void pressButton(int id)
 		{
-			if (m_fileListForm != null)
+			if (m_itemForm != null)
 			{
-				Button button = m_fileListForm.Item(id) as Button;
-				if (button != null)
-					button.PerformClick();
+				Control item = m_itemForm.Item(id);
+				if (item is Button)
+					((Button)item).PerformClick();
+				else if (item is RadioButton)
+					((RadioButton)item).PerformClick();
 				return;
 			}
 			pressButton(m_dialogHandle, id);
+		}
+
+		/// <summary>
+		/// Sends a message to the dialog control with the given id. The WinForms dialog does the
+		/// two that the menus send on its control: BM_GETCHECK (1 when checked) and CB_SHOWDROPDOWN.
+		/// </summary>
+		internal IntPtr sendDialogItemMessage(int id, int message, IntPtr wParam)
+		{
+			if (m_itemForm == null)
+				return NativeMethods.SendDlgItemMessage(m_dialogHandle, id, message, wParam, IntPtr.Zero);
+			Control item = m_itemForm.Item(id);
+			if (message == BM_GETCHECK && item is RadioButton && ((RadioButton)item).Checked)
+				return new IntPtr(1);
+			if (message == CB_SHOWDROPDOWN && item is ComboBox)
+				((ComboBox)item).DroppedDown = wParam != IntPtr.Zero;
+			return IntPtr.Zero;
 		}
 
 		internal static void pressButton(IntPtr window, int id)

@@ -570,6 +570,12 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
         private void ApplyPrinterSettings()
         {
             PrinterSettings ps = PrinterSettings;
+            // Where comdlg32 cannot run there are no DEVMODE handles: the WinForms dialog edits
+            // the page settings itself.
+            if (!InstrumentCommonDialog.NativeMethods.IsWin32)
+            {
+                return;
+            }
             try
             {
                 // GetHdevmode and GetHdevnames allocate global memory. The structure owns it until

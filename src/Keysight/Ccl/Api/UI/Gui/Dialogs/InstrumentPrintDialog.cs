@@ -306,6 +306,11 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
                   m_printDialogStructWrapper.nMaxPage = (Int16)ps.MaximumPage;
                   m_printDialogStructWrapper.nMinPage = (Int16)ps.MinimumPage;
 
+                  // Where comdlg32 cannot run there are no DEVMODE handles: the WinForms dialog
+                  // edits PrinterSettings itself.
+                  if ( !NativeMethods.IsWin32 )
+                        return;
+
                   try
                   {
                         // Each Get call allocates a new global block. ReleaseDevModeDevNames frees
