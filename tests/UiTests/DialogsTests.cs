@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -333,6 +334,64 @@ namespace UiTests
 				SoftKey(dialog.MainMenuSetup, 112);
 			}));
 			Assert.Equal(Path.Combine(sub, "c.txt"), dialog.FileName);
+		}
+
+		/// <summary>
+		/// The print dialog (the WinForms one where comdlg32 is missing): the page range picked
+		/// comes back in the caller's printer settings. Needs the stand-in printer (README).
+		/// </summary>
+		[Fact]
+		public void PrintDialog_ThePickedPageRangeReachesTheCaller()
+		{
+			InstrumentPrintDialog dialog = new InstrumentPrintDialog();
+			Assert.Equal(DialogResult.OK, Drive(() => dialog.ShowDialog(), f =>
+			{
+				GroupBox range = RunningProgram.All(f).OfType<GroupBox>().Single(g => g.Text == "Print range");
+				range.Controls.OfType<RadioButton>().Single(r => r.Text == "Pa&ges").Checked = true;
+				TextBox[] pages = range.Controls.OfType<TextBox>().ToArray();
+				pages[0].Text = "2";
+				pages[1].Text = "3";
+				Answer("OK", new List<string>())(f);
+			}));
+			PrinterSettings settings = dialog.PrinterSettings;
+			Assert.Equal(PrintRange.SomePages, settings.PrintRange);
+			Assert.Equal(new[] { 2, 3 }, new[] { settings.FromPage, settings.ToPage });
+		}
+
+		/// <summary>
+		/// Page setup through its soft keys: Orientation, Landscape; Margins, Left, a number typed,
+		/// Back. OK hands the page settings back to the caller, Cancel leaves them.
+		/// </summary>
+		[Theory]
+		[InlineData("1", true)]
+		[InlineData("2", false)]
+		public void PageSetupSoftKeys_OrientationAndMarginsChangeThePageSettings(string button, bool changed)
+		{
+			Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "needs the stand-in printer (README)");
+			InstrumentPageSetupDialog dialog = new InstrumentPageSetupDialog();
+			PageSetupDialogMainSoftKeyMenuSetup main = dialog.MainMenuSetup;
+			main.OrientationKey = 112;
+			main.MarginsKey = 113;
+			dialog.OrientationMenuSetup.LandscapeKey = 114;
+			dialog.MarginsMenuSetup.LeftKey = 114;
+			dialog.MarginsMenuSetup.BackKey = 118;
+			Assert.Equal(changed ? DialogResult.OK : DialogResult.Cancel, Drive(() => dialog.ShowDialog(), f =>
+			{
+				SoftKey(main, 112);
+				Assert.Same(dialog.OrientationMenuSetup, dialog.CurrentSoftKeySetup);
+				SoftKey(dialog.OrientationMenuSetup, 114);
+				Assert.Same(main, dialog.CurrentSoftKeySetup);
+				SoftKey(main, 113);
+				SoftKey(dialog.MarginsMenuSetup, 114);
+				InstrumentCommonDialog.SendUnicodeCharacter('2');
+				SoftKey(dialog.MarginsMenuSetup, 118);
+				Assert.Same(main, dialog.CurrentSoftKeySetup);
+				Click(button)(f);
+			}));
+			PageSettings page = dialog.PrinterSettings.DefaultPageSettings;
+			Assert.Equal(changed, page.Landscape);
+			Assert.Equal(changed ? 200 : 100, page.Margins.Left);
+			Assert.Equal(100, page.Margins.Top);
 		}
 	}
 }

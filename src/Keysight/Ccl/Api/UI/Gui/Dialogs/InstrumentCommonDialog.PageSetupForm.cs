@@ -50,13 +50,13 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 				foreach (PaperSize size in dialog.PrinterSettings.PaperSizes)
 				{
 					m_size.Items.Add(size);
-					if (size.PaperName == m_page.PaperSize.PaperName)
+					if (m_page.PaperSize != null && size.PaperName == m_page.PaperSize.PaperName)
 						m_size.SelectedItem = size;
 				}
 				foreach (PaperSource source in dialog.PrinterSettings.PaperSources)
 				{
 					m_source.Items.Add(source);
-					if (source.SourceName == m_page.PaperSource.SourceName)
+					if (m_page.PaperSource != null && source.SourceName == m_page.PaperSource.SourceName)
 						m_source.SelectedItem = source;
 				}
 				Add(table, "Si&ze:", m_size, 1137, (psd.Flags & PSD_DISABLEPAPER) == 0);
