@@ -120,21 +120,23 @@ namespace UiTests
 
 		/// <summary>
 		/// The save service with the instrument save dialog (SaveCdfUI), on the stand-in host that
-		/// Program.Main registers, over a window of its own.
+		/// Program.Main registers, over a window of its own: in the folder of the last state, OK
+		/// on the automatic name it proposes writes that file.
 		/// </summary>
 		[Fact]
-		public void SaveStateThroughSaveDialog_WritesTheChosenFile()
+		public void SaveStateThroughSaveDialog_WritesTheAutomaticallyNamedFile()
 		{
-			string chosen = Path.Combine(m_dir, "mystate");
+			string proposed = null;
 			using (Form owner = new Form())
 			{
 				owner.Show();
 				Host();
+				((IApplication)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication).LastStatePath = Path.Combine(m_dir, "last.state");
 				SaveRecallService service = new SaveRecallService();
 				service.ParentControl = owner;
-				Assert.True(Drive(() => service.SaveStateToFile(true), Type(chosen)));
+				Assert.True(Drive(() => service.SaveStateToFile(true), f => { proposed = Item(f, NameBox).Text; Click(OkButton)(f); }));
 			}
-			Assert.True(File.Exists(chosen + ".state"));
+			Assert.Equal(new[] { Path.Combine(m_dir, proposed) }, Directory.GetFiles(m_dir));
 		}
 
 		/// <summary>The recall service's open dialog: go to a folder, pick a file in the list.</summary>
