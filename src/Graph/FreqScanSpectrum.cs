@@ -120,6 +120,68 @@ namespace Agilent.SA.Graph
 
         #endregion private
 
+		public FreqScanSpectrum() : base(DISPLAY_BASE_NUM_OF_TRACES)
+		{
+			// Required for Windows.Forms Class Composition Designer support.
+			InitializeComponent();
+
+			// The status keeps the x axis; the graph draws its own bandwidth, time and points texts.
+			m_status = new StatusDisplay(Coordinate);
+			m_status.XAxis.Rbw.Visible = m_status.XAxis.Vbw.Visible = false;
+			m_status.XAxis.SweepTime.Visible = m_status.XAxis.FreqOffset.Visible = false;
+			m_resultDisplay = new ResultDisplay();
+			m_resultDisplay.YUnitConvert = YUnitConversion;
+			MarkerReadOut.FirstLineText = m_resultDisplay.FirstLine;
+			MarkerReadOut.SecondLineText = m_resultDisplay.Result;
+			XLeftText.Visible = XRightText.Visible = false;
+			YUnitConversion.CurrentUnit = YUnitType.DBM;
+			YRef.UnitType = YUnitConversion.CurrentUnit;
+			m_TitleText = m_title;
+			m_displayLine = (HorizDisplayLine)HDisplayLines[0];
+
+			fontBoldLarge = PenBrushFontFactory.GetFont("Arial", 14, FontStyle.Bold);
+			m_refOffset = new TextDisplay("Ref Offset", "dB");
+			m_refOffset.Visible = false;
+			m_openBracket = new SimpleTextDisplay("(");
+			m_closeBracket = new SimpleTextDisplay(")");
+			m_stepSize = new FreqDisplay("");
+			m_measTime = new TimeDisplay("Dwell Time");
+			m_scanPoints = new TextDisplay("", " pts");
+			m_scanPoints.FormatType = "F0";
+			m_scanTime = new TimeDisplay("Scan Time");
+			m_startFreqDisplay = new FreqDisplay("Start");
+			m_stopFreqDisplay = new FreqDisplay("Stop");
+			m_vbwDisplay = new FreqDisplay("VBW");
+			m_rbwDisplay = new FreqDisplay("Res BW");
+			m_freqLine = new VertDisplayLine();
+
+			m_pkThresholdLine = new HorizDisplayLine();
+			m_pkThresholdLine.LineColor = m_displayLine.LineColor;
+			m_pkThresholdLine.Label.UseExternalFormat = true;
+			m_pkExcDisplay = new PeakExcursionDisplay(this);
+			m_correctionRefLine = new HorizDisplayLine();
+			m_correctionRefLine.Visible = false;
+			m_indicator = new ScanTraceIndicator();
+
+			// Limit test off; per displayed trace one limit and one margin buffer.
+			m_tracePassFail = new int[] { -1, 0, 0 };
+			m_yLimit = new SpannedArray<float>[3];
+			m_yLimitMargin = new SpannedArray<float>[3];
+			for (int i = 0; i < 3; i++)
+			{
+				m_yLimit[i] = new SpannedArray<float>();
+				m_yLimitMargin[i] = new SpannedArray<float>();
+			}
+			m_traceNumWithYLimitUpper = new Dictionary<int, SpannedArray<float>>();
+			m_traceNumWithYLimitMarginUpper = new Dictionary<int, SpannedArray<float>>();
+
+			TurnOnScreenAnnotation();
+			YRef.X = 120;
+			YRef.Y = (Graticule.YMarginTop - 2) * 2 / 3;
+			m_refOffset.X = YRef.X;
+			m_refOffset.Y = (Graticule.YMarginTop - 2) / 3;
+		}
+
 		#region protected
 
 		protected override void UpdateMarkerText(Graphics g)

@@ -42,8 +42,8 @@ namespace Agilent.SA.Graph
 		/// <summary> Numeric format of the value, e.g. "F2" </summary>
 		public string FormatType { get { return m_formatType; } set { m_formatType = value; } }
 
-		/// <summary> The text shown for the value when UseExternalFormat is set </summary>
-		public string FormatedString { get { return m_formatedString; } set { m_formatedString = value; } }
+		/// <summary> The text shown for the value when UseExternalFormat is set; read without it, the whole text (graphs measure it to place the text) </summary>
+		public string FormatedString { get { return m_useExternalFormat ? m_formatedString : Text; } set { m_formatedString = value; } }
 
 		public bool UseExternalFormat { get { return m_useExternalFormat; } set { m_useExternalFormat = value; } }
 

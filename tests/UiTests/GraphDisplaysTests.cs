@@ -438,6 +438,34 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void FreqScanSpectrumDrawsTheScanWithItsSettingsAndTheScanPosition()
+		{
+			var graph = new FreqScanSpectrum();
+			Bitmap shown = Shot(graph, 1000, 600, () =>
+			{
+				graph.StartFreq = 30e6;
+				graph.StopFreq = 1e9;
+				graph.RbwMode = false;
+				graph.Rbw = 120e3;
+				graph.ScanTime = 2.5;
+				graph.ScanPoints = 1001;
+				graph.IndicatorVisible = true;
+				graph.IndicatorFreq = 500e6;
+				graph.Traces.Items[0].Update(new double[] { 30e6, 500e6, 1e9 }, new double[] { -60, -20, -60 }, 3, 3);
+				graph.Refresh(RefreshType.Synchronously);
+			});
+			Assert.Equal("#Res BW 120.00 kHz", graph.RbwText.Text);
+			Rectangle area = graph.Graticule.DrawArea;
+			Assert.Equal(new[] { area.Left, area.Right }, new[] { graph.Coordinate.XTransform(30e6), graph.Coordinate.XTransform(1e9) });
+			Assert.True(Count(shown, area, Yellowish) > 100);
+			int x = graph.Coordinate.XTransform(500e6);
+			Assert.True(Count(shown, new Rectangle(x - 5, area.Bottom, 11, 5), c => c.G > 200 && c.R < 80 && c.B < 80) >= 10);
+			// Start and Res BW under the left end, Stop and the scan time with its points under the right end.
+			Assert.True(Count(shown, new Rectangle(0, area.Bottom + 2, 250, 45), Light) > 100);
+			Assert.True(Count(shown, new Rectangle(750, area.Bottom + 2, 250, 45), Light) > 100);
+		}
+
+		[Fact]
 		public void ScanHelpersMarkTheSignalsAndTheScanPosition()
 		{
 			DisplayBase graph = new DisplayBase();
