@@ -451,6 +451,8 @@ namespace UiTests
 				graph.ScanPoints = 1001;
 				graph.IndicatorVisible = true;
 				graph.IndicatorFreq = 500e6;
+				graph.DetBarViewOn = true;
+				graph.MetersFreq = 750e6;
 				graph.Traces.Items[0].Update(new double[] { 30e6, 500e6, 1e9 }, new double[] { -60, -20, -60 }, 3, 3);
 				graph.Refresh(RefreshType.Synchronously);
 			});
@@ -460,6 +462,8 @@ namespace UiTests
 			Assert.True(Count(shown, area, Yellowish) > 100);
 			int x = graph.Coordinate.XTransform(500e6);
 			Assert.True(Count(shown, new Rectangle(x - 5, area.Bottom, 11, 5), c => c.G > 200 && c.R < 80 && c.B < 80) >= 10);
+			// The meters' frequency is a line from top to bottom.
+			Assert.True(Count(shown, new Rectangle(graph.Coordinate.XTransform(750e6) - 1, area.Top, 3, area.Height), Light) >= area.Height);
 			// Start and Res BW under the left end, Stop and the scan time with its points under the right end.
 			Assert.True(Count(shown, new Rectangle(0, area.Bottom + 2, 250, 45), Light) > 100);
 			Assert.True(Count(shown, new Rectangle(750, area.Bottom + 2, 250, 45), Light) > 100);
@@ -567,6 +571,22 @@ namespace UiTests
 			Control table = (Control)Activator.CreateInstance(tableType);
 			Bitmap shown = Shot(table, 500, 200);
 			Assert.True(Count(shown, new Rectangle(0, 0, 500, 20), Light) > 50);
+		}
+
+		[Fact]
+		public void LogPlotDecadeTableShowsEachTraceInItsColumnAndColor()
+		{
+			LogPlotDecadeTable table = new LogPlotDecadeTable();
+			Bitmap shown = Shot(table, 480, 200, () =>
+			{
+				table.DataTable.Rows.Add("1 kHz", "-110.50", "-111.00", "-112.00");
+				table.DataTable.Rows.Add("10 kHz", "-120.50", "-121.00", "-122.00");
+			});
+			// Four columns of a quarter of the width; the rows are under the 18 pixel headers.
+			Func<int, Rectangle> cell = i => new Rectangle(115 * i, 19, 115, 40);
+			Assert.True(Count(shown, cell(1), Yellowish) > 20 && Count(shown, cell(2), Yellowish) == 0);
+			Assert.True(Count(shown, cell(2), Turquoiseish) > 20 && Count(shown, cell(3), Turquoiseish) == 0);
+			Assert.True(Count(shown, cell(3), Magentaish) > 20 && Count(shown, cell(1), Magentaish) == 0);
 		}
 
 		[Fact]
@@ -727,6 +747,8 @@ namespace UiTests
 			Assert.Equal("Ref --- dBm", text.Text);
 			text.Name = "Ref ";
 			Assert.Equal("Ref --- dBm", text.Text);
+			text.UseExternalFormat = false;
+			Assert.Equal("Ref -10.3 dBm", text.FormatedString);     // graphs measure it to place the text
 		}
 
 		#endregion
