@@ -161,6 +161,9 @@ namespace Agilent.SA.Graph
 			m_pkExcDisplay = new PeakExcursionDisplay(this);
 			m_correctionRefLine = new HorizDisplayLine();
 			m_correctionRefLine.Visible = false;
+			m_correctionRefLine.LineWidth = 3.0f;
+			m_correctionRefLine.Label.UseExternalFormat = true;
+			m_correctionRefLine.Label.FormatedString = "0 dB CORREC";
 			m_indicator = new ScanTraceIndicator();
 
 			// Limit test off; per displayed trace one limit and one margin buffer.
