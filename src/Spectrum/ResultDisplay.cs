@@ -11,7 +11,7 @@ namespace Agilent.SA.Spectrum
 	public partial class ResultDisplay
 	{
 		private readonly FreqDisplay m_firstLine = new FreqDisplay("Mkr1");
-		private readonly TextDisplay m_result = new TextDisplay("", "");
+		private readonly YDisplay m_result = new YDisplay("");
 		private YUnitConverter m_yUnitConvert;
 
 		public TextDisplay FirstLine { get { return m_firstLine; } }
@@ -23,7 +23,7 @@ namespace Agilent.SA.Spectrum
 		public void Update(bool annotationOn)
 		{
 			if (m_yUnitConvert != null)
-				m_result.Unit = " " + m_yUnitConvert.CurrentUnit;
+				m_result.UnitType = m_yUnitConvert.CurrentUnit;
 			m_firstLine.Visible = m_result.Visible = annotationOn;
 		}
 	}
