@@ -7,12 +7,18 @@ namespace Agilent.SA.Types
 	public static partial class AmpCorUtil
 	{
 		/// <summary>
-		/// Scales the X axis of the selected correction's display to the span from start to stop.
-		/// The stand-in host has no correction display of its own: the UI's correction graph reads
-		/// Start/Stop Frequency itself, so there is nothing more to do here.
+		/// Scales the X axis to the selected correction (1-based): start and stop frame its first and last
+		/// frequency with an eighth of its span on each side, within their limits. The correction graph
+		/// reads Start/Stop Frequency itself, so the axis (none in the stand-in) needs nothing more.
 		/// </summary>
 		public static void ScaleXAxis(IIntParameter selected, IListParameterArray xArray, IFrequencyParameter start, IFrequencyParameter stop, object axis)
 		{
+			if (selected == null || xArray == null || start == null || stop == null) return;
+			double[] x = (double[])xArray[selected.Value - 1].Value.ToArray();
+			if (x.Length == 0 || x[x.Length - 1] - x[0] <= 0) return;
+			double margin = (x[x.Length - 1] - x[0]) * 0.125;
+			start.Value = Math.Max(start.MinValue, x[0] - margin);
+			stop.Value = Math.Min(stop.MaxValue, x[x.Length - 1] + margin);
 		}
 	}
 }

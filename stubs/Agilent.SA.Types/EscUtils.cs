@@ -1,9 +1,11 @@
 // Stand-in for the instrument host's EscUtils (Agilent.SA.Types): external source control (ESC) and tracking generator helpers.
 // The stand-in has no instrument bus and sends nothing on any network: a scan of a whole bus finds no source, and a source
 // given by a well-formed VISA address is kept and answers as if it were there. The source list is published in the "SourceList..."
-// parameters of the system data service (slot 0 the analyzer, slot 1 the internal source, external sources from slot 2 on).
+// parameters of the system data service (slot 0 no source, then the internal source where the platform has a tracking generator,
+// then the external sources).
 // The licence checks refuse.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Agilent.SA.InstInterfaces;
@@ -33,6 +35,13 @@ namespace Agilent.SA.Types
 		{
 			ISystemDataService sds = InstrumentServiceProvider.GetService<ISystemDataService>();
 			return sds == null || sds.DataDictionary == null ? null : sds.DataDictionary.SafeGetIfExists<T>(name);
+		}
+
+		/// <summary>The first slot of the external sources: 2 where slot 1 is the internal tracking generator, else 1.</summary>
+		private static int FirstSlot()
+		{
+			Hashtable platform = Param<Hashtable>("PlatformDatabase");
+			return platform != null && (Equals(platform["SweptTgAvailable"], true) || Equals(platform["SteppedTgAvailable"], true)) ? 2 : 1;
 		}
 
 		/// <summary>True for a VISA address a source can answer on: TCPIP host (IPv4 or name, not 0.0.0.0), GPIB 0-30, or USB.</summary>
@@ -67,7 +76,7 @@ namespace Agilent.SA.Types
 			}
 		}
 
-		/// <summary>Publishes the external sources in slots 2 on of the source list parameters; select also selects the highlighted one.</summary>
+		/// <summary>Publishes the external sources from the first external slot on; select also selects the highlighted one.</summary>
 		public static void UpdateSourceListParameters(bool select)
 		{
 			IStringParameterArray address = Param<IStringParameterArray>("SourceListAddress");
@@ -75,14 +84,15 @@ namespace Agilent.SA.Types
 			IStringParameterArray model = Param<IStringParameterArray>("SourceListModel");
 			IStringParameterArray serial = Param<IStringParameterArray>("SourceListSerialNumber");
 			if (address == null) return;
+			int first = FirstSlot();
 			lock (s_lock)
-				for (int slot = 2; slot < address.Size; slot++)
+				for (int slot = first; slot < address.Size; slot++)
 				{
-					bool used = slot - 2 < s_sources.Count;
-					address[slot].Value = used ? s_sources[slot - 2] : "";
+					bool used = slot - first < s_sources.Count;
+					address[slot].Value = used ? s_sources[slot - first] : "";
 					if (maker != null) maker[slot].Value = used ? "Stand-in" : "";
 					if (model != null) model[slot].Value = used ? "External Source" : "";
-					if (serial != null) serial[slot].Value = used ? "SN" + (slot - 1) : "";
+					if (serial != null) serial[slot].Value = used ? "SN" + (slot - first + 1) : "";
 				}
 			UpdateSourceVerifyState();
 			if (select) SelectSource();
@@ -93,9 +103,10 @@ namespace Agilent.SA.Types
 		{
 			IEnumParameterArray states = Param<IEnumParameterArray>("SourceListVerifyState");
 			if (states == null) return;
+			int first = FirstSlot();
 			lock (s_lock)
-				for (int slot = 2; slot < states.Size; slot++)
-					states[slot].Value = slot - 2 < s_states.Count ? s_states[slot - 2] : ExternallSourceState.NOT_VERIFIED;
+				for (int slot = first; slot < states.Size; slot++)
+					states[slot].Value = slot - first < s_states.Count ? s_states[slot - first] : ExternallSourceState.NOT_VERIFIED;
 		}
 
 		/// <summary>Makes the highlighted source ("SourceOrder") the selected one ("SourceOrderSelected").</summary>
@@ -104,6 +115,20 @@ namespace Agilent.SA.Types
 			IIntParameter order = Param<IIntParameter>("SourceOrder");
 			IIntParameter selected = Param<IIntParameter>("SourceOrderSelected");
 			if (order != null && selected != null) selected.Value = order.Value;
+			PublishSelected();
+		}
+
+		/// <summary>Publishes the model, serial number and address of the selected source (empty for none).</summary>
+		private static void PublishSelected()
+		{
+			IIntParameter selected = Param<IIntParameter>("SourceOrderSelected");
+			if (selected == null) return;
+			foreach (string[] p in new[] { new[] { "SourceSlctType", "SourceListModel" }, new[] { "SrcSlctSerialNumber", "SourceListSerialNumber" }, new[] { "SourceAddress", "SourceListAddress" } })
+			{
+				IStringParameter target = Param<IStringParameter>(p[0]);
+				IStringParameterArray list = Param<IStringParameterArray>(p[1]);
+				if (target != null && list != null) target.Value = selected.Value > 0 && selected.Value < list.Size ? list[selected.Value].Value : "";
+			}
 		}
 
 		/// <summary>Removes the highlighted external source from the list; a deleted selection selects none.</summary>
@@ -111,16 +136,18 @@ namespace Agilent.SA.Types
 		{
 			IIntParameter order = Param<IIntParameter>("SourceOrder");
 			IIntParameter selected = Param<IIntParameter>("SourceOrderSelected");
-			if (order == null || order.Value < 2) return;
+			int first = FirstSlot();
+			if (order == null || order.Value < first) return;
 			lock (s_lock)
 			{
-				if (order.Value - 2 >= s_sources.Count) return;
-				s_sources.RemoveAt(order.Value - 2);
-				s_states.RemoveAt(order.Value - 2);
+				if (order.Value - first >= s_sources.Count) return;
+				s_sources.RemoveAt(order.Value - first);
+				s_states.RemoveAt(order.Value - first);
 			}
 			if (selected != null && selected.Value >= order.Value) selected.Value = selected.Value == order.Value ? 0 : selected.Value - 1;
 			order.Value = 0;
 			UpdateSourceListParameters(false);
+			PublishSelected();
 		}
 
 		/// <summary>Returns the source settings to their preset: no source is selected.</summary>
@@ -128,13 +155,14 @@ namespace Agilent.SA.Types
 		{
 			IIntParameter selected = Param<IIntParameter>("SourceOrderSelected");
 			if (selected != null) selected.Value = 0;
+			PublishSelected();
 		}
 
-		/// <summary>True when the selected source is the internal one (slot 1).</summary>
+		/// <summary>True when the selected source is the internal one (slot 1 of a platform with a tracking generator).</summary>
 		public static bool InternalSource()
 		{
 			IIntParameter selected = Param<IIntParameter>("SourceOrderSelected");
-			return selected != null && selected.Value == 1;
+			return selected != null && selected.Value == 1 && FirstSlot() == 2;
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace StandInHost
 {
 	public static partial class SystemParameters
 	{
-		/// <summary>Entries of the source list (sources found on GPIB/LAN/USB).</summary>
+		/// <summary>Entries of the source list: slot 0 "None", then the sources found on GPIB/LAN/USB.</summary>
 		public const int SourceListSize = 8;
 
 		/// <summary>Source menus: selection, connection, frequency, amplitude, tracking.</summary>
@@ -31,7 +31,7 @@ namespace StandInHost
 			d.Add(new IntParameter("SourceOrder", "Source", 0, 0, SourceListSize));
 			d.Add(new IntParameter("SourceOrderSelected", "Selected Source", 0, 0, SourceListSize));
 			foreach (string s in new[] { "Address", "Manufacturer", "Model", "SerialNumber" })
-				Array(d, "SourceList" + s, SourceListSize, i => new TextParameter("SourceList" + s + i, s, ""));
+				Array(d, "SourceList" + s, SourceListSize, i => new TextParameter("SourceList" + s + i, s, i == 0 && s == "Address" ? "None" : ""));
 			EnumArray<ExternallSourceState>(d, "SourceListVerifyState", "Verify", SourceListSize);
 
 			d.Add(new FrequencyParameter("SourceMinFrequency", "Min Freq", 10e6, 0, 1e12));

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Agilent.SA.AppCommon;
 using Agilent.SA.Application;
 using Agilent.SA.Application.BbiqGuidedCal;
+using Agilent.SA.Application.Controls;
+using Agilent.SA.Application.SourceControlWindows;
 using Agilent.SA.Application.ResourceCatalog;
 using Agilent.SA.InstInterfaces;
 using Keysight.SA.Data;
@@ -30,13 +32,12 @@ namespace UiTests
 			ISystemDataService sds = InstrumentServiceProvider.GetService<ISystemDataService>();
 			if (sds == null) { StandInHost.StandInHostServices.Register(null); sds = InstrumentServiceProvider.GetService<ISystemDataService>(); }
 			m_system = (ParameterDictionary)sds.DataDictionary;
-			foreach (string port in new[] { "Isolation", "Cable I", "Cable IBar", "Cable Q", "Cable QBar", "Probe I", "Probe IBar", "Probe Q", "Probe QBar" })
-				if (!m_system.Contains("BBIQ CalTime " + port)) m_system.Add(new DoubleParameter("BBIQ CalTime " + port, port, 0, 0, double.MaxValue, "s"));
+			if (InstrumentServiceProvider.GetService<IMessageService>() == null) InstrumentServiceProvider.AddService<IMessageService>(new MessageService());
 			ManualResetEvent ready = new ManualResetEvent(false);
 			Thread ui = new Thread(() =>
 			{
 				Form form = new Form { Width = 1100, Height = 800 };
-				m_container = new SoftPanelContainer { AppPanelProvider = new PanelProvider(), Dock = DockStyle.Right };
+				m_container = new SoftPanelContainer { AppPanelProvider = new PanelProvider(), Dock = DockStyle.Right, ActiveFunction = new ActiveFunctionControl() };
 				form.Controls.Add(m_container);
 				// The soft keys post their drawing to the UI context registered as a service.
 				InstrumentServiceProvider.AddService<SynchronizationContext>(new WindowsFormsSynchronizationContext());
@@ -51,24 +52,9 @@ namespace UiTests
 			m_form = Ui(() => m_container.FindForm());
 		}
 
-		/// <summary>The external source parameters of the host (slot 0 the analyzer, 1 the internal source, 2 on external).</summary>
-		private void AddSourceParameters()
-		{
-			Func<string, string, string, ParameterArray> texts = (key, analyzer, tg) => new ParameterArray(Enumerable.Range(0, 6).Select(i => (IParameter)new TextParameter(key + i, key, i == 0 ? analyzer : i == 1 ? tg : "")));
-			foreach (IParameter p in new IParameter[] {
-				new TextParameter("SourceLanAddress", "LAN Address", "0.0.0.0"), new BooleanParameter("SourceVerifyInProgress", "Verify", false),
-				new IntParameter("SourceListUpdate", "Update", 0, 0, int.MaxValue), new IntParameter("SourceOrder", "Order", 0, 0, 5), new IntParameter("SourceOrderSelected", "Selected", 0, 0, 5) })
-				m_system[p.Key] = p;
-			m_system["SourceListAddress"] = texts("Address", "None", "ILB::TG");
-			m_system["SourceListManufacturer"] = texts("Manufacturer", "Analyzer", "Internal");
-			m_system["SourceListModel"] = texts("Model", "", "TG");
-			m_system["SourceListSerialNumber"] = texts("Serial", "", "");
-			m_system["SourceListVerifyState"] = new ParameterArray(Enumerable.Range(0, 6).Select(i => (IParameter)new EnumParameter<Agilent.SA.Types.ExternallSourceState>("Verify" + i, "Verify")));
-		}
-
 		public void Dispose()
 		{
-			Ui(() => { foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f == m_form || f is CalibrationStep || f is ShowAdapter).Reverse().ToList()) f.Close(); return 0; });
+			Ui(() => { foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f == m_form || f is CalibrationStep || f is ShowAdapter || f is EscShowSetup).Reverse().ToList()) f.Close(); return 0; });
 			InstrumentServiceProvider.AddService<SynchronizationContext>(m_programSync);
 		}
 
@@ -76,6 +62,22 @@ namespace UiTests
 		{
 			Assert.True(m_uiFault == null, m_uiFault?.ToString());
 			return m_form == null ? (T)m_container.Invoke(f) : (T)m_form.Invoke(f);
+		}
+
+		private T Param<T>(string name)
+		{
+			return m_system.SafeGet<T>(name);
+		}
+
+		/// <summary>Types the digits into the active function and ends them with the unit key (Enter when null).</summary>
+		private void Type(string digits, string unit)
+		{
+			Ui(() =>
+			{
+				foreach (char c in digits) m_container.ActiveFunction.InputText(Keys.D0 + (c - '0'));
+				if (unit == null) m_container.ActiveFunction.InputText(Keys.Return); else m_container.ActiveFunction.TerminateInput(unit);
+				return 0;
+			});
 		}
 
 		private bool WaitFor(Func<bool> condition)
@@ -187,27 +189,39 @@ namespace UiTests
 		/// <summary>Opens Add Source > LAN > LAN Address, types the address and verifies it; returns the source list as shown.</summary>
 		private string[] AddLanSource(string typed)
 		{
-			AddSourceParameters();
-			Agilent.SA.Application.SourceControlWindows.EscSelectSourcesControl list = Ui(() =>
-			{
-				var c = new Agilent.SA.Application.SourceControlWindows.EscSelectSourcesControl(m_system) { Dock = DockStyle.Fill };
-				m_form.Controls.Add(c);
-				c.ActivateControl();
-				c.UpdateSourceListForm();
-				m_container.SetContext(new SoftPanelActivationInfo(typeof(EscAddSourcePanelInfo), new object[] { null }));
-				return c;
-			});
+			EscSelectSourcesControl list = SourceList();
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscAddSourcePanelInfo), new object[] { null })); return 0; });
 			Press("Lan");
 			Press("Lan Address");
 			((IStringParameter)m_system["SourceLanAddress"]).Value = typed;
 			Assert.True(WaitFor(() => KeyInfo("Lan Address").SupplementalText == typed));
 			IIntParameter update = (IIntParameter)m_system["SourceListUpdate"];
+			int before = update.Value;
 			if (typed != "0.0.0.0")
 			{
 				Press("Verify Address");
-				Assert.True(WaitFor(() => update.Value == 1 && !((IBooleanParameter)m_system["SourceVerifyInProgress"]).Value));
+				Assert.True(WaitFor(() => update.Value == before + 1 && !((IBooleanParameter)m_system["SourceVerifyInProgress"]).Value));
 			}
 			else Assert.False(Ui(() => KeyInfo("Verify Address").Enabled));
+			return Shown(list);
+		}
+
+		/// <summary>The source list control, as the select source view shows it, on the test form.</summary>
+		private EscSelectSourcesControl SourceList()
+		{
+			return Ui(() =>
+			{
+				var c = new EscSelectSourcesControl(m_system) { Dock = DockStyle.Fill };
+				m_form.Controls.Add(c);
+				c.ActivateControl();
+				c.UpdateSourceListForm();
+				return c;
+			});
+		}
+
+		/// <summary>The VISA addresses the source list shows.</summary>
+		private string[] Shown(EscSelectSourcesControl list)
+		{
 			return Ui(() => list.Controls.Find("lvConnectedSources", true).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray());
 		}
 
@@ -215,7 +229,7 @@ namespace UiTests
 		public void AddLanSource_VerifiesTheTypedAddressAndListsIt()
 		{
 			string[] shown = AddLanSource("192.0.2.15");
-			Assert.Equal(new[] { "None", "INTERNAL" }, shown.Take(2));
+			Assert.Equal("None", shown[0]);
 			Assert.Equal("TCPIP0::192.0.2.15::INSTR", shown.Last());
 		}
 
@@ -230,18 +244,15 @@ namespace UiTests
 			Assert.Equal(added, AddLanSource(typed).Contains("TCPIP0::" + typed + "::INSTR"));
 		}
 	
-		/// <summary>Fresh I/Q input parameters of one channel ("I" or "Q") in the host's system data, where the panels find them.</summary>
+		/// <summary>The host's I/Q input parameters of one channel ("I" or "Q"), set single-ended, 50 Ω, set by no probe, Q apart from I.</summary>
 		private ParameterDictionary IqParameters(string ch)
 		{
-			ParameterDictionary dic = m_system;
-			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputConfig>("BBIQ InputConfig " + ch, "Differential", Agilent.SA.Types.BbiqInputConfig.Off));
-			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputImpedance>("BBIQ InputImpedance " + ch, "Input Z", Agilent.SA.Types.BbiqInputImpedance.Z50));
-			dic.Add(new TimeParameter("BBIQ InputSkew " + ch, "Skew", 0, -1e-7, 1e-7));
-			dic.Add(new BooleanParameter("BBIQ InputImp Set By Probe " + ch, "Z By Probe", false));
-			dic.Add(new BooleanParameter("BBIQ InputConfig " + ch + " Set By Probe", "Config By Probe", false));
-			dic.Add(new TextParameter("BBIQ Probe Model " + ch, "Probe", ""));
-			dic.Add(new OnOffParameter("BBIQ I/O Setup QSameAsI", "Q Same As I", OnOffValue.Off));
-			return dic;
+			((IEnumParameter)m_system["BBIQ InputConfig " + ch]).Value = Agilent.SA.Types.BbiqInputConfig.Off;
+			((IEnumParameter)m_system["BBIQ InputImpedance " + ch]).Value = Agilent.SA.Types.BbiqInputImpedance.Z50;
+			Param<IBooleanParameter>("BBIQ InputImp Set By Probe " + ch).Value = false;
+			Param<IBooleanParameter>("BBIQ InputConfig " + ch + " Set By Probe").Value = false;
+			Param<IOnOffParameter>("BBIQ I/O Setup QSameAsI").Value = OnOffValue.Off;
+			return m_system;
 		}
 
 		[Theory]
@@ -284,10 +295,7 @@ namespace UiTests
 		public void ProbeSetup_CalibrateLeadsToTheWizardAndClearCalibrationClearsIt()
 		{
 			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
-			ParameterDictionary dic = m_system;
-			dic.Add(new TextParameter("BBIQ Probe Model I", "Probe", "N1153A Probe"));
-			dic.Add(new BooleanParameter("BBIQ Probe Offset I Supported", "Offset", false));
-			dic.Add(new BooleanParameter("BBIQ Probe Coupling I Supported", "Coupling", false));
+			Param<IStringParameter>("BBIQ Probe Model I").Value = "N1153A Probe";
 			IDoubleParameter calTime = (IDoubleParameter)m_system["BBIQ CalTime Probe I"];
 			calTime.Value = 0;
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IProbeSetupPanelInfo))); return 0; });
@@ -309,10 +317,8 @@ namespace UiTests
 		public void IqMenu_ISetupBranchesToTheIChannelAndCableCalibrateOpensTheWizard()
 		{
 			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
-			ParameterDictionary dic = IqParameters("I");
-			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqSignalInput>("BBIQ SignalInput", "I/Q Path", Agilent.SA.Types.BbiqSignalInput.IQ));
-			dic.Add(new DoubleParameter("BBIQ RefImpedance", "Ref Z", 50, 1, 1e6, "Ω"));
-			dic.Add(new BooleanParameter("BBIQ IndIQEnabled", "Independent I/Q", false));
+			IqParameters("I");
+			((IEnumParameter)m_system["BBIQ SignalInput"]).Value = Agilent.SA.Types.BbiqSignalInput.IQ;
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IQPanelInfo))); return 0; });
 			Assert.True(WaitFor(() => KeyInfo("_pathIndIQButton") == null || !KeyInfo("_pathIndIQButton").Visible));
 			Press("_iSetup");
@@ -326,14 +332,12 @@ namespace UiTests
 		[Fact]
 		public void AddGpibSource_VerifiesTheAddressOnTheBusAndListsIt()
 		{
-			AddSourceParameters();
-			m_system["SourceGpibAddress"] = new IntParameter("SourceGpibAddress", "GPIB Address", 19, 0, 30);
-			m_system["GPIB Controller Enabled"] = new BooleanParameter("GPIB Controller Enabled", "GPIB Controller", true);
+			Param<IIntParameter>("SourceGpibAddress").Value = 19;
+			Param<IBooleanParameter>("GPIB Controller Enabled").Value = true;
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscGpibAddressPanelInfo))); return 0; });
 			Press("Verify Address");
 			IStringParameterArray list = (IStringParameterArray)m_system["SourceListAddress"];
-			Assert.True(WaitFor(() => ((IIntParameter)m_system["SourceListUpdate"]).Value == 1));
-			Assert.Contains("GPIB1::19::INSTR", list.Value.Cast<string>());
+			Assert.True(WaitFor(() => list.Value.Cast<string>().Contains("GPIB1::19::INSTR")));
 		}
 	}
 
