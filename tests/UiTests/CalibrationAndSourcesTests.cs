@@ -9,6 +9,7 @@ using Agilent.SA.Application.Controls;
 using Agilent.SA.Application.SourceControlWindows;
 using Agilent.SA.Application.ResourceCatalog;
 using Agilent.SA.InstInterfaces;
+using Agilent.SA.Types;
 using Keysight.SA.Data;
 using Xunit;
 
@@ -338,6 +339,131 @@ namespace UiTests
 			Press("Verify Address");
 			IStringParameterArray list = (IStringParameterArray)m_system["SourceListAddress"];
 			Assert.True(WaitFor(() => list.Value.Cast<string>().Contains("GPIB1::19::INSTR")));
+		}
+
+		[Fact]
+		public void SourceFrequency_TypedMultiplierReachesTheHost()
+		{
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo).Assembly.GetType("Agilent.SA.Application.EscFreqPanelInfo"))); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("Esc Mult Numer") != null));
+			Type("3", null);
+			Assert.Equal(3, Param<IIntParameter>("SourceFreqMultiNumerator").Value);
+			Press("Esc Mult Denom");
+			Type("2", null);
+			Assert.Equal(2, Param<IIntParameter>("SourceFreqMultiDenominator").Value);
+			Press("Esc Freq Offset");
+			Type("5", "MHz");
+			Assert.Equal(5e6, Param<IFrequencyParameter>("SourceFreqOffset").Value);
+		}
+
+		[Fact]
+		public void SourceAmplitude_TypedPowerReachesTheHost_TrackingKeysNeedASweptTg()
+		{
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo).Assembly.GetType("Agilent.SA.Application.EscAmpdPanelInfo"))); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("Esc Rf Power") != null));
+			Type("7", "-dBm");
+			Assert.Equal(-7, Param<IAmplitudeParameter>("SourceAmplitude").Value);
+			// The stand-in platform has no swept tracking generator.
+			Assert.Null(Ui(() => Key("Tracking Peak")));
+			Assert.Null(Ui(() => Key("Manual Track")));
+		}
+
+		[Fact]
+		public void SourceMode_OnKeySetsTheModeAndReturnsToTheSourceMenu()
+		{
+			IEnumParameter mode = Param<IEnumParameter>("SourceState");
+			mode.Value = Agilent.SA.Types.SourceMode.Off;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo), new object[] { new MeasurementViewContainer(), Agilent.SA.Types.KeyState.Normal, null })); return 0; });
+			Press("m_escSourceModeBranchBtn");
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is EscSourceModePanelInfo));
+			Assert.Null(Ui(() => Key("m_button2")));
+			Press("On");
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is EscSourcePanelInfo));
+			Assert.Equal(Agilent.SA.Types.SourceMode.On, mode.Value);
+		}
+
+		[Fact]
+		public void ShowSetup_NeedsASource_ShowsItsSettingsAndOnceConnectedItsCapabilities()
+		{
+			IStringParameter address = Param<IStringParameter>("SourceAddress");
+			address.Value = "";
+			Param<IEnumParameter>("SourceState").Value = Agilent.SA.Types.SourceMode.On;
+			Param<IAmplitudeParameter>("SourceAmplitude").Value = -12;
+			Type setupPanel = typeof(EscSourcePanelInfo).Assembly.GetType("Agilent.SA.Application.EscSourceSetupPanelInfo");
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(setupPanel)); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("Show Source") != null && !KeyInfo("Show Source").Enabled));
+			// The panel reads the address as it opens.
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourceModePanelInfo))); return 0; });
+			address.Value = "TCPIP0::192.0.2.15::INSTR";
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(setupPanel)); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("Show Source") != null && KeyInfo("Show Source").Enabled));
+			m_form.BeginInvoke((Action)(() => Key("Show Source").PerformClick()));
+			EscShowSetup setup = null;
+			Assert.True(WaitFor(() => (setup = Application.OpenForms.OfType<EscShowSetup>().FirstOrDefault(f => f.Visible)) != null));
+			Assert.Equal(Param<IAmplitudeParameter>("SourceAmplitude").ToString(), Text(setup, "labelAmptdValue"));
+			Assert.Equal("---", Text(setup, "labelSrcFreqMaxValue"));
+			Param<IEnumParameter>("SourceState").Value = Agilent.SA.Types.SourceMode.Connect;
+			Assert.True(WaitFor(() => setup.Controls.Find("labelSrcFreqMaxValue", true).Single().Text == Param<IFrequencyParameter>("SourceMaxFrequency").ToString()));
+			Click(setup, "btnClose");
+			Assert.True(WaitFor(() => !setup.Visible));
+		}
+
+		/// <summary>The stand-in has nothing on its buses: a scan ends, tells the list to update and finds no source.</summary>
+		[Theory]
+		[InlineData("EscUSBPanelInfo", "Scan USB Devices")]
+		[InlineData("EscGpibPanelInfo", "Scan GPIB Devices")]
+		public void BusScan_EndsAndFindsNothingOnTheStandInBus(string panel, string key)
+		{
+			Param<IBooleanParameter>("GPIB Controller Enabled").Value = true;
+			EscSelectSourcesControl list = SourceList();
+			string[] before = Shown(list);
+			IIntParameter update = Param<IIntParameter>("SourceListUpdate");
+			int updates = update.Value;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo).Assembly.GetType("Agilent.SA.Application." + panel))); return 0; });
+			Press(key);
+			Assert.True(WaitFor(() => update.Value == updates + 1 && !Param<IBooleanParameter>("SourceVerifyInProgress").Value));
+			Assert.Equal(before, Shown(list));
+		}
+
+		[Theory]
+		[InlineData(typeof(EscGpibPanelInfo), "Scan GPIB Devices")]
+		[InlineData(typeof(EscGpibAddressPanelInfo), "Verify Address")]
+		public void Gpib_WithTheControllerDisabled_PostsAnErrorAndLooksForNothing(Type panel, string key)
+		{
+			Param<IBooleanParameter>("GPIB Controller Enabled").Value = false;
+			IIntParameter update = Param<IIntParameter>("SourceListUpdate");
+			int updates = update.Value;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(panel)); return 0; });
+			Press(key);
+			object[] errors;
+			InstrumentServiceProvider.GetService<IMessageService>().GetShowErrorsItems(out errors);
+			Assert.Contains(errors.OfType<MessageOrStatusItem>(), e => e.Message == ApplicationResourceHelper.GetMessage(Agilent.SA.Application.ResourceCatalog.files.Common.CommonResources.GpibControllerDisabled));
+			Thread.Sleep(200);
+			Assert.False(Param<IBooleanParameter>("SourceVerifyInProgress").Value);
+			Assert.Equal(updates, update.Value);
+		}
+
+		[Fact]
+		public void SelectVerifyDelete_SelectTheHighlightedSourceVerifyItAndDeleteIt()
+		{
+			string address = AddLanSource("198.51.100.7").Last();
+			EscSelectSourcesControl list = SourceList();
+			int row = Array.IndexOf(Shown(list), address);
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSelectSourcePanelInfo), new object[] { new MeasurementViewContainer(), list })); return 0; });
+			Ui(() => { list.Controls.Find("lvConnectedSources", true).OfType<ListView>().Single().Items[row].Selected = true; return 0; });
+			Assert.True(WaitFor(() => Param<IIntParameter>("SourceOrder").Value == row));
+			Press("Select Source");
+			Assert.True(WaitFor(() => Text(list, "labelCurrentSource").EndsWith("at    " + address)));
+			Assert.Equal(address, Param<IStringParameter>("SourceAddress").Value);
+			Press("Verify Source");
+			Assert.True(WaitFor(() => !Param<IBooleanParameter>("SourceVerifyInProgress").Value && Text(list, "labelSourceVerify") == "This connection to this source has been verified"));
+			m_form.BeginInvoke((Action)(() => Key("Delete Source").PerformClick()));
+			Form confirm = null;
+			Assert.True(WaitFor(() => (confirm = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Text == "Delete Highlighted Source")) != null));
+			Ui(() => { confirm.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(); return 0; });
+			Assert.True(WaitFor(() => !Shown(list).Contains(address)));
+			Assert.Equal("", Param<IStringParameter>("SourceAddress").Value);
+			Assert.True(WaitFor(() => Text(list, "labelCurrentSource") == "None"));
 		}
 	}
 
