@@ -467,21 +467,132 @@ namespace UiTests
 		}
 	}
 
-	/// <summary>In the started program the licence stand-in refuses, so the gated keys stay as the code gates them.</summary>
+	/// <summary>
+	/// The started program: the licence stand-in refuses, so the gated keys stay as the code gates
+	/// them; the user correction tables of Input/Output > Corrections.
+	/// </summary>
 	public class CalibrationAndSourcesGateTests
 	{
+		private readonly RunningProgram p = RunningProgram.Instance;
+
+		private MeasurementViewContainer View
+		{
+			get { return RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible); }
+		}
+
+		private SoftPanelContainer Panels
+		{
+			get { return View.PanelBase; }
+		}
+
+		/// <summary>The current measurement's data, where the panels find the start and stop frequency.</summary>
+		private IDataDictionary Data
+		{
+			get { return p.Ui(() => View.Measurement.DataDictionary); }
+		}
+
+		private void Open(SoftPanelActivationInfo panel)
+		{
+			p.Ui(() => Panels.SetContext(panel));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo != null && Panels.CurrentContextInfo.GetType() == panel.SoftPanelInfoType), panel.SoftPanelInfoType.Name);
+		}
+
+		/// <summary>Follows the branch of the current panel's key of that name.</summary>
+		private void Branch(string key, Type expected)
+		{
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.GetSoftKeyInfo(key).BranchContext));
+			Assert.True(p.WaitFor(() => expected.IsInstanceOfType(Panels.CurrentContextInfo)), key + " did not open " + expected.Name);
+		}
+
+		private void Press(string label)
+		{
+			p.Ui(() => RunningProgram.All(Panels).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label).PerformClick());
+			p.Settle();
+		}
+
 		[Fact]
 		public void StartedProgram_InputOutputMenuHidesTheUnlicensedIqKey()
 		{
-			RunningProgram program = RunningProgram.Instance;
-			ToolStripMenuItem io = program.MenuItem("Setup", "Input / Output");
-			program.Ui(() => io.PerformClick());
-			Assert.True(program.WaitFor(() =>
+			ToolStripMenuItem io = p.MenuItem("Setup", "Input / Output");
+			p.Ui(() => io.PerformClick());
+			Assert.True(p.WaitFor(() =>
 			{
-				SoftPanelInfo info = RunningProgram.All(program.Form).OfType<SoftPanelContainer>().Select(c => c.CurrentContextInfo).OfType<IOPanelInfo>().FirstOrDefault();
+				SoftPanelInfo info = RunningProgram.All(p.Form).OfType<SoftPanelContainer>().Select(c => c.CurrentContextInfo).OfType<IOPanelInfo>().FirstOrDefault();
 				ISoftKeyInfo iq = info?.InfoList.OfType<ISoftKeyInfo>().FirstOrDefault(k => k.Name == "_iqButton");
 				return iq != null && !iq.Visible && !iq.Enabled;
 			}));
+		}
+
+		[Fact]
+		public void StartedProgram_TriggerOutputHidesTheUnlicensedSourcePointTrigger()
+		{
+			// Opened as Output Config's Trig 1 Out key opens it (Output Config itself fails to build in the started program).
+			IDataDictionary sys = InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary;
+			Open(new SoftPanelActivationInfo(typeof(TriggerOutPanelInfo), new object[] { sys, SoftpanelResources.Trig1OutTitle, sys["Trig1OutPolarity"], sys["Trig1Out"], 1 }));
+			Assert.False(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sourcePointTriggerBtn").Visible));
+			Assert.True(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sweepingBtn").Visible));
+		}
+
+		[Fact]
+		public void Corrections_EditOpensTheSelectedCorrectionsTableEditor()
+		{
+			IDataDictionary data = Data;
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
+			Branch("_correctionsBtn", typeof(AmptdCorrPanel));
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrTableEditPanelInfo));
+			Assert.Equal(SoftpanelResources.EditCorrTitle + " " + data.SafeGet<IIntParameter>("AmpcorSelected").Value, p.Ui(() => Panels.CurrentContextInfo.Title));
+			Assert.True(data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value);
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
+		}
+
+		/// <summary>
+		/// Scale X Axis (page 2 of the limit-style correction editors) sets start and stop to the
+		/// selected table's first and last frequency with an eighth of its span on each side; a
+		/// frame beyond the frequency limits is refused with an error.
+		/// </summary>
+		[Theory]
+		[InlineData("", 1e9, 3e9, 0.75e9, 3.25e9)]
+		[InlineData("MPAdapter", 1e9, 3e9, 0.75e9, 3.25e9)]
+		[InlineData("MPAdapter", 10e6, 26e9, 0, 0)]
+		public void ScaleXAxis_FramesTheSelectedTable(string prefix, double first, double last, double start, double stop)
+		{
+			IDataDictionary data = Data;
+			IFrequencyParameter fa = data.SafeGet<IFrequencyParameter>("Start Frequency UI"), fb = data.SafeGet<IFrequencyParameter>("Stop Frequency UI");
+			p.Ui(() => { fa.Value = 2e9; fb.Value = 2.5e9; });
+			IIntParameter selected = data.SafeGet<IIntParameter>(prefix + "AmpcorSelected");
+			IListParameter table = data.SafeGet<IListParameterArray>(prefix + "AmpcorX")[selected.Value - 1];
+			p.Ui(() => { table.InsertListValue(table.Value.Length, first); table.InsertListValue(table.Value.Length, last); });
+			try
+			{
+				p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+				if (prefix == "")
+				{
+					Open(new SoftPanelActivationInfo(typeof(AmptdCorrPanel), new object[] { View, KeyState.Normal, KeyState.fixedOff }));
+					Press("Edit");
+				}
+				else
+					Open(new SoftPanelActivationInfo(typeof(MPAdapterCorrLimitTableEditPanelInfo), new object[] { data.SafeGet<IBooleanParameter>("MPAdapterAmpcorTableEditorState"),
+						InstrumentServiceProvider.GetService<AmpCorForm>().TableResult, "Frequency", "Amplitude", selected }));
+				Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is TableEditorPanelInfo));
+				Press("More");
+				Press("Scale X Axis");
+				if (stop == 0)
+				{
+					object[] errors;
+					InstrumentServiceProvider.GetService<IMessageService>().GetShowErrorsItems(out errors);
+					Assert.Contains(errors.OfType<MessageOrStatusItem>(), e => e.Message == "Start or Stop Freq out of range for current input settings");
+					start = 2e9; stop = 2.5e9;
+				}
+				Assert.Equal(start, fa.Value, 3);
+				Assert.Equal(stop, fb.Value, 3);
+			}
+			finally
+			{
+				p.Ui(() => { while (table.Value.Length > 0) table.RemoveListValue(0); Panels.Previous(); });
+			}
 		}
 	}
 }
