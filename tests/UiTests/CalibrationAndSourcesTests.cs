@@ -524,11 +524,13 @@ namespace UiTests
 		}
 
 		[Fact]
-		public void StartedProgram_TriggerOutputHidesTheUnlicensedSourcePointTrigger()
+		public void StartedProgram_OutputConfigLeavesOutIqCalOut_TriggerOutputHidesSourcePointTrigger()
 		{
-			// Opened as Output Config's Trig 1 Out key opens it (Output Config itself fails to build in the started program).
-			IDataDictionary sys = InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary;
-			Open(new SoftPanelActivationInfo(typeof(TriggerOutPanelInfo), new object[] { sys, SoftpanelResources.Trig1OutTitle, sys["Trig1OutPolarity"], sys["Trig1Out"], 1 }));
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
+			Branch("_outputConfigBtn", typeof(OutputConfigPanelInfo));
+			Assert.Null(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_bbiqCalOutBtn")));
+			Branch("m_trig1OutBtn", typeof(TriggerOutPanelInfo));
 			Assert.False(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sourcePointTriggerBtn").Visible));
 			Assert.True(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sweepingBtn").Visible));
 		}
