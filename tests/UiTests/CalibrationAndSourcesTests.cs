@@ -455,6 +455,9 @@ namespace UiTests
 			Press("Select Source");
 			Assert.True(WaitFor(() => Text(list, "labelCurrentSource").EndsWith("at    " + address)));
 			Assert.Equal(address, Param<IStringParameter>("SourceAddress").Value);
+			// Verify asks the source again and shows that it answers.
+			Param<IEnumParameterArray>("SourceListVerifyState")[row].Value = ExternallSourceState.NOT_VERIFIED;
+			Assert.True(WaitFor(() => Text(list, "labelSourceVerify").StartsWith("This source has not been verified")));
 			Press("Verify Source");
 			Assert.True(WaitFor(() => !Param<IBooleanParameter>("SourceVerifyInProgress").Value && Text(list, "labelSourceVerify") == "This connection to this source has been verified"));
 			m_form.BeginInvoke((Action)(() => Key("Delete Source").PerformClick()));
