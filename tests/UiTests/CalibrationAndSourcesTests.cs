@@ -410,16 +410,18 @@ namespace UiTests
 
 		/// <summary>The stand-in has nothing on its buses: a scan ends, tells the list to update and finds no source.</summary>
 		[Theory]
-		[InlineData("EscUSBPanelInfo", "Scan USB Devices")]
-		[InlineData("EscGpibPanelInfo", "Scan GPIB Devices")]
-		public void BusScan_EndsAndFindsNothingOnTheStandInBus(string panel, string key)
+		[InlineData("Usb", "Scan USB Devices")]
+		[InlineData("Gpib", "Scan GPIB Devices")]
+		[InlineData("Lan", "Scan LAN Devices")]
+		public void BusScan_EndsAndFindsNothingOnTheStandInBus(string bus, string key)
 		{
 			Param<IBooleanParameter>("GPIB Controller Enabled").Value = true;
 			EscSelectSourcesControl list = SourceList();
 			string[] before = Shown(list);
 			IIntParameter update = Param<IIntParameter>("SourceListUpdate");
 			int updates = update.Value;
-			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo).Assembly.GetType("Agilent.SA.Application." + panel))); return 0; });
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscAddSourcePanelInfo), new object[] { null })); return 0; });
+			Press(bus);
 			Press(key);
 			Assert.True(WaitFor(() => update.Value == updates + 1 && !Param<IBooleanParameter>("SourceVerifyInProgress").Value));
 			Assert.Equal(before, Shown(list));
