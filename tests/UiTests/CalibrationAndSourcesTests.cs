@@ -248,8 +248,8 @@ namespace UiTests
 		/// <summary>The host's I/Q input parameters of one channel ("I" or "Q"), set single-ended, 50 Ω, set by no probe, Q apart from I.</summary>
 		private ParameterDictionary IqParameters(string ch)
 		{
-			((IEnumParameter)m_system["BBIQ InputConfig " + ch]).Value = Agilent.SA.Types.BbiqInputConfig.Off;
-			((IEnumParameter)m_system["BBIQ InputImpedance " + ch]).Value = Agilent.SA.Types.BbiqInputImpedance.Z50;
+			((IEnumParameter)m_system["BBIQ InputConfig " + ch]).Value = BbiqInputConfig.Off;
+			((IEnumParameter)m_system["BBIQ InputImpedance " + ch]).Value = BbiqInputImpedance.Z50;
 			Param<IBooleanParameter>("BBIQ InputImp Set By Probe " + ch).Value = false;
 			Param<IBooleanParameter>("BBIQ InputConfig " + ch + " Set By Probe").Value = false;
 			Param<IOnOffParameter>("BBIQ I/O Setup QSameAsI").Value = OnOffValue.Off;
@@ -264,9 +264,9 @@ namespace UiTests
 			ParameterDictionary dic = IqParameters(ch);
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(panel)); return 0; });
 			Press(SoftpanelResources.Differential);
-			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputConfig " + ch]).Value, Agilent.SA.Types.BbiqInputConfig.On)));
+			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputConfig " + ch]).Value, BbiqInputConfig.On)));
 			Press("m_inputImpedanceButton");
-			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputImpedance " + ch]).Value, Agilent.SA.Types.BbiqInputImpedance.Z1M)));
+			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputImpedance " + ch]).Value, BbiqInputImpedance.Z1M)));
 			// An input set by the probe cannot be changed from its key.
 			((IBooleanParameter)dic["BBIQ InputImp Set By Probe " + ch]).Value = true;
 			Assert.True(WaitFor(() => !KeyInfo("m_inputImpedanceButton").Enabled && KeyInfo("m_inputConfigButton").Enabled));
@@ -319,7 +319,7 @@ namespace UiTests
 		{
 			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
 			IqParameters("I");
-			((IEnumParameter)m_system["BBIQ SignalInput"]).Value = Agilent.SA.Types.BbiqSignalInput.IQ;
+			((IEnumParameter)m_system["BBIQ SignalInput"]).Value = BbiqSignalInput.IQ;
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IQPanelInfo))); return 0; });
 			Assert.True(WaitFor(() => KeyInfo("_pathIndIQButton") == null || !KeyInfo("_pathIndIQButton").Visible));
 			Press("_iSetup");
@@ -372,14 +372,14 @@ namespace UiTests
 		public void SourceMode_OnKeySetsTheModeAndReturnsToTheSourceMenu()
 		{
 			IEnumParameter mode = Param<IEnumParameter>("SourceState");
-			mode.Value = Agilent.SA.Types.SourceMode.Off;
-			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo), new object[] { new MeasurementViewContainer(), Agilent.SA.Types.KeyState.Normal, null })); return 0; });
+			mode.Value = SourceMode.Off;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo), new object[] { new MeasurementViewContainer(), KeyState.Normal, null })); return 0; });
 			Press("m_escSourceModeBranchBtn");
 			Assert.True(WaitFor(() => m_container.CurrentContextInfo is EscSourceModePanelInfo));
 			Assert.Null(Ui(() => Key("m_button2")));
 			Press("On");
 			Assert.True(WaitFor(() => m_container.CurrentContextInfo is EscSourcePanelInfo));
-			Assert.Equal(Agilent.SA.Types.SourceMode.On, mode.Value);
+			Assert.Equal(SourceMode.On, mode.Value);
 		}
 
 		[Fact]
@@ -387,7 +387,7 @@ namespace UiTests
 		{
 			IStringParameter address = Param<IStringParameter>("SourceAddress");
 			address.Value = "";
-			Param<IEnumParameter>("SourceState").Value = Agilent.SA.Types.SourceMode.On;
+			Param<IEnumParameter>("SourceState").Value = SourceMode.On;
 			Param<IAmplitudeParameter>("SourceAmplitude").Value = -12;
 			Type setupPanel = typeof(EscSourcePanelInfo).Assembly.GetType("Agilent.SA.Application.EscSourceSetupPanelInfo");
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(setupPanel)); return 0; });
@@ -402,7 +402,7 @@ namespace UiTests
 			Assert.True(WaitFor(() => (setup = Application.OpenForms.OfType<EscShowSetup>().FirstOrDefault(f => f.Visible)) != null));
 			Assert.Equal(Param<IAmplitudeParameter>("SourceAmplitude").ToString(), Text(setup, "labelAmptdValue"));
 			Assert.Equal("---", Text(setup, "labelSrcFreqMaxValue"));
-			Param<IEnumParameter>("SourceState").Value = Agilent.SA.Types.SourceMode.Connect;
+			Param<IEnumParameter>("SourceState").Value = SourceMode.Connect;
 			Assert.True(WaitFor(() => setup.Controls.Find("labelSrcFreqMaxValue", true).Single().Text == Param<IFrequencyParameter>("SourceMaxFrequency").ToString()));
 			Click(setup, "btnClose");
 			Assert.True(WaitFor(() => !setup.Visible));
