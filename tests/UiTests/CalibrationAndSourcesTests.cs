@@ -5,8 +5,11 @@ using System.Windows.Forms;
 using Agilent.SA.AppCommon;
 using Agilent.SA.Application;
 using Agilent.SA.Application.BbiqGuidedCal;
+using Agilent.SA.Application.Controls;
+using Agilent.SA.Application.SourceControlWindows;
 using Agilent.SA.Application.ResourceCatalog;
 using Agilent.SA.InstInterfaces;
+using Agilent.SA.Types;
 using Keysight.SA.Data;
 using Xunit;
 
@@ -30,13 +33,12 @@ namespace UiTests
 			ISystemDataService sds = InstrumentServiceProvider.GetService<ISystemDataService>();
 			if (sds == null) { StandInHost.StandInHostServices.Register(null); sds = InstrumentServiceProvider.GetService<ISystemDataService>(); }
 			m_system = (ParameterDictionary)sds.DataDictionary;
-			foreach (string port in new[] { "Isolation", "Cable I", "Cable IBar", "Cable Q", "Cable QBar", "Probe I", "Probe IBar", "Probe Q", "Probe QBar" })
-				if (!m_system.Contains("BBIQ CalTime " + port)) m_system.Add(new DoubleParameter("BBIQ CalTime " + port, port, 0, 0, double.MaxValue, "s"));
+			if (InstrumentServiceProvider.GetService<IMessageService>() == null) InstrumentServiceProvider.AddService<IMessageService>(new MessageService());
 			ManualResetEvent ready = new ManualResetEvent(false);
 			Thread ui = new Thread(() =>
 			{
 				Form form = new Form { Width = 1100, Height = 800 };
-				m_container = new SoftPanelContainer { AppPanelProvider = new PanelProvider(), Dock = DockStyle.Right };
+				m_container = new SoftPanelContainer { AppPanelProvider = new PanelProvider(), Dock = DockStyle.Right, ActiveFunction = new ActiveFunctionControl() };
 				form.Controls.Add(m_container);
 				// The soft keys post their drawing to the UI context registered as a service.
 				InstrumentServiceProvider.AddService<SynchronizationContext>(new WindowsFormsSynchronizationContext());
@@ -51,24 +53,9 @@ namespace UiTests
 			m_form = Ui(() => m_container.FindForm());
 		}
 
-		/// <summary>The external source parameters of the host (slot 0 the analyzer, 1 the internal source, 2 on external).</summary>
-		private void AddSourceParameters()
-		{
-			Func<string, string, string, ParameterArray> texts = (key, analyzer, tg) => new ParameterArray(Enumerable.Range(0, 6).Select(i => (IParameter)new TextParameter(key + i, key, i == 0 ? analyzer : i == 1 ? tg : "")));
-			foreach (IParameter p in new IParameter[] {
-				new TextParameter("SourceLanAddress", "LAN Address", "0.0.0.0"), new BooleanParameter("SourceVerifyInProgress", "Verify", false),
-				new IntParameter("SourceListUpdate", "Update", 0, 0, int.MaxValue), new IntParameter("SourceOrder", "Order", 0, 0, 5), new IntParameter("SourceOrderSelected", "Selected", 0, 0, 5) })
-				m_system[p.Key] = p;
-			m_system["SourceListAddress"] = texts("Address", "None", "ILB::TG");
-			m_system["SourceListManufacturer"] = texts("Manufacturer", "Analyzer", "Internal");
-			m_system["SourceListModel"] = texts("Model", "", "TG");
-			m_system["SourceListSerialNumber"] = texts("Serial", "", "");
-			m_system["SourceListVerifyState"] = new ParameterArray(Enumerable.Range(0, 6).Select(i => (IParameter)new EnumParameter<Agilent.SA.Types.ExternallSourceState>("Verify" + i, "Verify")));
-		}
-
 		public void Dispose()
 		{
-			Ui(() => { foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f == m_form || f is CalibrationStep || f is ShowAdapter).Reverse().ToList()) f.Close(); return 0; });
+			Ui(() => { foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f == m_form || f is CalibrationStep || f is ShowAdapter || f is EscShowSetup).Reverse().ToList()) f.Close(); return 0; });
 			InstrumentServiceProvider.AddService<SynchronizationContext>(m_programSync);
 		}
 
@@ -76,6 +63,22 @@ namespace UiTests
 		{
 			Assert.True(m_uiFault == null, m_uiFault?.ToString());
 			return m_form == null ? (T)m_container.Invoke(f) : (T)m_form.Invoke(f);
+		}
+
+		private T Param<T>(string name)
+		{
+			return m_system.SafeGet<T>(name);
+		}
+
+		/// <summary>Types the digits into the active function and ends them with the unit key (Enter when null).</summary>
+		private void Type(string digits, string unit)
+		{
+			Ui(() =>
+			{
+				foreach (char c in digits) m_container.ActiveFunction.InputText(Keys.D0 + (c - '0'));
+				if (unit == null) m_container.ActiveFunction.InputText(Keys.Return); else m_container.ActiveFunction.TerminateInput(unit);
+				return 0;
+			});
 		}
 
 		private bool WaitFor(Func<bool> condition)
@@ -187,27 +190,39 @@ namespace UiTests
 		/// <summary>Opens Add Source > LAN > LAN Address, types the address and verifies it; returns the source list as shown.</summary>
 		private string[] AddLanSource(string typed)
 		{
-			AddSourceParameters();
-			Agilent.SA.Application.SourceControlWindows.EscSelectSourcesControl list = Ui(() =>
-			{
-				var c = new Agilent.SA.Application.SourceControlWindows.EscSelectSourcesControl(m_system) { Dock = DockStyle.Fill };
-				m_form.Controls.Add(c);
-				c.ActivateControl();
-				c.UpdateSourceListForm();
-				m_container.SetContext(new SoftPanelActivationInfo(typeof(EscAddSourcePanelInfo), new object[] { null }));
-				return c;
-			});
+			EscSelectSourcesControl list = SourceList();
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscAddSourcePanelInfo), new object[] { null })); return 0; });
 			Press("Lan");
 			Press("Lan Address");
 			((IStringParameter)m_system["SourceLanAddress"]).Value = typed;
 			Assert.True(WaitFor(() => KeyInfo("Lan Address").SupplementalText == typed));
 			IIntParameter update = (IIntParameter)m_system["SourceListUpdate"];
+			int before = update.Value;
 			if (typed != "0.0.0.0")
 			{
 				Press("Verify Address");
-				Assert.True(WaitFor(() => update.Value == 1 && !((IBooleanParameter)m_system["SourceVerifyInProgress"]).Value));
+				Assert.True(WaitFor(() => update.Value == before + 1 && !((IBooleanParameter)m_system["SourceVerifyInProgress"]).Value));
 			}
 			else Assert.False(Ui(() => KeyInfo("Verify Address").Enabled));
+			return Shown(list);
+		}
+
+		/// <summary>The source list control, as the select source view shows it, on the test form.</summary>
+		private EscSelectSourcesControl SourceList()
+		{
+			return Ui(() =>
+			{
+				var c = new EscSelectSourcesControl(m_system) { Dock = DockStyle.Fill };
+				m_form.Controls.Add(c);
+				c.ActivateControl();
+				c.UpdateSourceListForm();
+				return c;
+			});
+		}
+
+		/// <summary>The VISA addresses the source list shows.</summary>
+		private string[] Shown(EscSelectSourcesControl list)
+		{
 			return Ui(() => list.Controls.Find("lvConnectedSources", true).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray());
 		}
 
@@ -215,7 +230,7 @@ namespace UiTests
 		public void AddLanSource_VerifiesTheTypedAddressAndListsIt()
 		{
 			string[] shown = AddLanSource("192.0.2.15");
-			Assert.Equal(new[] { "None", "INTERNAL" }, shown.Take(2));
+			Assert.Equal("None", shown[0]);
 			Assert.Equal("TCPIP0::192.0.2.15::INSTR", shown.Last());
 		}
 
@@ -230,18 +245,15 @@ namespace UiTests
 			Assert.Equal(added, AddLanSource(typed).Contains("TCPIP0::" + typed + "::INSTR"));
 		}
 	
-		/// <summary>Fresh I/Q input parameters of one channel ("I" or "Q") in the host's system data, where the panels find them.</summary>
+		/// <summary>The host's I/Q input parameters of one channel ("I" or "Q"), set single-ended, 50 Ω, set by no probe, Q apart from I.</summary>
 		private ParameterDictionary IqParameters(string ch)
 		{
-			ParameterDictionary dic = m_system;
-			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputConfig>("BBIQ InputConfig " + ch, "Differential", Agilent.SA.Types.BbiqInputConfig.Off));
-			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqInputImpedance>("BBIQ InputImpedance " + ch, "Input Z", Agilent.SA.Types.BbiqInputImpedance.Z50));
-			dic.Add(new TimeParameter("BBIQ InputSkew " + ch, "Skew", 0, -1e-7, 1e-7));
-			dic.Add(new BooleanParameter("BBIQ InputImp Set By Probe " + ch, "Z By Probe", false));
-			dic.Add(new BooleanParameter("BBIQ InputConfig " + ch + " Set By Probe", "Config By Probe", false));
-			dic.Add(new TextParameter("BBIQ Probe Model " + ch, "Probe", ""));
-			dic.Add(new OnOffParameter("BBIQ I/O Setup QSameAsI", "Q Same As I", OnOffValue.Off));
-			return dic;
+			((IEnumParameter)m_system["BBIQ InputConfig " + ch]).Value = BbiqInputConfig.Off;
+			((IEnumParameter)m_system["BBIQ InputImpedance " + ch]).Value = BbiqInputImpedance.Z50;
+			Param<IBooleanParameter>("BBIQ InputImp Set By Probe " + ch).Value = false;
+			Param<IBooleanParameter>("BBIQ InputConfig " + ch + " Set By Probe").Value = false;
+			Param<IOnOffParameter>("BBIQ I/O Setup QSameAsI").Value = OnOffValue.Off;
+			return m_system;
 		}
 
 		[Theory]
@@ -252,9 +264,9 @@ namespace UiTests
 			ParameterDictionary dic = IqParameters(ch);
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(panel)); return 0; });
 			Press(SoftpanelResources.Differential);
-			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputConfig " + ch]).Value, Agilent.SA.Types.BbiqInputConfig.On)));
+			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputConfig " + ch]).Value, BbiqInputConfig.On)));
 			Press("m_inputImpedanceButton");
-			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputImpedance " + ch]).Value, Agilent.SA.Types.BbiqInputImpedance.Z1M)));
+			Assert.True(WaitFor(() => Equals(((IEnumParameter)dic["BBIQ InputImpedance " + ch]).Value, BbiqInputImpedance.Z1M)));
 			// An input set by the probe cannot be changed from its key.
 			((IBooleanParameter)dic["BBIQ InputImp Set By Probe " + ch]).Value = true;
 			Assert.True(WaitFor(() => !KeyInfo("m_inputImpedanceButton").Enabled && KeyInfo("m_inputConfigButton").Enabled));
@@ -284,10 +296,7 @@ namespace UiTests
 		public void ProbeSetup_CalibrateLeadsToTheWizardAndClearCalibrationClearsIt()
 		{
 			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
-			ParameterDictionary dic = m_system;
-			dic.Add(new TextParameter("BBIQ Probe Model I", "Probe", "N1153A Probe"));
-			dic.Add(new BooleanParameter("BBIQ Probe Offset I Supported", "Offset", false));
-			dic.Add(new BooleanParameter("BBIQ Probe Coupling I Supported", "Coupling", false));
+			Param<IStringParameter>("BBIQ Probe Model I").Value = "N1153A Probe";
 			IDoubleParameter calTime = (IDoubleParameter)m_system["BBIQ CalTime Probe I"];
 			calTime.Value = 0;
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IProbeSetupPanelInfo))); return 0; });
@@ -309,10 +318,8 @@ namespace UiTests
 		public void IqMenu_ISetupBranchesToTheIChannelAndCableCalibrateOpensTheWizard()
 		{
 			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
-			ParameterDictionary dic = IqParameters("I");
-			dic.Add(new EnumParameter<Agilent.SA.Types.BbiqSignalInput>("BBIQ SignalInput", "I/Q Path", Agilent.SA.Types.BbiqSignalInput.IQ));
-			dic.Add(new DoubleParameter("BBIQ RefImpedance", "Ref Z", 50, 1, 1e6, "Ω"));
-			dic.Add(new BooleanParameter("BBIQ IndIQEnabled", "Independent I/Q", false));
+			IqParameters("I");
+			((IEnumParameter)m_system["BBIQ SignalInput"]).Value = BbiqSignalInput.IQ;
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IQPanelInfo))); return 0; });
 			Assert.True(WaitFor(() => KeyInfo("_pathIndIQButton") == null || !KeyInfo("_pathIndIQButton").Visible));
 			Press("_iSetup");
@@ -326,32 +333,273 @@ namespace UiTests
 		[Fact]
 		public void AddGpibSource_VerifiesTheAddressOnTheBusAndListsIt()
 		{
-			AddSourceParameters();
-			m_system["SourceGpibAddress"] = new IntParameter("SourceGpibAddress", "GPIB Address", 19, 0, 30);
-			m_system["GPIB Controller Enabled"] = new BooleanParameter("GPIB Controller Enabled", "GPIB Controller", true);
+			Param<IIntParameter>("SourceGpibAddress").Value = 19;
+			Param<IBooleanParameter>("GPIB Controller Enabled").Value = true;
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscGpibAddressPanelInfo))); return 0; });
 			Press("Verify Address");
 			IStringParameterArray list = (IStringParameterArray)m_system["SourceListAddress"];
-			Assert.True(WaitFor(() => ((IIntParameter)m_system["SourceListUpdate"]).Value == 1));
-			Assert.Contains("GPIB1::19::INSTR", list.Value.Cast<string>());
+			Assert.True(WaitFor(() => list.Value.Cast<string>().Contains("GPIB1::19::INSTR")));
+		}
+
+		[Fact]
+		public void SourceFrequency_TypedMultiplierReachesTheHost()
+		{
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo).Assembly.GetType("Agilent.SA.Application.EscFreqPanelInfo"))); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("Esc Mult Numer") != null));
+			Type("3", null);
+			Assert.Equal(3, Param<IIntParameter>("SourceFreqMultiNumerator").Value);
+			Press("Esc Mult Denom");
+			Type("2", null);
+			Assert.Equal(2, Param<IIntParameter>("SourceFreqMultiDenominator").Value);
+			Press("Esc Freq Offset");
+			Type("5", "MHz");
+			Assert.Equal(5e6, Param<IFrequencyParameter>("SourceFreqOffset").Value);
+		}
+
+		[Fact]
+		public void SourceAmplitude_TypedPowerReachesTheHost_TrackingKeysNeedASweptTg()
+		{
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo).Assembly.GetType("Agilent.SA.Application.EscAmpdPanelInfo"))); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("Esc Rf Power") != null));
+			Type("7", "-dBm");
+			Assert.Equal(-7, Param<IAmplitudeParameter>("SourceAmplitude").Value);
+			// The stand-in platform has no swept tracking generator.
+			Assert.Null(Ui(() => Key("Tracking Peak")));
+			Assert.Null(Ui(() => Key("Manual Track")));
+		}
+
+		[Fact]
+		public void SourceMode_OnKeySetsTheModeAndReturnsToTheSourceMenu()
+		{
+			IEnumParameter mode = Param<IEnumParameter>("SourceState");
+			mode.Value = SourceMode.Off;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourcePanelInfo), new object[] { new MeasurementViewContainer(), KeyState.Normal, null })); return 0; });
+			Press("m_escSourceModeBranchBtn");
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is EscSourceModePanelInfo));
+			Assert.Null(Ui(() => Key("m_button2")));
+			Press("On");
+			Assert.True(WaitFor(() => m_container.CurrentContextInfo is EscSourcePanelInfo));
+			Assert.Equal(SourceMode.On, mode.Value);
+		}
+
+		[Fact]
+		public void ShowSetup_NeedsASource_ShowsItsSettingsAndOnceConnectedItsCapabilities()
+		{
+			IStringParameter address = Param<IStringParameter>("SourceAddress");
+			address.Value = "";
+			Param<IEnumParameter>("SourceState").Value = SourceMode.On;
+			Param<IAmplitudeParameter>("SourceAmplitude").Value = -12;
+			Type setupPanel = typeof(EscSourcePanelInfo).Assembly.GetType("Agilent.SA.Application.EscSourceSetupPanelInfo");
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(setupPanel)); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("Show Source") != null && !KeyInfo("Show Source").Enabled));
+			// The panel reads the address as it opens.
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSourceModePanelInfo))); return 0; });
+			address.Value = "TCPIP0::192.0.2.15::INSTR";
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(setupPanel)); return 0; });
+			Assert.True(WaitFor(() => KeyInfo("Show Source") != null && KeyInfo("Show Source").Enabled));
+			m_form.BeginInvoke((Action)(() => Key("Show Source").PerformClick()));
+			EscShowSetup setup = null;
+			Assert.True(WaitFor(() => (setup = Application.OpenForms.OfType<EscShowSetup>().FirstOrDefault(f => f.Visible)) != null));
+			Assert.Equal(Param<IAmplitudeParameter>("SourceAmplitude").ToString(), Text(setup, "labelAmptdValue"));
+			Assert.Equal("---", Text(setup, "labelSrcFreqMaxValue"));
+			Param<IEnumParameter>("SourceState").Value = SourceMode.Connect;
+			Assert.True(WaitFor(() => setup.Controls.Find("labelSrcFreqMaxValue", true).Single().Text == Param<IFrequencyParameter>("SourceMaxFrequency").ToString()));
+			Click(setup, "btnClose");
+			Assert.True(WaitFor(() => !setup.Visible));
+		}
+
+		/// <summary>The stand-in has nothing on its buses: a scan ends, tells the list to update and finds no source.</summary>
+		[Theory]
+		[InlineData("Usb", "Scan USB Devices")]
+		[InlineData("Gpib", "Scan GPIB Devices")]
+		[InlineData("Lan", "Scan LAN Devices")]
+		public void BusScan_EndsAndFindsNothingOnTheStandInBus(string bus, string key)
+		{
+			Param<IBooleanParameter>("GPIB Controller Enabled").Value = true;
+			EscSelectSourcesControl list = SourceList();
+			string[] before = Shown(list);
+			IIntParameter update = Param<IIntParameter>("SourceListUpdate");
+			int updates = update.Value;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscAddSourcePanelInfo), new object[] { null })); return 0; });
+			Press(bus);
+			Press(key);
+			Assert.True(WaitFor(() => update.Value == updates + 1 && !Param<IBooleanParameter>("SourceVerifyInProgress").Value));
+			Assert.Equal(before, Shown(list));
+		}
+
+		[Theory]
+		[InlineData(typeof(EscGpibPanelInfo), "Scan GPIB Devices")]
+		[InlineData(typeof(EscGpibAddressPanelInfo), "Verify Address")]
+		public void Gpib_WithTheControllerDisabled_PostsAnErrorAndLooksForNothing(Type panel, string key)
+		{
+			Param<IBooleanParameter>("GPIB Controller Enabled").Value = false;
+			IIntParameter update = Param<IIntParameter>("SourceListUpdate");
+			int updates = update.Value;
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(panel)); return 0; });
+			Press(key);
+			object[] errors;
+			InstrumentServiceProvider.GetService<IMessageService>().GetShowErrorsItems(out errors);
+			Assert.Contains(errors.OfType<MessageOrStatusItem>(), e => e.Message == ApplicationResourceHelper.GetMessage(Agilent.SA.Application.ResourceCatalog.files.Common.CommonResources.GpibControllerDisabled));
+			Thread.Sleep(200);
+			Assert.False(Param<IBooleanParameter>("SourceVerifyInProgress").Value);
+			Assert.Equal(updates, update.Value);
+		}
+
+		[Fact]
+		public void SelectVerifyDelete_SelectTheHighlightedSourceVerifyItAndDeleteIt()
+		{
+			string address = AddLanSource("198.51.100.7").Last();
+			EscSelectSourcesControl list = SourceList();
+			int row = Array.IndexOf(Shown(list), address);
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSelectSourcePanelInfo), new object[] { new MeasurementViewContainer(), list })); return 0; });
+			Ui(() => { list.Controls.Find("lvConnectedSources", true).OfType<ListView>().Single().Items[row].Selected = true; return 0; });
+			Assert.True(WaitFor(() => Param<IIntParameter>("SourceOrder").Value == row));
+			Press("Select Source");
+			Assert.True(WaitFor(() => Text(list, "labelCurrentSource").EndsWith("at    " + address)));
+			Assert.Equal(address, Param<IStringParameter>("SourceAddress").Value);
+			// Verify asks the source again and shows that it answers.
+			Param<IEnumParameterArray>("SourceListVerifyState")[row].Value = ExternallSourceState.NOT_VERIFIED;
+			Assert.True(WaitFor(() => Text(list, "labelSourceVerify").StartsWith("This source has not been verified")));
+			Press("Verify Source");
+			Assert.True(WaitFor(() => !Param<IBooleanParameter>("SourceVerifyInProgress").Value && Text(list, "labelSourceVerify") == "This connection to this source has been verified"));
+			m_form.BeginInvoke((Action)(() => Key("Delete Source").PerformClick()));
+			Form confirm = null;
+			Assert.True(WaitFor(() => (confirm = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Text == "Delete Highlighted Source")) != null));
+			Ui(() => { confirm.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(); return 0; });
+			Assert.True(WaitFor(() => !Shown(list).Contains(address)));
+			Assert.Equal("", Param<IStringParameter>("SourceAddress").Value);
+			Assert.True(WaitFor(() => Text(list, "labelCurrentSource") == "None"));
 		}
 	}
 
-	/// <summary>In the started program the licence stand-in refuses, so the gated keys stay as the code gates them.</summary>
+	/// <summary>
+	/// The started program: the licence stand-in refuses, so the gated keys stay as the code gates
+	/// them; the user correction tables of Input/Output > Corrections.
+	/// </summary>
 	public class CalibrationAndSourcesGateTests
 	{
+		private readonly RunningProgram p = RunningProgram.Instance;
+
+		private MeasurementViewContainer View
+		{
+			get { return RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible); }
+		}
+
+		private SoftPanelContainer Panels
+		{
+			get { return View.PanelBase; }
+		}
+
+		/// <summary>The current measurement's data, where the panels find the start and stop frequency.</summary>
+		private IDataDictionary Data
+		{
+			get { return p.Ui(() => View.Measurement.DataDictionary); }
+		}
+
+		private void Open(SoftPanelActivationInfo panel)
+		{
+			p.Ui(() => Panels.SetContext(panel));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo != null && Panels.CurrentContextInfo.GetType() == panel.SoftPanelInfoType), panel.SoftPanelInfoType.Name);
+		}
+
+		/// <summary>Follows the branch of the current panel's key of that name.</summary>
+		private void Branch(string key, Type expected)
+		{
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.GetSoftKeyInfo(key).BranchContext));
+			Assert.True(p.WaitFor(() => expected.IsInstanceOfType(Panels.CurrentContextInfo)), key + " did not open " + expected.Name);
+		}
+
+		private void Press(string label)
+		{
+			p.Ui(() => RunningProgram.All(Panels).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label).PerformClick());
+			p.Settle();
+		}
+
 		[Fact]
 		public void StartedProgram_InputOutputMenuHidesTheUnlicensedIqKey()
 		{
-			RunningProgram program = RunningProgram.Instance;
-			ToolStripMenuItem io = program.MenuItem("Setup", "Input / Output");
-			program.Ui(() => io.PerformClick());
-			Assert.True(program.WaitFor(() =>
+			ToolStripMenuItem io = p.MenuItem("Setup", "Input / Output");
+			p.Ui(() => io.PerformClick());
+			Assert.True(p.WaitFor(() =>
 			{
-				SoftPanelInfo info = RunningProgram.All(program.Form).OfType<SoftPanelContainer>().Select(c => c.CurrentContextInfo).OfType<IOPanelInfo>().FirstOrDefault();
+				SoftPanelInfo info = RunningProgram.All(p.Form).OfType<SoftPanelContainer>().Select(c => c.CurrentContextInfo).OfType<IOPanelInfo>().FirstOrDefault();
 				ISoftKeyInfo iq = info?.InfoList.OfType<ISoftKeyInfo>().FirstOrDefault(k => k.Name == "_iqButton");
 				return iq != null && !iq.Visible && !iq.Enabled;
 			}));
+		}
+
+		[Fact]
+		public void StartedProgram_OutputConfigLeavesOutIqCalOut_TriggerOutputHidesSourcePointTrigger()
+		{
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
+			Branch("_outputConfigBtn", typeof(OutputConfigPanelInfo));
+			Assert.Null(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_bbiqCalOutBtn")));
+			Branch("m_trig1OutBtn", typeof(TriggerOutPanelInfo));
+			Assert.False(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sourcePointTriggerBtn").Visible));
+			Assert.True(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sweepingBtn").Visible));
+		}
+
+		[Fact]
+		public void Corrections_EditOpensTheSelectedCorrectionsTableEditor()
+		{
+			IDataDictionary data = Data;
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
+			Branch("_correctionsBtn", typeof(AmptdCorrPanel));
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrTableEditPanelInfo));
+			Assert.Equal(SoftpanelResources.EditCorrTitle + " " + data.SafeGet<IIntParameter>("AmpcorSelected").Value, p.Ui(() => Panels.CurrentContextInfo.Title));
+			Assert.True(data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value);
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
+		}
+
+		/// <summary>
+		/// Scale X Axis (page 2 of the limit-style correction editors) sets start and stop to the
+		/// selected table's first and last frequency with an eighth of its span on each side; a
+		/// frame beyond the frequency limits is refused with an error.
+		/// </summary>
+		[Theory]
+		[InlineData("", 1e9, 3e9, 0.75e9, 3.25e9)]
+		[InlineData("MPAdapter", 1e9, 3e9, 0.75e9, 3.25e9)]
+		[InlineData("MPAdapter", 10e6, 26e9, 0, 0)]
+		public void ScaleXAxis_FramesTheSelectedTable(string prefix, double first, double last, double start, double stop)
+		{
+			IDataDictionary data = Data;
+			IFrequencyParameter fa = data.SafeGet<IFrequencyParameter>("Start Frequency UI"), fb = data.SafeGet<IFrequencyParameter>("Stop Frequency UI");
+			p.Ui(() => { fa.Value = 2e9; fb.Value = 2.5e9; });
+			IIntParameter selected = data.SafeGet<IIntParameter>(prefix + "AmpcorSelected");
+			IListParameter table = data.SafeGet<IListParameterArray>(prefix + "AmpcorX")[selected.Value - 1];
+			p.Ui(() => { table.InsertListValue(table.Value.Length, first); table.InsertListValue(table.Value.Length, last); });
+			try
+			{
+				p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+				if (prefix == "")
+				{
+					Open(new SoftPanelActivationInfo(typeof(AmptdCorrPanel), new object[] { View, KeyState.Normal, KeyState.fixedOff }));
+					Press("Edit");
+				}
+				else
+					Open(new SoftPanelActivationInfo(typeof(MPAdapterCorrLimitTableEditPanelInfo), new object[] { data.SafeGet<IBooleanParameter>("MPAdapterAmpcorTableEditorState"),
+						InstrumentServiceProvider.GetService<AmpCorForm>().TableResult, "Frequency", "Amplitude", selected }));
+				Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is TableEditorPanelInfo));
+				Press("More");
+				Press("Scale X Axis");
+				if (stop == 0)
+				{
+					object[] errors;
+					InstrumentServiceProvider.GetService<IMessageService>().GetShowErrorsItems(out errors);
+					Assert.Contains(errors.OfType<MessageOrStatusItem>(), e => e.Message == "Start or Stop Freq out of range for current input settings");
+					start = 2e9; stop = 2.5e9;
+				}
+				Assert.Equal(start, fa.Value, 3);
+				Assert.Equal(stop, fb.Value, 3);
+			}
+			finally
+			{
+				p.Ui(() => { while (table.Value.Length > 0) table.RemoveListValue(0); Panels.Previous(); });
+			}
 		}
 	}
 }
