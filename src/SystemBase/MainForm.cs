@@ -1,4 +1,5 @@
 using System;
+using Agilent.SA.Application;
 using Agilent.SA.Application.Controls;
 using Agilent.SA.InstInterfaces;
 
@@ -12,6 +13,21 @@ namespace Agilent.Sa.SystemBase
 		protected override void CreateView()
 		{
 			_theAppView = new MeasurementsApplicationView(new InstrumentStyle(), _theApp);
+			// The application's data panels behind the Save Data and Recall Data keys.
+			_saveRecallService.Register(SaveRecallPanelType.Export, _theApp.ApplicationInfo.Name, new ExportDataBasePanel(_theApp.DataDictionary));
+			_saveRecallService.Register(SaveRecallPanelType.Import, _theApp.ApplicationInfo.Name, new ImportDataBasePanel(_theApp.DataDictionary));
+		}
+
+		/// <summary>File > Save: the state to the last state file (a dialog the first time).</summary>
+		protected override void OnSaveMenuClick(object sender, EventArgs e)
+		{
+			_saveRecallService.SaveStateToFile(true);
+		}
+
+		/// <summary>File > Save As: the state to a file chosen in the dialog.</summary>
+		protected override void OnSaveAsMenuClick(object sender, EventArgs e)
+		{
+			_saveRecallService.SaveAsStateToFile(true);
 		}
 	}
 }

@@ -24,6 +24,7 @@ namespace Agilent.Sa.SystemBase
 			InstrumentServiceProvider.AddService<IMessageService>(new MessageService());
 			InstrumentServiceProvider.AddService<Agilent.SA.Types.ISAScpiEvents>((MessageService)InstrumentServiceProvider.GetService<IMessageService>());
 			InstrumentServiceProvider.AddService<IPrintService>(new PrintService());
+			InstrumentServiceProvider.AddService<Agilent.SA.AppCommon.ISAResourceManagerFactory>(new ResourceManagerFactory());
 			ScpiInfo scpiInfo = new ScpiInfo();
 			InstrumentServiceProvider.AddService<IScpiInfo>(scpiInfo);
 			MainForm form = new MainForm();

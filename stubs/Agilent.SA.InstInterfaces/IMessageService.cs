@@ -15,6 +15,8 @@ namespace Agilent.SA.InstInterfaces
 		void PostAdvisoryMsg(string message);
 		/// <summary>Takes an advisory message with this text off the message line.</summary>
 		void ClearAdvisoryMsg(string message);
+		/// <summary>Empties the error queue and the message line (as SCPI *CLS), then raises ClsEvent.</summary>
+		void Cls();
 
 		/// <summary>The error history, oldest first (MessageOrStatusItem objects).</summary>
 		void GetShowErrorsItems(out object[] items);

@@ -9,7 +9,7 @@ using Keysight.SA.Data;
 
 namespace StandInHost
 {
-	public class StateManager : IStateManager, ISaveRecall
+	public class StateManager : IStateManager, ISaveRecall, Agilent.SA.Types.IDataSerializerContainer
 	{
 		private readonly SystemDataService m_system;
 		private readonly ApplicationContainer m_container;
@@ -79,6 +79,9 @@ namespace StandInHost
 			RecallState(fileName);
 			return true;
 		}
+
+		/// <summary>None: the stand-in host holds no trace, correction or other exportable data.</summary>
+		public Agilent.SA.Types.IDataSerializer FindDataSerializer(DataContainerType dataType) { return null; }
 
 		public bool ExportSequence(string fileName, bool hasSource, bool hasAnalyzer) { return false; }
 
