@@ -116,14 +116,12 @@ namespace Agilent.SA.IACUI
 
         public bool SaveStateToRegister(int register, string suffix)
         {
-            string fileName = RegisterFile(register, suffix);
-            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
-            return DoSaveStateToFile(ref fileName, suffix != ".trace", false, false);
+            return _ism.SaveRegister(register, suffix);
         }
 
         public bool RecallStateFromRegister(int register, string suffix)
         {
-            string fileName = RegisterFile(register, suffix);
+            string fileName = _ism.RegisterPath(register, suffix);
             return File.Exists(fileName) && DoRecallStateFromFile(fileName, suffix != ".trace");
         }
 
@@ -132,7 +130,7 @@ namespace Agilent.SA.IACUI
         /// </summary>
         public DateTime GetRegisterSavedDateTime(int register, string suffix)
         {
-            string fileName = RegisterFile(register, suffix);
+            string fileName = _ism.RegisterPath(register, suffix);
             return File.Exists(fileName) ? File.GetLastWriteTime(fileName) : DateTime.MinValue;
         }
 
@@ -288,11 +286,6 @@ namespace Agilent.SA.IACUI
                 string last = app == null ? null : app.LastStatePath;
                 return string.IsNullOrEmpty(last) ? Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) : Path.GetDirectoryName(last);
             }
-        }
-
-        private string RegisterFile(int register, string suffix)
-        {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Registers", "Register" + register + suffix);
         }
 
         public void Dispose()

@@ -17,17 +17,5 @@ namespace Agilent.Sa.SystemBase
 			_saveRecallService.Register(SaveRecallPanelType.Export, _theApp.ApplicationInfo.Name, new ExportDataBasePanel(_theApp.DataDictionary));
 			_saveRecallService.Register(SaveRecallPanelType.Import, _theApp.ApplicationInfo.Name, new ImportDataBasePanel(_theApp.DataDictionary));
 		}
-
-		/// <summary>File > Save: the state to the last state file (a dialog the first time).</summary>
-		protected override void OnSaveMenuClick(object sender, EventArgs e)
-		{
-			_saveRecallService.SaveStateToFile(true);
-		}
-
-		/// <summary>File > Save As: the state to a file chosen in the dialog.</summary>
-		protected override void OnSaveAsMenuClick(object sender, EventArgs e)
-		{
-			_saveRecallService.SaveAsStateToFile(true);
-		}
 	}
 }

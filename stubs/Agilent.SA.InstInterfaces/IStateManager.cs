@@ -13,6 +13,11 @@ namespace Agilent.SA.InstInterfaces
 		/// <summary>Saves the current state as the user preset.</summary>
 		void SaveUserPresetState();
 
+		/// <summary>Saves the state (suffix ".state") or trace (".trace") to the register's file and raises RegisterSaved; false when nothing was written.</summary>
+		bool SaveRegister(int register, string suffix);
+		/// <summary>The file of the register.</summary>
+		string RegisterPath(int register, string suffix);
+
 		/// <summary>Raised after a register was saved: register number and the suffix of its data type.</summary>
 		event Action<int, string> RegisterSaved;
 

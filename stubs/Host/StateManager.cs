@@ -56,10 +56,11 @@ namespace StandInHost
 			SaveState(UserPresetPath);
 		}
 
-		public void SaveRegister(int register, string suffix)
+		public bool SaveRegister(int register, string suffix)
 		{
-			SaveState(RegisterPath(register, suffix));
+			if (!Save(suffix == ".trace" ? DataContainerType.Trace : DataContainerType.State, RegisterPath(register, suffix), 0)) return false;
 			RegisterSaved?.Invoke(register, suffix);
+			return true;
 		}
 
 		/// <summary>The file last saved, by data type and index.</summary>
@@ -73,9 +74,12 @@ namespace StandInHost
 			return true;
 		}
 
+		/// <summary>Refuses a file that is not a state file (no lines, or a line other than "dictionary|key|value").</summary>
 		public bool Recall(DataContainerType type, string fileName, int index)
 		{
 			if (type != DataContainerType.State || !File.Exists(fileName)) return false;
+			string[] lines = File.ReadAllLines(fileName, Encoding.UTF8);
+			if (lines.Length == 0 || Array.Exists(lines, l => l.Split('|').Length != 3)) return false;
 			RecallState(fileName);
 			return true;
 		}

@@ -84,6 +84,38 @@ namespace UiTests
 			return (T)p.Form.EndInvoke(running);
 		}
 
+		private void Press(Keys chord)
+		{
+			p.Ui(() => RunningProgram.All(p.Form).OfType<Agilent.SA.Application.Controls.ApplicationView>().First().ProcessKeys(chord));
+			p.Settle();
+		}
+
+		/// <summary>The visible key of the current menu whose label starts so (ignoring case).</summary>
+		private SoftKey Key(string label)
+		{
+			return p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").Replace("\n", " ").StartsWith(label, StringComparison.OrdinalIgnoreCase)));
+		}
+
+		private void Click(string label)
+		{
+			SoftKey key = Key(label);
+			p.Ui(() => key.PerformClick());
+			p.Settle();
+		}
+
+		/// <summary>Clicks the key that opens a file dialog, chooses the path in it and waits for the key's work to end.</summary>
+		private void ClickAndChoose(string label, string path)
+		{
+			SoftKey key = Key(label);
+			IAsyncResult running;
+			Form dialog = Open(() => { key.PerformClick(); return null; }, out running);
+			Choose(dialog, path);
+			Finish<object>(running);
+			p.Settle();
+		}
+
+		private string Menu { get { return p.Ui(() => (Panels.CurrentContextInfo == null ? (object)Panels.CurrentContext : Panels.CurrentContextInfo).GetType().Name); } }
+
 		[Fact]
 		public void StatusBar_ShowsAndClearsTheMessageAndStatusLinesOfTheMessageService()
 		{
@@ -155,7 +187,7 @@ namespace UiTests
 			}
 		}
 
-		/// <summary>The errors panel's keys: Status shows the status line list, History the errors, Refresh re-reads the service, Next Page scrolls a page.</summary>
+		/// <summary>The errors panel's keys: Status shows the status line list, History the errors, Refresh re-reads the service, Next Page scrolls a page, Clear Error Queue empties the service's queue.</summary>
 		[Fact]
 		public void ErrorsPanelKeys_SwitchListsRefreshAndPage()
 		{
@@ -184,6 +216,12 @@ namespace UiTests
 			p.Ui(() => key("Previous Page").PerformClick());
 			Assert.True(p.WaitFor(() => list.TopItem.Index == 0));
 
+			p.Ui(() => key("Clear Error").PerformClick());
+			Assert.True(p.WaitFor(() => list.Items.Count == 0));
+			object[] left;
+			Messages.GetShowErrorsItems(out left);
+			Assert.Empty(left);
+
 			Messages.ClearStatusMsg("Source unleveled");
 			p.Ui(() => errors.Close());
 			p.Ui(() => panels.Previous());
@@ -208,7 +246,7 @@ namespace UiTests
 			Assert.Equal(Path.GetFullPath(path + ".state"), App.LastStatePath);
 		}
 
-		/// <summary>A cancelled save writes nothing; a later Save (not Save As) reuses the last file without a dialog; a trace recall the host refuses reports failure.</summary>
+		/// <summary>A cancelled save writes nothing; a later Save (not Save As) writes the current state to the last file without a dialog; a trace recall the host refuses reports failure.</summary>
 		[Fact]
 		public void SaveRecall_CancelReuseAndRefusedRecall()
 		{
@@ -222,14 +260,73 @@ namespace UiTests
 			dialog = Open(() => SaveRecall.SaveAsStateToFile(true), out running);
 			Choose(dialog, path);
 			Assert.True(Finish<bool>(running));
-			File.Delete(path);
+			p.Ui(() => CenterFrequency.Value = 3.5e9);
 			Assert.True(p.Ui(() => SaveRecall.SaveStateToFile(true)));
-			Assert.True(File.Exists(path));
+			Assert.Contains("|Center Frequency|3500000000", File.ReadAllText(path));
 
 			File.WriteAllText(Path.Combine(m_dir, "t.trace"), "");
 			dialog = Open(() => SaveRecall.RecallStateFromFile(false), out running);
 			Choose(dialog, Path.Combine(m_dir, "t.trace"));
 			Assert.False(Finish<bool>(running));
+		}
+
+		/// <summary>Save > State > To File, then Recall > State > From File: the changed parameter comes back, and each key returns from its menu.</summary>
+		[Fact]
+		public void StateKeys_ToFileAndFromFile_RestoreTheChangedParameter()
+		{
+			string path = Path.Combine(m_dir, "keys.state");
+			p.Ui(() => CenterFrequency.Value = 1.25e9);
+			Press(Keys.Control | Keys.S);
+			Click("State");
+			Assert.Equal("SaveStatePanelInfo", Menu);
+			ClickAndChoose("To File", path);
+			Assert.True(File.Exists(path));
+			Assert.NotEqual("SaveStatePanelInfo", Menu);
+
+			p.Ui(() => CenterFrequency.Value = 2.25e9);
+			Press(Keys.Control | Keys.R);
+			Click("State");
+			Assert.Equal("RecallStatePanelInfo", Menu);
+			ClickAndChoose("From File", path);
+			Assert.Equal(1.25e9, p.Ui(() => (double)CenterFrequency.Value));
+			Assert.Equal("RecallPanel", Menu);
+		}
+
+		/// <summary>Save > State > Register 2 saves (the key then shows the date), Recall > State > Register 2 restores.</summary>
+		[Fact]
+		public void StateRegisterKeys_SaveAndRecallRegister2()
+		{
+			p.Ui(() => CenterFrequency.Value = 1.75e9);
+			Press(Keys.Control | Keys.S);
+			Click("State");
+			Assert.Equal(new[] { "Register 1", "Register 2", "Register 3" }, p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().Where(k => k.Visible && k.LabelText1.StartsWith("Register")).Select(k => k.LabelText1).Take(3).ToArray()));
+			Click("Register 2");
+			Assert.Equal(DateTime.Now.ToShortDateString(), p.Ui(() => Key("Register 2").SupplementalText));
+
+			p.Ui(() => CenterFrequency.Value = 2.75e9);
+			Press(Keys.Control | Keys.R);
+			Click("State");
+			Click("Register 2");
+			Assert.Equal(1.75e9, p.Ui(() => (double)CenterFrequency.Value));
+		}
+
+		/// <summary>A register never saved (no file) and a file that is not a state file recall nothing: the parameter and the last state path stay.</summary>
+		[Fact]
+		public void Recall_OfAMissingOrBadFile_LeavesTheState()
+		{
+			StateManager states = (StateManager)InstrumentServiceProvider.GetService<IStateManager>();
+			File.Delete(states.RegisterPath(3, ".state"));
+			string bad = Path.Combine(m_dir, "bad.state");
+			File.WriteAllText(bad, "not a state\n");
+			p.Ui(() => CenterFrequency.Value = 1.1e9);
+			string last = App.LastStatePath;
+
+			Press(Keys.Control | Keys.R);
+			Click("State");
+			Click("Register 3");
+			ClickAndChoose("From File", bad);
+			Assert.Equal(1.1e9, p.Ui(() => (double)CenterFrequency.Value));
+			Assert.Equal(last, App.LastStatePath);
 		}
 
 		[Fact]
@@ -264,6 +361,7 @@ namespace UiTests
 		{
 			SoftPanelContainer panels = Panels;
 			Type t = typeof(ShowErrorsControl).Assembly.GetType(type, true);
+			System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener("/tmp/trace.txt"));System.Diagnostics.Trace.AutoFlush=true;
 			IDataObject ready = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
 			p.Ui(() => ready.Value = true);
 			p.Ui(() => panels.SetContext(t));
@@ -304,17 +402,104 @@ namespace UiTests
 			Assert.Equal(expected, p.Ui(() => tree.FindNode("DIAGnostic:TRESult:MARKer").Query.Execute()));
 		}
 
-		/// <summary>Import/export panels are registered per application: the form's service hands out the current application's, and none where nothing is registered.</summary>
+		/// <summary>Save > Data and Recall > Data open the data panels the main window registered for the application; exporting with no data serializer saves nothing and goes back.</summary>
 		[Fact]
-		public void ImportPanels_AreLookedUpForTheCurrentApplication()
+		public void DataKeys_OpenTheApplicationsRegisteredPanels()
 		{
-			SaveRecallService service = (SaveRecallService)SaveRecall;
-			Agilent.SA.Application.SoftPanelActivationInfo mine = new Agilent.SA.Application.SoftPanelActivationInfo(typeof(ShowErrorsControl).Assembly.GetType("Agilent.SA.IACUI.HalfDuplexCfgPanelInfo", true));
-			Agilent.SA.Application.SoftPanelActivationInfo other = new Agilent.SA.Application.SoftPanelActivationInfo(typeof(ShowErrorsControl).Assembly.GetType("Agilent.SA.IACUI.RFOutputPortPanelInfo", true));
-			service.Register(SaveRecallPanelType.Import, "OtherApp", other);
-			service.Register(SaveRecallPanelType.Import, InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplicationInfo.Name, mine);
-			Assert.Same(mine, service.GetPanelActivationInfo(SaveRecallPanelType.ImportPanel));
-			Assert.Null(service.GetPanelActivationInfo(SaveRecallPanelType.ExportData));
+			Agilent.SA.Application.ISaveRecallUI panels = (Agilent.SA.Application.ISaveRecallUI)SaveRecall;
+			Press(Keys.Control | Keys.S);
+			Click("Data");
+			Assert.Same(panels.GetPanelObj(SaveRecallPanelType.Export), p.Ui(() => Panels.CurrentContext));
+			Assert.IsType<Agilent.SA.Application.ExportDataBasePanel>(p.Ui(() => Panels.CurrentContext));
+			Click("Save As");
+			Assert.Equal("SavePanelInfo", Menu);
+			Assert.Single(p.Ui(() => Application.OpenForms.Cast<Form>().ToArray()));
+
+			Press(Keys.Control | Keys.R);
+			Click("Recall Data");
+			Assert.Same(panels.GetPanelObj(SaveRecallPanelType.Import), p.Ui(() => Panels.CurrentContext));
+			Assert.False(p.Ui(() => Key("Open").Enabled)); // no data type shown to open
+		}
+
+		/// <summary>Save > Screen Image lays the guide (headline and the image taken when Save opened) over the view; going back takes it away.</summary>
+		[Fact]
+		public void ScreenImageKey_ShowsTheSaveGuide()
+		{
+			Press(Keys.Control | Keys.S);
+			Click("Screen Image");
+			Agilent.SA.Application.Controls.SaveImageGuideControl guide = p.Ui(() => RunningProgram.All(p.Form).OfType<Agilent.SA.Application.Controls.SaveImageGuideControl>().Single());
+			Assert.Equal("Save Screen Image", p.Ui(() => guide.Headline));
+			Assert.Equal(SaveRecall.ScreenImageTempFilePath, p.Ui(() => guide.ImageLocation));
+			Assert.True(File.Exists(SaveRecall.ScreenImageTempFilePath));
+			p.Ui(() => Panels.Previous());
+			p.Settle();
+			Assert.Empty(p.Ui(() => RunningProgram.All(p.Form).OfType<Agilent.SA.Application.Controls.SaveImageGuideControl>().ToArray()));
+		}
+
+		/// <summary>The instrument file dialogs of SaveRecallService show their soft menus in the program's container: Save As the SaveAsPanel, Open the file open menu.</summary>
+		[Theory]
+		[InlineData(true, "SaveAsPanel")]
+		[InlineData(false, "FileOpenPanelInfo")]
+		public void InstrumentFileDialogs_ShowTheirSoftMenus(bool save, string menu)
+		{
+			SaveRecallService service = p.Ui(() => new SaveRecallService { ParentControl = p.Form, SoftPanelContainer = Panels });
+			IAsyncResult running;
+			Form dialog = Open(() => save ? service.SaveAsStateToFile(true) : service.RecallStateFromFile(true), out running);
+			try
+			{
+				Assert.Equal(menu, Menu);
+				Assert.True(p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().Count(k => k.Visible)) > 1);
+			}
+			finally
+			{
+				p.Ui(() => dialog.Close());
+				Assert.False(Finish<bool>(running));
+			}
+		}
+
+		/// <summary>
+		/// The output and test set menu (an I/O key only on a family with an external source; the
+		/// stand-in has none) branches to the RF output port and multiport adapter panels; its
+		/// direct test mode key stays hidden without the licence and the half-duplex key without
+		/// the hardware.
+		/// </summary>
+		[Theory]
+		[InlineData("Rf Output Port", "RFOutputPortPanelInfo")]
+		[InlineData("Multiport|MP Adapter Input Port", "MPAdapterInputPortPanelInfo")]
+		[InlineData("Multiport|MP Adapter Output Port", "MPAdapterOutputPortPanelInfo")]
+		[InlineData("Multiport|MP Adapter Duplex Mode|TDD|TDD", "MPAdapterDuplexTddTypePanelInfo")] // the first press selects TDD, the second branches
+		public void TestSetMenu_BranchesToThePortAndAdapterPanels(string keys, string menu)
+		{
+			IDataObject ready = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
+			p.Ui(() => ready.Value = true);
+			try
+			{
+				Type t = typeof(Agilent.SA.Application.SavePanelInfo).Assembly.GetType("Agilent.SA.Application.RFOutputPortTestSetConfigPanelInfo", true);
+				p.Ui(() => Panels.SetContext(new Agilent.SA.Application.SoftPanelActivationInfo(t, new object[] { null, KeyState.Normal, KeyState.Disabled })));
+				p.Settle();
+				Assert.Equal(2, p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().Count(k => k.Visible)));
+				foreach (string key in keys.Split('|'))
+					Click(key);
+				Assert.Equal(menu, Menu);
+			}
+			finally
+			{
+				p.Ui(() => ready.Value = false);
+				p.Ui(() => ((IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Duplex Mode"]).Value = MultiportAdapterDuplexMode.FDD);
+			}
+		}
+
+		/// <summary>The I/O menu has no AUX I/O key: the LISN licence is refused (the panel itself is opened behind the gate above).</summary>
+		[Fact]
+		public void InputOutputMenu_HidesAuxIoWithoutTheLisnLicence()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Assert.Equal("IOPanelInfo", Menu);
+			Func<string[]> labels = () => p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().Where(k => k.Visible).Select(k => k.LabelText1).ToArray());
+			string[] first = labels();
+			Click("More");
+			Assert.Contains("Freq Ref In", labels());
+			Assert.DoesNotContain("AUX I/O", first.Concat(labels()));
 		}
 	}
 }
