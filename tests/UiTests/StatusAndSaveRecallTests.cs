@@ -310,6 +310,17 @@ namespace UiTests
 			Assert.Equal(1.75e9, p.Ui(() => (double)CenterFrequency.Value));
 		}
 
+		/// <summary>The Save menu has no Trace key for this application (only SAMS and RTSA save traces); Recall > Trace opens the trace registers.</summary>
+		[Fact]
+		public void TraceKeys_SaveHidesIt_RecallOpensTheTraceRegisters()
+		{
+			Press(Keys.Control | Keys.S);
+			Assert.DoesNotContain("Trace", p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().Where(k => k.Visible).Select(k => k.LabelText1).ToArray()));
+			Press(Keys.Control | Keys.R);
+			Click("Trace");
+			Assert.Equal("RecallTracePanelInfo", Menu);
+		}
+
 		/// <summary>A register never saved (no file) and a file that is not a state file recall nothing: the parameter and the last state path stay.</summary>
 		[Fact]
 		public void Recall_OfAMissingOrBadFile_LeavesTheState()
