@@ -228,14 +228,14 @@ namespace UiTests
 		}
 
 		[Fact]
-		public void SaveStateToFile_AndOpenStateRecall_RestoreTheChangedParameter()
+		public void FileSaveAsState_AndOpenStateRecall_RestoreTheChangedParameter()
 		{
 			string path = Path.Combine(m_dir, "mine");
 			p.Ui(() => CenterFrequency.Value = 1.5e9);
 			IAsyncResult running;
-			Form dialog = Open(() => SaveRecall.SaveAsStateToFile(true), out running);
+			Form dialog = Open(() => { p.MenuItem("File", "Save As ...", "State").PerformClick(); return null; }, out running);
 			Choose(dialog, path);
-			Assert.True(Finish<bool>(running));
+			Finish<object>(running);
 			Assert.True(File.Exists(path + ".state"));
 
 			p.Ui(() => CenterFrequency.Value = 2.5e9);

@@ -32,6 +32,16 @@ namespace Agilent.SA.Application.Controls
 			_measBar = new MeasurementBar();
 			_measBar.Dock = DockStyle.Top;
 			Controls.Add(_measBar);
+			// File > Save and Save As: the state and the screen image, through the save/recall service.
+			_saveMenu.Add(new MenuEntry { Name = "State", Callback = (s, e) => SaveRecall.SaveStateToFile(true) });
+			_saveMenu.Add(new MenuEntry { Name = "Screen Image", Callback = (s, e) => SaveRecall.SaveScreenImageToFile() });
+			_saveAsMenu.Add(new MenuEntry { Name = "State", Callback = (s, e) => SaveRecall.SaveAsStateToFile(true) });
+			_saveAsMenu.Add(new MenuEntry { Name = "Screen Image", Callback = (s, e) => SaveRecall.SaveAsScreenImageToFile() });
+		}
+
+		private static ISaveRecallService SaveRecall
+		{
+			get { return InstrumentServiceProvider.GetService<ISaveRecallService>(); }
 		}
 
 		/// <summary>
