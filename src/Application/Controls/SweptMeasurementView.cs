@@ -25,6 +25,7 @@ namespace Agilent.SA.Application.Controls
 		{
 			m_data = measurement.DataDictionary;
 			m_graph = new SpectrumGraphwithMeters(m_data);
+			m_graph.YUnitConversion.CurrentUnit = Agilent.SA.Types.YUnitType.DBM;
 			ResultsView view = new ResultsView();
 			view.AddLayout(LayoutName, LayoutType.Single, new List<Control> { m_graph });
 			view.ActiveLayout(LayoutName, 1);
