@@ -362,6 +362,45 @@ namespace UiTests
 			}
 		}
 
+		/// <summary>
+		/// The clock characterization wizard on the started program's alignment service: step 1 holds
+		/// the measurements and lets Next on once the hardware is ready, Next characterizes, Back goes
+		/// to step 1 without a second hold, the last step lets the measurements run again.
+		/// </summary>
+		[Fact]
+		public void AlignCharacterizeClock_RunsEachStepOnTheAlignmentService()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			AlignmentService align = (AlignmentService)InstrumentServiceProvider.GetService<IAlignmentService>();
+			int runs = align.ClockCharacterizations;
+			AlignCharacterizeClock wizard = p.Ui(() => { AlignCharacterizeClock w = new AlignCharacterizeClock(); w.Show(); return w; });
+			Func<string, Control> item = name => wizard.Controls.Find(name, true).Single();
+			Func<string> step = () => item("lblStepNum").Text + " " + item("lblStepInfo").Text;
+			try
+			{
+				Assert.True(p.WaitFor(() => item("btnNext").Enabled));
+				Assert.True(align.MeasurementsHeld);
+				Assert.Equal("Step 1: " + Agilent.SA.Application.ResourceCatalog.SoftpanelResources.CharClockConnectCable, p.Ui(step));
+				p.Ui(() => ((Button)item("btnNext")).PerformClick());
+				Assert.Equal(runs + 1, align.ClockCharacterizations);
+				Assert.Equal("Step 2: " + Agilent.SA.Application.ResourceCatalog.SoftpanelResources.CharClockDisconnectCable, p.Ui(step));
+				Assert.False(p.Ui(() => item("lblErrorOccurred").Visible));
+				p.Ui(() => ((Button)item("btnBack")).PerformClick());
+				Assert.True(p.Ui(() => step().StartsWith("Step 1:") && item("btnNext").Enabled && !item("btnBack").Enabled));
+				p.Ui(() => ((Button)item("btnNext")).PerformClick());
+				p.Ui(() => ((Button)item("btnNext")).PerformClick());
+				Assert.Equal("Step 3: " + Agilent.SA.Application.ResourceCatalog.SoftpanelResources.CharClockComplete, p.Ui(step));
+				Assert.Equal(runs + 2, align.ClockCharacterizations);
+				Assert.True(p.WaitFor(() => !align.MeasurementsHeld));
+				Assert.False(p.Ui(() => item("btnNext").Enabled));
+			}
+			finally
+			{
+				p.Ui(() => ((Button)item("btnExit")).PerformClick());
+			}
+			Assert.True(p.WaitFor(() => wizard.IsDisposed || !wizard.Visible));
+		}
+
 		[Fact]
 		public void ParameterTextBox_FollowsTheValueAndEnabledOfItsParameter()
 		{
