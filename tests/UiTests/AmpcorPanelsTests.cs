@@ -78,6 +78,35 @@ namespace UiTests
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
 		}
 
+		/// <summary>
+		/// Correction Group > Edit > Load Correction From: the file keys of the selected range show
+		/// the range's files; a file's Remove File From Range takes it out of the range and back on
+		/// the file keys; with no file there, the key is off.
+		/// </summary>
+		[Fact]
+		public void GroupEdit_LoadCorrectionFrom_RemovesAFileOfTheRange()
+		{
+			IListParameter files = (IListParameter)Data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFile")[0];
+			p.Ui(() => ((HppCclUtil.Delegate_int_int_string)Data["AmpcorGroupLoadFromFile"])(0, 1, "band2.csv"));
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo));
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			Func<string, SoftKey> key = label => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label);
+			Assert.Equal("band2.csv", p.Ui(() => key("Range 1 File 2").SupplementalText));
+
+			Branch("Range 1 File 2", "SpecifyFilePanelInfo");
+			Press("Remove File From Range");
+			Assert.Equal("", (string)((Keysight.SA.Data.IParameter<Keysight.Ccl.Api.UI.ListValue>)files).Value[1]);
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			Assert.Equal("", p.Ui(() => key("Range 1 File 2").SupplementalText ?? ""));
+			Branch("Range 1 File 2", "SpecifyFilePanelInfo");
+			Assert.False(p.Ui(() => key("Remove File From Range").Enabled));
+			p.Ui(() => { Panels.Previous(); Panels.Previous(); Panels.Previous(); });
+		}
+
 		[Fact]
 		public void Rfio1Device_CorrectAnalyzerSetsTheSelectedSetsDevice_AndReturns()
 		{
