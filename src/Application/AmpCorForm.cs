@@ -1,8 +1,10 @@
+using System;
 using Agilent.SA.Application.Controls;
 using Agilent.SA.Application.Controls.ResultControls;
 using Keysight.SA.Data;
 using Agilent.SA.Graph.DrawEngine;
 using Agilent.SA.InstInterfaces;
+using Agilent.Sa.SystemBase;
 using Agilent.SA.Instrument.FrontPanel;
 using Agilent.SA.Instrument.Shared;
 using Agilent.SA.Instrument.Shared.Utils;
@@ -25,6 +27,8 @@ namespace Agilent.SA.Application
         private CorrectionGraphControl _correctionGraphControl;
 
         private bool _layoutDone;
+        private IBooleanParameter _tableEditorState;
+        private IResultsView _previousView;
         private bool _disposed;
 
         public AmpCorForm()
@@ -139,6 +143,36 @@ namespace Agilent.SA.Application
             get { return _ampcorTableEditorView.TableEditorResult; }
         }
 
+        /// <summary>
+        /// Input/Output > Corrections > Edit turns the editor state on: the form starts on the
+        /// selected correction and its view takes the active measurement view's place until the
+        /// state goes off again.
+        /// </summary>
+        private void OnTableEditorStateChanged(object sender, EventArgs e)
+        {
+            ApplicationFormBase form = InstrumentServiceProvider.GetService<IContainerForm>() as ApplicationFormBase;
+            IApplicationView appView = form == null ? null : form.CurrentAppView as IApplicationView;
+            MeasurementViewContainer measView = appView == null ? null : appView.ActiveMeasurementView as MeasurementViewContainer;
+            if (_tableEditorState.Value)
+            {
+                Start();
+                if (measView != null && measView.CurrentView != _ampcorTableEditorView)
+                {
+                    _previousView = measView.CurrentView;
+                    _ampcorTableEditorView.SetActiveView(measView);
+                }
+            }
+            else
+            {
+                Stop();
+                if (measView != null && measView.CurrentView == _ampcorTableEditorView)
+                {
+                    measView.ActiveView(_previousView);
+                    measView.RemoveView(_ampcorTableEditorView);
+                }
+            }
+        }
+
         private void Initialize()
         {
             ISystemDataService dataService = InstrumentServiceProvider.GetService<ISystemDataService>();
@@ -151,6 +185,10 @@ namespace Agilent.SA.Application
                 _ampcorTableEditorView.ViewName = "CommonAmpcorTableEditorView";
 
                 _ampcorTableEditorView.TableEditorResult.BindStateSource(dataParameter);
+                _tableEditorState = dataParameter;
+                // Started before the graph's handlers see the editor on, stopped after they saw it off.
+                _tableEditorState.ValueChanged += (s, e) => { if (_tableEditorState.Value) OnTableEditorStateChanged(s, e); };
+                _tableEditorState.AfterValueChanged += (s, e) => { if (!_tableEditorState.Value) OnTableEditorStateChanged(s, e); };
 
                 _correctionGraphControl = new CorrectionGraphControl(dataService.DataDictionary);
                 _correctionGraphControl.Dock = DockStyle.Fill;

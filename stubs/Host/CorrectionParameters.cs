@@ -20,7 +20,7 @@ namespace StandInHost
 			return l;
 		}
 
-		private static SAListParameter<double> Freqs(string key) { return new SAListParameter<double>(key, "Frequency", CorrectionPoints, new FrequencyParameter()); }
+		private static SAListParameter<double> Freqs(string key) { return new SAListParameter<double>(key, "Frequency", CorrectionPoints, new FrequencyParameter("", "Frequency", 0, double.MinValue, double.MaxValue)); }
 
 		private static SAListParameter<double> Levels(string key) { return new SAListParameter<double>(key, "Amplitude", CorrectionPoints, new AmplitudeParameter("", "Amplitude", 0, -1000, 1000, "dB")); }
 

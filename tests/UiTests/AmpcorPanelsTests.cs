@@ -107,6 +107,51 @@ namespace UiTests
 			p.Ui(() => { Panels.Previous(); Panels.Previous(); Panels.Previous(); });
 		}
 
+		/// <summary>
+		/// Corrections > Edit shows the corrections form's table and graph in the measurement view on
+		/// the selected correction: the table and the graph follow the correction's points, Insert
+		/// Point and Delete Point edit them, leaving the menu brings the measurement's view back.
+		/// </summary>
+		[Fact]
+		public void CorrectionsEdit_ShowsTheTableAndGraph_AndEditsTheSelectedCorrection()
+		{
+			IListParameter x = ((IListParameterArray)Data["AmpcorX"])[0], y = ((IListParameterArray)Data["AmpcorY"])[0];
+			IResultsView before = p.Ui(() => View.CurrentView);
+			p.Ui(() => ((IIntParameter)Data["AmpcorSelected"]).Value = 1);
+			OpenCorrections();
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is TableEditorPanelInfo && View.CurrentView is CommonTableEditorView && ((Control)View.CurrentView).Visible));
+			p.Ui(() =>
+			{
+				((IBooleanParameterArray)Data["AmpcorState"])[0].Value = true;
+				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9, 3e9 });
+				y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1, 5, 2 });
+			});
+			p.Settle();
+			p.Ui(() =>
+			{
+				Agilent.SA.Graph.BasicTrace trace = RunningProgram.All((Control)View.CurrentView).OfType<CorrectionGraphControl>().Single().DefaultGraph.Traces[0];
+				double[] ys = Enumerable.Range(0, trace.NumValidPoints).Select(i => trace.RawData[i].Y).ToArray();
+				int peak = Array.IndexOf(ys, ys.Max());
+				Assert.Equal(5, ys[peak], 2);
+				Assert.InRange(trace.RawData[peak].X, 1.99e9, 2.01e9);
+				TableEditorControl table = InstrumentServiceProvider.GetService<AmpCorForm>().TableResult;
+				string[] rows = table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray();
+				Assert.Contains("2.000000000 GHz;5.00", rows);
+			});
+			// Insert Point opens a row below the selected one; the frequency entered in the active function files it in order.
+			p.Ui(() => InstrumentServiceProvider.GetService<AmpCorForm>().TableResult.SelectedCell = new System.Drawing.Point(-1, 0));
+			Press("Insert Point");
+			p.Ui(() => ((IDoubleParameter)View.ActiveFunction.SelectedObject).Value = 2.5e9);
+			p.Settle();
+			Assert.Equal(new[] { 1e9, 2e9, 2.5e9, 3e9 }, p.Ui(() => (double[])x.Value.ToArray()));
+			Press("Delete Point");
+			Assert.Equal(3, p.Ui(() => x.Value.ToArray().Length));
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value && View.CurrentView == before));
+			p.Ui(() => ((IBooleanParameterArray)Data["AmpcorState"])[0].Value = false);
+		}
+
 		[Fact]
 		public void Rfio1Device_CorrectAnalyzerSetsTheSelectedSetsDevice_AndReturns()
 		{

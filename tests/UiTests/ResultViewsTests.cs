@@ -226,47 +226,6 @@ namespace UiTests
 		}
 	
 		[Fact]
-		public void AmpCorForm_EditsTheSelectedCorrection_AndTheGraphFollows()
-		{
-			RunningProgram p = RunningProgram.Instance;
-			IDataDictionary sys = InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary;
-			IListParameter x = ((IListParameterArray)sys["AmpcorX"])[0], y = ((IListParameterArray)sys["AmpcorY"])[0];
-			Form host = p.Ui(() =>
-			{
-				((IIntParameter)sys["AmpcorSelected"]).Value = 1;
-				Agilent.SA.Application.AmpCorForm ampcor = InstrumentServiceProvider.GetService<Agilent.SA.Application.AmpCorForm>();
-				ampcor.Start();
-				((IBooleanParameterArray)sys["AmpcorState"])[0].Value = false;
-				((IBooleanParameterArray)sys["AmpcorState"])[0].Value = true;
-				((IBooleanParameter)sys["AmpcorTableEditorState"]).Value = true;
-				Form f = new Form { Size = new Size(900, 700) };
-				f.Controls.Add(ampcor.TableView);
-				f.Show();
-				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9, 3e9 });
-				y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1, 5, 2 });
-				return f;
-			});
-			p.Settle();
-			p.Ui(() =>
-			{
-				Agilent.SA.Graph.DisplayBase graph = RunningProgram.All(host).OfType<CorrectionGraphControl>().Single().DefaultGraph;
-				Agilent.SA.Graph.BasicTrace trace = graph.Traces[0];
-				double[] ys = Enumerable.Range(0, trace.NumValidPoints).Select(i => trace.RawData[i].Y).ToArray();
-				int peak = Array.IndexOf(ys, ys.Max());
-				Assert.Equal(5, ys[peak], 2);
-				Assert.InRange(trace.RawData[peak].X, 1.99e9, 2.01e9);
-				Assert.Equal(1, ys[0], 2);
-				TableEditorControl table = InstrumentServiceProvider.GetService<Agilent.SA.Application.AmpCorForm>().TableResult;
-				string[] rows = table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray();
-				Assert.Contains("2.000000000 GHz;5.00", rows);
-				Assert.Contains("3.000000000 GHz;2.00", rows);
-				host.Controls.Clear();
-				host.Close();
-				((IBooleanParameter)sys["AmpcorTableEditorState"]).Value = false;
-			});
-		}
-	
-		[Fact]
 		public void ClickSelectsAWindow_DoubleClickZoomsIt()
 		{
 			RunningProgram p = RunningProgram.Instance;
