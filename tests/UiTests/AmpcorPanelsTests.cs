@@ -152,6 +152,48 @@ namespace UiTests
 			p.Ui(() => ((IBooleanParameterArray)Data["AmpcorState"])[0].Value = false);
 		}
 
+		/// <summary>
+		/// The multiport adapter's Corrections menu (its key needs the adapter's licence, which the
+		/// stand-in refuses: opened as that key would, with the adapter connected): Edit shows the
+		/// adapter's correction table and a graph that follows the adapter's correction, not the
+		/// analyzer's.
+		/// </summary>
+		[Fact]
+		public void MPAdapterCorrectionsEdit_ShowsTheAdaptersCorrectionInTheTable()
+		{
+			IListParameter x = ((IListParameterArray)Data["MPAdapterAmpcorX"])[0], y = ((IListParameterArray)Data["MPAdapterAmpcorY"])[0];
+			IBooleanParameter ready = Data.SafeGet<IBooleanParameter>("Multiport Adapter Ready");
+			IResultsView before = p.Ui(() => View.CurrentView);
+			p.Ui(() => { ready.Value = true; ((IIntParameter)Data["MPAdapterAmpcorSelected"]).Value = 1; });
+			try
+			{
+				p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel).Assembly.GetType("Agilent.SA.Application.MPAdapterAmptdCorrPanelInfo"), View, null, null)));
+				Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "MPAdapterAmptdCorrPanelInfo"));
+				Press("Edit");
+				Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is MPAdapterTableEditPanelInfo && View.CurrentView is CommonTableEditorView));
+				p.Ui(() =>
+				{
+					x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9 });
+					y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { -3, -4 });
+				});
+				p.Settle();
+				p.Ui(() =>
+				{
+					TableEditorControl table = RunningProgram.All((Control)View.CurrentView).OfType<TableEditorControl>().Single();
+					Assert.Same(InstrumentServiceProvider.GetService<MPAdapterAmpCorForm>().TableView.TableEditorResult, table);
+					string[] rows = table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray();
+					Assert.Contains("1.000000000 GHz;-3.00", rows);
+					Assert.Contains("2.000000000 GHz;-4.00", rows);
+				});
+				p.Ui(() => Panels.Previous());
+				Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("MPAdapterAmpcorTableEditorState").Value && View.CurrentView == before));
+			}
+			finally
+			{
+				p.Ui(() => ready.Value = false);
+			}
+		}
+
 		[Fact]
 		public void Rfio1Device_CorrectAnalyzerSetsTheSelectedSetsDevice_AndReturns()
 		{
