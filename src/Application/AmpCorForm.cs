@@ -27,8 +27,6 @@ namespace Agilent.SA.Application
         private CorrectionGraphControl _correctionGraphControl;
 
         private bool _layoutDone;
-        private IBooleanParameter _tableEditorState;
-        private IResultsView _previousView;
         private bool _disposed;
 
         public AmpCorForm()
@@ -144,33 +142,44 @@ namespace Agilent.SA.Application
         }
 
         /// <summary>
-        /// Input/Output > Corrections > Edit turns the editor state on: the form starts on the
-        /// selected correction and its view takes the active measurement view's place until the
-        /// state goes off again.
+        /// While the editor state is on (a Corrections > Edit menu), the view takes the active
+        /// measurement view's place; start runs before the editor's own handlers see the state on,
+        /// stop after they saw it off, and the view shown before comes back.
         /// </summary>
-        private void OnTableEditorStateChanged(object sender, EventArgs e)
+        internal static void ShowWhileEditing(IBooleanParameter state, ResultsView view, Action start, Action stop)
         {
-            ApplicationFormBase form = InstrumentServiceProvider.GetService<IContainerForm>() as ApplicationFormBase;
-            IApplicationView appView = form == null ? null : form.CurrentAppView as IApplicationView;
-            MeasurementViewContainer measView = appView == null ? null : appView.ActiveMeasurementView as MeasurementViewContainer;
-            if (_tableEditorState.Value)
+            IResultsView previous = null;
+            Func<MeasurementViewContainer> measView = () =>
             {
-                Start();
-                if (measView != null && measView.CurrentView != _ampcorTableEditorView)
-                {
-                    _previousView = measView.CurrentView;
-                    _ampcorTableEditorView.SetActiveView(measView);
-                }
-            }
-            else
+                ApplicationFormBase form = InstrumentServiceProvider.GetService<IContainerForm>() as ApplicationFormBase;
+                IApplicationView appView = form == null ? null : form.CurrentAppView as IApplicationView;
+                return appView == null ? null : appView.ActiveMeasurementView as MeasurementViewContainer;
+            };
+            state.ValueChanged += (s, e) =>
             {
-                Stop();
-                if (measView != null && measView.CurrentView == _ampcorTableEditorView)
+                MeasurementViewContainer mv = state.Value ? measView() : null;
+                if (state.Value)
+                    start();
+                if (mv != null && mv.CurrentView != view)
                 {
-                    measView.ActiveView(_previousView);
-                    measView.RemoveView(_ampcorTableEditorView);
+                    previous = mv.CurrentView;
+                    if (view is AdvancedTableEditorView)
+                        ((AdvancedTableEditorView)view).SetActiveView(mv);
+                    else
+                        mv.ActiveView(view);
                 }
-            }
+            };
+            state.AfterValueChanged += (s, e) =>
+            {
+                MeasurementViewContainer mv = state.Value ? null : measView();
+                if (!state.Value)
+                    stop();
+                if (mv != null && mv.CurrentView == view)
+                {
+                    mv.ActiveView(previous);
+                    mv.RemoveView(view);
+                }
+            };
         }
 
         private void Initialize()
@@ -185,10 +194,7 @@ namespace Agilent.SA.Application
                 _ampcorTableEditorView.ViewName = "CommonAmpcorTableEditorView";
 
                 _ampcorTableEditorView.TableEditorResult.BindStateSource(dataParameter);
-                _tableEditorState = dataParameter;
-                // Started before the graph's handlers see the editor on, stopped after they saw it off.
-                _tableEditorState.ValueChanged += (s, e) => { if (_tableEditorState.Value) OnTableEditorStateChanged(s, e); };
-                _tableEditorState.AfterValueChanged += (s, e) => { if (!_tableEditorState.Value) OnTableEditorStateChanged(s, e); };
+                ShowWhileEditing(dataParameter, _ampcorTableEditorView, Start, Stop);
 
                 _correctionGraphControl = new CorrectionGraphControl(dataService.DataDictionary);
                 _correctionGraphControl.Dock = DockStyle.Fill;

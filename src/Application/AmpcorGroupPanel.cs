@@ -45,6 +45,8 @@ namespace Agilent.SA.Application
 				s_tableEditorView = new AmpCorGroupTableEditorView(data);
 				s_tableEditorView.TableEditorResult.BindDataSource(data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFile"),
 					data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFileError"));
+				s_tableEditorView.LayoutView();
+				AmpCorForm.ShowWhileEditing(data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState"), s_tableEditorView, () => { }, () => { });
 			}
 			_editBtn = SoftKeyInfoFactory.CreateInstance(_editBtn);
 			_editBtn.ButtonStyle = BranchStyle.OneLabel;

@@ -1,10 +1,8 @@
-using System;
 using Agilent.SA.Application.Controls;
 using Agilent.SA.Application.Controls.ResultControls;
 using Keysight.SA.Data;
 using Agilent.SA.Graph.DrawEngine;
 using Agilent.SA.InstInterfaces;
-using Agilent.Sa.SystemBase;
 using Agilent.SA.Instrument.FrontPanel;
 using Agilent.SA.Instrument.Shared;
 using Agilent.SA.Instrument.Shared.Utils;
@@ -25,8 +23,6 @@ namespace Agilent.SA.Application
     {
         private CommonTableEditorView m_ampcorTableEditorView;
         private CorrectionGraphControl m_CorrectionGraphControl;
-        private IBooleanParameter m_tableEditorState;
-        private IResultsView m_previousView;
         private bool m_layoutDone;
         private bool _disposed;
 
@@ -133,35 +129,6 @@ namespace Agilent.SA.Application
         {
             get { return m_ampcorTableEditorView; }
         }
-
-        /// <summary>
-        /// The editor (Multiport Adapter > Corrections > Edit) starts the form on the selected
-        /// correction and shows its view in the active measurement view until it closes.
-        /// </summary>
-        private void OnTableEditorStateChanged(object sender, EventArgs e)
-        {
-            ApplicationFormBase form = InstrumentServiceProvider.GetService<IContainerForm>() as ApplicationFormBase;
-            IApplicationView appView = form == null ? null : form.CurrentAppView as IApplicationView;
-            MeasurementViewContainer measView = appView == null ? null : appView.ActiveMeasurementView as MeasurementViewContainer;
-            if (m_tableEditorState.Value)
-            {
-                Start();
-                if (measView != null && measView.CurrentView != m_ampcorTableEditorView)
-                {
-                    m_previousView = measView.CurrentView;
-                    m_ampcorTableEditorView.SetActiveView(measView);
-                }
-            }
-            else
-            {
-                Stop();
-                if (measView != null && measView.CurrentView == m_ampcorTableEditorView)
-                {
-                    measView.ActiveView(m_previousView);
-                    measView.RemoveView(m_ampcorTableEditorView);
-                }
-            }
-        }
          
 
         /// <summary>
@@ -180,10 +147,7 @@ namespace Agilent.SA.Application
                 m_ampcorTableEditorView.ViewName = "CommonAmpcorTableEditorView";
                 // The table editor's state follows MPAdapterAmpcorTableEditorState.
                 m_ampcorTableEditorView.TableEditorResult.BindStateSource(dataParameter);
-                m_tableEditorState = dataParameter;
-                // Started before the graph's handlers see the editor on, stopped after they saw it off.
-                m_tableEditorState.ValueChanged += (s, e) => { if (m_tableEditorState.Value) OnTableEditorStateChanged(s, e); };
-                m_tableEditorState.AfterValueChanged += (s, e) => { if (!m_tableEditorState.Value) OnTableEditorStateChanged(s, e); };
+                AmpCorForm.ShowWhileEditing(dataParameter, m_ampcorTableEditorView, Start, Stop);
 
                 m_CorrectionGraphControl = new CorrectionGraphControl(dataService.DataDictionary);
                 m_CorrectionGraphControl.Dock = DockStyle.Fill;

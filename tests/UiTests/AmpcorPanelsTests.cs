@@ -81,7 +81,7 @@ namespace UiTests
 		/// <summary>
 		/// Correction Group > Edit > Load Correction From: the file keys of the selected range show
 		/// the range's files; a file's Remove File From Range takes it out of the range and back on
-		/// the file keys; with no file there, the key is off.
+		/// the file keys and the group table; with no file there, the key is off.
 		/// </summary>
 		[Fact]
 		public void GroupEdit_LoadCorrectionFrom_RemovesAFileOfTheRange()
@@ -90,8 +90,11 @@ namespace UiTests
 			p.Ui(() => ((HppCclUtil.Delegate_int_int_string)Data["AmpcorGroupLoadFromFile"])(0, 1, "band2.csv"));
 			OpenCorrections();
 			Branch("Correction Group", "AmpcorGroupPanel");
+			IResultsView before = p.Ui(() => View.CurrentView);
 			Press("Edit");
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView && ((Control)View.CurrentView).Visible));
+			Func<string[]> cells = () => p.Ui(() => ((AmpCorGroupTableEditorView)View.CurrentView).TableEditorResult.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => "" + c.FormattedValue).ToArray());
+			Assert.Contains(cells(), c => c.Contains("band2.csv"));
 			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 			Func<string, SoftKey> key = label => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label);
@@ -102,9 +105,12 @@ namespace UiTests
 			Assert.Equal("", (string)((Keysight.SA.Data.IParameter<Keysight.Ccl.Api.UI.ListValue>)files).Value[1]);
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 			Assert.Equal("", p.Ui(() => key("Range 1 File 2").SupplementalText ?? ""));
+			Assert.DoesNotContain(cells(), c => c.Contains("band2.csv"));
 			Branch("Range 1 File 2", "SpecifyFilePanelInfo");
 			Assert.False(p.Ui(() => key("Remove File From Range").Enabled));
-			p.Ui(() => { Panels.Previous(); Panels.Previous(); Panels.Previous(); });
+			// another front panel key leaves the editor
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value && View.CurrentView == before));
 		}
 
 		/// <summary>
