@@ -18,6 +18,8 @@ namespace Agilent.SA.Application
             if (dataService != null)
             {
                 _graphView = new CorrectionGroupGraphView(dataService.DataDictionary);
+                // The group editor's Correction Trace Display key shows the graph.
+                AmpCorForm.ShowWhileEditing(dataService.DataDictionary.SafeGet<IBooleanParameter>("AmpcorGroupGraphState"), _graphView, () => { }, () => { });
             }
         }
 

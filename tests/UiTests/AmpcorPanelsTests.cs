@@ -62,7 +62,7 @@ namespace UiTests
 		}
 
 		[Fact]
-		public void CorrectionGroup_SwitchesGroupOn_AndEditOpensTheGroupTableEditor()
+		public void CorrectionGroup_SwitchesGroupOn_AndEditOpensTheGroupTableEditorAndGraph()
 		{
 			OpenCorrections();
 			Branch("Correction Group", "AmpcorGroupPanel");
@@ -74,6 +74,12 @@ namespace UiTests
 			Press("Edit");
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo));
 			Assert.True(Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value);
+			// Correction Trace Display shows the group's graph in place of its table, and back
+			Func<SoftKey> trace = () => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction"));
+			p.Ui(() => trace().PerformClick());
+			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
+			p.Ui(() => trace().PerformClick());
+			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
 			p.Ui(() => Panels.Previous());
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
 		}
