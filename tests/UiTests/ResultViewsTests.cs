@@ -397,6 +397,35 @@ namespace UiTests
 			p.Ui(() => title.Value = "");
 		}
 
+		/// <summary>
+		/// The external source's Show Setup dialog (its key needs the source licence, which the
+		/// stand-in refuses: opened as the key would): a dialog of DialogBase, it shows the source
+		/// settings; the front panel's Return leaves it open, Enter closes it.
+		/// </summary>
+		[Fact]
+		public void EscShowSetup_ShowsTheSource_ReturnKeepsIt_EnterClosesIt()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			IDataDictionary sys = InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary;
+			IAmplitudeParameter offset = sys.SafeGet<IAmplitudeParameter>("SourceAmplitudeOffset");
+			p.Ui(() => offset.Value = 5);
+			p.Form.BeginInvoke(new Action(() => new Agilent.SA.Application.SourceControlWindows.EscShowSetup(sys).ShowDialog()));
+			Assert.True(p.WaitFor(() => Application.OpenForms.OfType<DialogBase>().Any(f => f.Visible)));
+			System.Reflection.MethodInfo key = typeof(DialogBase).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			p.Ui(() =>
+			{
+				DialogBase d = Application.OpenForms.OfType<DialogBase>().First(f => f.Visible);
+				string shown = d.Controls.Find("labelAmptdOffsetValue", true).Single().Text;
+				Assert.True(shown == offset.FormattedValue && shown.StartsWith("5"), shown);
+				key.Invoke(d, new object[] { Keys.Control | Keys.Shift | Keys.R });
+			});
+			p.Settle();
+			Assert.True(p.Ui(() => Application.OpenForms.OfType<DialogBase>().Any(f => f.Visible)));
+			p.Ui(() => key.Invoke(Application.OpenForms.OfType<DialogBase>().First(f => f.Visible), new object[] { Keys.Enter }));
+			Assert.True(p.WaitFor(() => !Application.OpenForms.OfType<DialogBase>().Any(f => f.Visible)));
+			p.Ui(() => offset.Value = 0);
+		}
+
 		[Fact]
 		public void ParameterTextBox_FollowsTheValueAndEnabledOfItsParameter()
 		{
