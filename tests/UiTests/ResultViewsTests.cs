@@ -14,74 +14,6 @@ namespace UiTests
 	/// <summary>Result views and layouts, the swept measurement's graph.</summary>
 	public class ResultViewsTests
 	{
-		/// <summary>A shown form holding a results view laid out with n plain panels.</summary>
-		private static ResultsView ShowLayout(Form form, LayoutType type, int n)
-		{
-			form.Size = new Size(800, 600);
-			ParameterDictionary d = new ParameterDictionary();
-			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
-			ResultsView view = new ResultsView(d);
-			form.Controls.Add(view);
-			form.Show();
-			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, 100) }).ToList());
-			view.ActiveLayout("L", 1);
-			Application.DoEvents();
-			return view;
-		}
-
-		[Theory]
-		[InlineData(LayoutType.Single, 1)]
-		[InlineData(LayoutType.DualHorizontal, 2)]
-		[InlineData(LayoutType.DualVertical, 2)]
-		[InlineData(LayoutType.VerticalDualHorizontal, 3)]
-		[InlineData(LayoutType.VerticalTripleHorizontal, 4)]
-		[InlineData(LayoutType.Quad, 4)]
-		[InlineData(LayoutType.DualTopSingleBottom, 3)]
-		[InlineData(LayoutType.SingleTopDualBottom, 3)]
-		[InlineData(LayoutType.TripleHorizontal, 3)]
-		[InlineData(LayoutType.TripleTopSingleBottom, 4)]
-		[InlineData(LayoutType.TripleVertical, 3)]
-		[InlineData(LayoutType.Six, 6)]
-		[InlineData(LayoutType.FourHorizontal, 4)]
-		[InlineData(LayoutType.VerticalFourHorizontal, 5)]
-		public void SplitterLayout_ShowsEveryResultInItsOwnArea(LayoutType type, int n)
-		{
-			using (Form form = new Form())
-			{
-				ResultsView view = ShowLayout(form, type, n);
-				Assert.Equal(n, view.NextWindowList.Count);
-				Rectangle[] areas = view.NextWindowList.Values.Cast<Control>()
-					.Select(c => view.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))).ToArray();
-				Assert.All(areas, a => Assert.True(a.Width > 20 && a.Height > 20 && view.ClientRectangle.Contains(Rectangle.Inflate(a, -1, -1)), a.ToString()));
-				for (int i = 0; i < n; i++)
-					for (int j = i + 1; j < n; j++)
-						Assert.False(Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Width > 0 && Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Height > 0, areas[i] + " overlaps " + areas[j]);
-			}
-		}
-
-		[Fact]
-		public void NextWindowCycles_ZoomExpandsAndRestores()
-		{
-			using (Form form = new Form())
-			{
-				ResultsView view = ShowLayout(form, LayoutType.Quad, 4);
-				Assert.Equal(1, view.SelectedWindow);
-				int[] seen = Enumerable.Range(0, 4).Select(i => { view.NextWindow(); Application.DoEvents(); return view.SelectedWindow; }).ToArray();
-				Assert.Equal(new[] { 2, 3, 4, 1 }, seen);
-
-				Control current = (Control)view.CurrentWindow;
-				view.ZoomWindow();
-				Application.DoEvents();
-				Assert.True(current.Width > view.ClientSize.Width * 0.9 && current.Height > view.ClientSize.Height * 0.9, current.Size.ToString());
-				Assert.All(view.NextWindowList.Values.Cast<Control>().Where(c => c != current), c => Assert.False(c.Visible));
-
-				view.ZoomWindow();
-				Application.DoEvents();
-				Assert.All(view.NextWindowList.Values.Cast<Control>(), c => Assert.True(c.Visible));
-				Assert.True(current.Width < view.ClientSize.Width);
-			}
-		}
-
 		[Fact]
 		public void SweptSA_ShowsTheTraceOfEachSweep()
 		{
@@ -424,6 +356,78 @@ namespace UiTests
 			p.Ui(() => key.Invoke(Application.OpenForms.OfType<DialogBase>().First(f => f.Visible), new object[] { Keys.Enter }));
 			Assert.True(p.WaitFor(() => !Application.OpenForms.OfType<DialogBase>().Any(f => f.Visible)));
 			p.Ui(() => offset.Value = 0);
+		}
+	}
+
+	/// <summary>Splitter layouts and parameter-bound controls, created on the test's own thread.</summary>
+	public class ResultLayoutsTests
+	{
+		/// <summary>A shown form holding a results view laid out with n plain panels.</summary>
+		private static ResultsView ShowLayout(Form form, LayoutType type, int n)
+		{
+			form.Size = new Size(800, 600);
+			ParameterDictionary d = new ParameterDictionary();
+			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
+			ResultsView view = new ResultsView(d);
+			form.Controls.Add(view);
+			form.Show();
+			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, 100) }).ToList());
+			view.ActiveLayout("L", 1);
+			Application.DoEvents();
+			return view;
+		}
+
+		[Theory]
+		[InlineData(LayoutType.Single, 1)]
+		[InlineData(LayoutType.DualHorizontal, 2)]
+		[InlineData(LayoutType.DualVertical, 2)]
+		[InlineData(LayoutType.VerticalDualHorizontal, 3)]
+		[InlineData(LayoutType.VerticalTripleHorizontal, 4)]
+		[InlineData(LayoutType.Quad, 4)]
+		[InlineData(LayoutType.DualTopSingleBottom, 3)]
+		[InlineData(LayoutType.SingleTopDualBottom, 3)]
+		[InlineData(LayoutType.TripleHorizontal, 3)]
+		[InlineData(LayoutType.TripleTopSingleBottom, 4)]
+		[InlineData(LayoutType.TripleVertical, 3)]
+		[InlineData(LayoutType.Six, 6)]
+		[InlineData(LayoutType.FourHorizontal, 4)]
+		[InlineData(LayoutType.VerticalFourHorizontal, 5)]
+		public void SplitterLayout_ShowsEveryResultInItsOwnArea(LayoutType type, int n)
+		{
+			using (Form form = new Form())
+			{
+				ResultsView view = ShowLayout(form, type, n);
+				Assert.Equal(n, view.NextWindowList.Count);
+				Rectangle[] areas = view.NextWindowList.Values.Cast<Control>()
+					.Select(c => view.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))).ToArray();
+				Assert.All(areas, a => Assert.True(a.Width > 20 && a.Height > 20 && view.ClientRectangle.Contains(Rectangle.Inflate(a, -1, -1)), a.ToString()));
+				for (int i = 0; i < n; i++)
+					for (int j = i + 1; j < n; j++)
+						Assert.False(Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Width > 0 && Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Height > 0, areas[i] + " overlaps " + areas[j]);
+			}
+		}
+
+		[Fact]
+		public void NextWindowCycles_ZoomExpandsAndRestores()
+		{
+			using (Form form = new Form())
+			{
+				ResultsView view = ShowLayout(form, LayoutType.Quad, 4);
+				Assert.Equal(1, view.SelectedWindow);
+				int[] seen = Enumerable.Range(0, 4).Select(i => { view.NextWindow(); Application.DoEvents(); return view.SelectedWindow; }).ToArray();
+				Assert.Equal(new[] { 2, 3, 4, 1 }, seen);
+
+				Control current = (Control)view.CurrentWindow;
+				view.ZoomWindow();
+				Application.DoEvents();
+				Assert.True(current.Width > view.ClientSize.Width * 0.9 && current.Height > view.ClientSize.Height * 0.9, current.Size.ToString());
+				Assert.All(view.NextWindowList.Values.Cast<Control>().Where(c => c != current), c => Assert.False(c.Visible));
+
+				view.ZoomWindow();
+				Application.DoEvents();
+				Assert.All(view.NextWindowList.Values.Cast<Control>(), c => Assert.True(c.Visible));
+				Assert.True(current.Width < view.ClientSize.Width);
+			}
 		}
 
 		[Fact]
