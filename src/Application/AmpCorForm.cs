@@ -163,10 +163,7 @@ namespace Agilent.SA.Application
                 if (mv != null && mv.CurrentView != view)
                 {
                     previous = mv.CurrentView;
-                    if (view is AdvancedTableEditorView)
-                        ((AdvancedTableEditorView)view).SetActiveView(mv);
-                    else
-                        mv.ActiveView(view);
+                    mv.ActiveView(view);
                 }
             };
             state.AfterValueChanged += (s, e) =>

@@ -36,7 +36,7 @@ namespace StandInHost
 			d.Add(new IntParameter("AmpcorSelected", "Select Correction", 1, 1, Corrections));
 			d.Add(new BooleanParameter("AmpcorApplyCorrections", "Apply Corrections", true));
 			d.Add(new BooleanParameter("AmpcorTableEditorState", "Edit Correction", false));
-			d["AmpcorLLAllowed"] = false;
+			d["AmpcorLLAllowed"] = true;
 			Array(d, "AmpcorState", Corrections, i => new BooleanParameter("AmpcorState" + i, "Correction " + (i + 1), false));
 			ParameterArray x = Array(d, "AmpcorX", Corrections, i => Freqs("AmpcorX" + i));
 			ParameterArray y = Array(d, "AmpcorY", Corrections, i => Levels("AmpcorY" + i));

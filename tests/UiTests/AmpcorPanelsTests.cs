@@ -12,10 +12,10 @@ using Xunit;
 namespace UiTests
 {
 	/// <summary>
-	/// Input/Output > Corrections of the started program: the correction group menu and the RFIO
-	/// device menu. The stand-in instrument hides the keys that lead there (no low-level
-	/// corrections, no EMC support, no RFIO licence, no signal source), so such a step follows the
-	/// hidden key's own branch, as pressing it would.
+	/// Input/Output > Corrections of the started program: the correction editor, the correction
+	/// group menu and the RFIO device menu. The stand-in instrument hides some keys that lead there
+	/// (no EMC support, no RFIO licence, no signal source), so such a step follows the hidden
+	/// key's own branch, as pressing it would.
 	/// </summary>
 	public class AmpcorPanelsTests
 	{
@@ -51,13 +51,14 @@ namespace UiTests
 		}
 
 		/// <summary>
-		/// The Input/Output front panel key, then its Corrections key's branch.
+		/// The Input/Output front panel key, then More and Corrections.
 		/// </summary>
 		private void OpenCorrections()
 		{
 			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
-			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.GetSoftKeyInfo("_correctionsBtn").BranchContext));
+			Press("More");
+			Press("Corrections");
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is AmptdCorrPanel));
 		}
 

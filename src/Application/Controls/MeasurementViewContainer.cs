@@ -249,7 +249,8 @@ namespace Agilent.SA.Application.Controls
 			switch (e)
 			{
 				case Keys.Control | Keys.Shift | Keys.O:
-					SetContext(typeof(IOPanelInfo));
+					// The measurements here take amplitude corrections: the Corrections key is on.
+					PanelBase.SetContext(new SoftPanelActivationInfo(typeof(IOPanelInfo), new object[] { this, Agilent.SA.Types.KeyState.Normal }));
 					break;
 				case Keys.Control | Keys.Shift | Keys.V:
 					SetContext(typeof(ViewDisplayPanelInfo));
