@@ -1,8 +1,10 @@
+using System;
 using Agilent.SA.Application.Controls;
 using Agilent.SA.Application.Controls.ResultControls;
 using Keysight.SA.Data;
 using Agilent.SA.Graph.DrawEngine;
 using Agilent.SA.InstInterfaces;
+using Agilent.Sa.SystemBase;
 using Agilent.SA.Instrument.FrontPanel;
 using Agilent.SA.Instrument.Shared;
 using Agilent.SA.Instrument.Shared.Utils;
@@ -139,6 +141,44 @@ namespace Agilent.SA.Application
             get { return _ampcorTableEditorView.TableEditorResult; }
         }
 
+        /// <summary>
+        /// While the editor state is on (a Corrections > Edit menu), the view takes the active
+        /// measurement view's place; start runs before the editor's own handlers see the state on,
+        /// stop after they saw it off, and the view shown before comes back.
+        /// </summary>
+        internal static void ShowWhileEditing(IBooleanParameter state, ResultsView view, Action start, Action stop)
+        {
+            IResultsView previous = null;
+            Func<MeasurementViewContainer> measView = () =>
+            {
+                ApplicationFormBase form = InstrumentServiceProvider.GetService<IContainerForm>() as ApplicationFormBase;
+                IApplicationView appView = form == null ? null : form.CurrentAppView as IApplicationView;
+                return appView == null ? null : appView.ActiveMeasurementView as MeasurementViewContainer;
+            };
+            state.ValueChanged += (s, e) =>
+            {
+                MeasurementViewContainer mv = state.Value ? measView() : null;
+                if (state.Value)
+                    start();
+                if (mv != null && mv.CurrentView != view)
+                {
+                    previous = mv.CurrentView;
+                    mv.ActiveView(view);
+                }
+            };
+            state.AfterValueChanged += (s, e) =>
+            {
+                MeasurementViewContainer mv = state.Value ? null : measView();
+                if (!state.Value)
+                    stop();
+                if (mv != null && mv.CurrentView == view)
+                {
+                    mv.ActiveView(previous);
+                    mv.RemoveView(view);
+                }
+            };
+        }
+
         private void Initialize()
         {
             ISystemDataService dataService = InstrumentServiceProvider.GetService<ISystemDataService>();
@@ -151,6 +191,7 @@ namespace Agilent.SA.Application
                 _ampcorTableEditorView.ViewName = "CommonAmpcorTableEditorView";
 
                 _ampcorTableEditorView.TableEditorResult.BindStateSource(dataParameter);
+                ShowWhileEditing(dataParameter, _ampcorTableEditorView, Start, Stop);
 
                 _correctionGraphControl = new CorrectionGraphControl(dataService.DataDictionary);
                 _correctionGraphControl.Dock = DockStyle.Fill;

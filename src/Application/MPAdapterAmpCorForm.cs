@@ -147,6 +147,7 @@ namespace Agilent.SA.Application
                 m_ampcorTableEditorView.ViewName = "CommonAmpcorTableEditorView";
                 // The table editor's state follows MPAdapterAmpcorTableEditorState.
                 m_ampcorTableEditorView.TableEditorResult.BindStateSource(dataParameter);
+                AmpCorForm.ShowWhileEditing(dataParameter, m_ampcorTableEditorView, Start, Stop);
 
                 m_CorrectionGraphControl = new CorrectionGraphControl(dataService.DataDictionary);
                 m_CorrectionGraphControl.Dock = DockStyle.Fill;

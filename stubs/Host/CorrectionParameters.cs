@@ -20,7 +20,7 @@ namespace StandInHost
 			return l;
 		}
 
-		private static SAListParameter<double> Freqs(string key) { return new SAListParameter<double>(key, "Frequency", CorrectionPoints, new FrequencyParameter()); }
+		private static SAListParameter<double> Freqs(string key) { return new SAListParameter<double>(key, "Frequency", CorrectionPoints, new FrequencyParameter("", "Frequency", 0, double.MinValue, double.MaxValue)); }
 
 		private static SAListParameter<double> Levels(string key) { return new SAListParameter<double>(key, "Amplitude", CorrectionPoints, new AmplitudeParameter("", "Amplitude", 0, -1000, 1000, "dB")); }
 
@@ -36,7 +36,7 @@ namespace StandInHost
 			d.Add(new IntParameter("AmpcorSelected", "Select Correction", 1, 1, Corrections));
 			d.Add(new BooleanParameter("AmpcorApplyCorrections", "Apply Corrections", true));
 			d.Add(new BooleanParameter("AmpcorTableEditorState", "Edit Correction", false));
-			d["AmpcorLLAllowed"] = false;
+			d["AmpcorLLAllowed"] = true;
 			Array(d, "AmpcorState", Corrections, i => new BooleanParameter("AmpcorState" + i, "Correction " + (i + 1), false));
 			ParameterArray x = Array(d, "AmpcorX", Corrections, i => Freqs("AmpcorX" + i));
 			ParameterArray y = Array(d, "AmpcorY", Corrections, i => Levels("AmpcorY" + i));

@@ -12,10 +12,10 @@ using Xunit;
 namespace UiTests
 {
 	/// <summary>
-	/// Input/Output > Corrections of the started program: the correction group menu and the RFIO
-	/// device menu. The stand-in instrument hides the keys that lead there (no low-level
-	/// corrections, no EMC support, no RFIO licence, no signal source), so such a step follows the
-	/// hidden key's own branch, as pressing it would.
+	/// Input/Output > Corrections of the started program: the correction editor, the correction
+	/// group menu and the RFIO device menu. The stand-in instrument hides some keys that lead there
+	/// (no EMC support, no RFIO licence, no signal source), so such a step follows the hidden
+	/// key's own branch, as pressing it would.
 	/// </summary>
 	public class AmpcorPanelsTests
 	{
@@ -51,18 +51,19 @@ namespace UiTests
 		}
 
 		/// <summary>
-		/// The Input/Output front panel key, then its Corrections key's branch.
+		/// The Input/Output front panel key, then More and Corrections.
 		/// </summary>
 		private void OpenCorrections()
 		{
 			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
-			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.GetSoftKeyInfo("_correctionsBtn").BranchContext));
+			Press("More");
+			Press("Corrections");
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is AmptdCorrPanel));
 		}
 
 		[Fact]
-		public void CorrectionGroup_SwitchesGroupOn_AndEditOpensTheGroupTableEditor()
+		public void CorrectionGroup_SwitchesGroupOn_AndEditOpensTheGroupTableEditorAndGraph()
 		{
 			OpenCorrections();
 			Branch("Correction Group", "AmpcorGroupPanel");
@@ -74,8 +75,136 @@ namespace UiTests
 			Press("Edit");
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo));
 			Assert.True(Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value);
+			// Correction Trace Display shows the group's graph in place of its table, and back
+			Func<SoftKey> trace = () => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction"));
+			p.Ui(() => trace().PerformClick());
+			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
+			p.Ui(() => trace().PerformClick());
+			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
 			p.Ui(() => Panels.Previous());
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
+		}
+
+		/// <summary>
+		/// Correction Group > Edit > Load Correction From: the file keys of the selected range show
+		/// the range's files; a file's Remove File From Range takes it out of the range and back on
+		/// the file keys and the group table; with no file there, the key is off.
+		/// </summary>
+		[Fact]
+		public void GroupEdit_LoadCorrectionFrom_RemovesAFileOfTheRange()
+		{
+			IListParameter files = (IListParameter)Data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFile")[0];
+			p.Ui(() => ((HppCclUtil.Delegate_int_int_string)Data["AmpcorGroupLoadFromFile"])(0, 1, "band2.csv"));
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			IResultsView before = p.Ui(() => View.CurrentView);
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView && ((Control)View.CurrentView).Visible));
+			Func<string[]> cells = () => p.Ui(() => ((AmpCorGroupTableEditorView)View.CurrentView).TableEditorResult.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => "" + c.FormattedValue).ToArray());
+			Assert.Contains(cells(), c => c.Contains("band2.csv"));
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			Func<string, SoftKey> key = label => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label);
+			Assert.Equal("band2.csv", p.Ui(() => key("Range 1 File 2").SupplementalText));
+
+			Branch("Range 1 File 2", "SpecifyFilePanelInfo");
+			Press("Remove File From Range");
+			Assert.Equal("", (string)((Keysight.SA.Data.IParameter<Keysight.Ccl.Api.UI.ListValue>)files).Value[1]);
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			Assert.Equal("", p.Ui(() => key("Range 1 File 2").SupplementalText ?? ""));
+			Assert.DoesNotContain(cells(), c => c.Contains("band2.csv"));
+			Branch("Range 1 File 2", "SpecifyFilePanelInfo");
+			Assert.False(p.Ui(() => key("Remove File From Range").Enabled));
+			// another front panel key leaves the editor
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value && View.CurrentView == before));
+		}
+
+		/// <summary>
+		/// Corrections > Edit shows the corrections form's table and graph in the measurement view on
+		/// the selected correction: the table and the graph follow the correction's points, Insert
+		/// Point and Delete Point edit them, leaving the menu brings the measurement's view back.
+		/// </summary>
+		[Fact]
+		public void CorrectionsEdit_ShowsTheTableAndGraph_AndEditsTheSelectedCorrection()
+		{
+			IListParameter x = ((IListParameterArray)Data["AmpcorX"])[0], y = ((IListParameterArray)Data["AmpcorY"])[0];
+			IResultsView before = p.Ui(() => View.CurrentView);
+			p.Ui(() => ((IIntParameter)Data["AmpcorSelected"]).Value = 1);
+			OpenCorrections();
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is TableEditorPanelInfo && View.CurrentView is CommonTableEditorView && ((Control)View.CurrentView).Visible));
+			p.Ui(() =>
+			{
+				((IBooleanParameterArray)Data["AmpcorState"])[0].Value = true;
+				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9, 3e9 });
+				y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1, 5, 2 });
+			});
+			p.Settle();
+			p.Ui(() =>
+			{
+				Agilent.SA.Graph.BasicTrace trace = RunningProgram.All((Control)View.CurrentView).OfType<CorrectionGraphControl>().Single().DefaultGraph.Traces[0];
+				double[] ys = Enumerable.Range(0, trace.NumValidPoints).Select(i => trace.RawData[i].Y).ToArray();
+				int peak = Array.IndexOf(ys, ys.Max());
+				Assert.Equal(5, ys[peak], 2);
+				Assert.InRange(trace.RawData[peak].X, 1.99e9, 2.01e9);
+				TableEditorControl table = InstrumentServiceProvider.GetService<AmpCorForm>().TableResult;
+				string[] rows = table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray();
+				Assert.Contains("2.000000000 GHz;5.00", rows);
+			});
+			// Insert Point opens a row below the selected one; the frequency entered in the active function files it in order.
+			p.Ui(() => InstrumentServiceProvider.GetService<AmpCorForm>().TableResult.SelectedCell = new System.Drawing.Point(-1, 0));
+			Press("Insert Point");
+			p.Ui(() => ((IDoubleParameter)View.ActiveFunction.SelectedObject).Value = 2.5e9);
+			p.Settle();
+			Assert.Equal(new[] { 1e9, 2e9, 2.5e9, 3e9 }, p.Ui(() => (double[])x.Value.ToArray()));
+			Press("Delete Point");
+			Assert.Equal(3, p.Ui(() => x.Value.ToArray().Length));
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value && View.CurrentView == before));
+			p.Ui(() => ((IBooleanParameterArray)Data["AmpcorState"])[0].Value = false);
+		}
+
+		/// <summary>
+		/// The multiport adapter's Corrections menu (its key needs the adapter's licence, which the
+		/// stand-in refuses: opened as that key would, with the adapter connected): Edit shows the
+		/// adapter's correction table and a graph that follows the adapter's correction, not the
+		/// analyzer's.
+		/// </summary>
+		[Fact]
+		public void MPAdapterCorrectionsEdit_ShowsTheAdaptersCorrectionInTheTable()
+		{
+			IListParameter x = ((IListParameterArray)Data["MPAdapterAmpcorX"])[0], y = ((IListParameterArray)Data["MPAdapterAmpcorY"])[0];
+			IBooleanParameter ready = Data.SafeGet<IBooleanParameter>("Multiport Adapter Ready");
+			IResultsView before = p.Ui(() => View.CurrentView);
+			p.Ui(() => { ready.Value = true; ((IIntParameter)Data["MPAdapterAmpcorSelected"]).Value = 1; });
+			try
+			{
+				p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel).Assembly.GetType("Agilent.SA.Application.MPAdapterAmptdCorrPanelInfo"), View, null, null)));
+				Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "MPAdapterAmptdCorrPanelInfo"));
+				Press("Edit");
+				Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is MPAdapterTableEditPanelInfo && View.CurrentView is CommonTableEditorView));
+				p.Ui(() =>
+				{
+					x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9 });
+					y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { -3, -4 });
+				});
+				p.Settle();
+				p.Ui(() =>
+				{
+					TableEditorControl table = RunningProgram.All((Control)View.CurrentView).OfType<TableEditorControl>().Single();
+					Assert.Same(InstrumentServiceProvider.GetService<MPAdapterAmpCorForm>().TableView.TableEditorResult, table);
+					string[] rows = table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray();
+					Assert.Contains("1.000000000 GHz;-3.00", rows);
+					Assert.Contains("2.000000000 GHz;-4.00", rows);
+				});
+				p.Ui(() => Panels.Previous());
+				Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("MPAdapterAmpcorTableEditorState").Value && View.CurrentView == before));
+			}
+			finally
+			{
+				p.Ui(() => ready.Value = false);
+			}
 		}
 
 		[Fact]

@@ -14,74 +14,6 @@ namespace UiTests
 	/// <summary>Result views and layouts, the swept measurement's graph.</summary>
 	public class ResultViewsTests
 	{
-		/// <summary>A shown form holding a results view laid out with n plain panels.</summary>
-		private static ResultsView ShowLayout(Form form, LayoutType type, int n)
-		{
-			form.Size = new Size(800, 600);
-			ParameterDictionary d = new ParameterDictionary();
-			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
-			ResultsView view = new ResultsView(d);
-			form.Controls.Add(view);
-			form.Show();
-			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, 100) }).ToList());
-			view.ActiveLayout("L", 1);
-			Application.DoEvents();
-			return view;
-		}
-
-		[Theory]
-		[InlineData(LayoutType.Single, 1)]
-		[InlineData(LayoutType.DualHorizontal, 2)]
-		[InlineData(LayoutType.DualVertical, 2)]
-		[InlineData(LayoutType.VerticalDualHorizontal, 3)]
-		[InlineData(LayoutType.VerticalTripleHorizontal, 4)]
-		[InlineData(LayoutType.Quad, 4)]
-		[InlineData(LayoutType.DualTopSingleBottom, 3)]
-		[InlineData(LayoutType.SingleTopDualBottom, 3)]
-		[InlineData(LayoutType.TripleHorizontal, 3)]
-		[InlineData(LayoutType.TripleTopSingleBottom, 4)]
-		[InlineData(LayoutType.TripleVertical, 3)]
-		[InlineData(LayoutType.Six, 6)]
-		[InlineData(LayoutType.FourHorizontal, 4)]
-		[InlineData(LayoutType.VerticalFourHorizontal, 5)]
-		public void SplitterLayout_ShowsEveryResultInItsOwnArea(LayoutType type, int n)
-		{
-			using (Form form = new Form())
-			{
-				ResultsView view = ShowLayout(form, type, n);
-				Assert.Equal(n, view.NextWindowList.Count);
-				Rectangle[] areas = view.NextWindowList.Values.Cast<Control>()
-					.Select(c => view.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))).ToArray();
-				Assert.All(areas, a => Assert.True(a.Width > 20 && a.Height > 20 && view.ClientRectangle.Contains(Rectangle.Inflate(a, -1, -1)), a.ToString()));
-				for (int i = 0; i < n; i++)
-					for (int j = i + 1; j < n; j++)
-						Assert.False(Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Width > 0 && Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Height > 0, areas[i] + " overlaps " + areas[j]);
-			}
-		}
-
-		[Fact]
-		public void NextWindowCycles_ZoomExpandsAndRestores()
-		{
-			using (Form form = new Form())
-			{
-				ResultsView view = ShowLayout(form, LayoutType.Quad, 4);
-				Assert.Equal(1, view.SelectedWindow);
-				int[] seen = Enumerable.Range(0, 4).Select(i => { view.NextWindow(); Application.DoEvents(); return view.SelectedWindow; }).ToArray();
-				Assert.Equal(new[] { 2, 3, 4, 1 }, seen);
-
-				Control current = (Control)view.CurrentWindow;
-				view.ZoomWindow();
-				Application.DoEvents();
-				Assert.True(current.Width > view.ClientSize.Width * 0.9 && current.Height > view.ClientSize.Height * 0.9, current.Size.ToString());
-				Assert.All(view.NextWindowList.Values.Cast<Control>().Where(c => c != current), c => Assert.False(c.Visible));
-
-				view.ZoomWindow();
-				Application.DoEvents();
-				Assert.All(view.NextWindowList.Values.Cast<Control>(), c => Assert.True(c.Visible));
-				Assert.True(current.Width < view.ClientSize.Width);
-			}
-		}
-
 		[Fact]
 		public void SweptSA_ShowsTheTraceOfEachSweep()
 		{
@@ -226,47 +158,6 @@ namespace UiTests
 		}
 	
 		[Fact]
-		public void AmpCorForm_EditsTheSelectedCorrection_AndTheGraphFollows()
-		{
-			RunningProgram p = RunningProgram.Instance;
-			IDataDictionary sys = InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary;
-			IListParameter x = ((IListParameterArray)sys["AmpcorX"])[0], y = ((IListParameterArray)sys["AmpcorY"])[0];
-			Form host = p.Ui(() =>
-			{
-				((IIntParameter)sys["AmpcorSelected"]).Value = 1;
-				Agilent.SA.Application.AmpCorForm ampcor = InstrumentServiceProvider.GetService<Agilent.SA.Application.AmpCorForm>();
-				ampcor.Start();
-				((IBooleanParameterArray)sys["AmpcorState"])[0].Value = false;
-				((IBooleanParameterArray)sys["AmpcorState"])[0].Value = true;
-				((IBooleanParameter)sys["AmpcorTableEditorState"]).Value = true;
-				Form f = new Form { Size = new Size(900, 700) };
-				f.Controls.Add(ampcor.TableView);
-				f.Show();
-				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9, 3e9 });
-				y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1, 5, 2 });
-				return f;
-			});
-			p.Settle();
-			p.Ui(() =>
-			{
-				Agilent.SA.Graph.DisplayBase graph = RunningProgram.All(host).OfType<CorrectionGraphControl>().Single().DefaultGraph;
-				Agilent.SA.Graph.BasicTrace trace = graph.Traces[0];
-				double[] ys = Enumerable.Range(0, trace.NumValidPoints).Select(i => trace.RawData[i].Y).ToArray();
-				int peak = Array.IndexOf(ys, ys.Max());
-				Assert.Equal(5, ys[peak], 2);
-				Assert.InRange(trace.RawData[peak].X, 1.99e9, 2.01e9);
-				Assert.Equal(1, ys[0], 2);
-				TableEditorControl table = InstrumentServiceProvider.GetService<Agilent.SA.Application.AmpCorForm>().TableResult;
-				string[] rows = table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray();
-				Assert.Contains("2.000000000 GHz;5.00", rows);
-				Assert.Contains("3.000000000 GHz;2.00", rows);
-				host.Controls.Clear();
-				host.Close();
-				((IBooleanParameter)sys["AmpcorTableEditorState"]).Value = false;
-			});
-		}
-	
-		[Fact]
 		public void ClickSelectsAWindow_DoubleClickZoomsIt()
 		{
 			RunningProgram p = RunningProgram.Instance;
@@ -300,6 +191,245 @@ namespace UiTests
 			}
 		}
 	
+		/// <summary>
+		/// A fixed view (its panes docked by the docking manager) in the measurement view, one result
+		/// in each pane: a click on a result selects its window, Next Window (Ctrl+Shift+N) goes on to
+		/// the next number, a double click zooms the window and a second one restores the panes.
+		/// </summary>
+		[Theory]
+		[InlineData(typeof(DualHorzResultView), 2)]
+		[InlineData(typeof(DualVerticalResultsView), 2)]
+		[InlineData(typeof(DualVertHorzResultView), 3)]
+		[InlineData(typeof(TripleHorzResultView), 3)]
+		[InlineData(typeof(QuadResultsView), 4)]
+		[InlineData(typeof(ExpandedDualHorzResultView), 3)]
+		[InlineData(typeof(ExpandedDualVerticalResultView), 3)]
+		[InlineData(typeof(ExpandedSingleResultView), 2)]
+		public void FixedView_ClickSelects_NextWindowCycles_DoubleClickZoomsAndRestores(Type type, int n)
+		{
+			RunningProgram p = RunningProgram.Instance;
+			MeasurementViewContainer mv = p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible));
+			IResultsView before = p.Ui(() => mv.CurrentView);
+			ResultsView view = p.Ui(() =>
+			{
+				ResultsView v = (ResultsView)Activator.CreateInstance(type);
+				foreach (System.Reflection.PropertyInfo prop in type.GetProperties().Where(q => q.Name.EndsWith("Result") && q.PropertyType == typeof(Control)))
+				{
+					ResultControl r = new ResultControl { ResultName = prop.Name };
+					r.Controls.Add(new Panel { Dock = DockStyle.Fill, Name = prop.Name });
+					prop.SetValue(v, r);
+				}
+				mv.ActiveView(v);
+				return v;
+			});
+			p.Settle();
+			System.Reflection.BindingFlags f = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			Func<int, Panel> result = k => RunningProgram.All((Control)view.NextWindowList[k]).OfType<Panel>().First(c => c.Name.EndsWith("Result"));
+			try
+			{
+				Assert.Equal(n, p.Ui(() => view.NextWindowList.Count));
+				Func<Rectangle[]> panes = () => p.Ui(() => Enumerable.Range(1, n).Select(k => ((Control)view.NextWindowList[k]).Visible ? new Rectangle(Point.Empty, ((Control)view.NextWindowList[k]).Size) : Rectangle.Empty).ToArray());
+				Rectangle[] shown = panes();
+				p.Ui(() => typeof(Control).GetMethod("OnClick", f).Invoke(result(n), new object[] { EventArgs.Empty }));
+				p.Settle();
+				Assert.Equal(n, p.Ui(() => view.SelectedWindow));
+				p.Ui(() => mv.ProcessKeys(Keys.Control | Keys.Shift | Keys.N));
+				p.Settle();
+				Assert.Equal(1, p.Ui(() => view.SelectedWindow));
+				p.Ui(() => typeof(Control).GetMethod("OnDoubleClick", f).Invoke(result(2), new object[] { EventArgs.Empty }));
+				p.Settle();
+				Control zoomed = p.Ui(() => (Control)view.NextWindowList[2]);
+				Assert.Equal(2, p.Ui(() => view.SelectedWindow));
+				Assert.True(p.Ui(() => zoomed.Visible && zoomed.Width > view.ClientSize.Width * 0.9 && zoomed.Height > view.ClientSize.Height * 0.9), p.Ui(() => zoomed.Bounds.ToString()));
+				Assert.All(Enumerable.Range(1, n).Where(k => k != 2), k => Assert.False(p.Ui(() => ((Control)view.NextWindowList[k]).Visible)));
+				p.Ui(() => typeof(Control).GetMethod("OnDoubleClick", f).Invoke(result(2), new object[] { EventArgs.Empty }));
+				p.Settle();
+				// the panes come back at their sizes (a pixel's rounding aside)
+				Assert.All(shown.Zip(panes(), (a, b) => Rectangle.Inflate(a, 2, 2).Contains(b) && b.Contains(Rectangle.Inflate(a, -2, -2))), Assert.True);
+			}
+			finally
+			{
+				p.Ui(() => { mv.ActiveView(before); mv.RemoveView(view); });
+			}
+		}
+
+		/// <summary>
+		/// The clock characterization wizard on the started program's alignment service: step 1 holds
+		/// the measurements and lets Next on once the hardware is ready, Next characterizes, Back goes
+		/// to step 1 without a second hold, the last step lets the measurements run again.
+		/// </summary>
+		[Fact]
+		public void AlignCharacterizeClock_RunsEachStepOnTheAlignmentService()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			AlignmentService align = (AlignmentService)InstrumentServiceProvider.GetService<IAlignmentService>();
+			int runs = align.ClockCharacterizations;
+			AlignCharacterizeClock wizard = p.Ui(() => { AlignCharacterizeClock w = new AlignCharacterizeClock(); w.Show(); return w; });
+			Func<string, Control> item = name => wizard.Controls.Find(name, true).Single();
+			Func<string> step = () => item("lblStepNum").Text + " " + item("lblStepInfo").Text;
+			try
+			{
+				Assert.True(p.WaitFor(() => item("btnNext").Enabled));
+				Assert.True(align.MeasurementsHeld);
+				Assert.Equal("Step 1: " + Agilent.SA.Application.ResourceCatalog.SoftpanelResources.CharClockConnectCable, p.Ui(step));
+				p.Ui(() => ((Button)item("btnNext")).PerformClick());
+				Assert.Equal(runs + 1, align.ClockCharacterizations);
+				Assert.Equal("Step 2: " + Agilent.SA.Application.ResourceCatalog.SoftpanelResources.CharClockDisconnectCable, p.Ui(step));
+				Assert.False(p.Ui(() => item("lblErrorOccurred").Visible));
+				p.Ui(() => ((Button)item("btnBack")).PerformClick());
+				Assert.True(p.Ui(() => step().StartsWith("Step 1:") && item("btnNext").Enabled && !item("btnBack").Enabled));
+				p.Ui(() => ((Button)item("btnNext")).PerformClick());
+				p.Ui(() => ((Button)item("btnNext")).PerformClick());
+				Assert.Equal("Step 3: " + Agilent.SA.Application.ResourceCatalog.SoftpanelResources.CharClockComplete, p.Ui(step));
+				Assert.Equal(runs + 2, align.ClockCharacterizations);
+				Assert.True(p.WaitFor(() => !align.MeasurementsHeld));
+				Assert.False(p.Ui(() => item("btnNext").Enabled));
+			}
+			finally
+			{
+				p.Ui(() => ((Button)item("btnExit")).PerformClick());
+			}
+			Assert.True(p.WaitFor(() => wizard.IsDisposed || !wizard.Visible));
+		}
+
+		/// <summary>
+		/// View/Display > Display > Title > Change Title: the alpha edit box takes the active
+		/// function's place in the measurement view with the current title; Done writes what was
+		/// typed into the title.
+		/// </summary>
+		[Fact]
+		public void ChangeTitle_EditsTheTitleInTheAlphaEditBox()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			MeasurementViewContainer mv = p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible));
+			Agilent.SA.AppCommon.SoftPanelContainer panels = mv.PanelBase;
+			IStringParameter title = ((IApplication)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication).DataDictionary.SafeGet<IStringParameter>("DisplayTitle");
+			Action<Type> branch = t =>
+			{
+				p.Ui(() => panels.SetContext(panels.CurrentContextInfo.InfoList.OfType<Agilent.SA.Application.SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == t).BranchContext));
+				Assert.True(p.WaitFor(() => panels.CurrentContextInfo.GetType() == t), t.Name);
+			};
+			p.Ui(() => title.Value = "Old");
+			p.Ui(() => mv.ProcessKeys(Keys.Control | Keys.Shift | Keys.V));
+			Assert.True(p.WaitFor(() => panels.CurrentContextInfo is Agilent.SA.Application.ViewDisplayPanelInfo));
+			branch(typeof(Agilent.SA.Application.DisplayPanelInfo));
+			branch(typeof(Agilent.SA.Application.ViewTitlePanelInfo));
+			Func<string, Agilent.SA.AppCommon.SoftKey> key = label => RunningProgram.All(p.Form).OfType<Agilent.SA.AppCommon.SoftKey>().First(k => k.Visible && k.LabelText1 == label);
+			p.Ui(() => key("Change Title").PerformClick());
+			Assert.True(p.WaitFor(() => RunningProgram.All(mv).OfType<AlphaEditBox>().Any(b => b.Visible)));
+			p.Ui(() =>
+			{
+				AlphaEditBox box = RunningProgram.All(mv).OfType<AlphaEditBox>().First(b => b.Visible);
+				Assert.Equal("Old", box.EditText);
+				box.Controls[0].Text = "New Title";
+				key("Done").PerformClick();
+			});
+			Assert.True(p.WaitFor(() => title.Value == "New Title"));
+			Assert.False(p.Ui(() => RunningProgram.All(mv).OfType<AlphaEditBox>().Any(b => b.Visible)));
+			p.Ui(() => title.Value = "");
+		}
+
+		/// <summary>
+		/// The external source's Show Setup dialog (its key needs the source licence, which the
+		/// stand-in refuses: opened as the key would): a dialog of DialogBase, it shows the source
+		/// settings; the front panel's Return leaves it open, Enter closes it.
+		/// </summary>
+		[Fact]
+		public void EscShowSetup_ShowsTheSource_ReturnKeepsIt_EnterClosesIt()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			IDataDictionary sys = InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary;
+			IAmplitudeParameter offset = sys.SafeGet<IAmplitudeParameter>("SourceAmplitudeOffset");
+			p.Ui(() => offset.Value = 5);
+			p.Form.BeginInvoke(new Action(() => new Agilent.SA.Application.SourceControlWindows.EscShowSetup(sys).ShowDialog()));
+			Assert.True(p.WaitFor(() => Application.OpenForms.OfType<DialogBase>().Any(f => f.Visible)));
+			System.Reflection.MethodInfo key = typeof(DialogBase).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			p.Ui(() =>
+			{
+				DialogBase d = Application.OpenForms.OfType<DialogBase>().First(f => f.Visible);
+				string shown = d.Controls.Find("labelAmptdOffsetValue", true).Single().Text;
+				Assert.True(shown == offset.FormattedValue && shown.StartsWith("5"), shown);
+				key.Invoke(d, new object[] { Keys.Control | Keys.Shift | Keys.R });
+			});
+			p.Settle();
+			Assert.True(p.Ui(() => Application.OpenForms.OfType<DialogBase>().Any(f => f.Visible)));
+			p.Ui(() => key.Invoke(Application.OpenForms.OfType<DialogBase>().First(f => f.Visible), new object[] { Keys.Enter }));
+			Assert.True(p.WaitFor(() => !Application.OpenForms.OfType<DialogBase>().Any(f => f.Visible)));
+			p.Ui(() => offset.Value = 0);
+		}
+	}
+
+	/// <summary>Splitter layouts and parameter-bound controls, created on the test's own thread.</summary>
+	public class ResultLayoutsTests
+	{
+		/// <summary>A shown form holding a results view laid out with n plain panels.</summary>
+		private static ResultsView ShowLayout(Form form, LayoutType type, int n)
+		{
+			form.Size = new Size(800, 600);
+			ParameterDictionary d = new ParameterDictionary();
+			d.Add(new TextParameter("ActiveWindowName", "Active Window", ""));
+			ResultsView view = new ResultsView(d);
+			form.Controls.Add(view);
+			form.Show();
+			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, 100) }).ToList());
+			view.ActiveLayout("L", 1);
+			Application.DoEvents();
+			return view;
+		}
+
+		[Theory]
+		[InlineData(LayoutType.Single, 1)]
+		[InlineData(LayoutType.DualHorizontal, 2)]
+		[InlineData(LayoutType.DualVertical, 2)]
+		[InlineData(LayoutType.VerticalDualHorizontal, 3)]
+		[InlineData(LayoutType.VerticalTripleHorizontal, 4)]
+		[InlineData(LayoutType.Quad, 4)]
+		[InlineData(LayoutType.DualTopSingleBottom, 3)]
+		[InlineData(LayoutType.SingleTopDualBottom, 3)]
+		[InlineData(LayoutType.TripleHorizontal, 3)]
+		[InlineData(LayoutType.TripleTopSingleBottom, 4)]
+		[InlineData(LayoutType.TripleVertical, 3)]
+		[InlineData(LayoutType.Six, 6)]
+		[InlineData(LayoutType.FourHorizontal, 4)]
+		[InlineData(LayoutType.VerticalFourHorizontal, 5)]
+		public void SplitterLayout_ShowsEveryResultInItsOwnArea(LayoutType type, int n)
+		{
+			using (Form form = new Form())
+			{
+				ResultsView view = ShowLayout(form, type, n);
+				Assert.Equal(n, view.NextWindowList.Count);
+				Rectangle[] areas = view.NextWindowList.Values.Cast<Control>()
+					.Select(c => view.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))).ToArray();
+				Assert.All(areas, a => Assert.True(a.Width > 20 && a.Height > 20 && view.ClientRectangle.Contains(Rectangle.Inflate(a, -1, -1)), a.ToString()));
+				for (int i = 0; i < n; i++)
+					for (int j = i + 1; j < n; j++)
+						Assert.False(Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Width > 0 && Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Height > 0, areas[i] + " overlaps " + areas[j]);
+			}
+		}
+
+		[Fact]
+		public void NextWindowCycles_ZoomExpandsAndRestores()
+		{
+			using (Form form = new Form())
+			{
+				ResultsView view = ShowLayout(form, LayoutType.Quad, 4);
+				Assert.Equal(1, view.SelectedWindow);
+				int[] seen = Enumerable.Range(0, 4).Select(i => { view.NextWindow(); Application.DoEvents(); return view.SelectedWindow; }).ToArray();
+				Assert.Equal(new[] { 2, 3, 4, 1 }, seen);
+
+				Control current = (Control)view.CurrentWindow;
+				view.ZoomWindow();
+				Application.DoEvents();
+				Assert.True(current.Width > view.ClientSize.Width * 0.9 && current.Height > view.ClientSize.Height * 0.9, current.Size.ToString());
+				Assert.All(view.NextWindowList.Values.Cast<Control>().Where(c => c != current), c => Assert.False(c.Visible));
+
+				view.ZoomWindow();
+				Application.DoEvents();
+				Assert.All(view.NextWindowList.Values.Cast<Control>(), c => Assert.True(c.Visible));
+				Assert.True(current.Width < view.ClientSize.Width);
+			}
+		}
+
 		[Fact]
 		public void ParameterTextBox_FollowsTheValueAndEnabledOfItsParameter()
 		{
