@@ -641,7 +641,7 @@ namespace Agilent.SA.Application
 				_SelectedKeyState = value;
 				if((_softkey != null) && (_softkey.SelectedKeyState != value))
 				{
-					Action del = () => this._softkey.SelectedKeyState = this.SelectedKeyState;
+					Action del = () => this._softkey.SelectedKeyState = _SelectedKeyState;
 					ApplyProperty(del);
 				}					
 			}
