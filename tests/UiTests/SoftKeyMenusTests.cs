@@ -91,6 +91,7 @@ namespace UiTests
 		{
 			Press(Keys.Control | Keys.R);
 			Assert.IsAssignableFrom<RecallPanel>(p.Ui(() => Panels.CurrentContext));
+			Assert.Equal("Recall", p.Ui(() => Panels.CurrentContext.Title));
 			Assert.Contains("Recall Data", Labels());
 		}
 
@@ -164,6 +165,136 @@ namespace UiTests
 			Assert.Equal(SoftKeyStates.Selected, p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1.StartsWith("Flat Mono")).KeyState));
 			Click("Three D Color");
 			Assert.Equal(Themes.Theme3Dcolor, Sys.Data.SafeGet<IUiThemeParameter>("Themes").Value);
+		}
+	
+		/// <summary>Clicks the keys of a path ("More" pages) from the Input/Output menu, with the given hardware of the platform (comma-separated flags) present.</summary>
+		private void OpenIo(string hardware, string path)
+		{
+			System.Collections.Hashtable db = Agilent.SA.Utils.IoUtils.SystemPlatformDatabase;
+			string[] flags = (hardware ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+			object[] had = flags.Select(f => db[f]).ToArray();
+			foreach (string f in flags) db[f] = true;
+			try
+			{
+				Press(Keys.Control | Keys.Shift | Keys.O);
+				foreach (string key in path.Split('/')) Click(key);
+			}
+			finally { for (int i = 0; i < flags.Length; i++) db[flags[i]] = had[i]; }
+		}
+
+		/// <summary>The Input/Output submenus open with their keys; hardware options the platform lacks are added for the test.</summary>
+		[Theory]
+		[InlineData(null, "RF Input", "IoRfSetupPanelInfo", "RF Coupling")]
+		[InlineData("RF Preselector Avail", "RF Input/Rf Input Port", "RFPreselInputPortInfo", "RF Input 2")]
+		[InlineData("RFCalibratorAvailable", "RF Calibrator", "AmptdRefPanelInfo", "Button Off")]
+		[InlineData(null, "More/Freq Ref In", "FreqRefInPanelInfo", "Ref Osc External")]
+		[InlineData(null, "More/Output Config/Trig 1 Out", "TriggerOutPanelInfo", "Main Trigger")]
+		[InlineData(null, "More/Output Config/Analog Out", "AnalogOutPanelInfo", "Screen Video")]
+		[InlineData(null, "More/Output Config/Aux IF Out", "AuxIFOutPanelInfo", "Off")]
+		[InlineData("DigBusAvail,DigBusPciExpAvail", "More/Output Config/Digital Bus/Pci Express", "PciExpressPanelInfo", "Port Type")]
+		[InlineData("Pxi Backplane Trigger Available,SignalSourceAvailable", "More/Output Config/More/Pxi Src Trig Out/Backplane Line", "SelectPxiTriggerOutLineExtPanelInfo", "Line 5")]
+		public void InputOutputSubmenus_OpenWithTheirKeys(string hardware, string path, string panel, string label)
+		{
+			OpenIo(hardware, path);
+			Assert.Equal(panel, ContextName());
+			Assert.Contains(label, Labels());
+		}
+
+		/// <summary>A one-of-N menu: the choice sets the parameter, the menu returns and the branch key reads it back.</summary>
+		[Fact]
+		public void OneOfNMenu_SelectionSetsTheLine_AndReturns()
+		{
+			OpenIo("Pxi Backplane Trigger Available", "More/Output Config/More/Pxi Ana Trig Out/Backplane Line");
+			Click("Line 3");
+			Assert.Equal(3, Sys.Data.SafeGet<IIntParameter>("Pxi Analyzer Trigger Out Line").Value);
+			Assert.Equal("PxiAnaTriggerOutPanelInfo", ContextName());
+		}
+
+		[Fact]
+		public void LicenceGatedKeys_IqAndExternalMixer_StayHidden()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Assert.Contains("RF Input", Labels());
+			Assert.DoesNotContain("I/Q", Labels());
+			Assert.DoesNotContain("External Mixer", Labels());
+		}
+
+		/// <summary>Change Title opens the alpha editor with the title; the typed text reaches DisplayTitle on Done.</summary>
+		[Fact]
+		public void ChangeTitle_TypedTitleReachesItsParameter()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Click("Display");
+			Click("Title Label");
+			Click("Change Title");
+			Assert.IsType<AlphaEditorPanel>(p.Ui(() => Panels.CurrentContext));
+			p.Ui(() => RunningProgram.All(p.Form).OfType<Keysight.Ccl.Api.UI.Gui.Dialogs.AlphaEditorTextBox>().First().AppendText("Band 3"));
+			Click("Done");
+			Assert.Equal("Band 3", Data.SafeGet<IStringParameter>("DisplayTitle").Value);
+			Assert.Equal("ViewTitlePanelInfo", ContextName());
+		}
+
+		/// <summary>Register names are licence-gated (no Edit Register Names key); the gated key's panel edits them through the alpha editor.</summary>
+		[Fact]
+		public void RegisterNames_EditedBehindTheGate()
+		{
+			Press(Keys.Control | Keys.S);
+			Click("State");
+			Assert.Contains("Register 1", Labels());
+			Assert.DoesNotContain("Edit Register", Labels());
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(EditSaveStateRegisterNamesPanelInfo))));
+			p.Settle();
+			Click("Register 2");
+			p.Ui(() => RunningProgram.All(p.Form).OfType<Keysight.Ccl.Api.UI.Gui.Dialogs.AlphaEditorTextBox>().First().AppendText("Setup B"));
+			Click("Done");
+			Assert.Equal("Setup B", ((IStringParameterArray)Sys.Data["StateRegisterNames"])[1].Value);
+		}
+
+		[Fact]
+		public void SetupMenuInputOutput_OpensTheMenu()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			ToolStripMenuItem item = p.MenuItem("Setup", "Input / Output");
+			p.Ui(() => item.PerformClick());
+			p.Settle();
+			Assert.Equal("IOPanelInfo", ContextName());
+		}
+
+		/// <summary>Ctrl+Shift+F1..F7 press the key at that position; a key whose parameter is disabled greys out and the press does nothing.</summary>
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void SoftKeyChord_PressesTheKeyAtItsPosition_UnlessDisabled(bool enabled)
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Click("Display");
+			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
+			bool before = g.Value;
+			SoftKey key = p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "Graticule"));
+			g.Enabled = enabled;
+			try
+			{
+				p.Settle();
+				Assert.Equal(enabled, p.Ui(() => key.Enabled));
+				Keys chord = Keys.Control | Keys.Shift | (Keys.F1 + (int)p.Ui(() => key.Position));
+				p.Ui(() => typeof(Agilent.Sa.SystemBase.ApplicationFormBase).GetMethod("ProcessKeysDirect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(p.Form, new object[] { chord }));
+				p.Settle();
+				Assert.Equal(enabled ? !before : before, g.Value);
+			}
+			finally { g.Enabled = true; }
+		}
+
+		/// <summary>Trace pick: To Trace lists the traces; the choice sets the trace to recall into and the key reads it back.</summary>
+		[Fact]
+		public void RecallTrace_ToTraceSelection_ReadsBack()
+		{
+			Press(Keys.Control | Keys.R);
+			Click("Trace");
+			Assert.Contains("Register 1", Labels());
+			Click("To Trace");
+			Click("Trace 3");
+			Assert.Equal("RecallTracePanelInfo", ContextName());
+			Assert.Contains("Trace 3", p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().Select(k => k.SupplementalText).ToArray()));
 		}
 	}
 }
