@@ -1,6 +1,8 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using Agilent.SA.Application;
+using Agilent.SA.Application.Controls;
 using Agilent.SA.BaseInterfaces;
 using Agilent.SA.InstInterfaces;
 using StandInHost;
@@ -29,6 +31,12 @@ namespace Agilent.Sa.SystemBase
 			MainForm form = new MainForm();
 			InstrumentServiceProvider.AddService<IContainerForm>(form);
 			form.Start<IApplication>(SpectrumApplication.AppName);
+			// The application's export and import data panels, registered with the save/recall service
+			// as a mode registers them (Save > Data, Recall > Recall Data).
+			ISaveRecallUI saveRecallUI = (ISaveRecallUI)InstrumentServiceProvider.GetService<ISaveRecallService>();
+			ApplicationView view = (ApplicationView)form.CurrentAppView;
+			saveRecallUI.Register(SaveRecallPanelType.Export, SpectrumApplication.AppName, new ExportDataBasePanel(view.Application.DataDictionary));
+			saveRecallUI.Register(SaveRecallPanelType.Import, SpectrumApplication.AppName, new ImportDataBasePanel(view.Application.DataDictionary));
 			form.Run();
 		}
 	}

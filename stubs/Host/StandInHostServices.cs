@@ -7,7 +7,7 @@ namespace StandInHost
 {
 	public static class StandInHostServices
 	{
-		/// <summary>Registers IApplicationContainer, ISystemDataService, ISystemApplication, IStateManager and IScpiServer; state files go to stateFolder.</summary>
+		/// <summary>Registers IApplicationContainer, ISystemDataService, ISystemApplication, IStateManager, IScpiServer and ISAResourceManagerFactory; state files go to stateFolder.</summary>
 		public static ApplicationContainer Register(string stateFolder)
 		{
 			SystemDataService system = new SystemDataService();
@@ -17,6 +17,7 @@ namespace StandInHost
 			InstrumentServiceProvider.AddService<IApplicationContainer>(container);
 			InstrumentServiceProvider.AddService<IStateManager>(new StateManager(system, container, stateFolder ?? Path.Combine(Path.GetTempPath(), "FrontPanelUI")));
 			InstrumentServiceProvider.AddService<Keysight.SA.Data.IScpiServer>(new ScpiServer());
+			InstrumentServiceProvider.AddService<Agilent.SA.AppCommon.ISAResourceManagerFactory>(new SAResourceManagerFactory());
 			return container;
 		}
 	}

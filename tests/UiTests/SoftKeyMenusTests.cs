@@ -68,7 +68,7 @@ namespace UiTests
 
 		private string ContextName()
 		{
-			return p.Ui(() => Panels.CurrentContextInfo.GetType().Name);
+			return p.Ui(() => Panels.CurrentContext is CommonSoftPanel ? Panels.CurrentContextInfo.GetType().Name : Panels.CurrentContext.GetType().Name);
 		}
 
 		/// <summary>The root menus: each chord opens its panel with its labelled keys.</summary>
@@ -282,6 +282,20 @@ namespace UiTests
 				Assert.Equal(enabled ? !before : before, g.Value);
 			}
 			finally { g.Enabled = true; }
+		}
+
+		/// <summary>The branches of Save and Recall, the data panels among them as the application registers them with the save/recall service.</summary>
+		[Theory]
+		[InlineData(Keys.Control | Keys.S, "Data", "ExportDataBasePanel", "Save As")]
+		[InlineData(Keys.Control | Keys.S, "Screen Image", "ScreenImagePanelInfo", "Themes")]
+		[InlineData(Keys.Control | Keys.R, "Recall Data", "ImportDataBasePanel", "Open ...")]
+		[InlineData(Keys.Control | Keys.R, "State", "RecallStatePanelInfo", "From File")]
+		public void SaveRecallBranch_OpensItsPanel(Keys chord, string key, string panel, string label)
+		{
+			Press(chord);
+			Click(key);
+			Assert.Equal(panel, ContextName());
+			Assert.Contains(label, Labels());
 		}
 
 		/// <summary>Trace pick: To Trace lists the traces; the choice sets the trace to recall into and the key reads it back.</summary>

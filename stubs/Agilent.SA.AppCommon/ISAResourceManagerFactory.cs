@@ -1,3 +1,4 @@
+// Stand-in for the instrument host's ISAResourceManagerFactory (Agilent.SA.AppCommon): the service that hands out the host's resource tables.
 using System;
 using Agilent.SA.InstInterfaces;
 
