@@ -23,6 +23,7 @@ namespace StandInHost
 			AddMultiportAdapter(d);
 			AddSource(d);
 			AddDirectTestMode(d);
+			AddSoftkeys(d);
 		}
 
 		/// <summary>An array of n parameters under key, made by make(i).</summary>

@@ -298,6 +298,49 @@ namespace UiTests
 			Assert.Contains(label, Labels());
 		}
 
+		/// <summary>
+		/// Panels whose keys are hidden here (licences refused, hardware, product family or market the stand-in lacks) or
+		/// that only an application opens: each opens as its key would open it, with its labelled keys.
+		/// </summary>
+		[Theory]
+		[InlineData("ExtMixPanelInfo", "Ext Mix Setup")]
+		[InlineData("IQPanelInfo", "I Setup")]
+		[InlineData("RFOutputPortTestSetConfigPanelInfo", "Rf Output Port")]
+		[InlineData("RecallSequencePanel", "Recall Source Seq")]
+		[InlineData("LanPanelInfo", "LAN6")]
+		[InlineData("BlankPanelInfo", null)]
+		public void PanelBehindAGate_OpensAsItsKeyWould(string panel, string label)
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Type type = typeof(IOPanelInfo).Assembly.GetType("Agilent.SA.Application." + panel);
+			object[] args = panel == "ExtMixPanelInfo" ? new object[] { KeyState.Normal, KeyState.Normal }
+				: panel == "RFOutputPortTestSetConfigPanelInfo" ? new object[3]
+				: panel == "LanPanelInfo" ? new object[] { Sys.Data, LxiNames.inputLanEventKey, null }
+				: panel == "BlankPanelInfo" ? new object[] { "Blank" } : null;
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(type, args)));
+			p.Settle();
+			Assert.Equal(panel, ContextName());
+			if (label == null)
+				Assert.DoesNotContain(Labels(), l => l != "");
+			else
+			{
+				if (panel == "LanPanelInfo") Click("More");
+				Assert.Contains(label, Labels());
+			}
+		}
+
+		/// <summary>The backlight keys are hidden on this product family; the On/Off panel of the Backlight key sets the backlight.</summary>
+		[Fact]
+		public void BacklightOnOffPanel_SetsTheBacklight()
+		{
+			IEnumParameter backlight = Sys.Data.SafeGet<IEnumParameter>("Backlight");
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(OnOffPanelInfo), new object[] { Sys.Data, "Backlight", backlight, BacklightState.On, BacklightState.Off })));
+			p.Settle();
+			BacklightState other = (BacklightState)backlight.Value == BacklightState.On ? BacklightState.Off : BacklightState.On;
+			Click(other.ToString());
+			Assert.Equal(other, (BacklightState)backlight.Value);
+		}
+
 		/// <summary>Trace pick: To Trace lists the traces; the choice sets the trace to recall into and the key reads it back.</summary>
 		[Fact]
 		public void RecallTrace_ToTraceSelection_ReadsBack()
