@@ -137,6 +137,23 @@ namespace UiTests
 			Assert.True(g.Value > before);
 		}
 	
+		/// <summary>The knob (ApplicationView.DoRpg) steps the active function by its count; past the lower limit it stops there.</summary>
+		[Fact]
+		public void Knob_StepsByItsCount_AndStopsAtTheLimit()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Click("External Gain");
+			Click("Ext Preamp");
+			AmplitudeParameter g = (AmplitudeParameter)Sys.Data["ExtGainPreampDb"];
+			ApplicationView view = p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First());
+			g.Value = 10;
+			p.Ui(() => view.DoRpg(3));
+			Assert.Equal(13.0, g.Value, 6);
+			g.Value = -115;
+			p.Ui(() => view.DoRpg(-2));
+			Assert.Equal(g.MinValue, g.Value);
+		}
+
 		/// <summary>On/off keys of the View/Display menus toggle their parameter.</summary>
 		[Theory]
 		[InlineData("Display", "Graticule", "GraticuleState")]
@@ -250,14 +267,22 @@ namespace UiTests
 			Assert.Equal("Setup B", ((IStringParameterArray)Sys.Data["StateRegisterNames"])[1].Value);
 		}
 
+		/// <summary>The main window's Setup menu items send their chords: Input / Output opens its menu, Preset presets the mode.</summary>
 		[Fact]
-		public void SetupMenuInputOutput_OpensTheMenu()
+		public void SetupMenuItems_SendTheirChords()
 		{
 			Press(Keys.Control | Keys.Shift | Keys.V);
-			ToolStripMenuItem item = p.MenuItem("Setup", "Input / Output");
-			p.Ui(() => item.PerformClick());
+			ToolStripMenuItem io = p.MenuItem("Setup", "Input / Output");
+			p.Ui(() => io.PerformClick());
 			p.Settle();
 			Assert.Equal("IOPanelInfo", ContextName());
+
+			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
+			g.Value = false;
+			ToolStripMenuItem preset = p.MenuItem("Setup", "Preset");
+			p.Ui(() => preset.PerformClick());
+			p.Settle();
+			Assert.True(g.Value);
 		}
 
 		/// <summary>Ctrl+Shift+F1..F7 press the key at that position; a key whose parameter is disabled greys out and the press does nothing.</summary>
