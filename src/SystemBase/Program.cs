@@ -31,12 +31,11 @@ namespace Agilent.Sa.SystemBase
 			MainForm form = new MainForm();
 			InstrumentServiceProvider.AddService<IContainerForm>(form);
 			form.Start<IApplication>(SpectrumApplication.AppName);
-			// The application's export and import data panels, registered with the save/recall service
-			// as a mode registers them (Save > Data, Recall > Recall Data).
-			ISaveRecallUI saveRecallUI = (ISaveRecallUI)InstrumentServiceProvider.GetService<ISaveRecallService>();
+			// The base export and import data panels in the application view's panel provider, where
+			// Save > Data and Recall > Recall Data find them when the application registers none of its own.
 			ApplicationView view = (ApplicationView)form.CurrentAppView;
-			saveRecallUI.Register(SaveRecallPanelType.Export, SpectrumApplication.AppName, new ExportDataBasePanel(view.Application.DataDictionary));
-			saveRecallUI.Register(SaveRecallPanelType.Import, SpectrumApplication.AppName, new ImportDataBasePanel(view.Application.DataDictionary));
+			view.PanelBase.AppPanelProvider.Add(new ExportDataBasePanel(view.Application.DataDictionary));
+			view.PanelBase.AppPanelProvider.Add(new ImportDataBasePanel(view.Application.DataDictionary));
 			form.Run();
 		}
 	}
