@@ -137,6 +137,22 @@ namespace UiTests
 			Assert.True(g.Value > before);
 		}
 	
+		/// <summary>System annotations: All Off turns the system annotations off, Local Settings back on.</summary>
+		[Fact]
+		public void SystemAnnotationKeys_SetTheSystemAnnotations()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Click("Display");
+			Click("System Display Settings");
+			Click("Annotations");
+			IBooleanParameter all = Sys.Data.SafeGet<IBooleanParameter>("SystemAnnotations");
+			Click("All Off");
+			Assert.False(all.Value);
+			Click("Annotations");
+			Click("Local Settings");
+			Assert.True(all.Value);
+		}
+
 		/// <summary>The knob (ApplicationView.DoRpg) steps the active function by its count; past the lower limit it stops there.</summary>
 		[Fact]
 		public void Knob_StepsByItsCount_AndStopsAtTheLimit()
@@ -203,7 +219,7 @@ namespace UiTests
 		[Theory]
 		[InlineData(null, "RF Input", "IoRfSetupPanelInfo", "RF Coupling")]
 		[InlineData("RF Preselector Avail", "RF Input/Rf Input Port", "RFPreselInputPortInfo", "RF Input 2")]
-		[InlineData("RFCalibratorAvailable", "RF Calibrator", "AmptdRefPanelInfo", "Button Off")]
+		[InlineData("RFCalibratorAvailable", "RF Calibrator", "AmptdRefPanelInfo", "100 MHz")]
 		[InlineData(null, "More/Freq Ref In", "FreqRefInPanelInfo", "Ref Osc External")]
 		[InlineData(null, "More/Output Config/Trig 1 Out", "TriggerOutPanelInfo", "Main Trigger")]
 		[InlineData(null, "More/Output Config/Analog Out", "AnalogOutPanelInfo", "Screen Video")]
