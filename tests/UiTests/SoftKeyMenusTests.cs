@@ -370,6 +370,21 @@ namespace UiTests
 			}
 		}
 
+		/// <summary>One-of-N select panel (numbered keys bound to a parameter): the choice sets the parameter and the panel closes.</summary>
+		[Fact]
+		public void OneOfNSelectPanel_ChoiceSetsItsParameter_AndCloses()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			IIntParameter trace = Sys.Data.SafeGet<IIntParameter>("SelectedTrace");
+			trace.Value = 1;
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(OneOfNSelectPanelInfo), new object[] { Sys.Data, 6, "Select Trace", "Trace", 0, trace })));
+			p.Settle();
+			Assert.Contains("Trace 6", Labels());
+			Click("Trace 4");
+			Assert.Equal(4, trace.Value);
+			Assert.Equal("ViewDisplayPanelInfo", ContextName());
+		}
+
 		/// <summary>The backlight keys are hidden on this product family; the On/Off panel of the Backlight key sets the backlight.</summary>
 		[Fact]
 		public void BacklightOnOffPanel_SetsTheBacklight()
