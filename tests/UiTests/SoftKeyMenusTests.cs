@@ -370,6 +370,19 @@ namespace UiTests
 			}
 		}
 
+		/// <summary>One-of-N menu key (I/Q path, behind the I/Q licence): its choices open as a sub-page of the panel, the choice sets the parameter and the page returns.</summary>
+		[Fact]
+		public void OneOfNMenuKey_OpensItsChoices_ChoiceSetsThePath()
+		{
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(IQPanelInfo))));
+			p.Settle();
+			Click("IQ Path");
+			Assert.DoesNotContain("I Setup", Labels());
+			Click("QChan");
+			Assert.Contains("I Setup", Labels());
+			Assert.Equal(BbiqSignalInput.QChan, (BbiqSignalInput)Sys.Data.SafeGet<IEnumParameter>("BBIQ SignalInput").Value);
+		}
+
 		/// <summary>One-of-N select panel (numbered keys bound to a parameter): the choice sets the parameter and the panel closes.</summary>
 		[Fact]
 		public void OneOfNSelectPanel_ChoiceSetsItsParameter_AndCloses()
