@@ -252,7 +252,7 @@ namespace UiTests
 			Assert.DoesNotContain("External Mixer", Labels());
 		}
 
-		/// <summary>Change Title opens the alpha editor with the title; the typed text reaches DisplayTitle on Done.</summary>
+		/// <summary>Change Title opens the alpha editor; the typed text reaches DisplayTitle on Done and the window title shows it.</summary>
 		[Fact]
 		public void ChangeTitle_TypedTitleReachesItsParameter()
 		{
@@ -264,6 +264,7 @@ namespace UiTests
 			p.Ui(() => RunningProgram.All(p.Form).OfType<Keysight.Ccl.Api.UI.Gui.Dialogs.AlphaEditorTextBox>().First().AppendText("Band 3"));
 			Click("Done");
 			Assert.Equal("Band 3", Data.SafeGet<IStringParameter>("DisplayTitle").Value);
+			Assert.True(p.WaitFor(() => p.Form.Text.Contains(" - Band 3")));
 			Assert.Equal("ViewTitlePanelInfo", ContextName());
 		}
 
