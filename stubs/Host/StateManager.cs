@@ -40,7 +40,7 @@ namespace StandInHost
 		/// <summary>A user preset recalls the saved user preset (if there is one); every other preset sets the current application to its defaults.</summary>
 		public void Preset(PresetType type)
 		{
-			if (type.ToString() == "UserPresetAllModes" && File.Exists(UserPresetPath))
+			if ((type == PresetType.User || type == PresetType.UserPresetAllModes) && File.Exists(UserPresetPath))
 				RecallState(UserPresetPath);
 			else if (Current != null)
 				Current.Preset();

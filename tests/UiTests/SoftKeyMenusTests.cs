@@ -326,6 +326,19 @@ namespace UiTests
 			finally { g.Enabled = true; }
 		}
 
+		/// <summary>User Preset: Save User Preset keeps the state, User Preset brings it back.</summary>
+		[Fact]
+		public void UserPresetKeys_SaveAndRecallTheUserPreset()
+		{
+			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
+			g.Value = false;
+			Press(Keys.Control | Keys.U);
+			Click("Save User Preset");
+			g.Value = true;
+			Click("User Preset");
+			Assert.True(p.WaitFor(() => !g.Value));
+		}
+
 		/// <summary>The branches of Save and Recall, the data panels among them as the application registers them with the save/recall service.</summary>
 		[Theory]
 		[InlineData(Keys.Control | Keys.S, "Data", "ExportDataBasePanel", "Save As")]
