@@ -326,6 +326,27 @@ namespace UiTests
 			finally { g.Enabled = true; }
 		}
 
+		/// <summary>Measure menu: a measurement key makes that measurement the current one and shows as selected.</summary>
+		[Fact]
+		public void MeasureKey_SwitchesTheMeasurement()
+		{
+			IApplication app = InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication as IApplication;
+			try
+			{
+				Press(Keys.Control | Keys.Alt | Keys.M);
+				Click("Occupied BW");
+				Assert.True(p.WaitFor(() => app.CurrentMeasurement.DisplayName == "Occupied BW"));
+				Press(Keys.Control | Keys.Alt | Keys.M);
+				Assert.Equal(SoftKeyStates.Selected, p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "Occupied BW").KeyState));
+			}
+			finally
+			{
+				Press(Keys.Control | Keys.Alt | Keys.M);
+				Click("Swept SA");
+				p.WaitFor(() => app.CurrentMeasurement.DisplayName == "Swept SA");
+			}
+		}
+
 		/// <summary>User Preset: Save User Preset keeps the state, User Preset brings it back.</summary>
 		[Fact]
 		public void UserPresetKeys_SaveAndRecallTheUserPreset()
