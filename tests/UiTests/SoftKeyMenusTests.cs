@@ -326,6 +326,25 @@ namespace UiTests
 			finally { g.Enabled = true; }
 		}
 
+		/// <summary>A register key of Save State saves to its own register; the same key of Recall State brings the state back.</summary>
+		[Fact]
+		public void StateRegisterKeys_SaveAndRecallTheirRegister()
+		{
+			ISaveRecallService srs = InstrumentServiceProvider.GetService<ISaveRecallService>();
+			DateTime before = srs.GetRegisterSavedDateTime(3, ".state");
+			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
+			g.Value = false;
+			Press(Keys.Control | Keys.S);
+			Click("State");
+			Click("Register 3");
+			Assert.True(p.WaitFor(() => srs.GetRegisterSavedDateTime(3, ".state") > before));
+			g.Value = true;
+			Press(Keys.Control | Keys.R);
+			Click("State");
+			Click("Register 3");
+			Assert.True(p.WaitFor(() => !g.Value));
+		}
+
 		/// <summary>Measure menu: a measurement key makes that measurement the current one and shows as selected.</summary>
 		[Fact]
 		public void MeasureKey_SwitchesTheMeasurement()
