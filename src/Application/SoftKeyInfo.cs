@@ -631,7 +631,7 @@ namespace Agilent.SA.Application
 		{
 			get  
 			{
-				// Returns the key's state; the stored _SelectedKeyState is not read and is not
+				// Returns the key's state; the stored _SelectedKeyState is only pushed to the key by the setter and is not
 				// applied at creation.
 				return _softkey != null?
                     _softkey.SelectedKeyState    :   false;
