@@ -68,7 +68,7 @@ namespace UiTests
 
 		private string ContextName()
 		{
-			return p.Ui(() => Panels.CurrentContextInfo.GetType().Name);
+			return p.Ui(() => Panels.CurrentContext is CommonSoftPanel ? Panels.CurrentContextInfo.GetType().Name : Panels.CurrentContext.GetType().Name);
 		}
 
 		/// <summary>The root menus: each chord opens its panel with its labelled keys.</summary>
@@ -91,6 +91,7 @@ namespace UiTests
 		{
 			Press(Keys.Control | Keys.R);
 			Assert.IsAssignableFrom<RecallPanel>(p.Ui(() => Panels.CurrentContext));
+			Assert.Equal("Recall", p.Ui(() => Panels.CurrentContext.Title));
 			Assert.Contains("Recall Data", Labels());
 		}
 
@@ -136,6 +137,39 @@ namespace UiTests
 			Assert.True(g.Value > before);
 		}
 	
+		/// <summary>System annotations: All Off turns the system annotations off, Local Settings back on.</summary>
+		[Fact]
+		public void SystemAnnotationKeys_SetTheSystemAnnotations()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Click("Display");
+			Click("System Display Settings");
+			Click("Annotations");
+			IBooleanParameter all = Sys.Data.SafeGet<IBooleanParameter>("SystemAnnotations");
+			Click("All Off");
+			Assert.False(all.Value);
+			Click("Annotations");
+			Click("Local Settings");
+			Assert.True(all.Value);
+		}
+
+		/// <summary>The knob (ApplicationView.DoRpg) steps the active function by its count; past the lower limit it stops there.</summary>
+		[Fact]
+		public void Knob_StepsByItsCount_AndStopsAtTheLimit()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Click("External Gain");
+			Click("Ext Preamp");
+			AmplitudeParameter g = (AmplitudeParameter)Sys.Data["ExtGainPreampDb"];
+			ApplicationView view = p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First());
+			g.Value = 10;
+			p.Ui(() => view.DoRpg(3));
+			Assert.Equal(13.0, g.Value, 6);
+			g.Value = -115;
+			p.Ui(() => view.DoRpg(-2));
+			Assert.Equal(g.MinValue, g.Value);
+		}
+
 		/// <summary>On/off keys of the View/Display menus toggle their parameter.</summary>
 		[Theory]
 		[InlineData("Display", "Graticule", "GraticuleState")]
@@ -164,6 +198,283 @@ namespace UiTests
 			Assert.Equal(SoftKeyStates.Selected, p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1.StartsWith("Flat Mono")).KeyState));
 			Click("Three D Color");
 			Assert.Equal(Themes.Theme3Dcolor, Sys.Data.SafeGet<IUiThemeParameter>("Themes").Value);
+		}
+	
+		/// <summary>Clicks the keys of a path ("More" pages) from the Input/Output menu, with the given hardware of the platform (comma-separated flags) present.</summary>
+		private void OpenIo(string hardware, string path)
+		{
+			System.Collections.Hashtable db = Agilent.SA.Utils.IoUtils.SystemPlatformDatabase;
+			string[] flags = (hardware ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+			object[] had = flags.Select(f => db[f]).ToArray();
+			foreach (string f in flags) db[f] = true;
+			try
+			{
+				Press(Keys.Control | Keys.Shift | Keys.O);
+				foreach (string key in path.Split('/')) Click(key);
+			}
+			finally { for (int i = 0; i < flags.Length; i++) db[flags[i]] = had[i]; }
+		}
+
+		/// <summary>The Input/Output submenus open with their keys; hardware options the platform lacks are added for the test.</summary>
+		[Theory]
+		[InlineData(null, "RF Input", "IoRfSetupPanelInfo", "RF Coupling")]
+		[InlineData("RF Preselector Avail", "RF Input/Rf Input Port", "RFPreselInputPortInfo", "RF Input 2")]
+		[InlineData("RFCalibratorAvailable", "RF Calibrator", "AmptdRefPanelInfo", "100 MHz")]
+		[InlineData(null, "More/Freq Ref In", "FreqRefInPanelInfo", "Ref Osc External")]
+		[InlineData(null, "More/Output Config/Trig 1 Out", "TriggerOutPanelInfo", "Main Trigger")]
+		[InlineData(null, "More/Output Config/Analog Out", "AnalogOutPanelInfo", "Screen Video")]
+		[InlineData(null, "More/Output Config/Aux IF Out", "AuxIFOutPanelInfo", "Off")]
+		[InlineData("DigBusAvail,DigBusPciExpAvail", "More/Output Config/Digital Bus/Pci Express", "PciExpressPanelInfo", "Port Type")]
+		[InlineData("Pxi Backplane Trigger Available,SignalSourceAvailable", "More/Output Config/More/Pxi Src Trig Out/Backplane Line", "SelectPxiTriggerOutLineExtPanelInfo", "Line 5")]
+		public void InputOutputSubmenus_OpenWithTheirKeys(string hardware, string path, string panel, string label)
+		{
+			OpenIo(hardware, path);
+			Assert.Equal(panel, ContextName());
+			Assert.Contains(label, Labels());
+		}
+
+		/// <summary>A one-of-N menu: the choice sets the parameter, the menu returns and the branch key reads it back.</summary>
+		[Fact]
+		public void OneOfNMenu_SelectionSetsTheLine_AndReturns()
+		{
+			OpenIo("Pxi Backplane Trigger Available", "More/Output Config/More/Pxi Ana Trig Out/Backplane Line");
+			Click("Line 3");
+			Assert.Equal(3, Sys.Data.SafeGet<IIntParameter>("Pxi Analyzer Trigger Out Line").Value);
+			Assert.Equal("PxiAnaTriggerOutPanelInfo", ContextName());
+		}
+
+		[Fact]
+		public void LicenceGatedKeys_IqAndExternalMixer_StayHidden()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Assert.Contains("RF Input", Labels());
+			Assert.DoesNotContain("I/Q", Labels());
+			Assert.DoesNotContain("External Mixer", Labels());
+		}
+
+		/// <summary>Change Title opens the alpha editor; the typed text reaches DisplayTitle on Done and the window title shows it.</summary>
+		[Fact]
+		public void ChangeTitle_TypedTitleReachesItsParameter()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Click("Display");
+			Click("Title Label");
+			Click("Change Title");
+			Assert.IsType<AlphaEditorPanel>(p.Ui(() => Panels.CurrentContext));
+			p.Ui(() => RunningProgram.All(p.Form).OfType<Keysight.Ccl.Api.UI.Gui.Dialogs.AlphaEditorTextBox>().First().AppendText("Band 3"));
+			Click("Done");
+			Assert.Equal("Band 3", Data.SafeGet<IStringParameter>("DisplayTitle").Value);
+			Assert.True(p.WaitFor(() => p.Form.Text.Contains(" - Band 3")));
+			Assert.Equal("ViewTitlePanelInfo", ContextName());
+		}
+
+		/// <summary>Register names are licence-gated (no Edit Register Names key); the gated key's panel edits them through the alpha editor.</summary>
+		[Fact]
+		public void RegisterNames_EditedBehindTheGate()
+		{
+			Press(Keys.Control | Keys.S);
+			Click("State");
+			Assert.Contains("Register 1", Labels());
+			Assert.DoesNotContain("Edit Register", Labels());
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(EditSaveStateRegisterNamesPanelInfo))));
+			p.Settle();
+			Click("Register 2");
+			p.Ui(() => RunningProgram.All(p.Form).OfType<Keysight.Ccl.Api.UI.Gui.Dialogs.AlphaEditorTextBox>().First().AppendText("Setup B"));
+			Click("Done");
+			Assert.Equal("Setup B", ((IStringParameterArray)Sys.Data["StateRegisterNames"])[1].Value);
+		}
+
+		/// <summary>The main window's Setup menu items send their chords: Input / Output opens its menu, Preset presets the mode.</summary>
+		[Fact]
+		public void SetupMenuItems_SendTheirChords()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			ToolStripMenuItem io = p.MenuItem("Setup", "Input / Output");
+			p.Ui(() => io.PerformClick());
+			p.Settle();
+			Assert.Equal("IOPanelInfo", ContextName());
+
+			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
+			g.Value = false;
+			ToolStripMenuItem preset = p.MenuItem("Setup", "Preset");
+			p.Ui(() => preset.PerformClick());
+			p.Settle();
+			Assert.True(g.Value);
+		}
+
+		/// <summary>Ctrl+Shift+F1..F7 press the key at that position; a key whose parameter is disabled greys out and the press does nothing.</summary>
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void SoftKeyChord_PressesTheKeyAtItsPosition_UnlessDisabled(bool enabled)
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Click("Display");
+			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
+			bool before = g.Value;
+			SoftKey key = p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "Graticule"));
+			g.Enabled = enabled;
+			try
+			{
+				p.Settle();
+				Assert.Equal(enabled, p.Ui(() => key.Enabled));
+				Keys chord = Keys.Control | Keys.Shift | (Keys.F1 + (int)p.Ui(() => key.Position));
+				p.Ui(() => typeof(Agilent.Sa.SystemBase.ApplicationFormBase).GetMethod("ProcessKeysDirect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(p.Form, new object[] { chord }));
+				p.Settle();
+				Assert.Equal(enabled ? !before : before, g.Value);
+			}
+			finally { g.Enabled = true; }
+		}
+
+		/// <summary>A register key of Save State saves to its own register; the same key of Recall State brings the state back.</summary>
+		[Fact]
+		public void StateRegisterKeys_SaveAndRecallTheirRegister()
+		{
+			ISaveRecallService srs = InstrumentServiceProvider.GetService<ISaveRecallService>();
+			DateTime before = srs.GetRegisterSavedDateTime(3, ".state");
+			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
+			g.Value = false;
+			Press(Keys.Control | Keys.S);
+			Click("State");
+			Click("Register 3");
+			Assert.True(p.WaitFor(() => srs.GetRegisterSavedDateTime(3, ".state") > before));
+			g.Value = true;
+			Press(Keys.Control | Keys.R);
+			Click("State");
+			Click("Register 3");
+			Assert.True(p.WaitFor(() => !g.Value));
+		}
+
+		/// <summary>Measure menu: a measurement key makes that measurement the current one and shows as selected.</summary>
+		[Fact]
+		public void MeasureKey_SwitchesTheMeasurement()
+		{
+			IApplication app = InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication as IApplication;
+			try
+			{
+				Press(Keys.Control | Keys.Alt | Keys.M);
+				Click("Occupied BW");
+				Assert.True(p.WaitFor(() => app.CurrentMeasurement.DisplayName == "Occupied BW"));
+				Press(Keys.Control | Keys.Alt | Keys.M);
+				Assert.Equal(SoftKeyStates.Selected, p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "Occupied BW").KeyState));
+			}
+			finally
+			{
+				Press(Keys.Control | Keys.Alt | Keys.M);
+				Click("Swept SA");
+				p.WaitFor(() => app.CurrentMeasurement.DisplayName == "Swept SA");
+			}
+		}
+
+		/// <summary>User Preset: Save User Preset keeps the state, User Preset brings it back.</summary>
+		[Fact]
+		public void UserPresetKeys_SaveAndRecallTheUserPreset()
+		{
+			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
+			g.Value = false;
+			Press(Keys.Control | Keys.U);
+			Click("Save User Preset");
+			g.Value = true;
+			Click("User Preset");
+			Assert.True(p.WaitFor(() => !g.Value));
+		}
+
+		/// <summary>The branches of Save and Recall, the data panels among them as the application registers them with the save/recall service.</summary>
+		[Theory]
+		[InlineData(Keys.Control | Keys.S, "Data", "ExportDataBasePanel", "Save As")]
+		[InlineData(Keys.Control | Keys.S, "Screen Image", "ScreenImagePanelInfo", "Themes")]
+		[InlineData(Keys.Control | Keys.R, "Recall Data", "ImportDataBasePanel", "Open ...")]
+		[InlineData(Keys.Control | Keys.R, "State", "RecallStatePanelInfo", "From File")]
+		public void SaveRecallBranch_OpensItsPanel(Keys chord, string key, string panel, string label)
+		{
+			Press(chord);
+			Click(key);
+			Assert.Equal(panel, ContextName());
+			Assert.Contains(label, Labels());
+		}
+
+		/// <summary>
+		/// Panels whose keys are hidden here (licences refused, hardware, product family or market the stand-in lacks) or
+		/// that only an application opens: each opens as its key would open it, with its labelled keys.
+		/// </summary>
+		[Theory]
+		[InlineData("ExtMixPanelInfo", "Ext Mix Setup")]
+		[InlineData("IQPanelInfo", "I Setup")]
+		[InlineData("RFOutputPortTestSetConfigPanelInfo", "Rf Output Port")]
+		[InlineData("RecallSequencePanel", "Recall Source Seq")]
+		[InlineData("LanPanelInfo", "LAN6")]
+		[InlineData("BlankPanelInfo", null)]
+		public void PanelBehindAGate_OpensAsItsKeyWould(string panel, string label)
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Type type = typeof(IOPanelInfo).Assembly.GetType("Agilent.SA.Application." + panel);
+			object[] args = panel == "ExtMixPanelInfo" ? new object[] { KeyState.Normal, KeyState.Normal }
+				: panel == "RFOutputPortTestSetConfigPanelInfo" ? new object[3]
+				: panel == "LanPanelInfo" ? new object[] { Sys.Data, LxiNames.inputLanEventKey, null }
+				: panel == "BlankPanelInfo" ? new object[] { "Blank" } : null;
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(type, args)));
+			p.Settle();
+			Assert.Equal(panel, ContextName());
+			if (label == null)
+				Assert.DoesNotContain(Labels(), l => l != "");
+			else
+			{
+				if (panel == "LanPanelInfo") Click("More");
+				Assert.Contains(label, Labels());
+			}
+		}
+
+		/// <summary>One-of-N menu key (I/Q path, behind the I/Q licence): its choices open as a sub-page of the panel, the choice sets the parameter and the page returns.</summary>
+		[Fact]
+		public void OneOfNMenuKey_OpensItsChoices_ChoiceSetsThePath()
+		{
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(IQPanelInfo))));
+			p.Settle();
+			Click("IQ Path");
+			Assert.DoesNotContain("I Setup", Labels());
+			Click("QChan");
+			Assert.Contains("I Setup", Labels());
+			Assert.Equal(BbiqSignalInput.QChan, (BbiqSignalInput)Sys.Data.SafeGet<IEnumParameter>("BBIQ SignalInput").Value);
+		}
+
+		/// <summary>One-of-N select panel (numbered keys bound to a parameter): the choice sets the parameter and the panel closes.</summary>
+		[Fact]
+		public void OneOfNSelectPanel_ChoiceSetsItsParameter_AndCloses()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			IIntParameter trace = Sys.Data.SafeGet<IIntParameter>("SelectedTrace");
+			trace.Value = 1;
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(OneOfNSelectPanelInfo), new object[] { Sys.Data, 6, "Select Trace", "Trace", 0, trace })));
+			p.Settle();
+			Assert.Contains("Trace 6", Labels());
+			Click("Trace 4");
+			Assert.Equal(4, trace.Value);
+			Assert.Equal("ViewDisplayPanelInfo", ContextName());
+		}
+
+		/// <summary>The backlight keys are hidden on this product family; the On/Off panel of the Backlight key sets the backlight.</summary>
+		[Fact]
+		public void BacklightOnOffPanel_SetsTheBacklight()
+		{
+			IEnumParameter backlight = Sys.Data.SafeGet<IEnumParameter>("Backlight");
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(OnOffPanelInfo), new object[] { Sys.Data, "Backlight", backlight, BacklightState.On, BacklightState.Off })));
+			p.Settle();
+			BacklightState other = (BacklightState)backlight.Value == BacklightState.On ? BacklightState.Off : BacklightState.On;
+			Click(other.ToString());
+			Assert.Equal(other, (BacklightState)backlight.Value);
+		}
+
+		/// <summary>Trace pick: To Trace lists the traces; the choice sets the trace to recall into and the key reads it back.</summary>
+		[Fact]
+		public void RecallTrace_ToTraceSelection_ReadsBack()
+		{
+			Press(Keys.Control | Keys.R);
+			Click("Trace");
+			Assert.Contains("Register 1", Labels());
+			Click("To Trace");
+			Click("Trace 3");
+			Assert.Equal("RecallTracePanelInfo", ContextName());
+			Assert.Contains("Trace 3", p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().Select(k => k.SupplementalText).ToArray()));
 		}
 	}
 }
