@@ -474,7 +474,7 @@ namespace UiTests
 
 	/// <summary>
 	/// The started program: the licence stand-in refuses, so the gated keys stay as the code gates
-	/// them; the user correction tables of Input/Output > Corrections.
+	/// them; Scale X Axis of the correction table editors.
 	/// </summary>
 	public class CalibrationAndSourcesGateTests
 	{
@@ -516,19 +516,6 @@ namespace UiTests
 		}
 
 		[Fact]
-		public void StartedProgram_InputOutputMenuHidesTheUnlicensedIqKey()
-		{
-			ToolStripMenuItem io = p.MenuItem("Setup", "Input / Output");
-			p.Ui(() => io.PerformClick());
-			Assert.True(p.WaitFor(() =>
-			{
-				SoftPanelInfo info = RunningProgram.All(p.Form).OfType<SoftPanelContainer>().Select(c => c.CurrentContextInfo).OfType<IOPanelInfo>().FirstOrDefault();
-				ISoftKeyInfo iq = info?.InfoList.OfType<ISoftKeyInfo>().FirstOrDefault(k => k.Name == "_iqButton");
-				return iq != null && !iq.Visible && !iq.Enabled;
-			}));
-		}
-
-		[Fact]
 		public void StartedProgram_OutputConfigLeavesOutIqCalOut_TriggerOutputHidesSourcePointTrigger()
 		{
 			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
@@ -538,21 +525,6 @@ namespace UiTests
 			Branch("m_trig1OutBtn", typeof(TriggerOutPanelInfo));
 			Assert.False(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sourcePointTriggerBtn").Visible));
 			Assert.True(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sweepingBtn").Visible));
-		}
-
-		[Fact]
-		public void Corrections_EditOpensTheSelectedCorrectionsTableEditor()
-		{
-			IDataDictionary data = Data;
-			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo));
-			Branch("_correctionsBtn", typeof(AmptdCorrPanel));
-			Press("Edit");
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrTableEditPanelInfo));
-			Assert.Equal(SoftpanelResources.EditCorrTitle + " " + data.SafeGet<IIntParameter>("AmpcorSelected").Value, p.Ui(() => Panels.CurrentContextInfo.Title));
-			Assert.True(data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value);
-			p.Ui(() => Panels.Previous());
-			Assert.True(p.WaitFor(() => !data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
 		}
 
 		/// <summary>

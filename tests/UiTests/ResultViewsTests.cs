@@ -293,43 +293,6 @@ namespace UiTests
 		}
 
 		/// <summary>
-		/// View/Display > Display > Title > Change Title: the alpha edit box takes the active
-		/// function's place in the measurement view with the current title; Done writes what was
-		/// typed into the title.
-		/// </summary>
-		[Fact]
-		public void ChangeTitle_EditsTheTitleInTheAlphaEditBox()
-		{
-			RunningProgram p = RunningProgram.Instance;
-			MeasurementViewContainer mv = p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible));
-			Agilent.SA.AppCommon.SoftPanelContainer panels = mv.PanelBase;
-			IStringParameter title = ((IApplication)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication).DataDictionary.SafeGet<IStringParameter>("DisplayTitle");
-			Action<Type> branch = t =>
-			{
-				p.Ui(() => panels.SetContext(panels.CurrentContextInfo.InfoList.OfType<Agilent.SA.Application.SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == t).BranchContext));
-				Assert.True(p.WaitFor(() => panels.CurrentContextInfo.GetType() == t), t.Name);
-			};
-			p.Ui(() => title.Value = "Old");
-			p.Ui(() => mv.ProcessKeys(Keys.Control | Keys.Shift | Keys.V));
-			Assert.True(p.WaitFor(() => panels.CurrentContextInfo is Agilent.SA.Application.ViewDisplayPanelInfo));
-			branch(typeof(Agilent.SA.Application.DisplayPanelInfo));
-			branch(typeof(Agilent.SA.Application.ViewTitlePanelInfo));
-			Func<string, Agilent.SA.AppCommon.SoftKey> key = label => RunningProgram.All(p.Form).OfType<Agilent.SA.AppCommon.SoftKey>().First(k => k.Visible && k.LabelText1 == label);
-			p.Ui(() => key("Change Title").PerformClick());
-			Assert.True(p.WaitFor(() => RunningProgram.All(mv).OfType<AlphaEditBox>().Any(b => b.Visible)));
-			p.Ui(() =>
-			{
-				AlphaEditBox box = RunningProgram.All(mv).OfType<AlphaEditBox>().First(b => b.Visible);
-				Assert.Equal("Old", box.EditText);
-				box.Controls[0].Text = "New Title";
-				key("Done").PerformClick();
-			});
-			Assert.True(p.WaitFor(() => title.Value == "New Title"));
-			Assert.False(p.Ui(() => RunningProgram.All(mv).OfType<AlphaEditBox>().Any(b => b.Visible)));
-			p.Ui(() => title.Value = "");
-		}
-
-		/// <summary>
 		/// The external source's Show Setup dialog (its key needs the source licence, which the
 		/// stand-in refuses: opened as the key would): a dialog of DialogBase, it shows the source
 		/// settings; the front panel's Return leaves it open, Enter closes it.

@@ -261,9 +261,11 @@ namespace UiTests
 			Click("Title Label");
 			Click("Change Title");
 			Assert.IsType<AlphaEditorPanel>(p.Ui(() => Panels.CurrentContext));
+			Assert.True(p.Ui(() => RunningProgram.All(p.Form).OfType<AlphaEditBox>().Any(b => b.Visible)));
 			p.Ui(() => RunningProgram.All(p.Form).OfType<Keysight.Ccl.Api.UI.Gui.Dialogs.AlphaEditorTextBox>().First().AppendText("Band 3"));
 			Click("Done");
 			Assert.Equal("Band 3", Data.SafeGet<IStringParameter>("DisplayTitle").Value);
+			Assert.False(p.Ui(() => RunningProgram.All(p.Form).OfType<AlphaEditBox>().Any(b => b.Visible)));
 			Assert.True(p.WaitFor(() => p.Form.Text.Contains(" - Band 3")));
 			Assert.Equal("ViewTitlePanelInfo", ContextName());
 		}
