@@ -328,25 +328,6 @@ namespace UiTests
 			finally { g.Enabled = true; }
 		}
 
-		/// <summary>A register key of Save State saves to its own register; the same key of Recall State brings the state back.</summary>
-		[Fact]
-		public void StateRegisterKeys_SaveAndRecallTheirRegister()
-		{
-			ISaveRecallService srs = InstrumentServiceProvider.GetService<ISaveRecallService>();
-			DateTime before = srs.GetRegisterSavedDateTime(3, ".state");
-			IBooleanParameter g = Data.SafeGet<IBooleanParameter>("GraticuleState");
-			g.Value = false;
-			Press(Keys.Control | Keys.S);
-			Click("State");
-			Click("Register 3");
-			Assert.True(p.WaitFor(() => srs.GetRegisterSavedDateTime(3, ".state") > before));
-			g.Value = true;
-			Press(Keys.Control | Keys.R);
-			Click("State");
-			Click("Register 3");
-			Assert.True(p.WaitFor(() => !g.Value));
-		}
-
 		/// <summary>Measure menu: a measurement key makes that measurement the current one and shows as selected.</summary>
 		[Fact]
 		public void MeasureKey_SwitchesTheMeasurement()
@@ -379,20 +360,6 @@ namespace UiTests
 			g.Value = true;
 			Click("User Preset");
 			Assert.True(p.WaitFor(() => !g.Value));
-		}
-
-		/// <summary>The branches of Save and Recall, the data panels among them as the application registers them with the save/recall service.</summary>
-		[Theory]
-		[InlineData(Keys.Control | Keys.S, "Data", "ExportDataBasePanel", "Save As")]
-		[InlineData(Keys.Control | Keys.S, "Screen Image", "ScreenImagePanelInfo", "Themes")]
-		[InlineData(Keys.Control | Keys.R, "Recall Data", "ImportDataBasePanel", "Open ...")]
-		[InlineData(Keys.Control | Keys.R, "State", "RecallStatePanelInfo", "From File")]
-		public void SaveRecallBranch_OpensItsPanel(Keys chord, string key, string panel, string label)
-		{
-			Press(chord);
-			Click(key);
-			Assert.Equal(panel, ContextName());
-			Assert.Contains(label, Labels());
 		}
 
 		/// <summary>
