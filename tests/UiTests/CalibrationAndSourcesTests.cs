@@ -449,9 +449,18 @@ namespace UiTests
 		public void SelectVerifyDelete_SelectTheHighlightedSourceVerifyItAndDeleteIt()
 		{
 			string address = AddLanSource("198.51.100.7").Last();
-			EscSelectSourcesControl list = SourceList();
+			// The source list in its view, the measurement view's current one.
+			MeasurementViewContainer view = Ui(() => new MeasurementViewContainer { Dock = DockStyle.Fill });
+			EscSelectSourcesControl list = Ui(() =>
+			{
+				m_form.Controls.Add(view);
+				EscSelectSourcesView sources = new EscSelectSourcesView(m_system);
+				view.ActiveView(sources);
+				sources.SetupView();
+				return RunningProgram.All(sources).OfType<EscSelectSourcesControl>().Single();
+			});
 			int row = Array.IndexOf(Shown(list), address);
-			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSelectSourcePanelInfo), new object[] { new MeasurementViewContainer(), list })); return 0; });
+			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscSelectSourcePanelInfo), new object[] { view, list })); return 0; });
 			Ui(() => { list.Controls.Find("lvConnectedSources", true).OfType<ListView>().Single().Items[row].Selected = true; return 0; });
 			Assert.True(WaitFor(() => Param<IIntParameter>("SourceOrder").Value == row));
 			Press("Select Source");

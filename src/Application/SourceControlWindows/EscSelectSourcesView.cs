@@ -19,6 +19,16 @@ namespace Agilent.SA.Application.SourceControlWindows
         private Agilent.SA.Application.Controls.ResultControl m_measGraphHost;
 
         /// <summary>
+        /// The view of the source list on the given (system) data: the list control fills the host.
+        /// </summary>
+        public EscSelectSourcesView(Agilent.SA.InstInterfaces.IDataDictionary dd) : base(dd)
+        {
+            InitializeComponent();
+            m_selectSourceForm = new EscSelectSourcesControl(dd);
+            AddDataDisplay();
+        }
+
+        /// <summary>
         /// Layout sizes add up: the host at (1, 21) sized 838 by 522 leaves a 1-pixel border inside
         /// 840 by 544.
         /// </summary>
