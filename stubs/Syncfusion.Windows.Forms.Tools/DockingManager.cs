@@ -66,6 +66,10 @@ namespace Syncfusion.Windows.Forms.Tools
 
 		private readonly Dictionary<Control, DockInfo> _infos = new Dictionary<Control, DockInfo>();
 		private Dictionary<Control, Tuple<bool, int>> _savedState;
+		/// <summary>Controls whose docking the designer code enabled during initialization, laid out at EndInit.</summary>
+		private readonly List<Control> _pending = new List<Control>();
+		private Control _hostControl;
+		private Size _hostSize;
 		private bool _dockToFill;
 		private bool _initializing;
 
@@ -93,10 +97,25 @@ namespace Syncfusion.Windows.Forms.Tools
 		public bool ShowToolTips { get; set; }
 		public bool PaintBorders { get; set; }
 		public int SplitterWidth { get; set; }
-		/// <summary>The designer's saved layout; kept, not read (its format is the vendor's).</summary>
+		/// <summary>The designer's saved layout; kept, not read (its format is the vendor's): EndInit lays out by the designer's sizes instead.</summary>
 		public MemoryStream DockLayoutStream { get; set; }
-		/// <summary>The control that docked controls go into by default.</summary>
-		public Control HostControl { get; set; }
+
+		/// <summary>The control that docked controls go into by default; when it is resized, the docked sizes scale with it.</summary>
+		public Control HostControl
+		{
+			get { return _hostControl; }
+			set
+			{
+				if (_hostControl != null)
+					_hostControl.Resize -= OnHostResize;
+				_hostControl = value;
+				if (_hostControl != null)
+				{
+					_hostSize = _hostControl.ClientSize;
+					_hostControl.Resize += OnHostResize;
+				}
+			}
+		}
 
 		public bool DockToFill
 		{
@@ -126,12 +145,16 @@ namespace Syncfusion.Windows.Forms.Tools
 		}
 
 		/// <summary>
-		/// True docks a control that is not docked yet at the top of the host, at its own height;
-		/// false takes it (and whatever is docked beside it) out of the layout.
+		/// True docks a control that is not docked yet at the top of the host, at its own height
+		/// (during initialization: at EndInit, by its designer bounds); false takes it (and whatever
+		/// is docked beside it) out of the layout.
 		/// </summary>
 		public void SetEnableDocking(Control control, bool enable)
 		{
-			if (!enable)
+			_pending.Remove(control);
+			if (_initializing && enable && !GetEnableDocking(control))
+				_pending.Add(control);
+			else if (!enable)
 				Undock(control);
 			else if (!GetEnableDocking(control) && HostControl != null)
 				DockControl(control, HostControl, DockingStyle.Top, control.Height);
@@ -238,9 +261,52 @@ namespace Syncfusion.Windows.Forms.Tools
 		void ISupportInitialize.EndInit()
 		{
 			_initializing = false;
+			DockPending();
 			Relayout();
 			if (NewDockStateEndLoad != null)
 				NewDockStateEndLoad(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Lays out the controls the designer code docked, by the bounds it gave them: each takes
+		/// its Size plus the caption and border its Location leaves. Taller first, they fill the host
+		/// in rows left to right (next fit); the first of each row docks at the top at the row's
+		/// height, the others at its right at their widths.
+		/// </summary>
+		private void DockPending()
+		{
+			if (_pending.Count == 0 || HostControl == null)
+				return;
+			List<Control> panes = _pending.OrderByDescending(c => c.Height + c.Top + c.Left).ToList();
+			_pending.Clear();
+			int width = HostControl.ClientSize.Width;
+			int start = 0;
+			while (start < panes.Count)
+			{
+				int end = start + 1, used = panes[start].Width + 2 * panes[start].Left;
+				while (end < panes.Count && used + SplitterWidth + panes[end].Width + 2 * panes[end].Left <= width)
+					used += SplitterWidth + panes[end].Width + 2 * panes[end++].Left;
+				Control first = panes[start];
+				DockControl(first, HostControl, DockingStyle.Top, first.Height + first.Top + first.Left);
+				for (int i = end - 1; i > start; i--)
+					DockControl(panes[i], first, DockingStyle.Right, panes[i].Width + 2 * panes[i].Left);
+				start = end;
+			}
+		}
+
+		/// <summary>Scales the docked sizes by the host's change of size.</summary>
+		private void OnHostResize(object sender, EventArgs e)
+		{
+			Size size = HostControl.ClientSize;
+			if (!_initializing && _hostSize.Width > 0 && _hostSize.Height > 0)
+			{
+				foreach (DockInfo info in _infos.Values.Where(i => i.Docked && !i.Filled && HostControl.Contains(i.Outer)))
+				{
+					info.Size = Horizontal(info.Style) ? info.Size * size.Height / _hostSize.Height : info.Size * size.Width / _hostSize.Width;
+					SetSize(info.Outer, info.Style, info.Size);
+				}
+			}
+			_hostSize = size;
 		}
 
 		private DockInfo Info(Control control)

@@ -430,6 +430,37 @@ namespace UiTests
 			}
 		}
 
+		/// <summary>
+		/// A fixed view without its saved dock layout: the docking manager lays the panes out by their
+		/// designer bounds, so the Quad view's panes (window 1 to 4) form a 2x2 grid that fills the
+		/// view, and keep forming it when the view is resized.
+		/// </summary>
+		[Fact]
+		public void QuadView_PanesFormAGridFillingTheView_AndFollowItsSize()
+		{
+			using (Form form = new Form { ClientSize = new Size(1000, 700) })
+			{
+				QuadResultsView view = new QuadResultsView { Dock = DockStyle.Fill };
+				form.Controls.Add(view);
+				form.Show();
+				foreach (Size size in new[] { new Size(1000, 700), new Size(640, 900) })
+				{
+					form.ClientSize = size;
+					Application.DoEvents();
+					Rectangle[] p = Enumerable.Range(1, 4).Select(k => (Control)view.NextWindowList[k])
+						.Select(c => view.RectangleToClient(c.Parent.RectangleToScreen(c.Bounds))).ToArray();
+					Assert.Equal(size, view.ClientSize);
+					Assert.Equal(Point.Empty, p[0].Location);
+					Assert.Equal(new[] { p[0].Top, p[0].Left, p[2].Left, p[1].Left, p[1].Right, p[2].Top, p[2].Bottom },
+						new[] { p[1].Top, p[2].Left, p[0].Left, p[3].Left, size.Width, p[3].Top, size.Height });
+					Assert.Equal(p[0].Right + 4, p[1].Left);
+					Assert.Equal(p[0].Bottom + 4, p[2].Top);
+					Assert.InRange(p[0].Width * 100 / size.Width, 45, 52);
+					Assert.InRange(p[0].Height * 100 / size.Height, 47, 53);
+				}
+			}
+		}
+
 		[Fact]
 		public void ParameterTextBox_FollowsTheValueAndEnabledOfItsParameter()
 		{
