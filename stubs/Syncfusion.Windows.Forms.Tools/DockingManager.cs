@@ -405,17 +405,16 @@ namespace Syncfusion.Windows.Forms.Tools
 						item.Dock = DockStyle.Fill;
 						fill = false;
 					}
-					else
+					else if (item == info.Outer && shown)
 					{
 						item.Dock = ToDockStyle(info.Style);
-						if (item != info.Outer)
-							continue;
 						if (info.Filled)
 							SetSize(item, info.Style, info.Size);
 						else
 							info.Size = Horizontal(info.Style) ? item.Height : item.Width;
 					}
-					if (item == info.Outer)
+					// a hidden control keeps its dock (Mono does not lay out again one docked anew while hidden)
+					if (item == info.Outer && shown)
 						info.Filled = filled;
 					if (info.Splitter != null && info.Splitter.Parent == container)
 						info.Splitter.Visible = shown && !filled;
