@@ -68,6 +68,8 @@ namespace Syncfusion.Windows.Forms.Tools
 		private Dictionary<Control, Tuple<bool, int>> _savedState;
 		/// <summary>Controls whose docking the designer code enabled during initialization, laid out at EndInit.</summary>
 		private readonly List<Control> _pending = new List<Control>();
+		/// <summary>The controls laid out by their designer bounds: their sizes scale with the host.</summary>
+		private readonly HashSet<Control> _designed = new HashSet<Control>();
 		private Control _hostControl;
 		private Size _hostSize;
 		private bool _dockToFill;
@@ -278,6 +280,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			if (_pending.Count == 0 || HostControl == null)
 				return;
 			List<Control> panes = _pending.OrderByDescending(c => c.Height + c.Top + c.Left).ToList();
+			_designed.UnionWith(panes);
 			_pending.Clear();
 			int width = HostControl.ClientSize.Width;
 			int start = 0;
@@ -294,13 +297,13 @@ namespace Syncfusion.Windows.Forms.Tools
 			}
 		}
 
-		/// <summary>Scales the docked sizes by the host's change of size.</summary>
+		/// <summary>Scales the sizes of the controls docked by their designer bounds by the host's change of size.</summary>
 		private void OnHostResize(object sender, EventArgs e)
 		{
 			Size size = HostControl.ClientSize;
 			if (!_initializing && _hostSize.Width > 0 && _hostSize.Height > 0)
 			{
-				foreach (DockInfo info in _infos.Values.Where(i => i.Docked && !i.Filled && HostControl.Contains(i.Outer)))
+				foreach (DockInfo info in _infos.Values.Where(i => i.Docked && !i.Filled && _designed.Contains(i.Control) && HostControl.Contains(i.Outer)))
 				{
 					info.Size = Horizontal(info.Style) ? info.Size * size.Height / _hostSize.Height : info.Size * size.Width / _hostSize.Width;
 					SetSize(info.Outer, info.Style, info.Size);

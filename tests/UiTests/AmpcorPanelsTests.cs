@@ -149,6 +149,8 @@ namespace UiTests
 				Assert.Equal(5, ys[peak], 2);
 				Assert.InRange(trace.RawData[peak].X, 1.99e9, 2.01e9);
 				TableEditorControl table = InstrumentServiceProvider.GetService<AmpCorForm>().TableResult;
+				// The table stands beside the graph: both on screen.
+				Assert.True(table.Width > 100 && ((Control)View.CurrentView).ClientRectangle.Contains(((Control)View.CurrentView).RectangleToClient(table.RectangleToScreen(table.ClientRectangle))));
 				string[] rows = table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray();
 				Assert.Contains("2.000000000 GHz;5.00", rows);
 			});

@@ -56,6 +56,15 @@ namespace Agilent.SA.Application.Controls
             CreateRegion();
         }
 
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            // X11 windows under Mono ignore the Region, so the frame would hide the result it
+            // surrounds: there it stays behind the result.
+            if (Visible && Environment.OSVersion.Platform == PlatformID.Unix)
+                SendToBack();
+        }
+
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             // This prevents flickering
