@@ -54,17 +54,11 @@ namespace Agilent.SA.Graph
 		public Font DirtyMarkerFont { get { return m_dirtyMarkerFont; } set { m_dirtyMarkerFont = value; } }
 
 		/// <summary>
-		/// Runs the method on the UI thread without waiting: through BeginInvoke once the handle
-		/// exists, else at once on the calling thread. Nothing runs after the control is disposed.
+		/// Runs the method on the UI thread without waiting (ControlsHelper.SafeBeginInvoke).
 		/// </summary>
 		public void SafeBeginInvoke(Delegate method)
 		{
-			if (IsDisposed || Disposing)
-				return;
-			if (IsHandleCreated)
-				BeginInvoke(method);
-			else
-				method.DynamicInvoke();
+			Agilent.SA.Utils.ControlsHelper.SafeBeginInvoke(this, method);
 		}
 
 		#region Theme colors
