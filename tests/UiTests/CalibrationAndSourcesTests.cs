@@ -22,10 +22,14 @@ namespace UiTests
 	/// </summary>
 	public class CalibrationAndSourcesTests : IDisposable
 	{
+		// One UI thread and form for all tests of the class (Mono's WinForms does not bear a UI thread a test);
+		// each test gets a soft panel container of its own on it.
+		private static Form s_form;
+		private static SynchronizationContext s_sync;
+		private static Exception s_uiFault;
 		private readonly Form m_form;
-		private SoftPanelContainer m_container;
+		private readonly SoftPanelContainer m_container;
 		private readonly ParameterDictionary m_system;
-		private Exception m_uiFault;
 		private readonly SynchronizationContext m_programSync = InstrumentServiceProvider.GetService<SynchronizationContext>();
 
 		public CalibrationAndSourcesTests()
@@ -34,35 +38,49 @@ namespace UiTests
 			if (sds == null) { StandInHost.StandInHostServices.Register(null); sds = InstrumentServiceProvider.GetService<ISystemDataService>(); }
 			m_system = (ParameterDictionary)sds.DataDictionary;
 			if (InstrumentServiceProvider.GetService<IMessageService>() == null) InstrumentServiceProvider.AddService<IMessageService>(new MessageService());
-			ManualResetEvent ready = new ManualResetEvent(false);
-			Thread ui = new Thread(() =>
+			if (s_form == null)
 			{
-				Form form = new Form { Width = 1100, Height = 800 };
-				m_container = new SoftPanelContainer { AppPanelProvider = new PanelProvider(), Dock = DockStyle.Right, ActiveFunction = new ActiveFunctionControl() };
-				form.Controls.Add(m_container);
-				// The soft keys post their drawing to the UI context registered as a service.
-				InstrumentServiceProvider.AddService<SynchronizationContext>(new WindowsFormsSynchronizationContext());
-				form.Shown += (s, e) => ready.Set();
-				Application.ThreadException += (s, e) => m_uiFault = e.Exception;
-				try { Application.Run(form); } catch (Exception e) { m_uiFault = e; }
+				ManualResetEvent ready = new ManualResetEvent(false);
+				Thread ui = new Thread(() =>
+				{
+					Form form = new Form { Width = 1100, Height = 800 };
+					s_sync = new WindowsFormsSynchronizationContext();
+					form.Shown += (s, e) => { s_form = form; ready.Set(); };
+					Application.ThreadException += (s, e) => s_uiFault = e.Exception;
+					try { Application.Run(form); } catch (Exception e) { s_uiFault = e; }
+				});
+				ui.SetApartmentState(ApartmentState.STA);
+				ui.IsBackground = true;
+				ui.Start();
+				Assert.True(ready.WaitOne(20000));
+			}
+			s_uiFault = null;
+			m_form = s_form;
+			// The soft keys post their drawing to the UI context registered as a service.
+			InstrumentServiceProvider.AddService<SynchronizationContext>(s_sync);
+			m_container = Ui(() =>
+			{
+				SoftPanelContainer container = new SoftPanelContainer { AppPanelProvider = new PanelProvider(), Dock = DockStyle.Right, ActiveFunction = new ActiveFunctionControl() };
+				m_form.Controls.Add(container);
+				return container;
 			});
-			ui.SetApartmentState(ApartmentState.STA);
-			ui.IsBackground = true;
-			ui.Start();
-			Assert.True(ready.WaitOne(20000));
-			m_form = Ui(() => m_container.FindForm());
 		}
 
 		public void Dispose()
 		{
-			Ui(() => { foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f == m_form || f is CalibrationStep || f is ShowAdapter || f is EscShowSetup).Reverse().ToList()) f.Close(); return 0; });
+			Ui(() =>
+			{
+				foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f is CalibrationStep || f is ShowAdapter || f is EscShowSetup).Reverse().ToList()) f.Close();
+				foreach (Control c in m_form.Controls.Cast<Control>().ToList()) c.Dispose();
+				return 0;
+			});
 			InstrumentServiceProvider.AddService<SynchronizationContext>(m_programSync);
 		}
 
 		private T Ui<T>(Func<T> f)
 		{
-			Assert.True(m_uiFault == null, m_uiFault?.ToString());
-			return m_form == null ? (T)m_container.Invoke(f) : (T)m_form.Invoke(f);
+			Assert.True(s_uiFault == null, s_uiFault?.ToString());
+			return (T)m_form.Invoke(f);
 		}
 
 		private T Param<T>(string name)
