@@ -43,6 +43,8 @@ namespace StandInHost
 			m.Data.Add(new TimeParameter("Sweep Time", "Sweep Time", 0.0662, 1e-6, 4000));
 			m.Data.Add(new AmplitudeParameter("ReferenceLevelOffset", "Ref Lvl Offset", 0, -327.6, 327.6, "dB"));
 			m.Data.Add(new AmplitudeUnitParameter("Y Axis Unit", "Y Axis Unit", AntennaAmplitudeUnit.dBm));
+			// The reference level is an absolute level in the y axis unit (the offset is relative: no unit).
+			((AmplitudeParameter)m.Data["Ref Level"]).AmplitudeUnit = (IAmplitudeUnitParameter)m.Data["Y Axis Unit"];
 			m.Data.Add(new BooleanParameter("DirtyMarker", "Marker Outdated", false));
 			return m;
 		}

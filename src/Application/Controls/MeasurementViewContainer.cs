@@ -277,13 +277,15 @@ namespace Agilent.SA.Application.Controls
 				case Keys.Control | Keys.Shift | Keys.R:
 					if (af.InputInProgress())
 					{
-						af.TerminateInput("Enter");
+						af.TerminateInput(af.DefaultTermination);
 						af.EndInput();
 					}
+					LeaveUnits();
 					break;
 				case Keys.Escape:
 					if (af.InputInProgress())
 						af.EndInput();
+					LeaveUnits();
 					HideEditor();
 					break;
 				case Keys.Up:
@@ -299,6 +301,7 @@ namespace Agilent.SA.Application.Controls
 				default:
 					if ((e & (Keys.Control | Keys.Alt)) == Keys.None)
 						af.InputText(e);
+					ShowUnits(e);
 					break;
 			}
 		}
@@ -455,6 +458,67 @@ namespace Agilent.SA.Application.Controls
 		{
 			HideEditor();
 		}
+
+		#region Units of an entry
+		/// <summary>
+		/// A number key that starts an entry opens the Units menu with the terms of the active
+		/// parameter's kind; the kind's default term is the one Enter ends the entry with.
+		/// </summary>
+		private void ShowUnits(Keys e)
+		{
+			ActiveFunctionControl af = ActiveFunction;
+			bool numberKey = (e >= Keys.D0 && e <= Keys.D9) || (e >= Keys.NumPad0 && e <= Keys.NumPad9)
+				|| e == Keys.Decimal || e == Keys.OemPeriod || e == Keys.Subtract || e == Keys.OemMinus;
+			if (!numberKey || !af.InputInProgress() || af.SelectedObject == null || Measurement == null || PanelBase == null
+				|| PanelBase.CurrentContextInfo is TermPanelInfo)
+				return;
+			string[] displayTerms, actualTerms;
+			string defaultTerm;
+			GetTermination(new TerminationsProvider(Measurement.DataDictionary), af.SelectedObject, out displayTerms, out actualTerms, out defaultTerm);
+			af.DefaultTermination = defaultTerm;
+			if (displayTerms == null)
+				return;
+			PanelBase.SetContext(new SoftPanelActivationInfo(typeof(TermPanelInfo), new object[] { Measurement.DataDictionary, displayTerms, actualTerms, defaultTerm }), false);
+			// The Units menu is left when the entry ends; menus opened from it go back past it.
+			if (PanelBase.CurrentContextInfo is TermPanelInfo)
+				PanelBase.CurrentContextInfo.SkipLogging = true;
+		}
+
+		/// <summary>
+		/// The terms of the parameter's kind: the provider's overload for the parameter's type. An
+		/// amplitude without a unit of its own is a relative level (as TableEditorControl reads it);
+		/// a kind the provider has no terms for (on/off, choices) has none.
+		/// </summary>
+		private static void GetTermination(TerminationsProvider terms, IParameter p, out string[] displayTerms, out string[] actualTerms, out string defaultTerm)
+		{
+			displayTerms = actualTerms = null;
+			defaultTerm = "";
+			IAmplitudeParameter amplitude = p as IAmplitudeParameter;
+			if (amplitude != null && amplitude.AmplitudeUnit != null)
+				terms.GetTermination(amplitude, out displayTerms, out actualTerms, out defaultTerm);
+			else if (p is IRelativeAmplitudeParameter)
+				terms.GetTermination((IRelativeAmplitudeParameter)p, out displayTerms, out actualTerms, out defaultTerm);
+			else
+			{
+				try
+				{
+					terms.GetTermination((dynamic)p, out displayTerms, out actualTerms, out defaultTerm);
+				}
+				catch (Microsoft.CSharp.RuntimeBinder.RuntimeBinderException)
+				{
+				}
+			}
+		}
+
+		/// <summary>
+		/// Once the entry has ended, the Units menu gives way to the menu the entry came from.
+		/// </summary>
+		private void LeaveUnits()
+		{
+			if (PanelBase != null && PanelBase.CurrentContextInfo is TermPanelInfo && !ActiveFunction.InputInProgress())
+				PanelBase.Previous();
+		}
+		#endregion
 
 		private void SetContext(Type panelType)
 		{
