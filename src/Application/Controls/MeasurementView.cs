@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using Agilent.SA.InstInterfaces;
 using Agilent.SA.Utils;
 using Keysight.SA.Data;
@@ -14,6 +16,16 @@ namespace Agilent.SA.Application.Controls
 	{
 		/// <summary>The setting each cell of the bar shows; cells without one are blanked.</summary>
 		private static readonly string[] s_settings = { "Center Frequency", "Span", "Sweep Points", "Res BW", "Video BW", "Sweep Time", "Ref Level", "ReferenceLevelOffset" };
+
+		/// <summary>The Setup menu of each chord: its title and the settings it has keys for.</summary>
+		private static readonly Dictionary<Keys, object[]> s_setupMenus = new Dictionary<Keys, object[]>
+		{
+			{ Keys.Control | Keys.Shift | Keys.F, new object[] { "Frequency", new[] { "Center Frequency" } } },
+			{ Keys.Control | Keys.Shift | Keys.S, new object[] { "Span", new[] { "Span" } } },
+			{ Keys.Control | Keys.Shift | Keys.A, new object[] { "Amplitude", new[] { "Ref Level", "ReferenceLevelOffset" } } },
+			{ Keys.Control | Keys.Alt | Keys.B, new object[] { "Bandwidth", new[] { "Res BW", "Video BW" } } },
+			{ Keys.Control | Keys.Shift | Keys.W, new object[] { "Sweep/Control", new[] { "Sweep Time", "Sweep Points" } } },
+		};
 
 		public MeasurementView(IMeasurement measurement, IApplicationView parentView) : base(measurement, parentView)
 		{
@@ -43,6 +55,16 @@ namespace Agilent.SA.Application.Controls
 			bar.CellE1 = Text(3); bar.CellF1 = Text(4); bar.CellG1 = Text(5);
 			bar.CellE2 = Text(6); bar.CellF2 = Text(7);
 			bar.Invalidate();
+		}
+
+		/// <summary>The Setup chords of the measurement's settings open their menu; other keys go to the base.</summary>
+		public override void ProcessKeys(Keys e)
+		{
+			object[] menu;
+			if (PanelBase != null && Measurement != null && s_setupMenus.TryGetValue(e, out menu))
+				PanelBase.SetContext(new SoftPanelActivationInfo(typeof(MeasSettingsPanelInfo), new object[] { Measurement.DataDictionary, menu[0], menu[1] }));
+			else
+				base.ProcessKeys(e);
 		}
 
 		public override void DoActivate()
