@@ -125,6 +125,41 @@ namespace UiTests
 			Assert.Equal("ExtGainPanelInfo", ContextName());
 		}
 
+		/// <summary>The first number key of an entry opens the Units menu of the parameter's kind; a unit key ends the entry and the menu is back; Enter alone ends it in the default unit.</summary>
+		[Fact]
+		public void NumberKeys_OpenTheUnitsMenu_UnitKeyOrEnterEndsTheEntry()
+		{
+			IFrequencyParameter f = Sys.Data.SafeGet<IFrequencyParameter>("Ext. FreqRef");
+			OpenIo(null, "More/Freq Ref In/Ext Ref Freq");
+			Press(Keys.D2);
+			Press(Keys.D5);
+			Assert.Equal("TermPanelInfo", ContextName());
+			Assert.Equal(new[] { "GHz", "MHz", "kHz", "Hz" }, Labels());
+			Assert.Equal("Hz", p.Ui(() => Panels.ActiveFunction.DefaultTermination));
+			Click("MHz");
+			Assert.Equal(25e6, f.Value);
+			Assert.Equal("FreqRefInPanelInfo", ContextName());
+			Press(Keys.D3);
+			Press(Keys.Enter);
+			Assert.Equal(f.MinValue, f.Value);
+			Assert.Equal("FreqRefInPanelInfo", ContextName());
+		}
+
+		/// <summary>Setup > Frequency opens the measurement's Frequency menu; Center Freq 1 GHz reaches the graph's Center annotation and the measurement bar.</summary>
+		[Fact]
+		public void SetupFrequency_CenterFreqKey_SetsTheGraphAndTheBar()
+		{
+			SweptMeasurementView view = p.Ui(() => RunningProgram.All(p.Form).OfType<SweptMeasurementView>().First(v => v.Visible));
+			p.Ui(() => p.MenuItem("Setup", "Frequency").PerformClick());
+			p.Settle();
+			Assert.Equal(new[] { "Center Freq" }, Labels());
+			Click("Center Freq");
+			Press(Keys.D1);
+			Click("GHz");
+			Assert.Equal(1e9, Data.SafeGet<IFrequencyParameter>("Center Frequency").Value);
+			Assert.True(p.WaitFor(() => view.Graph.CenterFreqText.Value == 1e9 && view.MeasurementBar.CellE0 == "Center Freq: 1 GHz"));
+		}
+
 		[Fact]
 		public void ArrowKey_StepsTheActiveFunction()
 		{
