@@ -21,6 +21,8 @@ namespace Agilent.Sa.SystemBase
 			Application.EnableVisualStyles();
 
 			StandInHostServices.Register(null);
+			// The UI's own SCPI command, DIAGnostic:TRESult:MARKer?, in the host's command tree.
+			Agilent.SA.IACUI.TextResultReader.CreateDiagCommand(((ScpiServer)InstrumentServiceProvider.GetService<Keysight.SA.Data.IScpiServer>()).Tree);
 			InstrumentServiceProvider.AddService<IMessageService>(new MessageService());
 			InstrumentServiceProvider.AddService<Agilent.SA.Types.ISAScpiEvents>((MessageService)InstrumentServiceProvider.GetService<IMessageService>());
 			InstrumentServiceProvider.AddService<IPrintService>(new PrintService());

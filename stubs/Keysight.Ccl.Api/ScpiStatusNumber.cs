@@ -1,10 +1,11 @@
-// Stand-in for the instrument host's ScpiStatusNumber (Keysight.Ccl.Api): SCPI error numbers the UI posts.
+// Stand-in for the instrument host's ScpiStatusNumber (Keysight.Ccl.Api): SCPI error numbers the UI and the stand-in SCPI server post.
 using System;
 
 namespace Keysight.Ccl.Api
 {
 	public enum ScpiStatusNumber
 	{
+		UndefinedHeader = -113,
 		ExecutionError = -200,
 		SettingsConflict = -221,
 		Settings_Conflict = -221,
