@@ -11,7 +11,9 @@ namespace Agilent.SA.Application.Controls
 	/// View of the swept measurement: one result window with the spectrum and the detector meters
 	/// beside it (SpectrumGraphwithMeters, made on the measurement's data). The x axis and the
 	/// center, span, RBW and sweep time readouts follow the measurement's parameters; the trace is
-	/// the one the measurement publishes as "Trace Data" after each sweep.
+	/// the one the measurement publishes as "Trace Data" after each sweep. Peak Search and Marker
+	/// run the measurement's actions of those names; the marker readout shows marker 1 ("Marker X",
+	/// "Marker Y") while "Marker State" is on.
 	/// </summary>
 	public class SweptMeasurementView : MeasurementView
 	{
@@ -92,7 +94,39 @@ namespace Agilent.SA.Application.Controls
 			m_graph.SetUpXRange(start, stop);
 			m_graph.SetUpYRange(rl - 100, rl);
 			m_graph.Traces[0].Update(x, y, y.Length, y.Length);
+			m_graph.CallOnDrawAfterBackground();
+			ShowMarker();
 			m_graph.RefreshDisplay(Agilent.SA.Graph.DrawEngine.RefreshType.Data);
+		}
+
+		/// <summary> Shows marker 1's frequency and amplitude in the marker readout while the marker is on </summary>
+		private void ShowMarker()
+		{
+			IBooleanParameter on = m_data.SafeGetIfExists<IBooleanParameter>("Marker State");
+			if (on == null || !on.Value)
+				return;
+			m_graph.MarkerResults.FirstLine.Value = Value("Marker X");
+			m_graph.MarkerResults.Result.Value = Value("Marker Y");
+		}
+
+		/// <summary> Peak Search (Ctrl+Alt+P) and Marker (Ctrl+Shift+K) run the measurement's action of that name first </summary>
+		public override void ProcessKeys(Keys e)
+		{
+			string name = e == (Keys.Control | Keys.Alt | Keys.P) ? "Peak Search" : e == (Keys.Control | Keys.Shift | Keys.K) ? "Marker" : null;
+			ImmediateAction action = name == null ? null : m_data.SafeGetIfExists<ImmediateAction>(name);
+			if (action != null)
+			{
+				action.CallbackDelegate.DynamicInvoke();
+				ShowMarker();
+				m_graph.RefreshDisplay(Agilent.SA.Graph.DrawEngine.RefreshType.Data);
+			}
+			base.ProcessKeys(e);
+		}
+
+		/// <summary> The text the marker readout shows: its first line, then its second </summary>
+		public override string GetMarkerResultText()
+		{
+			return m_graph.MarkerReadOut.FirstLineText.Text + " " + m_graph.MarkerReadOut.SecondLineText.Text;
 		}
 
 		protected override void Dispose(bool disposing)
