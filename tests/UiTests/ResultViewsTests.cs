@@ -14,10 +14,9 @@ namespace UiTests
 	/// <summary>Result views and layouts, the swept measurement's graph.</summary>
 	public class ResultViewsTests
 	{
-		[Fact]
-		public void SweptSA_ShowsTheTraceOfEachSweep()
+		/// <summary>The Swept SA view after a single sweep at 1 GHz center, 100 MHz span, -20 dBm reference level (carrier at -30 dBm).</summary>
+		internal static SweptMeasurementView SweptAtOneGigahertz(RunningProgram p)
 		{
-			RunningProgram p = RunningProgram.Instance;
 			p.Ui(() => p.MenuItem("Measure", "Swept SA").PerformClick());
 			Assert.True(p.WaitFor(() => RunningProgram.All(p.Form).OfType<SweptMeasurementView>().Any(v => v.Visible)));
 			SweptMeasurementView view = p.Ui(() => RunningProgram.All(p.Form).OfType<SweptMeasurementView>().First(v => v.Visible));
@@ -30,6 +29,14 @@ namespace UiTests
 				RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == "Single").PerformClick();
 			});
 			p.Settle();
+			return view;
+		}
+
+		[Fact]
+		public void SweptSA_ShowsTheTraceOfEachSweep()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			SweptMeasurementView view = SweptAtOneGigahertz(p);
 			p.Ui(() =>
 			{
 				Agilent.SA.Graph.BasicTrace trace = view.Graph.Traces[0];
