@@ -141,6 +141,18 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void GsmPvtFirstErrorTimeKeepsItsValueOverRepaints()
+		{
+			Shown(new Agilent.SA.Graph.CGsmEdgeGraph.CGsmPvtResultMetrics(), d => d.FirstErrorTime = 12.5e-6, d =>
+			{
+				d.Refresh();
+				d.Refresh();
+				Assert.Equal("0.01ms", Readout(d, "m_1stErrorTime").ValueText);
+				Assert.Equal(12.5e-6, d.FirstErrorTime);
+			});
+		}
+
+		[Fact]
 		public void EdgeEvmFailMarkerShowsInRed()
 		{
 			Shown(new IqErrorMetricsEdgeEvm(), d =>

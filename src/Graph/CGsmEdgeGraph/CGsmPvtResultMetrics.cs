@@ -185,21 +185,20 @@ namespace Agilent.SA.Graph.CGsmEdgeGraph
 
 		
 		/// <summary>
-		/// Rescales the stored value in place on every paint, so the scaled number replaces the
-		/// value in seconds. Example: 5e-7 becomes 0.5 with unit µs; 2e-4 becomes 0.2 with ms; 0.5
-		/// stays 0.5 with s. A value already scaled is compared again on the next paint, and zero
-		/// or negatives fall in the first branch.
+		/// Scales the shown value to the unit, keeping the stored value in seconds. Example: 5e-7
+		/// shows 0.5 with unit µs; 2e-4 shows 0.2 with ms; 0.5 stays 0.5 with s. Zero or negatives
+		/// fall in the first branch.
 		/// </summary>
 		private void TimeOffsetDraw(TextDisplay timeOffset, Graphics g, Font font)
 		{
 			if (timeOffset.Value < 1E-6)//microsecond
 			{
-				timeOffset.Value *= 1e+6;
+				timeOffset.DisplayValue = timeOffset.Value * 1e+6;
 				timeOffset.Unit = "µs";
 			}
 			else if (timeOffset.Value < 1E-3)//millisecond
 			{
-				timeOffset.Value *= 1000;
+				timeOffset.DisplayValue = timeOffset.Value * 1000;
 				timeOffset.Unit = "ms";
 			}else
 			{
