@@ -72,13 +72,16 @@ namespace Agilent.SA.Graph
 		/// <summary> Whether a log y scale was picked automatically from the data </summary>
 		public bool IsLinLogAuto { get { return m_isLinLogAuto; } set { m_isLinLogAuto = value; } }
 
+		/// <summary> The scale the y range is mapped with: YScale, but linear where a log scale has no positive range </summary>
+		public ScaleType YMapScale { get { return MapScale(m_vertDouble, m_yScale); } }
+
 		/// <summary> The top of the y range in axis units (the exponent of the top value on a log scale) </summary>
-		public double ReferenceLvl { get { return Axis(m_vertDouble.RangeEnd, m_yScale); } }
+		public double ReferenceLvl { get { return Axis(m_vertDouble.RangeEnd, YMapScale); } }
 
 		/// <summary> Axis units per vertical division (decades per division on a log scale) </summary>
 		public double YScalePerDiv
 		{
-			get { return (Axis(m_vertDouble.RangeEnd, m_yScale) - Axis(m_vertDouble.RangeBegin, m_yScale)) / m_yDivision; }
+			get { return (Axis(m_vertDouble.RangeEnd, YMapScale) - Axis(m_vertDouble.RangeBegin, YMapScale)) / m_yDivision; }
 		}
 
 		/// <summary> Whether a scale maps decades evenly </summary>
@@ -94,12 +97,18 @@ namespace Agilent.SA.Graph
 			return Math.Log10(Math.Max(value, double.Epsilon));
 		}
 
+		/// <summary>
+		/// The scale a range is mapped with: a log scale needs a positive range; over a range
+		/// reaching zero or below (a time axis) the axis stays linear.
+		/// </summary>
+		private static ScaleType MapScale(DoubleRange range, ScaleType scale)
+		{
+			return range.RangeBegin <= 0 || range.RangeEnd <= 0 ? ScaleType.Linear : scale;
+		}
+
 		private static int Map(double value, DoubleRange from, IntRange to, ScaleType scale)
 		{
-			// A log scale needs a positive range; over a range reaching zero or below (a time axis)
-			// the axis stays linear.
-			if (from.RangeBegin <= 0 || from.RangeEnd <= 0)
-				scale = ScaleType.Linear;
+			scale = MapScale(from, scale);
 			double begin = Axis(from.RangeBegin, scale), end = Axis(from.RangeEnd, scale);
 			if (end == begin)
 				return to.RangeBegin;

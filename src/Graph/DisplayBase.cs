@@ -203,7 +203,7 @@ namespace Agilent.SA.Graph
 			if (m_yRef != null)
 				m_yRef.Value = max;
 			if (m_yCenter != null)
-				m_yCenter.Value = CoordMap.IsLog(m_coordinate.YScale) ? Math.Sqrt(Math.Abs(min * max)) : (min + max) / 2;
+				m_yCenter.Value = CoordMap.IsLog(m_coordinate.YMapScale) ? Math.Sqrt(Math.Abs(min * max)) : (min + max) / 2;
 			Invalidate();
 		}
 

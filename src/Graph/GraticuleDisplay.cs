@@ -106,7 +106,7 @@ namespace Agilent.SA.Graph
 			format.LineAlignment = StringAlignment.Center;
 			float xText = m_showYAnnotOnRight ? area.Right + 4 : area.Left - 4;
 			double top = map.VertDoubleRange.RangeEnd, bottom = map.VertDoubleRange.RangeBegin;
-			bool log = CoordMap.IsLog(map.YScale);
+			bool log = CoordMap.IsLog(map.YMapScale);
 			for (int i = 0; i <= m_yDivision; i++)
 			{
 				if ((i == 0 && !m_showYTopAnnot) || (i == m_yDivision && !m_showYBottomAnnot))

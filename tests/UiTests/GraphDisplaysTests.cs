@@ -116,6 +116,20 @@ namespace UiTests
 				"no trace in " + area);
 		}
 
+		[Fact]
+		public void LogAxisOverARangeBelowZeroIsLabelledAsTheLinearAxisItIsDrawnAs()
+		{
+			TxPowerGraph graph = new TxPowerGraph();
+			Bitmap log = Shot(graph, 800, 500, () => graph.SetUpYRange(-90, 10));
+			graph = new TxPowerGraph();
+			Bitmap lin = Shot(graph, 800, 500, () =>
+			{
+				graph.Coordinate.YScale = ScaleType.Linear;
+				graph.SetUpYRange(-90, 10);
+			});
+			Assert.Equal(0, Diff(log, lin, new Rectangle(0, 0, lin.Width, lin.Height)));
+		}
+
 		#endregion
 
 		#region Result panels: the values handed in are what they show
