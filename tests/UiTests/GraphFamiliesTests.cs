@@ -302,6 +302,19 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void MessageBoardIsTitledAndFilledByItsText()
+		{
+			using (Agilent.SA.Forms.MessageBoard board = new Agilent.SA.Forms.MessageBoard())
+			{
+				board.Show();
+				Pump();
+				Assert.Equal("Message Board", board.Text);
+				Assert.Equal(board.ClientRectangle, board.ContentControl.Bounds);
+				Assert.True(board.ClientSize.Width > 300);
+			}
+		}
+
+		[Fact]
 		public void ProgressBarOnTopTicksFromEmpty()
 		{
 			using (FrameworkPresentation.Misc.ProgressBarOnTop bar = new FrameworkPresentation.Misc.ProgressBarOnTop())
