@@ -141,6 +141,18 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void GsmPvtFirstErrorTimeKeepsItsValueOverRepaints()
+		{
+			Shown(new Agilent.SA.Graph.CGsmEdgeGraph.CGsmPvtResultMetrics(), d => d.FirstErrorTime = 12.5e-6, d =>
+			{
+				d.Refresh();
+				d.Refresh();
+				Assert.Equal("0.01ms", Readout(d, "m_1stErrorTime").ValueText);
+				Assert.Equal(12.5e-6, d.FirstErrorTime);
+			});
+		}
+
+		[Fact]
 		public void EdgeEvmFailMarkerShowsInRed()
 		{
 			Shown(new IqErrorMetricsEdgeEvm(), d =>
@@ -286,6 +298,19 @@ namespace UiTests
 				Pump();
 				Assert.Equal("Aligning\ndone\n", board.ContentControl.Text.Replace("\r", ""));
 				Assert.True(board.ContentControl.Visible);
+			}
+		}
+
+		[Fact]
+		public void MessageBoardIsTitledAndFilledByItsText()
+		{
+			using (Agilent.SA.Forms.MessageBoard board = new Agilent.SA.Forms.MessageBoard())
+			{
+				board.Show();
+				Pump();
+				Assert.Equal("Message Board", board.Text);
+				Assert.Equal(board.ClientRectangle, board.ContentControl.Bounds);
+				Assert.True(board.ClientSize.Width > 300);
 			}
 		}
 
