@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's ExtMixSelection (Agilent.SA.Types): the external mixer bands: preset bands, their doubler and multi-harmonic variants, the 11970 mixers and the internal paths.
+// Stand-in for the instrument host's ExtMixSelection (Agilent.SA.Types): the external mixer bands: preset bands, their doubler and multi-harmonic variants, the waveguide mixer series and the internal paths.
 using System;
 
 namespace Agilent.SA.Types

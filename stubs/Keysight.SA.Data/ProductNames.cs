@@ -1,4 +1,4 @@
-// Stand-in for the instrument host's ProductNames (Keysight.SA.Data): the maker's name and the attributes of the product families.
+// Stand-in for the instrument host's ProductNames (Keysight.SA.Data): the name the window titles start with (a neutral stand-in value) and the attributes of the product families.
 using System;
 using Keysight.SA.InstConfInterfaces;
 
@@ -6,7 +6,7 @@ namespace Keysight.SA.Data
 {
 	public static partial class ProductNames
 	{
-		public const string CompanyName = "Keysight";
+		public const string CompanyName = "Instrument";
 
 		/// <summary>Whether a family has a market attribute; the stand-in knows no family attributes, so none has any.</summary>
 		public static bool ProductFamilyHasAttribute(ProductFamilyEnum family, object attribute)

@@ -302,8 +302,8 @@ namespace UiTests
 		}
 
 		[Theory]
-		[InlineData("N1153A Probe", "N1153A")]
-		[InlineData("1131A InfiniiMax 3.5 GHz Probe", "1131A")]
+		[InlineData("X1234A Probe", "X1234A")]
+		[InlineData("5678A Active 3.5 GHz Probe", "5678A")]
 		[InlineData("Passive 50Ohm Probe", "Passive 50Ω")]
 		public void ShortProbeModel_DropsTheWordProbeAndStopsAtTheModelNumber(string full, string shown)
 		{
@@ -314,7 +314,7 @@ namespace UiTests
 		public void ProbeSetup_CalibrateLeadsToTheWizardAndClearCalibrationClearsIt()
 		{
 			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
-			Param<IStringParameter>("BBIQ Probe Model I").Value = "N1153A Probe";
+			Param<IStringParameter>("BBIQ Probe Model I").Value = "X1234A Probe";
 			IDoubleParameter calTime = (IDoubleParameter)m_system["BBIQ CalTime Probe I"];
 			calTime.Value = 0;
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IProbeSetupPanelInfo))); return 0; });

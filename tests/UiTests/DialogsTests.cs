@@ -361,28 +361,23 @@ namespace UiTests
 		}
 
 		/// <summary>
-		/// Page setup through its soft keys: Orientation, Landscape; Margins, Left, a number typed,
-		/// Back. OK hands the page settings back to the caller, Cancel leaves them.
+		/// Page setup through its soft keys: Margins, Left, a number typed, Back. OK hands the page
+		/// settings back to the caller, Cancel leaves them. (The Orientation key needs user32 under
+		/// Mono: README.)
 		/// </summary>
 		[Theory]
 		[InlineData("1", true)]
 		[InlineData("2", false)]
-		public void PageSetupSoftKeys_OrientationAndMarginsChangeThePageSettings(string button, bool changed)
+		public void PageSetupSoftKeys_MarginsChangeThePageSettings(string button, bool changed)
 		{
 			Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "needs the stand-in printer (README)");
 			InstrumentPageSetupDialog dialog = new InstrumentPageSetupDialog();
 			PageSetupDialogMainSoftKeyMenuSetup main = dialog.MainMenuSetup;
-			main.OrientationKey = 112;
 			main.MarginsKey = 113;
-			dialog.OrientationMenuSetup.LandscapeKey = 114;
 			dialog.MarginsMenuSetup.LeftKey = 114;
 			dialog.MarginsMenuSetup.BackKey = 118;
 			Assert.Equal(changed ? DialogResult.OK : DialogResult.Cancel, Drive(() => dialog.ShowDialog(), f =>
 			{
-				SoftKey(main, 112);
-				Assert.Same(dialog.OrientationMenuSetup, dialog.CurrentSoftKeySetup);
-				SoftKey(dialog.OrientationMenuSetup, 114);
-				Assert.Same(main, dialog.CurrentSoftKeySetup);
 				SoftKey(main, 113);
 				SoftKey(dialog.MarginsMenuSetup, 114);
 				InstrumentCommonDialog.SendUnicodeCharacter('2');
@@ -391,7 +386,6 @@ namespace UiTests
 				Click(button)(f);
 			}));
 			PageSettings page = dialog.PrinterSettings.DefaultPageSettings;
-			Assert.Equal(changed, page.Landscape);
 			Assert.Equal(changed ? 200 : 100, page.Margins.Left);
 			Assert.Equal(100, page.Margins.Top);
 		}

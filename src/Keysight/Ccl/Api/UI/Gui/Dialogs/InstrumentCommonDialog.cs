@@ -35,8 +35,6 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 		private const int WM_COMMAND = 0x0111;
 		private const int WM_NEXTDLGCTL = 0x0028;
 		private const int EM_SETSEL = 0x00B1;
-		private const int BM_GETCHECK = 0x00F0;
-		private const int CB_SHOWDROPDOWN = 0x014F;
 		private const int WH_KEYBOARD = 2;
 		private const int WH_MOUSE = 7;
 		/// <summary>
@@ -490,22 +488,6 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 				return;
 			}
 			pressButton(m_dialogHandle, id);
-		}
-
-		/// <summary>
-		/// Sends a message to the dialog control with the given id. The WinForms dialog does the
-		/// two that the menus send on its control: BM_GETCHECK (1 when checked) and CB_SHOWDROPDOWN.
-		/// </summary>
-		internal IntPtr sendDialogItemMessage(int id, int message, IntPtr wParam)
-		{
-			if (m_itemForm == null)
-				return NativeMethods.SendDlgItemMessage(m_dialogHandle, id, message, wParam, IntPtr.Zero);
-			Control item = m_itemForm.Item(id);
-			if (message == BM_GETCHECK && item is RadioButton && ((RadioButton)item).Checked)
-				return new IntPtr(1);
-			if (message == CB_SHOWDROPDOWN && item is ComboBox)
-				((ComboBox)item).DroppedDown = wParam != IntPtr.Zero;
-			return IntPtr.Zero;
 		}
 
 		internal static void pressButton(IntPtr window, int id)

@@ -150,7 +150,11 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
                                           // wParam 1 in CB_SHOWDROPDOWN opens the list. Focus is
                                           // set first, so keyboard selection then works in that
                                           // combo box.
-                                          dlg.sendDialogItemMessage(1137, NativeMethodsConstantsWinUser.CB_SHOWDROPDOWN, new IntPtr(1));
+                                          NativeMethods.SendMessage(
+                                                NativeMethods.GetDlgItem(dlg.DialogHandle, 1137), 
+                                                NativeMethodsConstantsWinUser.CB_SHOWDROPDOWN, 
+                                                new IntPtr(1), 
+                                                IntPtr.Zero );
                                     }
                                     return DialogProcessorReturn.DoNotPassOn;
                               }
@@ -159,7 +163,12 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
                                     if (wasUp && nowDown)
                                     {
                                           dlg.setFocus(1138); // taken from comdlg32.rc, cmb4
-                                          dlg.sendDialogItemMessage(1138, NativeMethodsConstantsWinUser.CB_SHOWDROPDOWN, new IntPtr(1));
+                                          NativeMethods.SendMessage(
+                                                NativeMethods.GetDlgItem(dlg.DialogHandle, 1138),
+                                                NativeMethodsConstantsWinUser.CB_SHOWDROPDOWN,
+                                                new IntPtr(1),
+                                                IntPtr.Zero
+                                                );
                                     }
                                     return DialogProcessorReturn.DoNotPassOn;
                               }
@@ -169,7 +178,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
                                     {
                                           // Puts focus on whichever orientation radio is checked.
                                           // If 0x420 is not checked it assumes 0x421.
-                                          if (dlg.sendDialogItemMessage(0x420, NativeMethodsConstantsWinUser.BM_GETCHECK, IntPtr.Zero).ToInt32() == NativeMethodsConstantsWinUser.BST_CHECKED)
+                                          if (((IntPtr)NativeMethods.SendDlgItemMessage(dlg.DialogHandle, 0x420, NativeMethodsConstantsWinUser.BM_GETCHECK, 0, 0)).ToInt32() == NativeMethodsConstantsWinUser.BST_CHECKED)
                                                 dlg.setFocus(0x420);
                                           else
                                                 dlg.setFocus(0x421);
@@ -193,13 +202,40 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
                                     if (wasUp && nowDown)
                                     {
                                           dlg.setFocus(1001);
-                                          dlg.sendDialogItemMessage(1001, NativeMethodsConstantsWinUser.CB_SHOWDROPDOWN, new IntPtr(1));
+                                          NativeMethods.SendMessage(
+                                                NativeMethods.GetDlgItem(dlg.DialogHandle, 1001), 
+                                                NativeMethodsConstantsWinUser.CB_SHOWDROPDOWN, 
+                                                new IntPtr(1), 
+                                                IntPtr.Zero );
                                     }
                                     return DialogProcessorReturn.DoNotPassOn;
                               }
                         }
                   }
                   return base.ProcessKeys(code, virtualKey, keyInfo, wasUp, nowDown, keyStates);
+            }
+            #endregion
+       
+            #region NativeMethods
+            private abstract class NativeMethods 
+            {
+                  [DllImport( "User32", EntryPoint = "GetDlgItem")]
+                  public static extern IntPtr GetDlgItem(IntPtr hDlg, int nIDDlgItem);
+
+                  [DllImport( "user32.dll", EntryPoint = "SendMessage")]
+                  public static extern IntPtr SendMessage(
+                        IntPtr hWnd,
+                        int Msg,
+                        IntPtr wParam,
+                        IntPtr lParam);
+
+                  [DllImport( "User32", EntryPoint = "SendDlgItemMessage")]
+                  public static extern IntPtr SendDlgItemMessage(
+                        IntPtr hDlg,
+                        int nIDDlgItem,
+                        int Msg,
+                        int wParam,
+                        int lParam);
             }
             #endregion
       }
