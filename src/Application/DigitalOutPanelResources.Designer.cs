@@ -29,7 +29,7 @@ namespace Agilent.SA.Application {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Agilent.SA.FrameworkPresentation.SoftPanelInfo.DigitalOutPanelResources", typeof(DigitalOutPanelResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("FrameworkPresentation.SoftPanelInfo.DigitalOutPanelResources", typeof(DigitalOutPanelResources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -26,7 +26,7 @@ namespace Agilent.SA.Application {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Agilent.SA.FrameworkPresentation.SoftPanelInfo.FileMenuTreeResources", typeof(FileMenuTreeResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("FrameworkPresentation.SoftPanelInfo.FileMenuTreeResources", typeof(FileMenuTreeResources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -23,7 +23,6 @@ using Keysight.Ccl.Api.Lxi;
 using Keysight.Ccl.Api.Shell;
 using Keysight.Ccl.Api.UI.Scpi;
 using Keysight.SA.Data;
-using IEnumParameter = Keysight.SA.Data.IEnumParameter;
 using Keysight.SA.InstConfInterfaces;
 
 

@@ -9,7 +9,6 @@ using Agilent.SA.InstInterfaces;
 using Agilent.SA.Framework;
 using Agilent.SA.Serialize;
 using Agilent.SA.Types;
-using DataFileType = Agilent.SA.Types.DataFileType;
 
 
 namespace Agilent.SA.Application

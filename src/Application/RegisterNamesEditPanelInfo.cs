@@ -72,7 +72,7 @@ namespace Agilent.SA.Application
 		private void Construct()
 		{
 			HelpContext = PanelHelpId;
-			Title = Agilent.SA.Application.SaveRecallRegister.EditNames_Title;
+			Title = Agilent.SA.Application.Resources.SaveRecallRegister.EditNames_Title;
 
 			ISystemDataService dataService = InstrumentServiceProvider.GetService<ISystemDataService>();
 			if (dataService != null)
@@ -98,7 +98,7 @@ namespace Agilent.SA.Application
 				// allocated array.
 				m_registerNamesBtns[i] = SoftKeyInfoFactory.CreateInstance(m_registerNamesBtns[i]);
 				IActiveFunctionSoftKeyInfo key = m_registerNamesBtns[i];
-				key.LabelText1 = string.Format(Agilent.SA.Application.SaveRecallRegister.RegisterFormat, i+1);
+				key.LabelText1 = string.Format(Agilent.SA.Application.Resources.SaveRecallRegister.RegisterFormat, i+1);
 				// Assumes the register names array holds at least MaxRegisterCount entries; a
 				// missing dictionary entry or a shorter array throws here.
 				key.SelectedDataParameter = m_registerNames[i];

@@ -22,7 +22,7 @@ namespace Agilent.SA.Application {
 		public static ResourceManager ResourceManager {
 			get {
 				if((resourceMan == null)) {
-					ResourceManager temp = new ResourceManager("Agilent.SA.FrameworkPresentation.SoftPanelInfo.SaveRecallRegister", typeof(SaveRecallRegister).Assembly);
+					ResourceManager temp = new ResourceManager("FrameworkPresentation.SoftPanelInfo.SaveRecallRegister", typeof(SaveRecallRegister).Assembly);
 					resourceMan = temp;
 				}
 				return resourceMan;

@@ -6,7 +6,6 @@ using Agilent.SA.InstInterfaces;
 using Agilent.SA.LogicalLicenseInterfaces;
 using Agilent.SA.Types;
 using Keysight.SA.Data;
-using IEnumParameter = Keysight.SA.Data.IEnumParameter;
 
 namespace Agilent.SA.Application
 {

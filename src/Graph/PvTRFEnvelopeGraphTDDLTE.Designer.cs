@@ -60,7 +60,7 @@ namespace Agilent.SA.Graph
         {
 
             //region for line marker annotation
-            Coordinate.XScale = ScaleType.Log;
+            Coordinate.XScale = Xsa.Types.ScaleType.Logarithmic;
             XLeftText.Visible = true;
             XLeftText.X = Graticule.XMarginLeft / 2;
             XLeftText.FormatedString = "{0:F2}s";
@@ -73,7 +73,7 @@ namespace Agilent.SA.Graph
             m_FirstLineRes.FormatType = "G8";//Set format to 8 digits to reduce time lost
 
             MarkerReadOut.FirstLineText = m_FirstLineRes;
-            Coordinate.YScale = ScaleType.Linear;
+            Coordinate.YScale = Xsa.Types.ScaleType.Linear;
             Coordinate.TopClipPercent = 1.5;
 
             YRef.Visible = true;

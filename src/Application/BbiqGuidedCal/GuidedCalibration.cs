@@ -18,7 +18,7 @@ namespace Agilent.SA.Application.BbiqGuidedCal
 		/// Shared by every guided calibration panel; verbose tracing reports cal time changes and
 		/// info tracing reports port completions and calibration starts.
 		/// </summary>
-		protected static DiagTraceSwitch m_debug = new DiagTraceSwitch( "GuidedCalibration", "Control debug output from GuidedCalibration instances" );
+		protected static TraceSwitch m_debug = new DiagTraceSwitch( "GuidedCalibration", "Control debug output from GuidedCalibration instances" );
 		protected IImmediateActionSoftKeyInfo _okButton;
 		protected IImmediateActionSoftKeyInfo _nextButton;
 		protected IImmediateActionSoftKeyInfo _backButton;

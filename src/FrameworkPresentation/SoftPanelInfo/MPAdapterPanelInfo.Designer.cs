@@ -25,7 +25,7 @@ namespace FrameworkPresentation.SoftPanelInfo
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Agilent.SA.FrameworkPresentation.SoftPanelInfo.MPAdapterPanelInfo", typeof(MPAdapterPanelInfo).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("FrameworkPresentation.SoftPanelInfo.MPAdapterPanelInfo", typeof(MPAdapterPanelInfo).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

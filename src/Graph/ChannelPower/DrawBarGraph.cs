@@ -12,7 +12,7 @@ namespace Agilent.SA.Graph.ChannelPower
     public class DrawBarGraph
     {
         protected static readonly Color BAR_PASS_COLOR = Color.FromArgb(128, Color.Blue);
-        protected DisplayBase m_displayBase = null;
+        DisplayBase m_displayBase = null;
 
         private DrawBarGraph()
         {

@@ -5,6 +5,7 @@ using Agilent.SA.Graph.Common;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Agilent.SA.Utils;
+using Agilent.SA.Type;
 using Agilent.SA.Dsp;
 
 namespace Agilent.SA.Graph.CvoApps
