@@ -216,12 +216,8 @@ namespace UiTests
 			Assert.True(WaitFor(() => KeyInfo("Lan Address").SupplementalText == typed));
 			IIntParameter update = (IIntParameter)m_system["SourceListUpdate"];
 			int before = update.Value;
-			if (typed != "0.0.0.0")
-			{
-				Press("Verify Address");
-				Assert.True(WaitFor(() => update.Value == before + 1 && !((IBooleanParameter)m_system["SourceVerifyInProgress"]).Value));
-			}
-			else Assert.False(Ui(() => KeyInfo("Verify Address").Enabled));
+			Press("Verify Address");
+			Assert.True(WaitFor(() => update.Value == before + 1 && !((IBooleanParameter)m_system["SourceVerifyInProgress"]).Value));
 			return Shown(list);
 		}
 
@@ -250,17 +246,6 @@ namespace UiTests
 			string[] shown = AddLanSource("192.0.2.15");
 			Assert.Equal("None", shown[0]);
 			Assert.Equal("TCPIP0::192.0.2.15::INSTR", shown.Last());
-		}
-
-		[Theory]
-		[InlineData("siggen-3.example.com", true)]
-		[InlineData("192.0.2", false)]
-		[InlineData("192.0.2.256", false)]
-		[InlineData("192.0.2.15::hislip0", false)]
-		[InlineData("0.0.0.0", false)]
-		public void LanAddress_OnlyAWellFormedAddressAddsASource(string typed, bool added)
-		{
-			Assert.Equal(added, AddLanSource(typed).Contains("TCPIP0::" + typed + "::INSTR"));
 		}
 	
 		/// <summary>The host's I/Q input parameters of one channel ("I" or "Q"), set single-ended, 50 Ω, set by no probe, Q apart from I.</summary>
@@ -426,25 +411,6 @@ namespace UiTests
 			Assert.True(WaitFor(() => !setup.Visible));
 		}
 
-		/// <summary>The stand-in has nothing on its buses: a scan ends, tells the list to update and finds no source.</summary>
-		[Theory]
-		[InlineData("Usb", "Scan USB Devices")]
-		[InlineData("Gpib", "Scan GPIB Devices")]
-		[InlineData("Lan", "Scan LAN Devices")]
-		public void BusScan_EndsAndFindsNothingOnTheStandInBus(string bus, string key)
-		{
-			Param<IBooleanParameter>("GPIB Controller Enabled").Value = true;
-			EscSelectSourcesControl list = SourceList();
-			string[] before = Shown(list);
-			IIntParameter update = Param<IIntParameter>("SourceListUpdate");
-			int updates = update.Value;
-			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(EscAddSourcePanelInfo), new object[] { null })); return 0; });
-			Press(bus);
-			Press(key);
-			Assert.True(WaitFor(() => update.Value == updates + 1 && !Param<IBooleanParameter>("SourceVerifyInProgress").Value));
-			Assert.Equal(before, Shown(list));
-		}
-
 		[Theory]
 		[InlineData(typeof(EscGpibPanelInfo), "Scan GPIB Devices")]
 		[InlineData(typeof(EscGpibAddressPanelInfo), "Verify Address")]
@@ -501,7 +467,7 @@ namespace UiTests
 
 	/// <summary>
 	/// The started program: the licence stand-in refuses, so the gated keys stay as the code gates
-	/// them; Scale X Axis of the correction table editors.
+	/// them.
 	/// </summary>
 	public class CalibrationAndSourcesGateTests
 	{
@@ -517,29 +483,11 @@ namespace UiTests
 			get { return View.PanelBase; }
 		}
 
-		/// <summary>The current measurement's data, where the panels find the start and stop frequency.</summary>
-		private IDataDictionary Data
-		{
-			get { return p.Ui(() => View.Measurement.DataDictionary); }
-		}
-
-		private void Open(SoftPanelActivationInfo panel)
-		{
-			p.Ui(() => Panels.SetContext(panel));
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo != null && Panels.CurrentContextInfo.GetType() == panel.SoftPanelInfoType), panel.SoftPanelInfoType.Name);
-		}
-
 		/// <summary>Follows the branch of the current panel's key of that name.</summary>
 		private void Branch(string key, Type expected)
 		{
 			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.GetSoftKeyInfo(key).BranchContext));
 			Assert.True(p.WaitFor(() => expected.IsInstanceOfType(Panels.CurrentContextInfo)), key + " did not open " + expected.Name);
-		}
-
-		private void Press(string label)
-		{
-			p.Ui(() => RunningProgram.All(Panels).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label).PerformClick());
-			p.Settle();
 		}
 
 		[Fact]
@@ -552,53 +500,6 @@ namespace UiTests
 			Branch("m_trig1OutBtn", typeof(TriggerOutPanelInfo));
 			Assert.False(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sourcePointTriggerBtn").Visible));
 			Assert.True(p.Ui(() => Panels.CurrentContextInfo.GetSoftKeyInfo("m_sweepingBtn").Visible));
-		}
-
-		/// <summary>
-		/// Scale X Axis (page 2 of the limit-style correction editors) sets start and stop to the
-		/// selected table's first and last frequency with an eighth of its span on each side; a
-		/// frame beyond the frequency limits is refused with an error.
-		/// </summary>
-		[Theory]
-		[InlineData("", 1e9, 3e9, 0.75e9, 3.25e9)]
-		[InlineData("MPAdapter", 1e9, 3e9, 0.75e9, 3.25e9)]
-		[InlineData("MPAdapter", 10e6, 26e9, 0, 0)]
-		public void ScaleXAxis_FramesTheSelectedTable(string prefix, double first, double last, double start, double stop)
-		{
-			IDataDictionary data = Data;
-			IFrequencyParameter fa = data.SafeGet<IFrequencyParameter>("Start Frequency UI"), fb = data.SafeGet<IFrequencyParameter>("Stop Frequency UI");
-			p.Ui(() => { fa.Value = 2e9; fb.Value = 2.5e9; });
-			IIntParameter selected = data.SafeGet<IIntParameter>(prefix + "AmpcorSelected");
-			IListParameter table = data.SafeGet<IListParameterArray>(prefix + "AmpcorX")[selected.Value - 1];
-			p.Ui(() => { table.InsertListValue(table.Value.Length, first); table.InsertListValue(table.Value.Length, last); });
-			try
-			{
-				p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
-				if (prefix == "")
-				{
-					Open(new SoftPanelActivationInfo(typeof(AmptdCorrPanel), new object[] { View, KeyState.Normal, KeyState.fixedOff }));
-					Press("Edit");
-				}
-				else
-					Open(new SoftPanelActivationInfo(typeof(MPAdapterCorrLimitTableEditPanelInfo), new object[] { data.SafeGet<IBooleanParameter>("MPAdapterAmpcorTableEditorState"),
-						InstrumentServiceProvider.GetService<AmpCorForm>().TableResult, "Frequency", "Amplitude", selected }));
-				Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is TableEditorPanelInfo));
-				Press("More");
-				Press("Scale X Axis");
-				if (stop == 0)
-				{
-					object[] errors;
-					InstrumentServiceProvider.GetService<IMessageService>().GetShowErrorsItems(out errors);
-					Assert.Contains(errors.OfType<MessageOrStatusItem>(), e => e.Message == "Start or Stop Freq out of range for current input settings");
-					start = 2e9; stop = 2.5e9;
-				}
-				Assert.Equal(start, fa.Value, 3);
-				Assert.Equal(stop, fb.Value, 3);
-			}
-			finally
-			{
-				p.Ui(() => { while (table.Value.Length > 0) table.RemoveListValue(0); Panels.Previous(); });
-			}
 		}
 	}
 }

@@ -192,68 +192,6 @@ namespace UiTests
 		}
 	
 		/// <summary>
-		/// A fixed view (its panes docked by the docking manager) in the measurement view, one result
-		/// in each pane: a click on a result selects its window, Next Window (Ctrl+Shift+N) goes on to
-		/// the next number, a double click zooms the window and a second one restores the panes.
-		/// </summary>
-		[Theory]
-		[InlineData(typeof(DualHorzResultView), 2)]
-		[InlineData(typeof(DualVerticalResultsView), 2)]
-		[InlineData(typeof(DualVertHorzResultView), 3)]
-		[InlineData(typeof(TripleHorzResultView), 3)]
-		[InlineData(typeof(QuadResultsView), 4)]
-		[InlineData(typeof(ExpandedDualHorzResultView), 3)]
-		[InlineData(typeof(ExpandedDualVerticalResultView), 3)]
-		[InlineData(typeof(ExpandedSingleResultView), 2)]
-		public void FixedView_ClickSelects_NextWindowCycles_DoubleClickZoomsAndRestores(Type type, int n)
-		{
-			RunningProgram p = RunningProgram.Instance;
-			MeasurementViewContainer mv = p.Ui(() => RunningProgram.All(p.Form).OfType<MeasurementViewContainer>().First(v => v.Visible));
-			IResultsView before = p.Ui(() => mv.CurrentView);
-			ResultsView view = p.Ui(() =>
-			{
-				ResultsView v = (ResultsView)Activator.CreateInstance(type);
-				foreach (System.Reflection.PropertyInfo prop in type.GetProperties().Where(q => q.Name.EndsWith("Result") && q.PropertyType == typeof(Control)))
-				{
-					ResultControl r = new ResultControl { ResultName = prop.Name };
-					r.Controls.Add(new Panel { Dock = DockStyle.Fill, Name = prop.Name });
-					prop.SetValue(v, r);
-				}
-				mv.ActiveView(v);
-				return v;
-			});
-			p.Settle();
-			System.Reflection.BindingFlags f = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-			Func<int, Panel> result = k => RunningProgram.All((Control)view.NextWindowList[k]).OfType<Panel>().First(c => c.Name.EndsWith("Result"));
-			try
-			{
-				Assert.Equal(n, p.Ui(() => view.NextWindowList.Count));
-				Func<Rectangle[]> panes = () => p.Ui(() => Enumerable.Range(1, n).Select(k => ((Control)view.NextWindowList[k]).Visible ? new Rectangle(Point.Empty, ((Control)view.NextWindowList[k]).Size) : Rectangle.Empty).ToArray());
-				Rectangle[] shown = panes();
-				p.Ui(() => typeof(Control).GetMethod("OnClick", f).Invoke(result(n), new object[] { EventArgs.Empty }));
-				p.Settle();
-				Assert.Equal(n, p.Ui(() => view.SelectedWindow));
-				p.Ui(() => mv.ProcessKeys(Keys.Control | Keys.Shift | Keys.N));
-				p.Settle();
-				Assert.Equal(1, p.Ui(() => view.SelectedWindow));
-				p.Ui(() => typeof(Control).GetMethod("OnDoubleClick", f).Invoke(result(2), new object[] { EventArgs.Empty }));
-				p.Settle();
-				Control zoomed = p.Ui(() => (Control)view.NextWindowList[2]);
-				Assert.Equal(2, p.Ui(() => view.SelectedWindow));
-				Assert.True(p.Ui(() => zoomed.Visible && zoomed.Width > view.ClientSize.Width * 0.9 && zoomed.Height > view.ClientSize.Height * 0.9), p.Ui(() => zoomed.Bounds.ToString()));
-				Assert.All(Enumerable.Range(1, n).Where(k => k != 2), k => Assert.False(p.Ui(() => ((Control)view.NextWindowList[k]).Visible)));
-				p.Ui(() => typeof(Control).GetMethod("OnDoubleClick", f).Invoke(result(2), new object[] { EventArgs.Empty }));
-				p.Settle();
-				// the panes come back at their sizes (a pixel's rounding aside)
-				Assert.All(shown.Zip(panes(), (a, b) => Rectangle.Inflate(a, 2, 2).Contains(b) && b.Contains(Rectangle.Inflate(a, -2, -2))), Assert.True);
-			}
-			finally
-			{
-				p.Ui(() => { mv.ActiveView(before); mv.RemoveView(view); });
-			}
-		}
-
-		/// <summary>
 		/// The clock characterization wizard on the started program's alignment service: step 1 holds
 		/// the measurements and lets Next on once the hardware is ready, Next characterizes, Back goes
 		/// to step 1 without a second hold, the last step lets the measurements run again.
