@@ -1,4 +1,4 @@
-// Namespaces of the instrument host that files of src/ import but take no type from.
+// Namespaces of the instrument host and third-party libraries that files of src/ import but take no type from.
 // Declared empty so that their using directives resolve.
 namespace Agilent.ATG { }
 namespace Agilent.ATG.FW { }
@@ -350,6 +350,7 @@ namespace SA { }
 namespace SA.Framework { }
 namespace SourceGrid.Cells.Controllers { }
 namespace Syncfusion.Docking { }
+namespace Syncfusion.Windows.Forms.PerfGraphLib { }
 namespace Syncfusion.Windows.Forms.Tools.XPMenus { }
 namespace Using_OLD_Data { }
 namespace WindowsAPI { }

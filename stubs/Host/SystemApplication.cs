@@ -53,10 +53,5 @@ namespace StandInHost
 		{
 			if (line >= 0 && line < m_lisnLines.Length) m_lisnLines[line] = on;
 		}
-
-		public bool LisnLine(int line)
-		{
-			return m_lisnLines[line];
-		}
 	}
 }

@@ -1,26 +1,12 @@
-// Stand-in for the instrument host's StaticResetHandler (Keysight.SA.Data): the resets of static state, run together (e.g. between tests).
+// Stand-in for the instrument host's StaticResetHandler (Keysight.SA.Data): where the owners of static state register its reset. Nothing in the UI runs the resets, so the stand-in keeps none.
 using System;
-using System.Collections.Generic;
 
 namespace Keysight.SA.Data
 {
 	public static partial class StaticResetHandler
 	{
-		private static readonly Dictionary<Type, Action> s_resets = new Dictionary<Type, Action>();
-
 		public static void Register(Type owner, Action reset)
 		{
-			lock (s_resets)
-				s_resets[owner] = reset;
-		}
-
-		public static void ResetAll()
-		{
-			Action[] resets;
-			lock (s_resets)
-				resets = new List<Action>(s_resets.Values).ToArray();
-			foreach (Action reset in resets)
-				reset();
 		}
 	}
 }
