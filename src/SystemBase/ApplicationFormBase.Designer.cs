@@ -514,6 +514,7 @@ namespace Agilent.Sa.SystemBase
             this._toolStripSave.Name = "_toolStripSave";
             this._toolStripSave.Size = new System.Drawing.Size(23, 22);
             this._toolStripSave.ToolTipText = "Save State";
+            this._toolStripSave.Click += new System.EventHandler(this.OnSaveState);
             // 
             // toolStripSeparator6
             // 
@@ -529,6 +530,7 @@ namespace Agilent.Sa.SystemBase
             this._toolStripPreset.Size = new System.Drawing.Size(23, 22);
             this._toolStripPreset.Text = "toolStripButton1";
             this._toolStripPreset.ToolTipText = "Preset";
+            this._toolStripPreset.Click += new System.EventHandler(this.OnModePreset);
             // 
             // _splitContainer
             // 
