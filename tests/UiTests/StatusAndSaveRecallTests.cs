@@ -348,8 +348,47 @@ namespace UiTests
 			Form dialog = Open(() => SaveRecall.SaveAsScreenImageToFile(), out running);
 			Choose(dialog, path);
 			Assert.False(Finish<bool>(running)); // Save As answers "nothing saved" with false
+			// the graph as it draws itself (the dialog closed), and where it and a labelled soft key stand in the window
+			Agilent.SA.Graph.DisplayBase display = p.Ui(() => RunningProgram.All(p.Form).OfType<Agilent.SA.Graph.DisplayBase>().First(d => d.Visible));
+			Rectangle graph = p.Ui(() => InWindow(display));
+			Rectangle key = p.Ui(() => InWindow(RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && !string.IsNullOrWhiteSpace(k.LabelText1))));
+			using (Bitmap drawn = new Bitmap(graph.Width, graph.Height))
 			using (Bitmap image = new Bitmap(path))
+			{
+				p.Ui(() => display.DrawToBitmap(drawn, new Rectangle(Point.Empty, drawn.Size)));
 				Assert.Equal(p.Ui(() => p.Form.Size), image.Size);
+				int[] xs = Enumerable.Range(0, graph.Width / 3).Select(i => 3 * i).ToArray(), ys = Enumerable.Range(0, graph.Height / 3).Select(i => 3 * i).ToArray();
+				int same = xs.Sum(x => ys.Count(y => image.GetPixel(graph.X + x, graph.Y + y) == drawn.GetPixel(x, y)));
+				Assert.True(same > 0.95 * xs.Length * ys.Length, same + " of " + xs.Length * ys.Length); // the trace, grid and texts
+				Assert.True(Enumerable.Range(key.Left, key.Width).SelectMany(x => Enumerable.Range(key.Top, key.Height).Select(y => image.GetPixel(x, y))).Distinct().Count() > 2); // the key's face, edge and label
+			}
+		}
+
+		/// <summary>The control's bounds in the window's image.</summary>
+		private Rectangle InWindow(Control c)
+		{
+			Rectangle r = c.RectangleToScreen(c.ClientRectangle);
+			r.Offset(-p.Form.Left, -p.Form.Top);
+			return r;
+		}
+
+		/// <summary>The tool strip's Save State button saves the state again to the file last chosen; its Preset button presets the mode.</summary>
+		[Fact]
+		public void ToolStripSaveStateAndPresetButtons()
+		{
+			Func<string, ToolStripItem> button = tip => p.Ui(() => RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == tip));
+			string path = Path.Combine(m_dir, "toolstrip.state");
+			IAsyncResult running;
+			Form dialog = Open(() => SaveRecall.SaveAsStateToFile(true), out running);
+			Choose(dialog, path);
+			Finish<bool>(running);
+			File.Delete(path);
+			p.Ui(() => button("Save State").PerformClick());
+			Assert.True(File.Exists(path));
+
+			p.Ui(() => CenterFrequency.Value = 1.1e9);
+			p.Ui(() => button("Preset").PerformClick());
+			Assert.Equal(13.255e9, p.Ui(() => (double)CenterFrequency.Value));
 		}
 
 		/// <summary>
