@@ -44,7 +44,6 @@ namespace Agilent.Sa.SystemBase
         private bool _demo = false;
         private IBooleanParameter _displayEnable;
         private DelayPopupInfo _waitingForTriggerForm;
-        private SystemDataBar _systemDataBar;
         
         
 		// IContainerForm interface
@@ -74,8 +73,6 @@ namespace Agilent.Sa.SystemBase
             _statusPanel.ShowPanels = true;
             _statusPanel.SizingGrip = false;
             this.Controls.Add(_statusPanel);
-            this.Controls.Add(_systemDataBar = new SystemDataBar { Dock = DockStyle.Top });
-            this.Controls.SetChildIndex(_systemDataBar, 1);
 
             _hostLifeCycle = new Xsa.Host.Services.HostLifeCycleAppOnly(new HostUiProxy(this), false, true);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Agilent.SA.Application;
 using Agilent.SA.Application.Controls;
 using Agilent.SA.InstInterfaces;
@@ -10,6 +11,19 @@ namespace Agilent.Sa.SystemBase
 	/// </summary>
 	public class MainForm : ApplicationFormBase
 	{
+		private readonly SystemDataBar _systemDataBar;
+
+		/// <summary>
+		/// Puts the system data bar below the menu and the tool strip and starts its clock.
+		/// </summary>
+		public MainForm()
+		{
+			_systemDataBar = new SystemDataBar { Dock = DockStyle.Top };
+			Controls.Add(_systemDataBar);
+			Controls.SetChildIndex(_systemDataBar, 1);
+			_systemDataBar.StartUpdate();
+		}
+
 		protected override void CreateView()
 		{
 			_theAppView = new MeasurementsApplicationView(new InstrumentStyle(), _theApp);

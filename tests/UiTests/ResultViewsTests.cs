@@ -157,6 +157,24 @@ namespace UiTests
 			});
 		}
 	
+		/// <summary>The clock of the system data bar ticks.</summary>
+		[Fact]
+		public void SystemDataBar_ClockTicks()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			SystemDataBar bar = p.Ui(() => RunningProgram.All(p.Form).OfType<SystemDataBar>().Single());
+			Func<string> clock = () => p.Ui(() =>
+			{
+				using (Bitmap b = new Bitmap(bar.Width, bar.Height))
+				{
+					bar.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+					return string.Join(",", Enumerable.Range(b.Width - 150, 145).SelectMany(x => Enumerable.Range(0, b.Height).Select(y => b.GetPixel(x, y).ToArgb())));
+				}
+			});
+			string shown = clock();
+			Assert.True(p.WaitFor(() => clock() != shown, 3));
+		}
+
 		[Fact]
 		public void ClickSelectsAWindow_DoubleClickZoomsIt()
 		{
