@@ -172,7 +172,6 @@ namespace UiTests
 
 		/// <summary>On/off keys of the View/Display menus toggle their parameter.</summary>
 		[Theory]
-		[InlineData("Display", "Graticule", "GraticuleState")]
 		[InlineData("Annotation", "Screen", "ScreenAnnotState")]
 		public void OnOffKey_TogglesItsParameter(string branch, string key, string parameter)
 		{
@@ -183,6 +182,48 @@ namespace UiTests
 			bool before = b.Value;
 			Click(key);
 			Assert.Equal(!before, b.Value);
+		}
+
+		/// <summary>Display > Graticule hides the grid of the measurement's graph; pressed again, it shows it.</summary>
+		[Fact]
+		public void GraticuleKey_HidesAndShowsTheGrid()
+		{
+			Agilent.SA.Graph.DisplayBase graph = p.Ui(() => RunningProgram.All(p.Form).OfType<Agilent.SA.Graph.DisplayBase>().First(d => d.Visible));
+			Func<int> gridPixels = () => p.Ui(() =>
+			{
+				using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(graph.Width, graph.Height))
+				{
+					graph.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, b.Width, b.Height));
+					System.Drawing.Rectangle r = graph.Graticule.DrawArea;
+					return Enumerable.Range(r.Left, r.Width).Count(x => b.GetPixel(x, r.Top + r.Height / 10).ToArgb() == graph.Graticule.CurrentColor.ToArgb());
+				}
+			});
+			IBooleanParameter state = Data.SafeGet<IBooleanParameter>("GraticuleState");
+			p.Ui(() => state.Value = true);
+			p.Settle();
+			Assert.True(gridPixels() > 0);
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			Click("Display");
+			Click("Graticule");
+			Assert.False(state.Value);
+			Assert.Equal(0, gridPixels());
+			Click("Graticule");
+			Assert.True(gridPixels() > 0);
+		}
+
+		/// <summary>Return (Ctrl+Shift+R) goes back a menu; during an entry it ends the entry instead.</summary>
+		[Fact]
+		public void ReturnChord_GoesBackAMenu_OrEndsTheEntry()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Click("External Gain");
+			Click("Ext Preamp");
+			p.Ui(() => { Panels.ActiveFunction.InputText(Keys.D7); });
+			Press(Keys.Control | Keys.Shift | Keys.R);
+			Assert.Equal(7.0, Sys.Data.SafeGet<IAmplitudeParameter>("ExtGainPreampDb").Value);
+			Assert.False(p.Ui(() => Panels.ActiveFunction.InputInProgress()));
+			Press(Keys.Control | Keys.Shift | Keys.R);
+			Assert.Equal(typeof(IOPanelInfo), p.Ui(() => Panels.CurrentContextInfo.GetType()));
 		}
 
 		[Fact]
