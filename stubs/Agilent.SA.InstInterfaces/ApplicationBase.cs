@@ -1,7 +1,8 @@
-// Stand-in for the instrument host's ApplicationBase (Agilent.SA.InstInterfaces): an application with its measurements, measurement switching, preset and recall events.
+// Stand-in for the instrument host's ApplicationBase (Agilent.SA.InstInterfaces): an application with its measurements, measurement switching, continuous or single measuring, preset and recall events.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Threading;
 using Agilent.SA.Application;
 using Keysight.SA.Data;
 
@@ -12,6 +13,11 @@ namespace Agilent.SA.InstInterfaces
 		private readonly ParameterDictionary m_data = new ParameterDictionary();
 		private readonly Dictionary<string, IMeasurement> m_measurements = new Dictionary<string, IMeasurement>();
 		private IMeasurement m_current;
+		/// <summary>Starts the next measurement while measuring continuously.</summary>
+		private readonly Timer m_continuous;
+
+		/// <summary>Milliseconds from one continuous measurement to the next.</summary>
+		private const int ContinuousInterval = 500;
 
 		public ApplicationBase(ApplicationInfo info)
 		{
@@ -20,6 +26,7 @@ namespace Agilent.SA.InstInterfaces
 			UnlicensedMeasurements = new List<string>();
 			ViewAdapter = new ViewAdapter();
 			Continuous = true;
+			m_continuous = new Timer(s => { if (Continuous) RestartMeas(); });
 		}
 
 		public event EventHandler PreMeasurementSwitch;
@@ -112,13 +119,15 @@ namespace Agilent.SA.InstInterfaces
 			RestartMeas();
 		}
 
+		/// <summary>Starts a measurement now; while continuous, the next follows ContinuousInterval later.</summary>
 		public void RestartMeas()
 		{
+			m_continuous.Change(Continuous ? ContinuousInterval : Timeout.Infinite, Timeout.Infinite);
 			StartedMeasurements++;
 			MeasurementStarted?.Invoke(this, EventArgs.Empty);
 		}
 
-		/// <summary>Sets every parameter of the application and its measurements to its default.</summary>
+		/// <summary>Sets every parameter of the application and its measurements to its default and measures again.</summary>
 		public void Preset()
 		{
 			Presetting?.Invoke(this, EventArgs.Empty);
@@ -126,6 +135,7 @@ namespace Agilent.SA.InstInterfaces
 				foreach (var p in d.Parameters)
 					p.Value.Preset();
 			Presetted?.Invoke(this, EventArgs.Empty);
+			RestartMeas();
 		}
 
 		/// <summary>Recalls parameter values; the action sets them between StateRecalling and StateRecalled.</summary>

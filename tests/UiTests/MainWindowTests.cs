@@ -58,15 +58,30 @@ namespace UiTests
 			Assert.True(p.WaitFor(() => VisibleMeasurementView() != null && VisibleMeasurementView().Measurement.DisplayName == "Swept SA"));
 		}
 
+		/// <summary>Continuous sweeps again and again; Single sweeps once and stops; Restart and Preset sweep again.</summary>
 		[Fact]
 		public void SingleAndContinuous_ReachTheApplication()
 		{
-			ToolStripItem single = p.Ui(() => RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == "Single"));
-			ToolStripItem cont = p.Ui(() => RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == "Continuous"));
-			p.Ui(() => single.PerformClick());
-			Assert.False(App.Continuous);
-			p.Ui(() => cont.PerformClick());
+			Func<string, ToolStripItem> tool = text => p.Ui(() => RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == text || i.Text == text));
+			Keysight.SA.Data.IParameter<double[]> trace = App.CurrentMeasurement.DataDictionary.SafeGet<Keysight.SA.Data.IParameter<double[]>>(SweptTrace.TraceKey);
+			Func<double[], bool> sweptSince = t => p.WaitFor(() => trace.Value != t, 2);
+			p.Ui(() => tool("Continuous").PerformClick());
 			Assert.True(App.Continuous);
+			Assert.True(sweptSince(trace.Value));
+			Assert.True(sweptSince(trace.Value));
+
+			p.Ui(() => tool("Single").PerformClick());
+			Assert.False(App.Continuous);
+			p.Settle();
+			double[] last = trace.Value;
+			Assert.False(sweptSince(last));
+
+			p.Ui(() => tool("Restart").PerformClick());
+			Assert.NotSame(last, trace.Value);
+			last = trace.Value;
+			p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First().ProcessKeys(Keys.Control | Keys.M));
+			Assert.NotSame(last, trace.Value);
+			Assert.NotEmpty(trace.Value);
 		}
 	}
 
