@@ -115,7 +115,7 @@ namespace UiTests
 		}
 	
 		[Fact]
-		public void WaitingForTriggerPopup_ShowsAfterItsDelayAndClears()
+		public void WaitingForTriggerPopup_ShowsItsTextAfterItsDelayAndClears()
 		{
 			RunningProgram p = RunningProgram.Instance;
 			Measurement meas = (Measurement)((IApplication)InstrumentServiceProvider.GetService<IApplicationContainer>().CurrentApplication).CurrentMeasurement;
@@ -126,6 +126,7 @@ namespace UiTests
 				DateTime start = DateTime.Now;
 				p.Ui(() => p.Form.ShowWaitingForTriggerPopup(this, EventArgs.Empty));
 				Assert.True(p.WaitFor(() => Application.OpenForms.OfType<Agilent.SA.Utils.SimplePopupForm>().Any(f => f.Visible), 5));
+				Assert.Equal("Waiting for trigger", p.Ui(() => RunningProgram.All(Application.OpenForms.OfType<Agilent.SA.Utils.SimplePopupForm>().First(f => f.Visible)).OfType<Label>().Single().Text));
 				Assert.True(DateTime.Now - start >= TimeSpan.FromSeconds(0.9));
 				p.Ui(() => p.Form.ClearWaitingForTriggerPopup(this, EventArgs.Empty));
 				Assert.True(p.WaitFor(() => !Application.OpenForms.OfType<Agilent.SA.Utils.SimplePopupForm>().Any(f => f.Visible) && !p.Form.IsWaitingForTriggerShowing, 5));
