@@ -979,12 +979,8 @@ namespace Agilent.SA.IACUI
             ErrorEvents.RaiseRefreshShowErrorsPage();
         }
 
-        /// <summary>
-        /// Empties the message service's error queue, then has the list redrawn.
-        /// </summary>
         private void OnClearErrors(object sender, EventArgs e)
         {
-            InstrumentServiceProvider.GetService<IMessageService>().Cls();
             ErrorEvents.RaiseClearErrors();
         }
 

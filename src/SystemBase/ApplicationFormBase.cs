@@ -1050,13 +1050,18 @@ namespace Agilent.Sa.SystemBase
 		{
 			Form f = new Form();
 			ShowErrorsControl ctrl = new ShowErrorsControl(_theAppView.PanelBase);
+			// The list's menu (paging, history/status, clear) is up while the list is shown, and the
+			// list is not modal, so that the menu's keys take presses; closing it brings back the
+			// menu before.
+			_theAppView.PanelBase.SetContext(typeof(ErrorsPanelInfo));
 			ctrl.ShowErrorsHistoryList();
 			ctrl.Dock = DockStyle.Fill;
 
 			f.Size = ctrl.Size;
 			f.Controls.Add(ctrl);
 			f.Text = "Errors";
-			f.ShowDialog();
+			f.FormClosed += (s, a) => { if (_theAppView.PanelBase.CurrentContextInfo is ErrorsPanelInfo) _theAppView.PanelBase.Previous(); };
+			f.Show(this);
 		}
 
 		void OnZoomWindow(object sender, EventArgs e)

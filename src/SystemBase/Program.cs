@@ -2,7 +2,9 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using Agilent.SA.BaseInterfaces;
+using Agilent.SA.IACUI;
 using Agilent.SA.InstInterfaces;
+using Keysight.Ccl.Api.UI.Gui.Dialogs;
 using StandInHost;
 
 namespace Agilent.Sa.SystemBase
@@ -23,10 +25,15 @@ namespace Agilent.Sa.SystemBase
 			StandInHostServices.Register(null);
 			InstrumentServiceProvider.AddService<IMessageService>(new MessageService());
 			InstrumentServiceProvider.AddService<Agilent.SA.Types.ISAScpiEvents>((MessageService)InstrumentServiceProvider.GetService<IMessageService>());
-			InstrumentServiceProvider.AddService<IPrintService>(new PrintService());
 			ScpiInfo scpiInfo = new ScpiInfo();
 			InstrumentServiceProvider.AddService<IScpiInfo>(scpiInfo);
+			// The host empties its error queue when the error list's Clear Error Queue key raises ClearErrors.
+			ErrorEvents.ClearErrors += (sender, e) => InstrumentServiceProvider.GetService<IMessageService>().Cls();
 			MainForm form = new MainForm();
+			// The host's print service opens the instrument's page setup and print dialogs over the main window.
+			InstrumentServiceProvider.AddService<IPrintService>(new PrintService(
+				settings => { using (InstrumentPageSetupDialog d = new InstrumentPageSetupDialog { PrinterSettings = settings }) return d.ShowDialog(form) == DialogResult.OK; },
+				settings => { using (InstrumentPrintDialog d = new InstrumentPrintDialog { PrinterSettings = settings }) return d.ShowDialog(form) == DialogResult.OK; }));
 			InstrumentServiceProvider.AddService<IContainerForm>(form);
 			form.Start<IApplication>(SpectrumApplication.AppName);
 			form.Run();

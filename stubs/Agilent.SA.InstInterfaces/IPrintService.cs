@@ -1,5 +1,4 @@
-// Stand-in for the instrument host's IPrintService (Agilent.SA.InstInterfaces): the instrument's printing. The stand-in host has no
-// printer: printing goes nowhere (see PrintService).
+// Stand-in for the instrument host's IPrintService (Agilent.SA.InstInterfaces): the instrument's printing (see PrintService).
 using System;
 using System.Drawing.Printing;
 

@@ -74,12 +74,16 @@ namespace StandInHost
 			return true;
 		}
 
-		/// <summary>Refuses a file that is not a state file (no lines, or a line other than "dictionary|key|value").</summary>
+		/// <summary>Refuses a file that is not a state file (no lines, or a line other than "dictionary|key|value") and posts an error for it.</summary>
 		public bool Recall(DataContainerType type, string fileName, int index)
 		{
 			if (type != DataContainerType.State || !File.Exists(fileName)) return false;
 			string[] lines = File.ReadAllLines(fileName, Encoding.UTF8);
-			if (lines.Length == 0 || Array.Exists(lines, l => l.Split('|').Length != 3)) return false;
+			if (lines.Length == 0 || Array.Exists(lines, l => l.Split('|').Length != 3))
+			{
+				InstrumentServiceProvider.GetService<IMessageService>()?.PostErrorMsg(Keysight.Ccl.Api.ScpiStatusNumber.ExecutionError, "Not a state file: " + Path.GetFileName(fileName));
+				return false;
+			}
 			RecallState(fileName);
 			return true;
 		}

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace UiTests
 {
-	/// <summary>Status bar, error list, save/recall and the IACUI soft panels in the started program.</summary>
+	/// <summary>Status bar, error list, save/recall, the IACUI soft panels, preferences and printing in the started program.</summary>
 	public class StatusAndSaveRecallTests : IDisposable
 	{
 		private enum Err { Overload = 221, Unlock = 222 }
@@ -172,6 +172,61 @@ namespace UiTests
 			Finish<object>(running);
 		}
 
+		/// <summary>System > Show Errors brings up the errors menu while the list is open; closing the list brings back the menu before it.</summary>
+		[Fact]
+		public void ShowErrors_ShowsItsMenuWhileOpen_ThenThePreviousMenu()
+		{
+			string before = Menu;
+			IAsyncResult running;
+			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Assert.Equal("ErrorsPanelInfo", Menu);
+			Assert.NotNull(Key("Next Page"));
+			p.Ui(() => errors.Close());
+			Finish<object>(running);
+			Assert.Equal(before, Menu);
+		}
+
+		/// <summary>Clear Error Queue in the errors menu empties the list and the MSG line: the host empties its queue on ErrorEvents.ClearErrors.</summary>
+		[Fact]
+		public void ShowErrors_ClearErrorQueueKey_EmptiesTheListAndTheMessageLine()
+		{
+			Messages.PostErrorMsg(Err.Overload, "Input overload");
+			IAsyncResult running;
+			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			ListView list = ErrorList(errors);
+			SystemStatusBar bar = Bar;
+			Assert.Equal(1, p.Ui(() => list.Items.Count));
+			Assert.True(p.WaitFor(() => bar.Panels[1].Text == "Input overload"));
+			Click("Clear Error");
+			Assert.True(p.WaitFor(() => list.Items.Count == 0 && bar.Panels[1].Text == ""));
+			p.Ui(() => errors.Close());
+			Finish<object>(running);
+		}
+
+		/// <summary>System > Preferences shows the current title and Meas Bar state each time it opens, also when they changed while it was closed.</summary>
+		[Fact]
+		public void Preferences_ShowsTheCurrentValuesEachTimeItOpens()
+		{
+			IDataObject title = (IDataObject)App.DataDictionary["DisplayTitle"], measBar = (IDataObject)App.DataDictionary["MeasBarVisible"];
+			try
+			{
+				foreach (string text in new[] { "First", "Second" })
+				{
+					p.Ui(() => { title.Value = text; measBar.Value = text == "First"; });
+					IAsyncResult running;
+					Form dialog = Open(() => { p.MenuItem("System", "Preferences").PerformClick(); return null; }, out running);
+					Assert.Equal(text, p.Ui(() => dialog.Controls.Find("_titleBox", true).Single().Text));
+					Assert.Equal(text == "First", p.Ui(() => ((CheckBox)dialog.Controls.Find("_measBarCheck", true).Single()).Checked));
+					p.Ui(() => dialog.Close());
+					Finish<object>(running);
+				}
+			}
+			finally
+			{
+				p.Ui(() => { title.Value = ""; measBar.Value = true; });
+			}
+		}
+
 		/// <summary>Repeated advisories (Id 0 or below) with the same text fold into one row with a repeat count; a positive Id ends the run.</summary>
 		[Fact]
 		public void ShowErrors_FoldsRepeatedAdvisoriesIntoOneRow()
@@ -321,9 +376,9 @@ namespace UiTests
 			Assert.Equal("RecallTracePanelInfo", Menu);
 		}
 
-		/// <summary>A register never saved (no file) and a file that is not a state file recall nothing: the parameter and the last state path stay.</summary>
+		/// <summary>A register never saved (no file) and a file that is not a state file recall nothing: the parameter and the last state path stay; the bad file is reported on the MSG line.</summary>
 		[Fact]
-		public void Recall_OfAMissingOrBadFile_LeavesTheState()
+		public void Recall_OfAMissingOrBadFile_LeavesTheState_AndReportsTheBadFile()
 		{
 			StateManager states = (StateManager)InstrumentServiceProvider.GetService<IStateManager>();
 			File.Delete(states.RegisterPath(3, ".state"));
@@ -338,6 +393,8 @@ namespace UiTests
 			ClickAndChoose("From File", bad);
 			Assert.Equal(1.1e9, p.Ui(() => (double)CenterFrequency.Value));
 			Assert.Equal(last, App.LastStatePath);
+			SystemStatusBar bar = Bar;
+			Assert.True(p.WaitFor(() => bar.Panels[1].Text == "Not a state file: bad.state"));
 		}
 
 		[Fact]
@@ -465,6 +522,70 @@ namespace UiTests
 			{
 				p.Ui(() => dialog.Close());
 				Assert.False(Finish<bool>(running));
+			}
+		}
+
+		/// <summary>
+		/// While the instrument save dialog is open, the main window's key routing is out: a typed
+		/// key passes the message filters to the dialog, and a soft-key chord (Ctrl+Shift+F3,
+		/// Enter File Name) goes to the dialog's soft-key menu, which moves the focus to the name.
+		/// </summary>
+		[Fact]
+		public void InstrumentSaveDialog_TakesTypedKeys_AndItsSoftKeyChords()
+		{
+			SaveRecallService service = p.Ui(() => new SaveRecallService { ParentControl = p.Form, SoftPanelContainer = Panels });
+			IAsyncResult running;
+			Form dialog = Open(() => service.SaveAsStateToFile(true), out running);
+			try
+			{
+				Control name = p.Ui(() => dialog.Controls.Find("1148", true).Single());
+				p.Ui(() => dialog.Controls.Find("1121", true).Single().Focus());
+				Assert.False(p.Ui(() => Filter(name, 0x0100, Keys.OemMinus)));
+				p.Ui(() => Array.ForEach(new[] { 0x0100, 0x0101 }, msg => Array.ForEach(new[] { Keys.ControlKey, Keys.ShiftKey, Keys.F3 }, k => Filter(name, msg, k))));
+				Assert.True(p.Ui(() => name.Focused));
+			}
+			finally
+			{
+				p.Ui(() => dialog.Close());
+				Assert.False(Finish<bool>(running));
+			}
+		}
+
+		/// <summary>Runs a key message through the application's message filters, as the message loop does; true when a filter took it.</summary>
+		private static bool Filter(Control target, int msg, Keys key)
+		{
+			Message m = Message.Create(target.Handle, msg, (IntPtr)(int)key, IntPtr.Zero);
+			return Application.FilterMessage(ref m);
+		}
+
+		/// <summary>
+		/// File > Page Setup and Print through the print service: each opens its instrument dialog,
+		/// and OK in the print dialog prints the screen image as a job on the stand-in printer.
+		/// </summary>
+		[Fact]
+		public void PrintService_PageSetupThenPrint_SendsTheScreenImageToThePrinter()
+		{
+			IPrintService print = InstrumentServiceProvider.GetService<IPrintService>();
+			IAsyncResult running;
+			Form setup = Open(() => { print.PageSetup(); return null; }, out running);
+			p.Ui(() => setup.BeginInvoke(new Action(((Button)setup.Controls.Find("1", true).Single()).PerformClick)));
+			Finish<object>(running);
+
+			int jobs = PrintedJobs();
+			Form dialog = Open(() => { print.PrintWithDialog(); return null; }, out running);
+			p.Ui(() => dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick)));
+			Finish<object>(running);
+			Assert.True(p.WaitFor(() => PrintedJobs() > jobs, 20));
+		}
+
+		/// <summary>The completed jobs of the stand-in printer that carried a document (a refused document leaves size 0).</summary>
+		private static int PrintedJobs()
+		{
+			using (System.Diagnostics.Process lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W completed -o StandIn") { UseShellExecute = false, RedirectStandardOutput = true }))
+			{
+				string output = lpstat.StandardOutput.ReadToEnd();
+				lpstat.WaitForExit();
+				return output.Split('\n').Count(l => l.StartsWith("StandIn-") && l.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)[2] != "0");
 			}
 		}
 

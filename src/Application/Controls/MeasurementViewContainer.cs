@@ -159,14 +159,17 @@ namespace Agilent.SA.Application.Controls
 		}
 
 		/// <summary>
-		/// The preferences dialog, made on first use for the application's data.
+		/// The preferences dialog for the application's data, made anew once the last one was
+		/// closed (closing disconnects it from the parameters).
 		/// </summary>
 		public IPreferencesDialog Preferences
 		{
 			get
 			{
-				if (_preferences == null || _preferences.IsDisposed)
+				if (_preferences == null || !_preferences.Visible)
 				{
+					if (_preferences != null)
+						_preferences.Dispose();
 					IApplication app = ParentView == null ? null : ParentView.Application;
 					_preferences = app == null ? new PreferencesDialog() : new PreferencesDialog(app.DataDictionary);
 				}

@@ -16,6 +16,11 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 		private class ItemForm : Form
 		{
 			protected readonly InstrumentCommonDialog m_dialog;
+			/// <summary>
+			/// The owner's message filter (the main window's key routing), out while this form is
+			/// up: comdlg32 runs a loop of its own that the application's filters never see.
+			/// </summary>
+			private IMessageFilter m_ownerFilter;
 
 			internal ItemForm(InstrumentCommonDialog dialog)
 			{
@@ -41,6 +46,9 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 			protected override void OnLoad(EventArgs e)
 			{
 				base.OnLoad(e);
+				m_ownerFilter = Owner as IMessageFilter;
+				if (m_ownerFilter != null)
+					Application.RemoveMessageFilter(m_ownerFilter);
 				if (m_dialog != null)
 				{
 					// What WM_INITDIALOG does for the Win32 dialog: the menus now reach this form.
@@ -59,6 +67,8 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 					m_dialog.UninstallHook();
 					m_dialog.m_itemForm = null;
 				}
+				if (m_ownerFilter != null)
+					Application.AddMessageFilter(m_ownerFilter);
 				base.OnFormClosed(e);
 			}
 		}
