@@ -678,6 +678,28 @@ namespace Agilent.SA.IACUI
                 this.SoftPanelContainers = new Hashtable();
             }
 
+            /// <summary>
+            /// Shows a WinForms file dialog over ParentControl. On Windows it is comdlg32's, whose
+            /// own loop the main window's message filter never sees; where it is a form in the
+            /// program's loop (Mono), the filter is taken out while it is open, as the preferences
+            /// dialog does, so the dialog gets its keys.
+            /// </summary>
+            public DialogResult ShowFileDialog(CommonDialog dialog)
+            {
+                IMessageFilter filter = ParentControl as IMessageFilter;
+                try
+                {
+                    if (filter != null)
+                        System.Windows.Forms.Application.RemoveMessageFilter(filter);
+                    return dialog.ShowDialog(ParentControl);
+                }
+                finally
+                {
+                    if (filter != null)
+                        System.Windows.Forms.Application.AddMessageFilter(filter);
+                }
+            }
+
             public bool ShowFileNameEntryMenu()
             {
                 // Every menu helper below assumes there is a current application; a null

@@ -735,7 +735,7 @@ namespace Agilent.SA.IACUI
 
                     // We must make sure the owner window is the non-topmost SA app window because otherwise
                     //   the dialog is never put on top of the window hierarchy.
-                    DialogResult result = m_saveFileDialog.ShowDialog(Utils.ParentControl);
+                    DialogResult result = Utils.ShowFileDialog(m_saveFileDialog);
                     return result;
                 }
             }
@@ -814,7 +814,7 @@ namespace Agilent.SA.IACUI
                 // This is the normal case, but sometimes the SA app doesn't have the focus (should keep curr app in focus)
                 // We must make sure the owner window is the non-topmost SA app window because otherwise
                 //   the dialog is never put on top of the window hierarchy.
-                DialogResult result = m_openFileDialog.ShowDialog(Utils.ParentControl);
+                DialogResult result = Utils.ShowFileDialog(m_openFileDialog);
                 return result;
             }
 

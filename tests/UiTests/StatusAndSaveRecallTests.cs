@@ -551,6 +551,18 @@ namespace UiTests
 			}
 		}
 
+		/// <summary>File > Open State's file dialog (a form in the program's loop under Mono) takes typed keys: the main window's key routing is out while it is open.</summary>
+		[Fact]
+		public void FileOpenStateDialog_TakesTypedKeys()
+		{
+			IAsyncResult running;
+			Form dialog = Open(() => { p.MenuItem("File", "Open State (Recall)").PerformClick(); return null; }, out running);
+			Control name = p.Ui(() => RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown));
+			Assert.False(p.Ui(() => Filter(name, 0x0100, Keys.OemMinus)));
+			p.Ui(() => Cancel(dialog));
+			Finish<object>(running);
+		}
+
 		/// <summary>Runs a key message through the application's message filters, as the message loop does; true when a filter took it.</summary>
 		private static bool Filter(Control target, int msg, Keys key)
 		{
