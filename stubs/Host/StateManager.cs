@@ -13,6 +13,7 @@ namespace StandInHost
 	{
 		private readonly SystemDataService m_system;
 		private readonly ApplicationContainer m_container;
+		private readonly CorrectionSerializer m_corrections;
 
 		/// <param name="stateFolder">Folder of the quick-save, user preset and register files.</param>
 		public StateManager(SystemDataService system, ApplicationContainer container, string stateFolder)
@@ -20,6 +21,7 @@ namespace StandInHost
 			m_system = system;
 			m_container = container;
 			StateFolder = stateFolder;
+			m_corrections = new CorrectionSerializer(system.Data, stateFolder);
 		}
 
 		public event Action<int, string> RegisterSaved;
@@ -66,9 +68,10 @@ namespace StandInHost
 		/// <summary>The file last saved, by data type and index.</summary>
 		private readonly Dictionary<string, string> m_savedInfo = new Dictionary<string, string>();
 
-		/// <summary>Only states are kept: the stand-in host holds no trace, correction or sequence data.</summary>
+		/// <summary>States, and amplitude correction tables (index: the correction number) as CSV; the stand-in host holds no trace or sequence data.</summary>
 		public bool Save(DataContainerType type, string fileName, int index)
 		{
+			if (CorrectionSerializer.Prefix(type) != null) return m_corrections.Export(type, fileName, index);
 			if (type != DataContainerType.State) return false;
 			SaveState(fileName);
 			return true;
@@ -77,6 +80,7 @@ namespace StandInHost
 		/// <summary>Refuses a file that is not a state file (no lines, or a line other than "dictionary|key|value").</summary>
 		public bool Recall(DataContainerType type, string fileName, int index)
 		{
+			if (CorrectionSerializer.Prefix(type) != null) return m_corrections.Import(type, fileName, index);
 			if (type != DataContainerType.State || !File.Exists(fileName)) return false;
 			string[] lines = File.ReadAllLines(fileName, Encoding.UTF8);
 			if (lines.Length == 0 || Array.Exists(lines, l => l.Split('|').Length != 3)) return false;
@@ -84,8 +88,8 @@ namespace StandInHost
 			return true;
 		}
 
-		/// <summary>None: the stand-in host holds no trace, correction or other exportable data.</summary>
-		public Agilent.SA.Types.IDataSerializer FindDataSerializer(DataContainerType dataType) { return null; }
+		/// <summary>The CSV serializer of the amplitude corrections; none for other data (the stand-in host holds no trace or other exportable data).</summary>
+		public Agilent.SA.Types.IDataSerializer FindDataSerializer(DataContainerType dataType) { return CorrectionSerializer.Prefix(dataType) != null ? m_corrections : null; }
 
 		public bool ExportSequence(string fileName, bool hasSource, bool hasAnalyzer) { return false; }
 

@@ -37,6 +37,24 @@ namespace Agilent.SA.Application.Controls
 			_saveMenu.Add(new MenuEntry { Name = "Screen Image", Callback = (s, e) => SaveRecall.SaveScreenImageToFile() });
 			_saveAsMenu.Add(new MenuEntry { Name = "State", Callback = (s, e) => SaveRecall.SaveAsStateToFile(true) });
 			_saveAsMenu.Add(new MenuEntry { Name = "Screen Image", Callback = (s, e) => SaveRecall.SaveAsScreenImageToFile() });
+			// File > Export and Import: the amplitude correction the Save Data and Recall Data panels offer.
+			_exportMenu.Add(new MenuEntry { Name = "Amplitude Correction", Callback = (s, e) => CorrectionData(true) });
+			_importMenu.Add(new MenuEntry { Name = "Amplitude Correction", Callback = (s, e) => CorrectionData(false) });
+		}
+
+		/// <summary>
+		/// Exports or imports the selected correction as the Save Data and Recall Data panels do: correction 9 is
+		/// the multiport adapter's, numbered by its save or recall selection.
+		/// </summary>
+		private static void CorrectionData(bool export)
+		{
+			IDataDictionary data = InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary;
+			int selected = data.SafeGet<IIntParameter>("AmpcorSelected").Value;
+			bool adapter = selected == (int)Agilent.SA.Types.AmpcorSelectionType.MPAdapter;
+			if (export)
+				SaveRecall.ExportAsDataToFile(adapter ? Agilent.SA.Serialize.DataContainerType.MultiportAdapterAmpcor : Agilent.SA.Serialize.DataContainerType.AmptdCorr, adapter ? data.SafeGet<IIntParameter>("MPAdapterAmpcorSaveSelection").Value : selected);
+			else
+				SaveRecall.ImportDataFromFile(adapter ? Agilent.SA.Serialize.DataContainerType.MPAdapterAmplitudeCorrection : Agilent.SA.Serialize.DataContainerType.AmplitudeCorrection, adapter ? data.SafeGet<IIntParameter>("MPAdapterAmpcorRecallSelection").Value : selected);
 		}
 
 		private static ISaveRecallService SaveRecall
