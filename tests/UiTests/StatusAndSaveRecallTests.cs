@@ -413,23 +413,87 @@ namespace UiTests
 			Assert.Equal(expected, p.Ui(() => tree.FindNode("DIAGnostic:TRESult:MARKer").Query.Execute()));
 		}
 
-		/// <summary>Save > Data and Recall > Data open the data panels the main window registered for the application; exporting with no data serializer saves nothing and goes back.</summary>
+		private static Keysight.SA.Data.IListParameter Correction(string axis, int number)
+		{
+			return ((Keysight.SA.Data.IListParameterArray)InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary["Ampcor" + axis])[number - 1];
+		}
+
+		/// <summary>
+		/// Save > Data opens the data panel the main window registered; its Save As writes the selected
+		/// correction's points as CSV; the cleared table is loaded back by File > Import > Amplitude
+		/// Correction. Recall > Data opens the registered import panel.
+		/// </summary>
 		[Fact]
-		public void DataKeys_OpenTheApplicationsRegisteredPanels()
+		public void DataKeys_SaveAsWritesTheCorrection_FileImportLoadsItBack()
 		{
 			Agilent.SA.Application.ISaveRecallUI panels = (Agilent.SA.Application.ISaveRecallUI)SaveRecall;
+			Keysight.SA.Data.IListParameter x = Correction("X", 2), y = Correction("Y", 2);
+			p.Ui(() =>
+			{
+				InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary.SafeGet<Keysight.SA.Data.IIntParameter>("AmpcorSelected").Value = 2;
+				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2.5e9 });
+				y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { -1.5, 3 });
+			});
+			string path = Path.Combine(m_dir, "corr.csv");
 			Press(Keys.Control | Keys.S);
 			Click("Data");
 			Assert.Same(panels.GetPanelObj(SaveRecallPanelType.Export), p.Ui(() => Panels.CurrentContext));
-			Assert.IsType<Agilent.SA.Application.ExportDataBasePanel>(p.Ui(() => Panels.CurrentContext));
-			Click("Save As");
+			ClickAndChoose("Save As", path);
 			Assert.Equal("SavePanelInfo", Menu);
-			Assert.Single(p.Ui(() => Application.OpenForms.Cast<Form>().ToArray()));
+			Assert.Equal("1000000000,-1.5\n2500000000,3\n", File.ReadAllText(path));
+
+			p.Ui(() => ((Keysight.SA.Data.HppCclUtil.Delegate_int)InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary["AmpcorDelete"])(1));
+			Assert.Empty(p.Ui(() => x.Value.ToArray()));
+			IAsyncResult running;
+			Form dialog = Open(() => { p.MenuItem("File", "Import", "Amplitude Correction").PerformClick(); return null; }, out running);
+			Choose(dialog, path);
+			Finish<object>(running);
+			Assert.Equal(new[] { 1e9, 2.5e9 }, p.Ui(() => (double[])x.Value.ToArray()));
+			Assert.Equal(new[] { -1.5, 3 }, p.Ui(() => (double[])y.Value.ToArray()));
 
 			Press(Keys.Control | Keys.R);
 			Click("Recall Data");
 			Assert.Same(panels.GetPanelObj(SaveRecallPanelType.Import), p.Ui(() => Panels.CurrentContext));
-			Assert.False(p.Ui(() => Key("Open").Enabled)); // no data type shown to open
+		}
+
+		/// <summary>File > Export and Import list the amplitude correction; an import of a file that is not a correction CSV is refused with an error and leaves the table.</summary>
+		[Fact]
+		public void FileImport_RefusesAFileThatIsNotACorrectionCsv()
+		{
+			Assert.True(p.Ui(() => p.MenuItem("File", "Export").Enabled && p.MenuItem("File", "Export", "Amplitude Correction") != null));
+			Keysight.SA.Data.IListParameter x = Correction("X", 1);
+			p.Ui(() =>
+			{
+				InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary.SafeGet<Keysight.SA.Data.IIntParameter>("AmpcorSelected").Value = 1;
+				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 3e9 });
+				Correction("Y", 1).Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 2 });
+			});
+			string path = Path.Combine(m_dir, "not.csv");
+			File.WriteAllText(path, "System|Center Frequency|1e9\n");
+			IAsyncResult running;
+			Form dialog = Open(() => { p.MenuItem("File", "Import", "Amplitude Correction").PerformClick(); return null; }, out running);
+			Choose(dialog, path);
+			Finish<object>(running);
+			Assert.Equal(new[] { 3e9 }, p.Ui(() => (double[])x.Value.ToArray()));
+			object[] errors;
+			Messages.GetShowErrorsItems(out errors);
+			Assert.Contains(errors.Cast<MessageOrStatusItem>(), e => e.Message.Contains("not.csv"));
+		}
+
+		/// <summary>Aux I/O Control (behind the LISN licence, opened as its key would): a Data key press switches its line and parameter on, the next one off.</summary>
+		[Fact]
+		public void AuxIoDataKey_TogglesTheLineOncePerPress()
+		{
+			SystemApplication host = (SystemApplication)InstrumentServiceProvider.GetService<ISystemApplication>();
+			IDataObject data3 = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["LISN Data 3"];
+			SoftPanelContainer panels = Panels;
+			p.Ui(() => panels.SetContext(new Agilent.SA.Application.SoftPanelActivationInfo(typeof(Agilent.SA.IACUI.Service.AuxIoControlPanelInfo))));
+			p.Settle();
+			Click("Data 3");
+			Assert.True(p.Ui(() => (bool)data3.Value && host.LisnLine(3)));
+			Click("Data 3");
+			Assert.False(p.Ui(() => (bool)data3.Value || host.LisnLine(3)));
+			p.Ui(() => panels.Previous());
 		}
 
 		/// <summary>Save > Screen Image lays the guide (headline and the image taken when Save opened) over the view; going back takes it away.</summary>

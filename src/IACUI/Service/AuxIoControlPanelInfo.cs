@@ -195,6 +195,10 @@ namespace Agilent.SA.IACUI.Service
             
             Add(_LISNdata7Button);
 
+            // The click handlers write the line and toggle the parameter: the bound keys leave the parameter to them.
+            foreach (IRotarySoftKeyInfo key in new[] { _LISNdata0Button, _LISNdata1Button, _LISNdata2Button, _LISNdata3Button, _LISNdata4Button, _LISNdata5Button, _LISNdata6Button, _LISNdata7Button })
+                ((RotarySoftKeyInfo)key).OwnerClick = true;
+
         }
 
         /// <summary>
