@@ -22,7 +22,7 @@ namespace Agilent.SA.Application
     public class MPAdapterAmpCorForm : DisposableMarshalByRefBase
     {
         private CommonTableEditorView m_ampcorTableEditorView;
-        private CorrectionGraphControl m_CorrectionGraphControl;
+        private MPAdapterCorrectionGraphControl m_CorrectionGraphControl;
         private bool m_layoutDone;
         private bool _disposed;
 
@@ -149,7 +149,7 @@ namespace Agilent.SA.Application
                 m_ampcorTableEditorView.TableEditorResult.BindStateSource(dataParameter);
                 AmpCorForm.ShowWhileEditing(dataParameter, m_ampcorTableEditorView, Start, Stop);
 
-                m_CorrectionGraphControl = new CorrectionGraphControl(dataService.DataDictionary);
+                m_CorrectionGraphControl = new MPAdapterCorrectionGraphControl(dataService.DataDictionary);
                 m_CorrectionGraphControl.Dock = DockStyle.Fill;
             }
         }

@@ -121,9 +121,10 @@ namespace UiTests
 		}
 
 		/// <summary>
-		/// Corrections > Edit shows the corrections form's table and graph in the measurement view on
-		/// the selected correction: the table and the graph follow the correction's points, Insert
-		/// Point and Delete Point edit them, leaving the menu brings the measurement's view back.
+		/// Corrections > Correction On, then Edit shows the corrections form's table and graph in the
+		/// measurement view on the selected correction: the table and the graph's curve follow the
+		/// correction's points, Insert Point and Delete Point edit them, leaving the menu brings the
+		/// measurement's view back.
 		/// </summary>
 		[Fact]
 		public void CorrectionsEdit_ShowsTheTableAndGraph_AndEditsTheSelectedCorrection()
@@ -132,11 +133,12 @@ namespace UiTests
 			IResultsView before = p.Ui(() => View.CurrentView);
 			p.Ui(() => ((IIntParameter)Data["AmpcorSelected"]).Value = 1);
 			OpenCorrections();
+			Press("Correction");
+			Assert.True(((IBooleanParameterArray)Data["AmpcorState"])[0].Value);
 			Press("Edit");
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is TableEditorPanelInfo && View.CurrentView is CommonTableEditorView && ((Control)View.CurrentView).Visible));
 			p.Ui(() =>
 			{
-				((IBooleanParameterArray)Data["AmpcorState"])[0].Value = true;
 				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9, 3e9 });
 				y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1, 5, 2 });
 			});
@@ -179,7 +181,7 @@ namespace UiTests
 			IListParameter x = ((IListParameterArray)Data["MPAdapterAmpcorX"])[0], y = ((IListParameterArray)Data["MPAdapterAmpcorY"])[0];
 			IBooleanParameter ready = Data.SafeGet<IBooleanParameter>("Multiport Adapter Ready");
 			IResultsView before = p.Ui(() => View.CurrentView);
-			p.Ui(() => { ready.Value = true; ((IIntParameter)Data["MPAdapterAmpcorSelected"]).Value = 1; });
+			p.Ui(() => { ready.Value = true; ((IIntParameter)Data["MPAdapterAmpcorSelected"]).Value = 1; ((IBooleanParameterArray)Data["MPAdapterAmpcorState"])[0].Value = true; });
 			try
 			{
 				p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel).Assembly.GetType("Agilent.SA.Application.MPAdapterAmptdCorrPanelInfo"), View, null, null)));
@@ -194,6 +196,11 @@ namespace UiTests
 				p.Settle();
 				p.Ui(() =>
 				{
+					// The adapter's own graph frames the adapter's table, an eighth of its span each side, and draws its curve.
+					CorrectionGraph graph = (CorrectionGraph)RunningProgram.All((Control)View.CurrentView).OfType<MPAdapterCorrectionGraphControl>().Single().DefaultGraph;
+					Assert.Equal(new[] { 0.875e9, 2.125e9 }, graph.StartStopFreq);
+					Agilent.SA.Graph.BasicTrace trace = graph.Traces[0];
+					Assert.Equal(-4, Enumerable.Range(0, trace.NumValidPoints).Min(i => trace.RawData[i].Y), 2);
 					TableEditorControl table = RunningProgram.All((Control)View.CurrentView).OfType<TableEditorControl>().Single();
 					Assert.Same(InstrumentServiceProvider.GetService<MPAdapterAmpCorForm>().TableView.TableEditorResult, table);
 					string[] rows = table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray();
@@ -205,7 +212,7 @@ namespace UiTests
 			}
 			finally
 			{
-				p.Ui(() => ready.Value = false);
+				p.Ui(() => { ready.Value = false; ((IBooleanParameterArray)Data["MPAdapterAmpcorState"])[0].Value = false; });
 			}
 		}
 

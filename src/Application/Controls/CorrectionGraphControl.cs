@@ -90,6 +90,9 @@ namespace Agilent.SA.Application.Controls
         /// </summary>
         protected override void Activate()
         {
+            // The adapter's events are connected only while the control is active: take up the
+            // corrections' On states and settings changed meanwhile.
+            m_ampcorAdapter.OnSetup();
             this.AmpcorXValues_ValueChanged(this, null);
             this.AmpcorYValues_ValueChanged(this, null);
 

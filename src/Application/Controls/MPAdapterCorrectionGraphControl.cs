@@ -28,7 +28,7 @@ namespace Agilent.SA.Application.Controls
         private const bool m_AutoXScale = true; // Dynamic X Range Setting
         private const bool m_AutoYScale = true; // Dynamic Y Range Setting
 
-        protected AmpcorAdapter m_ampcorAdapter;
+        protected MPAdapterAmpcorAdapter m_ampcorAdapter;
 
         #region Constructors and Dispose
 
@@ -60,7 +60,7 @@ namespace Agilent.SA.Application.Controls
                 this.EventConnectionManager.Add(m_AmpcorYValues[i], AmpcorYValues_ValueChanged);
             }
 
-            m_ampcorAdapter = new AmpcorAdapter(m_data, this.EventConnectionManager);
+            m_ampcorAdapter = new MPAdapterAmpcorAdapter(m_data, this.EventConnectionManager);
         }
         #endregion
 
@@ -87,6 +87,9 @@ namespace Agilent.SA.Application.Controls
         /// </summary>
         protected override void Activate()
         {
+            // The adapter's events are connected only while the control is active: take up the
+            // corrections' On states and settings changed meanwhile.
+            m_ampcorAdapter.OnSetup();
             // Sets Dynamic X Range
             AmpcorXValues_ValueChanged(this, null);
             // Sets Dynamic Y Range
@@ -118,7 +121,7 @@ namespace Agilent.SA.Application.Controls
 
         private void UpdateAmpcorTrace(int selectedCorr)
         {
-            IAmpcorHandler ampHandler = m_ampcorAdapter.Ampcorhandler;
+            IMPAdapterAmpcorHandler ampHandler = m_ampcorAdapter.Ampcorhandler;
             // The selection is one-based and the handler is zero-based, so selection 1 reads entry
             // 0.
             var corr = ampHandler[selectedCorr - 1];
