@@ -7,7 +7,7 @@ namespace StandInHost
 {
 	public static class StandInHostServices
 	{
-		/// <summary>Registers IApplicationContainer, ISystemDataService, ISystemApplication, IStateManager, IScpiServer, IAlignmentService and ISAResourceManagerFactory; state files go to stateFolder.</summary>
+		/// <summary>Registers IApplicationContainer, ISystemDataService, ISystemApplication, IStateManager, IScpiServer, IAlignmentService, IIQCalibrationService and ISAResourceManagerFactory; state files go to stateFolder.</summary>
 		public static ApplicationContainer Register(string stateFolder)
 		{
 			SystemDataService system = new SystemDataService();
@@ -18,6 +18,7 @@ namespace StandInHost
 			InstrumentServiceProvider.AddService<IStateManager>(new StateManager(system, container, stateFolder ?? Path.Combine(Path.GetTempPath(), "FrontPanelUI")));
 			InstrumentServiceProvider.AddService<Keysight.SA.Data.IScpiServer>(new ScpiServer());
 			InstrumentServiceProvider.AddService<IAlignmentService>(new AlignmentService());
+			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
 			InstrumentServiceProvider.AddService<Agilent.SA.AppCommon.ISAResourceManagerFactory>(new SAResourceManagerFactory());
 			return container;
 		}

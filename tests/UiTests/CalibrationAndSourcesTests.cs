@@ -313,7 +313,6 @@ namespace UiTests
 		[Fact]
 		public void ProbeSetup_CalibrateLeadsToTheWizardAndClearCalibrationClearsIt()
 		{
-			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
 			Param<IStringParameter>("BBIQ Probe Model I").Value = "N1153A Probe";
 			IDoubleParameter calTime = (IDoubleParameter)m_system["BBIQ CalTime Probe I"];
 			calTime.Value = 0;
@@ -335,7 +334,6 @@ namespace UiTests
 		[Fact]
 		public void IqMenu_ISetupBranchesToTheIChannelAndCableCalibrateOpensTheWizard()
 		{
-			InstrumentServiceProvider.AddService<IIQCalibrationService>(new IQCalibrationService());
 			IqParameters("I");
 			((IEnumParameter)m_system["BBIQ SignalInput"]).Value = BbiqSignalInput.IQ;
 			Ui(() => { m_container.SetContext(new SoftPanelActivationInfo(typeof(IQPanelInfo))); return 0; });
