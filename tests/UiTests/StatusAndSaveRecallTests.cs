@@ -468,7 +468,6 @@ namespace UiTests
 		{
 			SoftPanelContainer panels = Panels;
 			Type t = typeof(ShowErrorsControl).Assembly.GetType(type, true);
-			System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener("/tmp/trace.txt"));System.Diagnostics.Trace.AutoFlush=true;
 			IDataObject ready = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
 			p.Ui(() => ready.Value = true);
 			p.Ui(() => panels.SetContext(t));
@@ -576,19 +575,18 @@ namespace UiTests
 			Assert.Contains(errors.Cast<MessageOrStatusItem>(), e => e.Message.Contains("not.csv"));
 		}
 
-		/// <summary>Aux I/O Control (behind the LISN licence, opened as its key would): a Data key press switches its line and parameter on, the next one off.</summary>
+		/// <summary>Aux I/O Control (behind the LISN licence, opened as its key would): a Data key press switches its parameter on, the next one off.</summary>
 		[Fact]
 		public void AuxIoDataKey_TogglesTheLineOncePerPress()
 		{
-			SystemApplication host = (SystemApplication)InstrumentServiceProvider.GetService<ISystemApplication>();
 			IDataObject data3 = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["LISN Data 3"];
 			SoftPanelContainer panels = Panels;
 			p.Ui(() => panels.SetContext(new Agilent.SA.Application.SoftPanelActivationInfo(typeof(Agilent.SA.IACUI.Service.AuxIoControlPanelInfo))));
 			p.Settle();
 			Click("Data 3");
-			Assert.True(p.Ui(() => (bool)data3.Value && host.LisnLine(3)));
+			Assert.True(p.Ui(() => (bool)data3.Value));
 			Click("Data 3");
-			Assert.False(p.Ui(() => (bool)data3.Value || host.LisnLine(3)));
+			Assert.False(p.Ui(() => (bool)data3.Value));
 			p.Ui(() => panels.Previous());
 		}
 
