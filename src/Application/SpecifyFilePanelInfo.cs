@@ -178,7 +178,7 @@ namespace Agilent.SA.Application
             ISaveRecallService saveRecallService = InstrumentServiceProvider.GetService<ISaveRecallService>();
             SoftPanelContainer spc = ParentControl as SoftPanelContainer;
 
-            bool fileOpened = saveRecallService.ShowImportDataFromFileDialog(DataContainerType.AmpcorFile, "Amplitude Corrections (*.csv)|*.csv|");
+            bool fileOpened = saveRecallService.ShowImportDataFromFileDialog(DataContainerType.AmpcorFile, "Amplitude Corrections (*.csv)|*.csv");
 
             int rangeNum = _selectedRange - 1;
 

@@ -21,6 +21,11 @@ namespace Agilent.SA.IACUI
         /// </summary>
         protected bool _forceSaveDialogDisplay;
         private string _selectedFileName;
+        /// <summary>
+        /// Set while ShowImportDataFromFileDialog(type, filter) runs: the import step only keeps the
+        /// file picked.
+        /// </summary>
+        private bool _pickOnly;
 
         protected SaveRecallServiceBase(ISavePresentation savePresentation, IRecallPresentation recallPresentation)
         {
@@ -97,11 +102,22 @@ namespace Agilent.SA.IACUI
         }
 
         /// <summary>
-        /// Only lets the user pick a file; the caller reads it from GetSelectedFileName.
+        /// Only lets the user pick a file; the caller reads it from GetSelectedFileName. It goes
+        /// through the import dialog step, as the derived classes show it (their dialog exists only
+        /// within that step).
         /// </summary>
         public bool ShowImportDataFromFileDialog(DataContainerType dataType, string filter)
         {
-            return PickOpenFile(out _selectedFileName, filter, StateDirectory);
+            _selectedFileName = null;
+            _pickOnly = true;
+            try
+            {
+                return ShowImportDataFromFileDialog(dataType, 0, filter);
+            }
+            finally
+            {
+                _pickOnly = false;
+            }
         }
 
         public bool ExportSequenceToFile(bool hasSource, bool hasAnalyzer)
@@ -241,6 +257,11 @@ namespace Agilent.SA.IACUI
 
         protected bool DoImportDataFromFile(string fileName, DataContainerType dataType, int index)
         {
+            if (_pickOnly)
+            {
+                _selectedFileName = fileName;
+                return true;
+            }
             return _ism.Recall(dataType, fileName, index);
         }
 

@@ -27,9 +27,14 @@ namespace Agilent.Sa.SystemBase
 		protected override void CreateView()
 		{
 			_theAppView = new MeasurementsApplicationView(new InstrumentStyle(), _theApp);
-			// The application's data panels behind the Save Data and Recall Data keys.
-			_saveRecallService.Register(SaveRecallPanelType.Export, _theApp.ApplicationInfo.Name, new ExportDataBasePanel(_theApp.DataDictionary));
-			_saveRecallService.Register(SaveRecallPanelType.Import, _theApp.ApplicationInfo.Name, new ImportDataBasePanel(_theApp.DataDictionary));
+			// The application's data panels behind the Save Data and Recall Data keys; the panels start
+			// with their amplitude correction key hidden (Recall Data's Open stays off without it), and
+			// the application has corrections.
+			ExportDataBasePanel exportPanel = new ExportDataBasePanel(_theApp.DataDictionary);
+			ImportDataBasePanel importPanel = new ImportDataBasePanel(_theApp.DataDictionary);
+			exportPanel.InputCorrectionButton.Visible = importPanel.InputCorrectionButton.Visible = true;
+			_saveRecallService.Register(SaveRecallPanelType.Export, _theApp.ApplicationInfo.Name, exportPanel);
+			_saveRecallService.Register(SaveRecallPanelType.Import, _theApp.ApplicationInfo.Name, importPanel);
 		}
 	}
 }

@@ -49,7 +49,7 @@ namespace StandInHost
 			d.Add(new EnumParameter<AntennaUnit>("AmpcorAntennaUnit", "Antenna Unit"));
 			d.Add(Texts("AmpcorDescription", "Description", Corrections));
 			d.Add(Texts("AmpcorComment", "Comment", Corrections));
-			d["AmpcorDelete"] = (HppCclUtil.Delegate_int)(i => { Clear((IListParameter)x[i]); Clear((IListParameter)y[i]); });
+			d["AmpcorDelete"] = (HppCclUtil.Delegate_int)(i => { Clear((IListParameter)x[i - 1]); Clear((IListParameter)y[i - 1]); });
 			d["AmpcorDeleteAll"] = (HppCclUtil.Delegate)(() => { for (int i = 0; i < Corrections; i++) { Clear((IListParameter)x[i]); Clear((IListParameter)y[i]); } });
 
 			d.Add(new BooleanParameter("AmpcorGroupState", "Correction Group", false));
@@ -71,9 +71,10 @@ namespace StandInHost
 				d["AmpcorGroupRangeX" + r] = new ListParameterArray(Enumerable.Range(0, GroupFiles).Select(f => (IListParameter)Freqs("AmpcorGroupRangeX" + range + "." + f)));
 				d["AmpcorGroupRangeY" + r] = new ListParameterArray(Enumerable.Range(0, GroupFiles).Select(f => (IListParameter)Levels("AmpcorGroupRangeY" + range + "." + f)));
 			}
-			// Ranges and files are 0-based here; a file is only named, the stand-in reads no correction file.
-			d["AmpcorGroupLoadFromFile"] = (HppCclUtil.Delegate_int_int_string)((r, f, name) => ((IListParameter)files[r]).SetListValue(f, name ?? ""));
-			d["AmpcorGroupRemoveFile"] = (HppCclUtil.Delegate_int_int)((r, f) => ((IListParameter)files[r]).SetListValue(f, ""));
+			// Ranges and files are 0-based here; a file's points are read into the range's file table (a file that is not a correction CSV is refused and not named).
+			Func<int, int, string, IListParameter> groupTable = (r, f, axis) => ((IListParameterArray)d["AmpcorGroupRange" + axis + r])[f];
+			d["AmpcorGroupLoadFromFile"] = (HppCclUtil.Delegate_int_int_string)((r, f, name) => { if (CorrectionSerializer.Read(name, groupTable(r, f, "X"), groupTable(r, f, "Y"))) ((IListParameter)files[r]).SetListValue(f, name); });
+			d["AmpcorGroupRemoveFile"] = (HppCclUtil.Delegate_int_int)((r, f) => { ((IListParameter)files[r]).SetListValue(f, ""); Clear(groupTable(r, f, "X")); Clear(groupTable(r, f, "Y")); });
 			d["AmpcorGroupInsertRange"] = (HppCclUtil.Delegate_int)(r => ranges.Value = ranges.Value + 1);
 			d["AmpcorGroupDeleteRange"] = (HppCclUtil.Delegate_int)(r => ranges.Value = ranges.Value - 1);
 		}
@@ -110,7 +111,7 @@ namespace StandInHost
 			d.Add(new EnumParameter<AntennaUnit>("MPAdapterAmpcorAntennaUnit", "Antenna Unit"));
 			d.Add(Texts("MPAdapterAmpcorDescription", "Description", Corrections));
 			d.Add(Texts("MPAdapterAmpcorComment", "Comment", Corrections));
-			d["MPAdapterAmpcorDelete"] = (HppCclUtil.Delegate_int)(i => { Clear((IListParameter)x[i]); Clear((IListParameter)y[i]); });
+			d["MPAdapterAmpcorDelete"] = (HppCclUtil.Delegate_int)(i => { Clear((IListParameter)x[i - 1]); Clear((IListParameter)y[i - 1]); });
 			d["MPAdapterAmpcorDeleteAll"] = (HppCclUtil.Delegate)(() => { for (int i = 0; i < Corrections; i++) { Clear((IListParameter)x[i]); Clear((IListParameter)y[i]); } });
 		}
 	}

@@ -71,7 +71,12 @@ namespace StandInHost
 		/// <summary>Refuses, with a message, a file that is not one "frequency,amplitude" line a point.</summary>
 		public bool Import(DataContainerType type, string fileName, int number)
 		{
-			IListParameter x = Table(type, "X", number), y = Table(type, "Y", number);
+			return Read(fileName, Table(type, "X", number), Table(type, "Y", number));
+		}
+
+		/// <summary>Reads the points of a correction file into the X and Y lists of a table; refuses, with a message, a file that is not one "frequency,amplitude" line a point.</summary>
+		public static bool Read(string fileName, IListParameter x, IListParameter y)
+		{
 			if (x == null || y == null || !File.Exists(fileName)) return false;
 			string[][] points = File.ReadAllLines(fileName).Where(l => l.Trim().Length > 0).Select(l => l.Split(',')).ToArray();
 			double v;

@@ -86,30 +86,48 @@ namespace UiTests
 		}
 
 		/// <summary>
-		/// Correction Group > Edit > Load Correction From: the file keys of the selected range show
-		/// the range's files; a file's Remove File From Range takes it out of the range and back on
+		/// Correction Group > Edit > Load Correction From > Range 1 File 2 > Specify File loads a
+		/// correction CSV chosen in the file dialog into the range's second file: the file keys and
+		/// the group table show it; its Remove File From Range takes it out of the range and back on
 		/// the file keys and the group table; with no file there, the key is off.
 		/// </summary>
 		[Fact]
-		public void GroupEdit_LoadCorrectionFrom_RemovesAFileOfTheRange()
+		public void GroupEdit_LoadCorrectionFrom_LoadsAndRemovesAFileOfTheRange()
 		{
 			IListParameter files = (IListParameter)Data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFile")[0];
-			p.Ui(() => ((HppCclUtil.Delegate_int_int_string)Data["AmpcorGroupLoadFromFile"])(0, 1, "band2.csv"));
+			IListParameter x = Data.SafeGet<IListParameterArray>("AmpcorGroupRangeX0")[1];
+			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "band2.csv");
+			System.IO.File.WriteAllText(path, "1000000000,2\n2000000000,-1\n");
 			OpenCorrections();
 			Branch("Correction Group", "AmpcorGroupPanel");
 			IResultsView before = p.Ui(() => View.CurrentView);
 			Press("Edit");
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView && ((Control)View.CurrentView).Visible));
 			Func<string[]> cells = () => p.Ui(() => ((AmpCorGroupTableEditorView)View.CurrentView).TableEditorResult.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => "" + c.FormattedValue).ToArray());
-			Assert.Contains(cells(), c => c.Contains("band2.csv"));
 			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 			Func<string, SoftKey> key = label => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label);
-			Assert.Equal("band2.csv", p.Ui(() => key("Range 1 File 2").SupplementalText));
+			Branch("Range 1 File 2", "SpecifyFilePanelInfo");
+			// Specify File shows the file dialog on the UI thread until a file is chosen.
+			Form[] open = p.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
+			IAsyncResult running = p.Form.BeginInvoke(new Action(() => key("Specify File").PerformClick()));
+			Form dialog = null;
+			Assert.True(p.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !open.Contains(f) && f.Visible)) != null));
+			p.Ui(() =>
+			{
+				RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick));
+			});
+			Assert.True(running.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+			Assert.Equal(new[] { 1e9, 2e9 }, p.Ui(() => (double[])x.Value.ToArray()));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			Assert.EndsWith("band2.csv", p.Ui(() => key("Range 1 File 2").SupplementalText));
+			Assert.Contains(cells(), c => c.Contains("band2.csv"));
 
 			Branch("Range 1 File 2", "SpecifyFilePanelInfo");
 			Press("Remove File From Range");
 			Assert.Equal("", (string)((Keysight.SA.Data.IParameter<Keysight.Ccl.Api.UI.ListValue>)files).Value[1]);
+			Assert.Empty(p.Ui(() => x.Value.ToArray()));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 			Assert.Equal("", p.Ui(() => key("Range 1 File 2").SupplementalText ?? ""));
 			Assert.DoesNotContain(cells(), c => c.Contains("band2.csv"));

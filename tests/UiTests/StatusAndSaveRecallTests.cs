@@ -492,10 +492,10 @@ namespace UiTests
 		public void MPAdapterPortPanel_ClosesItselfWhileTheAdapterIsNotReady()
 		{
 			SoftPanelContainer panels = Panels;
-			Type before = p.Ui(() => panels.CurrentContextInfo.GetType());
+			string before = Menu;
 			p.Ui(() => panels.SetContext(typeof(ShowErrorsControl).Assembly.GetType("Agilent.SA.IACUI.MPAdapterInputPortPanelInfo", true)));
 			p.Settle();
-			Assert.Equal(before, p.Ui(() => panels.CurrentContextInfo.GetType()));
+			Assert.Equal(before, Menu);
 		}
 
 		/// <summary>DIAGnostic:TRESult:MARKer? answers the marker result text of the active measurement view of the form.</summary>
@@ -514,41 +514,50 @@ namespace UiTests
 		}
 
 		/// <summary>
-		/// Save > Data opens the data panel the main window registered; its Save As writes the selected
-		/// correction's points as CSV; the cleared table is loaded back by File > Import > Amplitude
-		/// Correction. Recall > Data opens the registered import panel.
+		/// A point typed in Input/Output > More > Corrections > Edit (correction 3) is written as CSV by
+		/// Save > Data > Save As; Delete Correction clears the table and Recall > Recall Data > Open
+		/// loads it back.
 		/// </summary>
 		[Fact]
-		public void DataKeys_SaveAsWritesTheCorrection_FileImportLoadsItBack()
+		public void CorrectionTypedInTheEditor_SaveDataSavesIt_RecallDataLoadsItBack()
 		{
-			Agilent.SA.Application.ISaveRecallUI panels = (Agilent.SA.Application.ISaveRecallUI)SaveRecall;
-			Keysight.SA.Data.IListParameter x = Correction("X", 2), y = Correction("Y", 2);
-			p.Ui(() =>
-			{
-				InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary.SafeGet<Keysight.SA.Data.IIntParameter>("AmpcorSelected").Value = 2;
-				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2.5e9 });
-				y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { -1.5, 3 });
-			});
+			Keysight.SA.Data.IListParameter x = Correction("X", 3), y = Correction("Y", 3);
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Click("More");
+			Click("Corrections");
+			Click("Select Correction");
+			Click("Correction 3");
+			Click("Edit");
+			Click("Frequency");
+			Press(Keys.D2);
+			Click("GHz");
+			Press(Keys.D4);
+			Press(Keys.Enter);
+			Assert.Equal(new[] { 2e9 }, p.Ui(() => (double[])x.Value.ToArray()));
+			Assert.Equal(new[] { 4.0 }, p.Ui(() => (double[])y.Value.ToArray()));
+
 			string path = Path.Combine(m_dir, "corr.csv");
 			Press(Keys.Control | Keys.S);
 			Click("Data");
-			Assert.Same(panels.GetPanelObj(SaveRecallPanelType.Export), p.Ui(() => Panels.CurrentContext));
 			ClickAndChoose("Save As", path);
-			Assert.Equal("SavePanelInfo", Menu);
-			Assert.Equal("1000000000,-1.5\n2500000000,3\n", File.ReadAllText(path));
+			Assert.Equal("2000000000,4\n", File.ReadAllText(path));
 
-			p.Ui(() => ((Keysight.SA.Data.HppCclUtil.Delegate_int)InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary["AmpcorDelete"])(1));
-			Assert.Empty(p.Ui(() => x.Value.ToArray()));
+			Press(Keys.Control | Keys.Shift | Keys.O);
+			Click("More");
+			Click("Corrections");
 			IAsyncResult running;
-			Form dialog = Open(() => { p.MenuItem("File", "Import", "Amplitude Correction").PerformClick(); return null; }, out running);
-			Choose(dialog, path);
+			Form confirm = Open(() => { Key("Delete Correction").PerformClick(); return null; }, out running);
+			p.Ui(() => confirm.AcceptButton.PerformClick());
 			Finish<object>(running);
-			Assert.Equal(new[] { 1e9, 2.5e9 }, p.Ui(() => (double[])x.Value.ToArray()));
-			Assert.Equal(new[] { -1.5, 3 }, p.Ui(() => (double[])y.Value.ToArray()));
+			Assert.Empty(p.Ui(() => x.Value.ToArray()));
 
 			Press(Keys.Control | Keys.R);
 			Click("Recall Data");
-			Assert.Same(panels.GetPanelObj(SaveRecallPanelType.Import), p.Ui(() => Panels.CurrentContext));
+			Assert.Equal("Correction 3", p.Ui(() => Key("Amplitude").SupplementalText));
+			ClickAndChoose("Open", path);
+			Assert.Equal("RecallPanel", Menu);
+			Assert.Equal(new[] { 2e9 }, p.Ui(() => (double[])x.Value.ToArray()));
+			Assert.Equal(new[] { 4.0 }, p.Ui(() => (double[])y.Value.ToArray()));
 		}
 
 		/// <summary>File > Export and Import list the amplitude correction; an import of a file that is not a correction CSV is refused with an error and leaves the table.</summary>
