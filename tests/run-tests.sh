@@ -8,7 +8,14 @@ export MONO_IOMAP=all
 dotnet build tests/UiTests/UiTests.csproj -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 pass=0; fail=0; rc=0
 for c in $(grep -ho "public class [A-Za-z]*Tests\b" tests/UiTests/*.cs | awk '{print $3}' | sort -u); do
-	out=$(timeout 600 dotnet test tests/UiTests/UiTests.csproj --no-build --filter "FullyQualifiedName~UiTests.$c." 2>&1); r=$?
+	# Mono (seen on arm64) sometimes dies with SIGSEGV in a thread-pool worker while the clock wizard's
+	# steps run (AlignCharacterizeClock): a class whose test host crashed with no failed test runs again,
+	# up to three times in all.
+	for try in 1 2 3; do
+		out=$(timeout 600 dotnet test tests/UiTests/UiTests.csproj --no-build --filter "FullyQualifiedName~UiTests.$c." 2>&1); r=$?
+		echo "$out" | grep -q "Test host process crashed" && ! echo "$out" | grep -qE "^\s+Failed |Failed: +[1-9]" || break
+		echo "$c: test host crashed (try $try)"
+	done
 	echo "$out" | grep -E "^\s+Failed |Passed!|Failed!|Aborted|crashed" | sed "s/^/$c: /"
 	p=$(echo "$out" | grep -oE 'Passed: +[0-9]+' | grep -oE '[0-9]+' | tail -1)
 	f=$(echo "$out" | grep -oE 'Failed: +[0-9]+' | grep -oE '[0-9]+' | tail -1)
