@@ -15,10 +15,6 @@ namespace Agilent.SA.InstInterfaces
 		/// <summary>The printer and page settings that page setup and print change and the screen image is printed with.</summary>
 		private readonly PrinterSettings m_settings = new PrinterSettings();
 
-		public PrintService()
-		{
-		}
-
 		/// <param name="pageSetupDialog">Shows the page setup dialog on the settings; true on OK.</param>
 		/// <param name="printDialog">Shows the print dialog on the settings; true on OK.</param>
 		public PrintService(Func<PrinterSettings, bool> pageSetupDialog, Func<PrinterSettings, bool> printDialog)
