@@ -70,10 +70,11 @@ namespace StandInHost
 			StartFrequency = cf - span / 2;
 			StopFrequency = cf + span / 2;
 			// The meters: the power at the center frequency (between the meters' RBW lines) and the highest of the sweep.
+			double highest = y.Max();
 			for (int i = 0; i < 3; i++)
 			{
 				((AmplitudeParameter)((ParameterArray)m_meas.Data["CurrDetectorPower"])[i]).SetValue(y[n / 2]);
-				((AmplitudeParameter)((ParameterArray)m_meas.Data["MaxDetectorBarPower"])[i]).SetValue(y.Max());
+				((AmplitudeParameter)((ParameterArray)m_meas.Data["MaxDetectorBarPower"])[i]).SetValue(highest);
 			}
 			// A marker that is on reads the new trace at its frequency.
 			if (Marker<bool>(MarkerStateKey).Value)
