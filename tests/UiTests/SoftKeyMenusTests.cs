@@ -261,6 +261,18 @@ namespace UiTests
 			Assert.Equal(typeof(IOPanelInfo), p.Ui(() => Panels.CurrentContextInfo.GetType()));
 		}
 
+		/// <summary>A Setup chord during an entry ends it with the default unit, then opens its menu.</summary>
+		[Fact]
+		public void SetupChord_DuringAnEntry_EndsItFirst()
+		{
+			Press(Keys.Control | Keys.Shift | Keys.F);
+			Click("Center Freq");
+			Press(Keys.D7);
+			Press(Keys.Control | Keys.Shift | Keys.A);
+			Assert.Equal(7.0, Data.SafeGet<IFrequencyParameter>("Center Frequency").Value);
+			Assert.Contains("Ref Level", Labels());
+		}
+
 		[Fact]
 		public void ThemeKey_SelectsTheTheme_AndShowsTheSelection()
 		{

@@ -62,7 +62,10 @@ namespace Agilent.SA.Application.Controls
 		{
 			object[] menu;
 			if (PanelBase != null && Measurement != null && s_setupMenus.TryGetValue(e, out menu))
+			{
+				base.ProcessKeys(Keys.Enter);
 				PanelBase.SetContext(new SoftPanelActivationInfo(typeof(MeasSettingsPanelInfo), new object[] { Measurement.DataDictionary, menu[0], menu[1] }));
+			}
 			else
 				base.ProcessKeys(e);
 		}

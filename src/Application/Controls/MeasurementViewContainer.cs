@@ -280,10 +280,12 @@ namespace Agilent.SA.Application.Controls
 			switch (e)
 			{
 				case Keys.Control | Keys.Shift | Keys.O:
+					ProcessKeys(Keys.Enter);
 					// The measurements here take amplitude corrections: the Corrections key is on.
 					PanelBase.SetContext(new SoftPanelActivationInfo(typeof(IOPanelInfo), new object[] { this, Agilent.SA.Types.KeyState.Normal }));
 					break;
 				case Keys.Control | Keys.Shift | Keys.V:
+					ProcessKeys(Keys.Enter);
 					SetContext(typeof(ViewDisplayPanelInfo));
 					break;
 				case Keys.Control | Keys.Shift | Keys.N:
