@@ -44,6 +44,7 @@ namespace Agilent.Sa.SystemBase
         private bool _demo = false;
         private IBooleanParameter _displayEnable;
         private DelayPopupInfo _waitingForTriggerForm;
+        private Form _errorsForm;
         
         
 		// IContainerForm interface
@@ -1045,7 +1046,13 @@ namespace Agilent.Sa.SystemBase
 
 		void OnErrors(object sender, EventArgs e)
 		{
-			Form f = new Form();
+			// While the list is shown, Show Errors brings it to the front: no second list, no second menu.
+			if (_errorsForm != null && !_errorsForm.IsDisposed)
+			{
+				_errorsForm.BringToFront();
+				return;
+			}
+			Form f = _errorsForm = new Form();
 			ShowErrorsControl ctrl = new ShowErrorsControl(_theAppView.PanelBase);
 			// The list's menu (paging, history/status, clear) is up while the list is shown, and the
 			// list is not modal, so that the menu's keys take presses; closing it brings back the

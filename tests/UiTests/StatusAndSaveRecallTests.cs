@@ -203,6 +203,23 @@ namespace UiTests
 			Finish<object>(running);
 		}
 
+		/// <summary>System > Show Errors while the list is up brings that list to the front: no second list and no second menu, so closing it brings back the menu before.</summary>
+		[Fact]
+		public void ShowErrors_WhileTheListIsUp_BringsThatListToTheFront()
+		{
+			string before = Menu;
+			IAsyncResult running;
+			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Finish<object>(running);
+			ToolStripMenuItem showErrors = p.MenuItem("System", "Show Errors");
+			p.Ui(() => showErrors.PerformClick());
+			p.Settle();
+			Assert.Equal(new[] { errors }, p.Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.Text == "Errors").ToArray()));
+			p.Ui(() => errors.Close());
+			p.Settle();
+			Assert.Equal(before, Menu);
+		}
+
 		/// <summary>System > Preferences shows the current title and Meas Bar state each time it opens, also when they changed while it was closed.</summary>
 		[Fact]
 		public void Preferences_ShowsTheCurrentValuesEachTimeItOpens()
@@ -698,6 +715,44 @@ namespace UiTests
 			p.Ui(() => dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick)));
 			Finish<object>(running);
 			Assert.True(p.WaitFor(() => PrintedJobs() > jobs, 20));
+		}
+
+		/// <summary>
+		/// Keys typed in File > Print's dialog stay in it, not in the main window's key routing:
+		/// 2 typed in Copies stays there, Enter presses OK and the job prints two copies, and
+		/// Center Freq (the active function) is as it was.
+		/// </summary>
+		[Fact]
+		public void PrintDialog_TwoTypedInCopiesAndEnter_PrintsTwoCopies_CenterFreqStays()
+		{
+			IPrintService print = InstrumentServiceProvider.GetService<IPrintService>();
+			Press(Keys.Control | Keys.Shift | Keys.F);
+			double center = p.Ui(() => (double)CenterFrequency.Value);
+			int jobs = PrintedJobs();
+			IAsyncResult running;
+			Form dialog = Open(() => { print.PrintWithDialog(); return null; }, out running);
+			NumericUpDown copies = p.Ui(() => RunningProgram.All(dialog).OfType<NumericUpDown>().Single());
+			p.Ui(() => { copies.Select(0, copies.Text.Length); Type(copies, Keys.D2, '2'); });
+			Assert.Equal("2", p.Ui(() => copies.Text));
+			p.Ui(() => Type(copies, Keys.Enter, '\r'));
+			Finish<object>(running);
+			Assert.True(p.WaitFor(() => PrintedJobs() > jobs, 20));
+			object printedWith = print.GetType().GetField("m_settings", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(print);
+			Assert.Equal(2, ((System.Drawing.Printing.PrinterSettings)printedWith).Copies);
+			Assert.Equal(center, p.Ui(() => (double)CenterFrequency.Value));
+		}
+
+		/// <summary>
+		/// Types a key into the control as the message loop does: the application's message filters
+		/// first; a key they leave goes to the control (its dialog keys, then its character).
+		/// </summary>
+		private static void Type(Control focused, Keys key, char character)
+		{
+			Message down = Message.Create(focused.Handle, 0x0100, (IntPtr)(int)key, IntPtr.Zero);
+			if (Application.FilterMessage(ref down) || focused.PreProcessMessage(ref down))
+				return;
+			object[] args = { Message.Create(focused.Handle, 0x0102, (IntPtr)character, IntPtr.Zero) };
+			typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(focused, args);
 		}
 
 		/// <summary>The completed jobs of the stand-in printer that carried a document (a refused document leaves size 0).</summary>

@@ -331,6 +331,10 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 				dialog.InstallHook();
 				if (dialog.CurrentSoftKeySetup != null)
 					dialog.CurrentSoftKeySetup.Activate();
+				// The owner's message filter (the main window's key routing) is out while the dialog is up, as in ItemForm.
+				IMessageFilter ownerFilter = Owner(lppd.hwndOwner) as IMessageFilter;
+				if (ownerFilter != null)
+					Application.RemoveMessageFilter(ownerFilter);
 				try
 				{
 					using (PrintDialog form = new PrintDialog())
@@ -347,6 +351,8 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 				finally
 				{
 					dialog.UninstallHook();
+					if (ownerFilter != null)
+						Application.AddMessageFilter(ownerFilter);
 				}
 				lppd.Flags &= ~(PD_SELECTION | PD_PAGENUMS | PD_PRINTTOFILE);
 				if (settings.PrintRange == PrintRange.SomePages)
