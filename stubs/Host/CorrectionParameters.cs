@@ -59,8 +59,8 @@ namespace StandInHost
 			d.Add(new IntParameter("AmpCorGroupSelectedRange", "Range", 1, 1, GroupRanges));
 			Array(d, "AmpcorGroupRangeStart", GroupRanges, i => new FrequencyParameter("AmpcorGroupRangeStart" + i, "Start", 0, -80e6, 26.5e9));
 			Array(d, "AmpcorGroupRangeStop", GroupRanges, i => new FrequencyParameter("AmpcorGroupRangeStop" + i, "Stop", 26.5e9, -80e6, 26.5e9));
-			Array(d, "AmpcorGroupRangeCompositeX", GroupRanges, i => Freqs("AmpcorGroupRangeCompositeX" + i));
-			Array(d, "AmpcorGroupRangeCompositeY", GroupRanges, i => Levels("AmpcorGroupRangeCompositeY" + i));
+			ParameterArray compX = Array(d, "AmpcorGroupRangeCompositeX", GroupRanges, i => Freqs("AmpcorGroupRangeCompositeX" + i));
+			ParameterArray compY = Array(d, "AmpcorGroupRangeCompositeY", GroupRanges, i => Levels("AmpcorGroupRangeCompositeY" + i));
 			ParameterArray files = Array(d, "AmpcorGroupRangeCorrFile", GroupRanges, i => Texts("AmpcorGroupRangeCorrFile" + i, "Files", GroupFiles));
 			d.Add(Texts("AmpcorGroupRangeCorrFileDisp", "Files", GroupRanges));
 			Array(d, "AmpcorGroupRangeCorrFileError", GroupRanges, i => Texts("AmpcorGroupRangeCorrFileError" + i, "File Errors", GroupFiles));
@@ -70,6 +70,13 @@ namespace StandInHost
 				int range = r;
 				d["AmpcorGroupRangeX" + r] = new ListParameterArray(Enumerable.Range(0, GroupFiles).Select(f => (IListParameter)Freqs("AmpcorGroupRangeX" + range + "." + f)));
 				d["AmpcorGroupRangeY" + r] = new ListParameterArray(Enumerable.Range(0, GroupFiles).Select(f => (IListParameter)Levels("AmpcorGroupRangeY" + range + "." + f)));
+				IListParameterArray rx = (IListParameterArray)d["AmpcorGroupRangeX" + r], ry = (IListParameterArray)d["AmpcorGroupRangeY" + r];
+				EventHandler composite = (s, e) => Composite(rx, ry, (IListParameter)compX[range], (IListParameter)compY[range]);
+				for (int f = 0; f < GroupFiles; f++)
+				{
+					rx[f].AfterValueChanged += composite;
+					ry[f].AfterValueChanged += composite;
+				}
 			}
 			// Ranges and files are 0-based here; a file's points are read into the range's file table (a file that is not a correction CSV is refused and not named).
 			Func<int, int, string, IListParameter> groupTable = (r, f, axis) => ((IListParameterArray)d["AmpcorGroupRange" + axis + r])[f];
@@ -77,6 +84,31 @@ namespace StandInHost
 			d["AmpcorGroupRemoveFile"] = (HppCclUtil.Delegate_int_int)((r, f) => { ((IListParameter)files[r]).SetListValue(f, ""); Clear(groupTable(r, f, "X")); Clear(groupTable(r, f, "Y")); });
 			d["AmpcorGroupInsertRange"] = (HppCclUtil.Delegate_int)(r => ranges.Value = ranges.Value + 1);
 			d["AmpcorGroupDeleteRange"] = (HppCclUtil.Delegate_int)(r => ranges.Value = ranges.Value - 1);
+		}
+
+		/// <summary>
+		/// Makes a correction group range's composite: its files (those with as many amplitudes as
+		/// frequencies) summed over the union of their frequencies, each interpolated linearly between
+		/// its points and holding its end values beyond them.
+		/// </summary>
+		private static void Composite(IListParameterArray x, IListParameterArray y, IListParameter compX, IListParameter compY)
+		{
+			double[][] fx = Enumerable.Range(0, GroupFiles).Select(f => (double[])x[f].Value.ToArray()).ToArray();
+			double[][] fy = Enumerable.Range(0, GroupFiles).Select(f => (double[])y[f].Value.ToArray()).ToArray();
+			int[] files = Enumerable.Range(0, GroupFiles).Where(f => fx[f].Length > 0 && fx[f].Length == fy[f].Length).ToArray();
+			foreach (int f in files) System.Array.Sort(fx[f], fy[f]);
+			double[] freqs = files.SelectMany(f => fx[f]).Distinct().OrderBy(v => v).ToArray();
+			compX.Value = new Keysight.Ccl.Api.UI.ListValue(freqs);
+			compY.Value = new Keysight.Ccl.Api.UI.ListValue(freqs.Select(v => files.Sum(f => Interpolate(fx[f], fy[f], v))).ToArray());
+		}
+
+		/// <summary>The value at frequency v of the points (x ascending, y), linear between them, the end values beyond them.</summary>
+		private static double Interpolate(double[] x, double[] y, double v)
+		{
+			int k = System.Array.FindIndex(x, f => f >= v);
+			if (k < 0) return y[y.Length - 1];
+			if (k == 0 || x[k] == v) return y[k];
+			return y[k - 1] + (v - x[k - 1]) / (x[k] - x[k - 1]) * (y[k] - y[k - 1]);
 		}
 
 		/// <summary>Multiport adapter menu and its corrections (the adapter is not connected).</summary>

@@ -138,6 +138,69 @@ namespace UiTests
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value && View.CurrentView == before));
 		}
 
+		/// <summary>In Load Correction From: the file key's Specify File, the file chosen in the file dialog.</summary>
+		private void SpecifyFile(string fileKey, string path)
+		{
+			Branch(fileKey, "SpecifyFilePanelInfo");
+			Form[] open = p.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
+			IAsyncResult running = p.Form.BeginInvoke(new Action(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "Specify File").PerformClick()));
+			Form dialog = null;
+			Assert.True(p.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !open.Contains(f) && f.Visible)) != null));
+			p.Ui(() =>
+			{
+				RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick));
+			});
+			Assert.True(running.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+		}
+
+		/// <summary>
+		/// Two files loaded into range 1 make the range's composite: their sum over the union of their
+		/// frequencies, each linear between its points and at its end value beyond them; the group's
+		/// graph (Correction Trace Display) draws each file's curve and the composite's.
+		/// </summary>
+		[Fact]
+		public void GroupEdit_TwoFilesOfARange_MakeItsCompositeAndTheGraphDrawsAllThree()
+		{
+			string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupa.csv"), b = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupb.csv");
+			System.IO.File.WriteAllText(a, "1000000000,2\n3000000000,-2\n");
+			System.IO.File.WriteAllText(b, "2000000000,1\n4000000000,3\n");
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			SpecifyFile("Range 1 File 1", a);
+			SpecifyFile("Range 1 File 2", b);
+			Assert.Equal(new[] { 1e9, 2e9, 3e9, 4e9 }, p.Ui(() => (double[])((IListParameterArray)Data["AmpcorGroupRangeCompositeX"])[0].Value.ToArray()));
+			Assert.Equal(new[] { 3.0, 1, 0, 1 }, p.Ui(() => (double[])((IListParameterArray)Data["AmpcorGroupRangeCompositeY"])[0].Value.ToArray()));
+
+			// Input/Output leaves the editor; Correction Group > Edit > Correction Trace Display shows the graph.
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
+			Action trace = () => p.Ui(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction")).PerformClick());
+			trace();
+			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
+			p.Settle();
+			p.Ui(() =>
+			{
+				Agilent.SA.Graph.BasicTrace[] traces = new[] { 0, 1, 8 }.Select(i => ((CorrectionGroupGraphView)View.CurrentView).CorrectionGroupGraphControl.DefaultGraph.Traces[i]).ToArray();
+				Func<int, double[]> ys = t => Enumerable.Range(0, traces[t].NumValidPoints).Select(i => traces[t].RawData[i].Y).ToArray();
+				Assert.Equal(new[] { 2.0, -2, 1, 3 }, new[] { ys(0).Max(), ys(0).Min(), ys(1).Min(), ys(1).Max() });
+				Assert.Equal(3, ys(2).Max(), 2);
+				Assert.Equal(0, ys(2).Min(), 1);
+			});
+			trace();
+			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
+			HppCclUtil.Delegate_int_int remove = (HppCclUtil.Delegate_int_int)Data["AmpcorGroupRemoveFile"];
+			p.Ui(() => { remove(0, 0); remove(0, 1); Panels.Previous(); });
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
+		}
+
 		/// <summary>
 		/// Corrections > Correction On, then Edit shows the corrections form's table and graph in the
 		/// measurement view on the selected correction: the table and the graph's curve follow the
