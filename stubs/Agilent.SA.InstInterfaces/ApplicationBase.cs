@@ -138,7 +138,7 @@ namespace Agilent.SA.InstInterfaces
 			RestartMeas();
 		}
 
-		/// <summary>Recalls parameter values; the action sets them between StateRecalling and StateRecalled.</summary>
+		/// <summary>Recalls parameter values; the action sets them between StateRecalling and StateRecalled; then measures again.</summary>
 		public void RecallState(Action recall)
 		{
 			StateRecalling?.Invoke(this, EventArgs.Empty);
@@ -152,6 +152,7 @@ namespace Agilent.SA.InstInterfaces
 				IsStateRecalling = false;
 			}
 			StateRecalled?.Invoke(this, EventArgs.Empty);
+			RestartMeas();
 		}
 
 		/// <summary>The application's dictionary, then each measurement's.</summary>

@@ -150,6 +150,7 @@ namespace Agilent.SA.Application.Controls
             this._checkGraticule.TabIndex = 5;
             this._checkGraticule.Text = "Show Graticule";
             this._checkGraticule.UseVisualStyleBackColor = true;
+            this._checkGraticule.CheckedChanged += new System.EventHandler(this.OnGraticuleCheckChanged);
             // 
             // _titleBox
             // 

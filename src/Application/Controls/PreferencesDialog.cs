@@ -327,6 +327,15 @@ namespace Agilent.SA.Application.Controls
 
         }
 
+        private void OnGraticuleCheckChanged(object sender, EventArgs e)
+        {
+            var check = _checkGraticule.Checked;
+            if (_graticuleState != null)
+            {
+                _graticuleState.Value = check;
+            }
+        }
+
         /// <summary>
         /// Every keystroke writes the full text to the parameter, so the title changes while it is
         /// being typed.
