@@ -187,6 +187,73 @@ namespace UiTests
 			p.Ui(() => ((IBooleanParameterArray)Data["AmpcorState"])[0].Value = false);
 		}
 
+		/// <summary>File > Import > Amplitude Correction of a CSV of the given points into the selected correction.</summary>
+		private void Import(string points)
+		{
+			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "imported.csv");
+			System.IO.File.WriteAllText(path, points);
+			ToolStripMenuItem item = p.MenuItem("File", "Import", "Amplitude Correction");
+			Form[] open = p.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
+			IAsyncResult running = p.Form.BeginInvoke(new Action(item.PerformClick));
+			Form dialog = null;
+			Assert.True(p.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !open.Contains(f) && f.Visible)) != null));
+			p.Ui(() =>
+			{
+				RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick));
+			});
+			Assert.True(running.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+			p.Settle();
+		}
+
+		/// <summary>A correction imported while the editor is closed: Correction On > Edit draws its curve at once.</summary>
+		[Fact]
+		public void CorrectionsEdit_DrawsACorrectionImportedWhileTheEditorWasClosed()
+		{
+			p.Ui(() => ((IIntParameter)Data["AmpcorSelected"]).Value = 2);
+			Import("1000000000,7\n2000000000,-3\n");
+			OpenCorrections();
+			Press("Correction");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => View.CurrentView is CommonTableEditorView && ((Control)View.CurrentView).Visible));
+			p.Settle();
+			p.Ui(() =>
+			{
+				Agilent.SA.Graph.BasicTrace trace = RunningProgram.All((Control)View.CurrentView).OfType<CorrectionGraphControl>().Single().DefaultGraph.Traces[0];
+				double[] ys = Enumerable.Range(0, trace.NumValidPoints).Select(i => trace.RawData[i].Y).ToArray();
+				Assert.Equal(7, ys.Max(), 2);
+				Assert.Equal(-3, ys.Min(), 2);
+			});
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
+			p.Ui(() => ((IBooleanParameterArray)Data["AmpcorState"])[1].Value = false);
+		}
+
+		/// <summary>An editor opened on an empty correction shows a correction imported after it closed as its points, with no insert row before them.</summary>
+		[Fact]
+		public void CorrectionsEdit_OpenedBefore_ShowsAnImportedCorrectionWithoutAnInsertRow()
+		{
+			p.Ui(() =>
+			{
+				((IIntParameter)Data["AmpcorSelected"]).Value = 3;
+				((IListParameterArray)Data["AmpcorX"])[2].Value = new Keysight.Ccl.Api.UI.ListValue(new double[0]);
+				((IListParameterArray)Data["AmpcorY"])[2].Value = new Keysight.Ccl.Api.UI.ListValue(new double[0]);
+			});
+			OpenCorrections();
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
+			Import("1000000000,7\n2000000000,-3\n");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => View.CurrentView is CommonTableEditorView && ((Control)View.CurrentView).Visible));
+			p.Settle();
+			TableEditorControl table = InstrumentServiceProvider.GetService<AmpCorForm>().TableResult;
+			Assert.Equal(new[] { "1.000000000 GHz;7.00", "2.000000000 GHz;-3.00", ";" }, p.Ui(() => table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray()));
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
+		}
+
 		/// <summary>
 		/// The multiport adapter's Corrections menu (its key needs the adapter's licence, which the
 		/// stand-in refuses: opened as that key would, with the adapter connected): Edit shows the

@@ -176,6 +176,8 @@ namespace Agilent.SA.Application.Controls
                 AmpcorEditParameter_ValueChanged(null, null);
 
                 m_CorrectionGraph.EditAmpcor = newValue;
+                // The curve too: the one pushed on activation came before editing was on.
+                UpdateDisplay();
                 m_CorrectionGraph.Traces[0].On = newValue;
             });
         }

@@ -606,6 +606,8 @@ namespace Agilent.SA.Application.Controls
                 // the new length.
                 if (!_postponeRefresh)
                 {
+                    // Ends an insert row too, which the setter keeps while the row stays 0.
+                    Inserting = false;
                     SelectedCell = new Point(-1, 0);
                     UpdateParameters(0);
                 }
