@@ -109,15 +109,8 @@ namespace UiTests
 			Func<string, SoftKey> key = label => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == label);
 			Branch("Range 1 File 2", "SpecifyFilePanelInfo");
 			// Specify File shows the file dialog on the UI thread until a file is chosen.
-			Form[] open = p.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
-			IAsyncResult running = p.Form.BeginInvoke(new Action(() => key("Specify File").PerformClick()));
-			Form dialog = null;
-			Assert.True(p.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !open.Contains(f) && f.Visible)) != null));
-			p.Ui(() =>
-			{
-				RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick));
-			});
+			IAsyncResult running;
+			p.Choose(p.Open(() => { key("Specify File").PerformClick(); return null; }, out running), path);
 			Assert.True(running.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
 			Assert.Equal(new[] { 1e9, 2e9 }, p.Ui(() => (double[])x.Value.ToArray()));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
@@ -142,15 +135,8 @@ namespace UiTests
 		private void SpecifyFile(string fileKey, string path)
 		{
 			Branch(fileKey, "SpecifyFilePanelInfo");
-			Form[] open = p.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
-			IAsyncResult running = p.Form.BeginInvoke(new Action(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "Specify File").PerformClick()));
-			Form dialog = null;
-			Assert.True(p.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !open.Contains(f) && f.Visible)) != null));
-			p.Ui(() =>
-			{
-				RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick));
-			});
+			IAsyncResult running;
+			p.Choose(p.Open(() => { RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "Specify File").PerformClick(); return null; }, out running), path);
 			Assert.True(running.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 		}
@@ -255,16 +241,8 @@ namespace UiTests
 		{
 			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "imported.csv");
 			System.IO.File.WriteAllText(path, points);
-			ToolStripMenuItem item = p.MenuItem("File", "Import", "Amplitude Correction");
-			Form[] open = p.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
-			IAsyncResult running = p.Form.BeginInvoke(new Action(item.PerformClick));
-			Form dialog = null;
-			Assert.True(p.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !open.Contains(f) && f.Visible)) != null));
-			p.Ui(() =>
-			{
-				RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick));
-			});
+			IAsyncResult running;
+			p.Choose(p.Open(() => { p.MenuItem("File", "Import", "Amplitude Correction").PerformClick(); return null; }, out running), path);
 			Assert.True(running.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
 			p.Settle();
 		}

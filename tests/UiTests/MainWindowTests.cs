@@ -84,17 +84,6 @@ namespace UiTests
 			Assert.NotEmpty(trace.Value);
 		}
 
-		/// <summary>Clicks the menu item (it shows a modal dialog) and returns the dialog once it shows.</summary>
-		private Form ShowDialogOf(ToolStripMenuItem item, out IAsyncResult running)
-		{
-			Form[] before = p.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
-			running = p.Form.BeginInvoke(new Action(item.PerformClick));
-			Form dialog = null;
-			Assert.True(p.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !before.Contains(f) && f.Visible)) != null));
-			p.Settle();
-			return dialog;
-		}
-
 		/// <summary>Ticking System > Preferences > Show Graticule turns the graticule on: the grid shows.</summary>
 		[Fact]
 		public void PreferencesShowGraticule_TurnsTheGridOn()
@@ -103,7 +92,7 @@ namespace UiTests
 			Agilent.SA.Graph.DisplayBase graph = p.Ui(() => RunningProgram.All(p.Form).OfType<SweptMeasurementView>().First(v => v.Visible).Graph);
 			p.Ui(() => state.Value = false);
 			IAsyncResult running;
-			Form dialog = ShowDialogOf(p.MenuItem("System", "Preferences"), out running);
+			Form dialog = p.Open(() => { p.MenuItem("System", "Preferences").PerformClick(); return null; }, out running);
 			p.Ui(() => { ((CheckBox)dialog.Controls.Find("_checkGraticule", true).Single()).Checked = true; dialog.Close(); });
 			Assert.True(running.AsyncWaitHandle.WaitOne(10000));
 			Assert.True(state.Value);
@@ -120,12 +109,7 @@ namespace UiTests
 			p.Ui(() => { App.SingleMeas(); refLevel.Value = 10.0; ((StateManager)InstrumentServiceProvider.GetService<IStateManager>()).SaveState(path); App.Preset(); });
 			Assert.True(p.WaitFor(() => graph.YRef.Value == 0.0));
 			IAsyncResult running;
-			Form dialog = ShowDialogOf(p.MenuItem("File", "Open State (Recall)"), out running);
-			p.Ui(() =>
-			{
-				RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick));
-			});
+			p.Choose(p.Open(() => { p.MenuItem("File", "Open State (Recall)").PerformClick(); return null; }, out running), path);
 			Assert.True(running.AsyncWaitHandle.WaitOne(10000));
 			Assert.Equal(10.0, p.Ui(() => (double)refLevel.Value));
 			Assert.True(p.WaitFor(() => graph.YRef.Value == 10.0));

@@ -79,6 +79,28 @@ namespace UiTests
 			return false;
 		}
 
+		/// <summary>Starts a step that opens a modal dialog on the UI thread and returns the dialog once it shows.</summary>
+		public Form Open(Func<object> show, out IAsyncResult running)
+		{
+			Form[] before = Ui(() => Application.OpenForms.Cast<Form>().ToArray());
+			running = Form.BeginInvoke(show);
+			Form dialog = null;
+			Assert.True(WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !before.Contains(f) && f.Visible)) != null));
+			Settle();
+			return dialog;
+		}
+
+		/// <summary>Types the path into the open/save file dialog and presses its Save/Open button.</summary>
+		public void Choose(Form dialog, string path)
+		{
+			Ui(() =>
+			{
+				All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				Button ok = All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
+				dialog.BeginInvoke(new Action(ok.PerformClick));
+			});
+		}
+
 		public MenuStrip Menu
 		{
 			get { return Ui(() => Form.Controls.OfType<MenuStrip>().First()); }

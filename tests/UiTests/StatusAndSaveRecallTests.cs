@@ -50,28 +50,6 @@ namespace UiTests
 
 		private SoftPanelContainer Panels { get { return p.Ui(() => RunningProgram.All(p.Form).OfType<SoftPanelContainer>().First(c => c.Visible)); } }
 
-		/// <summary>Starts a step that opens a modal dialog on the UI thread and returns the dialog once it shows.</summary>
-		private Form Open(Func<object> show, out IAsyncResult running)
-		{
-			Form[] before = p.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
-			running = p.Form.BeginInvoke(show);
-			Form dialog = null;
-			Assert.True(p.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !before.Contains(f) && f.Visible)) != null));
-			p.Settle();
-			return dialog;
-		}
-
-		/// <summary>Types the path into the open/save file dialog and presses its Save/Open button.</summary>
-		private void Choose(Form dialog, string path)
-		{
-			p.Ui(() =>
-			{
-				RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				Button ok = RunningProgram.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
-				dialog.BeginInvoke(new Action(ok.PerformClick));
-			});
-		}
-
 		private static void Cancel(Form dialog)
 		{
 			Button b = RunningProgram.All(dialog).OfType<Button>().First(x => x.Text.Replace("&", "") == "Cancel");
@@ -108,8 +86,8 @@ namespace UiTests
 		{
 			SoftKey key = Key(label);
 			IAsyncResult running;
-			Form dialog = Open(() => { key.PerformClick(); return null; }, out running);
-			Choose(dialog, path);
+			Form dialog = p.Open(() => { key.PerformClick(); return null; }, out running);
+			p.Choose(dialog, path);
 			Finish<object>(running);
 			p.Settle();
 		}
@@ -161,7 +139,7 @@ namespace UiTests
 			Messages.PostErrorMsg(Err.Overload, "Input overload");
 			Messages.PostErrorMsg(Err.Unlock, "LO unlocked");
 			IAsyncResult running;
-			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
 			Assert.Equal("Errors", p.Ui(() => errors.Text));
 			ListView list = ErrorList(errors);
 			Assert.Equal(new[] { new[] { "222", "LO unlocked", "" }, new[] { "221", "Input overload", "" } }, Rows(list));
@@ -178,7 +156,7 @@ namespace UiTests
 		{
 			string before = Menu;
 			IAsyncResult running;
-			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
 			Assert.Equal("ErrorsPanelInfo", Menu);
 			Assert.NotNull(Key("Next Page"));
 			p.Ui(() => errors.Close());
@@ -192,7 +170,7 @@ namespace UiTests
 		{
 			Messages.PostErrorMsg(Err.Overload, "Input overload");
 			IAsyncResult running;
-			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
 			ListView list = ErrorList(errors);
 			SystemStatusBar bar = Bar;
 			Assert.Equal(1, p.Ui(() => list.Items.Count));
@@ -209,7 +187,7 @@ namespace UiTests
 		{
 			string before = Menu;
 			IAsyncResult running;
-			Form errors = Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
 			Finish<object>(running);
 			ToolStripMenuItem showErrors = p.MenuItem("System", "Show Errors");
 			p.Ui(() => showErrors.PerformClick());
@@ -231,7 +209,7 @@ namespace UiTests
 				{
 					p.Ui(() => { title.Value = text; measBar.Value = text == "First"; });
 					IAsyncResult running;
-					Form dialog = Open(() => { p.MenuItem("System", "Preferences").PerformClick(); return null; }, out running);
+					Form dialog = p.Open(() => { p.MenuItem("System", "Preferences").PerformClick(); return null; }, out running);
 					Assert.Equal(text, p.Ui(() => dialog.Controls.Find("_titleBox", true).Single().Text));
 					Assert.Equal(text == "First", p.Ui(() => ((CheckBox)dialog.Controls.Find("_measBarCheck", true).Single()).Checked));
 					p.Ui(() => dialog.Close());
@@ -305,14 +283,14 @@ namespace UiTests
 			string path = Path.Combine(m_dir, "mine");
 			p.Ui(() => CenterFrequency.Value = 1.5e9);
 			IAsyncResult running;
-			Form dialog = Open(() => { p.MenuItem("File", "Save As ...", "State").PerformClick(); return null; }, out running);
-			Choose(dialog, path);
+			Form dialog = p.Open(() => { p.MenuItem("File", "Save As ...", "State").PerformClick(); return null; }, out running);
+			p.Choose(dialog, path);
 			Finish<object>(running);
 			Assert.True(File.Exists(path + ".state"));
 
 			p.Ui(() => CenterFrequency.Value = 2.5e9);
-			dialog = Open(() => { p.MenuItem("File", "Open State (Recall)").PerformClick(); return null; }, out running);
-			Choose(dialog, path + ".state");
+			dialog = p.Open(() => { p.MenuItem("File", "Open State (Recall)").PerformClick(); return null; }, out running);
+			p.Choose(dialog, path + ".state");
 			Finish<object>(running);
 			Assert.Equal(1.5e9, p.Ui(() => (double)CenterFrequency.Value));
 			Assert.Equal(Path.GetFullPath(path + ".state"), App.LastStatePath);
@@ -323,22 +301,22 @@ namespace UiTests
 		public void SaveRecall_CancelReuseAndRefusedRecall()
 		{
 			IAsyncResult running;
-			Form dialog = Open(() => SaveRecall.SaveAsStateToFile(true), out running);
+			Form dialog = p.Open(() => SaveRecall.SaveAsStateToFile(true), out running);
 			p.Ui(() => Cancel(dialog));
 			Assert.False(Finish<bool>(running));
 			Assert.Empty(Directory.GetFiles(m_dir));
 
 			string path = Path.Combine(m_dir, "last.state");
-			dialog = Open(() => SaveRecall.SaveAsStateToFile(true), out running);
-			Choose(dialog, path);
+			dialog = p.Open(() => SaveRecall.SaveAsStateToFile(true), out running);
+			p.Choose(dialog, path);
 			Assert.True(Finish<bool>(running));
 			p.Ui(() => CenterFrequency.Value = 3.5e9);
 			Assert.True(p.Ui(() => SaveRecall.SaveStateToFile(true)));
 			Assert.Contains("|Center Frequency|3500000000", File.ReadAllText(path));
 
 			File.WriteAllText(Path.Combine(m_dir, "t.trace"), "");
-			dialog = Open(() => SaveRecall.RecallStateFromFile(false), out running);
-			Choose(dialog, Path.Combine(m_dir, "t.trace"));
+			dialog = p.Open(() => SaveRecall.RecallStateFromFile(false), out running);
+			p.Choose(dialog, Path.Combine(m_dir, "t.trace"));
 			Assert.False(Finish<bool>(running));
 		}
 
@@ -419,8 +397,8 @@ namespace UiTests
 		{
 			string path = Path.Combine(m_dir, "screen.png");
 			IAsyncResult running;
-			Form dialog = Open(() => SaveRecall.SaveAsScreenImageToFile(), out running);
-			Choose(dialog, path);
+			Form dialog = p.Open(() => SaveRecall.SaveAsScreenImageToFile(), out running);
+			p.Choose(dialog, path);
 			Assert.False(Finish<bool>(running)); // Save As answers "nothing saved" with false
 			// the graph as it draws itself (the dialog closed), and where it and a labelled soft key stand in the window
 			Agilent.SA.Graph.DisplayBase display = p.Ui(() => RunningProgram.All(p.Form).OfType<Agilent.SA.Graph.DisplayBase>().First(d => d.Visible));
@@ -453,8 +431,8 @@ namespace UiTests
 			Func<string, ToolStripItem> button = tip => p.Ui(() => RunningProgram.All(p.Form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == tip));
 			string path = Path.Combine(m_dir, "toolstrip.state");
 			IAsyncResult running;
-			Form dialog = Open(() => SaveRecall.SaveAsStateToFile(true), out running);
-			Choose(dialog, path);
+			Form dialog = p.Open(() => SaveRecall.SaveAsStateToFile(true), out running);
+			p.Choose(dialog, path);
 			Finish<bool>(running);
 			File.Delete(path);
 			p.Ui(() => button("Save State").PerformClick());
@@ -563,7 +541,7 @@ namespace UiTests
 			Click("More");
 			Click("Corrections");
 			IAsyncResult running;
-			Form confirm = Open(() => { Key("Delete Correction").PerformClick(); return null; }, out running);
+			Form confirm = p.Open(() => { Key("Delete Correction").PerformClick(); return null; }, out running);
 			p.Ui(() => confirm.AcceptButton.PerformClick());
 			Finish<object>(running);
 			Assert.Empty(p.Ui(() => x.Value.ToArray()));
@@ -592,8 +570,8 @@ namespace UiTests
 			string path = Path.Combine(m_dir, "not.csv");
 			File.WriteAllText(path, "System|Center Frequency|1e9\n");
 			IAsyncResult running;
-			Form dialog = Open(() => { p.MenuItem("File", "Import", "Amplitude Correction").PerformClick(); return null; }, out running);
-			Choose(dialog, path);
+			Form dialog = p.Open(() => { p.MenuItem("File", "Import", "Amplitude Correction").PerformClick(); return null; }, out running);
+			p.Choose(dialog, path);
 			Finish<object>(running);
 			Assert.Equal(new[] { 3e9 }, p.Ui(() => (double[])x.Value.ToArray()));
 			object[] errors;
@@ -639,7 +617,7 @@ namespace UiTests
 		{
 			SaveRecallService service = p.Ui(() => new SaveRecallService { ParentControl = p.Form, SoftPanelContainer = Panels });
 			IAsyncResult running;
-			Form dialog = Open(() => save ? service.SaveAsStateToFile(true) : service.RecallStateFromFile(true), out running);
+			Form dialog = p.Open(() => save ? service.SaveAsStateToFile(true) : service.RecallStateFromFile(true), out running);
 			try
 			{
 				Assert.Equal(menu, Menu);
@@ -662,7 +640,7 @@ namespace UiTests
 		{
 			SaveRecallService service = p.Ui(() => new SaveRecallService { ParentControl = p.Form, SoftPanelContainer = Panels });
 			IAsyncResult running;
-			Form dialog = Open(() => service.SaveAsStateToFile(true), out running);
+			Form dialog = p.Open(() => service.SaveAsStateToFile(true), out running);
 			try
 			{
 				Control name = p.Ui(() => dialog.Controls.Find("1148", true).Single());
@@ -683,7 +661,7 @@ namespace UiTests
 		public void FileOpenStateDialog_TakesTypedKeys()
 		{
 			IAsyncResult running;
-			Form dialog = Open(() => { p.MenuItem("File", "Open State (Recall)").PerformClick(); return null; }, out running);
+			Form dialog = p.Open(() => { p.MenuItem("File", "Open State (Recall)").PerformClick(); return null; }, out running);
 			Control name = p.Ui(() => RunningProgram.All(dialog).OfType<ComboBox>().Last(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown));
 			Assert.False(p.Ui(() => Filter(name, 0x0100, Keys.OemMinus)));
 			p.Ui(() => Cancel(dialog));
@@ -706,12 +684,12 @@ namespace UiTests
 		{
 			IPrintService print = InstrumentServiceProvider.GetService<IPrintService>();
 			IAsyncResult running;
-			Form setup = Open(() => { print.PageSetup(); return null; }, out running);
+			Form setup = p.Open(() => { print.PageSetup(); return null; }, out running);
 			p.Ui(() => setup.BeginInvoke(new Action(((Button)setup.Controls.Find("1", true).Single()).PerformClick)));
 			Finish<object>(running);
 
 			int jobs = PrintedJobs();
-			Form dialog = Open(() => { print.PrintWithDialog(); return null; }, out running);
+			Form dialog = p.Open(() => { print.PrintWithDialog(); return null; }, out running);
 			p.Ui(() => dialog.BeginInvoke(new Action(RunningProgram.All(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick)));
 			Finish<object>(running);
 			Assert.True(p.WaitFor(() => PrintedJobs() > jobs, 20));
@@ -730,7 +708,7 @@ namespace UiTests
 			double center = p.Ui(() => (double)CenterFrequency.Value);
 			int jobs = PrintedJobs();
 			IAsyncResult running;
-			Form dialog = Open(() => { print.PrintWithDialog(); return null; }, out running);
+			Form dialog = p.Open(() => { print.PrintWithDialog(); return null; }, out running);
 			NumericUpDown copies = p.Ui(() => RunningProgram.All(dialog).OfType<NumericUpDown>().Single());
 			p.Ui(() => { copies.Select(0, copies.Text.Length); Type(copies, Keys.D2, '2'); });
 			Assert.Equal("2", p.Ui(() => copies.Text));
