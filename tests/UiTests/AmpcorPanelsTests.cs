@@ -342,6 +342,45 @@ namespace UiTests
 			}
 		}
 
+		/// <summary>
+		/// The adapter's correction 1 imported while its editor is closed (File > Import with the
+		/// adapter's correction selected, as its licence-gated Select Correction key would): Edit
+		/// draws its curve at once, the first time and again after a second import.
+		/// </summary>
+		[Fact]
+		public void MPAdapterCorrectionsEdit_DrawsACorrectionImportedWhileTheEditorWasClosed()
+		{
+			IBooleanParameter ready = Data.SafeGet<IBooleanParameter>("Multiport Adapter Ready");
+			IIntParameter selected = Data.SafeGet<IIntParameter>("AmpcorSelected");
+			int analyzers = p.Ui(() => selected.Value);
+			p.Ui(() => { ready.Value = true; selected.Value = (int)AmpcorSelectionType.MPAdapter; ((IIntParameter)Data["MPAdapterAmpcorSelected"]).Value = 1; ((IIntParameter)Data["MPAdapterAmpcorRecallSelection"]).Value = 1; ((IBooleanParameterArray)Data["MPAdapterAmpcorState"])[0].Value = true; });
+			try
+			{
+				foreach (double top in new double[] { 7, 9 })
+				{
+					Import("1000000000," + top + "\n2000000000,-3\n");
+					p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel).Assembly.GetType("Agilent.SA.Application.MPAdapterAmptdCorrPanelInfo"), View, null, null)));
+					Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "MPAdapterAmptdCorrPanelInfo"));
+					Press("Edit");
+					Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is MPAdapterTableEditPanelInfo && View.CurrentView is CommonTableEditorView));
+					p.Settle();
+					p.Ui(() =>
+					{
+						Agilent.SA.Graph.BasicTrace trace = RunningProgram.All((Control)View.CurrentView).OfType<MPAdapterCorrectionGraphControl>().Single().DefaultGraph.Traces[0];
+						double[] ys = Enumerable.Range(0, trace.NumValidPoints).Select(i => trace.RawData[i].Y).ToArray();
+						Assert.Equal(top, ys.Max(), 2);
+						Assert.Equal(-3, ys.Min(), 2);
+					});
+					p.Ui(() => Panels.Previous());
+					Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("MPAdapterAmpcorTableEditorState").Value));
+				}
+			}
+			finally
+			{
+				p.Ui(() => { ready.Value = false; selected.Value = analyzers; ((IBooleanParameterArray)Data["MPAdapterAmpcorState"])[0].Value = false; });
+			}
+		}
+
 		[Fact]
 		public void Rfio1Device_CorrectAnalyzerSetsTheSelectedSetsDevice_AndReturns()
 		{

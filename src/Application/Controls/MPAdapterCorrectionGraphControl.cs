@@ -182,6 +182,8 @@ namespace Agilent.SA.Application.Controls
                 // Draws the marker once for the current values without waiting for an edit.
                 AmpcorEditParameter_ValueChanged(null, null);
                 m_CorrectionGraph.EditAmpcor = isTableEditorStateOn;
+                // The curve too: the one pushed on activation came before editing was on.
+                UpdateDisplay();
                 m_CorrectionGraph.Traces[0].On= isTableEditorStateOn;
                         
             });
