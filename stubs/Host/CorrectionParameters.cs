@@ -88,8 +88,8 @@ namespace StandInHost
 
 		/// <summary>
 		/// Makes a correction group range's composite: its files (those with as many amplitudes as
-		/// frequencies) summed over the union of their frequencies, each interpolated linearly between
-		/// its points and holding its end values beyond them.
+		/// frequencies) summed over the union of their frequencies, each interpolated as the group's
+		/// Ampcor handlers draw it: in log frequency between its points, its end values beyond them.
 		/// </summary>
 		private static void Composite(IListParameterArray x, IListParameterArray y, IListParameter compX, IListParameter compY)
 		{
@@ -102,13 +102,13 @@ namespace StandInHost
 			compY.Value = new Keysight.Ccl.Api.UI.ListValue(freqs.Select(v => files.Sum(f => Interpolate(fx[f], fy[f], v))).ToArray());
 		}
 
-		/// <summary>The value at frequency v of the points (x ascending, y), linear between them, the end values beyond them.</summary>
+		/// <summary>The value at frequency v of the points (x ascending, y), log in frequency between them (linear from 0 Hz or below), the end values beyond them.</summary>
 		private static double Interpolate(double[] x, double[] y, double v)
 		{
 			int k = System.Array.FindIndex(x, f => f >= v);
 			if (k < 0) return y[y.Length - 1];
 			if (k == 0 || x[k] == v) return y[k];
-			return y[k - 1] + (v - x[k - 1]) / (x[k] - x[k - 1]) * (y[k] - y[k - 1]);
+			return y[k - 1] + (x[k - 1] > 0 ? Math.Log(v / x[k - 1]) / Math.Log(x[k] / x[k - 1]) : (v - x[k - 1]) / (x[k] - x[k - 1])) * (y[k] - y[k - 1]);
 		}
 
 		/// <summary>Multiport adapter menu and its corrections (the adapter is not connected).</summary>

@@ -143,8 +143,8 @@ namespace UiTests
 
 		/// <summary>
 		/// Two files loaded into range 1 make the range's composite: their sum over the union of their
-		/// frequencies, each linear between its points and at its end value beyond them; the group's
-		/// graph (Correction Trace Display) draws each file's curve and the composite's.
+		/// frequencies, each as drawn (log frequency between its points, its end value beyond them); the
+		/// group's graph (Correction Trace Display) draws each file's curve and the composite's.
 		/// </summary>
 		[Fact]
 		public void GroupEdit_TwoFilesOfARange_MakeItsCompositeAndTheGraphDrawsAllThree()
@@ -161,7 +161,10 @@ namespace UiTests
 			SpecifyFile("Range 1 File 1", a);
 			SpecifyFile("Range 1 File 2", b);
 			Assert.Equal(new[] { 1e9, 2e9, 3e9, 4e9 }, p.Ui(() => (double[])((IListParameterArray)Data["AmpcorGroupRangeCompositeX"])[0].Value.ToArray()));
-			Assert.Equal(new[] { 3.0, 1, 0, 1 }, p.Ui(() => (double[])((IListParameterArray)Data["AmpcorGroupRangeCompositeY"])[0].Value.ToArray()));
+			// The sum of the files as drawn: File 1 at 2 GHz and File 2 at 3 GHz in log frequency between their
+			// points; at 1 and 4 GHz each file is at a point or at its end value.
+			double a2 = 2 - 4 * Math.Log(2) / Math.Log(3), b3 = 1 + 2 * Math.Log(1.5) / Math.Log(2);
+			Assert.Equal(new[] { 2.0 + 1, a2 + 1, -2 + b3, -2 + 3 }, p.Ui(() => (double[])((IListParameterArray)Data["AmpcorGroupRangeCompositeY"])[0].Value.ToArray()));
 
 			// Input/Output leaves the editor; Correction Group > Edit > Correction Trace Display shows the graph.
 			OpenCorrections();
@@ -178,7 +181,7 @@ namespace UiTests
 				Func<int, double[]> ys = t => Enumerable.Range(0, traces[t].NumValidPoints).Select(i => traces[t].RawData[i].Y).ToArray();
 				Assert.Equal(new[] { 2.0, -2, 1, 3 }, new[] { ys(0).Max(), ys(0).Min(), ys(1).Min(), ys(1).Max() });
 				Assert.Equal(3, ys(2).Max(), 2);
-				Assert.Equal(0, ys(2).Min(), 1);
+				Assert.Equal(-2 + b3, ys(2).Min(), 1);
 			});
 			trace();
 			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
