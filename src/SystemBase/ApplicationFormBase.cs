@@ -1046,9 +1046,10 @@ namespace Agilent.Sa.SystemBase
 
 		void OnErrors(object sender, EventArgs e)
 		{
-			// While the list is shown, Show Errors brings it to the front: no second list, no second menu.
+			// While the list is shown, Show Errors brings it and its menu to the front: no second list.
 			if (_errorsForm != null && !_errorsForm.IsDisposed)
 			{
+				_theAppView.PanelBase.SetContext(typeof(ErrorsPanelInfo));
 				_errorsForm.BringToFront();
 				return;
 			}

@@ -164,6 +164,25 @@ namespace UiTests
 			Assert.Equal(before, Menu);
 		}
 
+		/// <summary>System > Show Errors while the list is up and another menu is shown brings back the list's menu; closing the list then brings back that other menu.</summary>
+		[Fact]
+		public void ShowErrors_FromAnotherMenuWhileTheListIsUp_BringsBackItsMenu()
+		{
+			IAsyncResult running;
+			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Finish<object>(running);
+			Press(Keys.Control | Keys.Shift | Keys.A);
+			string amplitude = Menu;
+			ToolStripMenuItem showErrors = p.MenuItem("System", "Show Errors");
+			p.Ui(() => showErrors.PerformClick());
+			p.Settle();
+			Assert.Equal("ErrorsPanelInfo", Menu);
+			Assert.NotNull(Key("Clear Error"));
+			p.Ui(() => errors.Close());
+			p.Settle();
+			Assert.Equal(amplitude, Menu);
+		}
+
 		/// <summary>Clear Error Queue in the errors menu empties the list and the MSG line: the host empties its queue on ErrorEvents.ClearErrors.</summary>
 		[Fact]
 		public void ShowErrors_ClearErrorQueueKey_EmptiesTheListAndTheMessageLine()
