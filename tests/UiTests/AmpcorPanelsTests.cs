@@ -188,6 +188,83 @@ namespace UiTests
 		}
 
 		/// <summary>
+		/// With the group's graph shown (Correction Trace Display On), files loaded into range 1 or
+		/// removed from it (the host's AmpcorGroupLoadFromFile and AmpcorGroupRemoveFile, which
+		/// Specify File and Remove File From Range call) redraw the composite's curve from the range's
+		/// new composite: with two-point files at the same frequencies, its lowest and highest values.
+		/// </summary>
+		[Fact]
+		public void GroupGraph_FilesLoadedOrRemovedWhileShown_RedrawTheComposite()
+		{
+			string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupc.csv"), b = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupd.csv");
+			System.IO.File.WriteAllText(a, "1000000000,2\n2000000000,4\n");
+			System.IO.File.WriteAllText(b, "1000000000,1\n2000000000,-3\n");
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
+			Action trace = () => p.Ui(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction")).PerformClick());
+			trace();
+			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
+			HppCclUtil.Delegate_int_int_string load = (HppCclUtil.Delegate_int_int_string)Data["AmpcorGroupLoadFromFile"];
+			HppCclUtil.Delegate_int_int remove = (HppCclUtil.Delegate_int_int)Data["AmpcorGroupRemoveFile"];
+			Func<double[]> listed = () => p.Ui(() => { double[] y = (double[])((IListParameterArray)Data["AmpcorGroupRangeCompositeY"])[0].Value.ToArray(); return new[] { y.Min(), y.Max() }; });
+			Func<double[]> drawn = () => p.Ui(() =>
+			{
+				Agilent.SA.Graph.BasicTrace t = ((CorrectionGroupGraphView)View.CurrentView).CorrectionGroupGraphControl.DefaultGraph.Traces[8];
+				double[] y = Enumerable.Range(0, t.NumValidPoints).Select(i => t.RawData[i].Y).ToArray();
+				return new[] { y.Min(), y.Max() };
+			});
+			p.Ui(() => { load(0, 0, a); load(0, 1, b); });
+			Assert.Equal(new[] { 1.0, 3 }, listed());
+			Assert.True(p.WaitFor(() => drawn().SequenceEqual(listed())), "composite drawn " + string.Join(", ", drawn()));
+			p.Ui(() => remove(0, 0));
+			Assert.Equal(new[] { -3.0, 1 }, listed());
+			Assert.True(p.WaitFor(() => drawn().SequenceEqual(listed())), "composite drawn " + string.Join(", ", drawn()));
+			trace();
+			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
+			p.Ui(() => { remove(0, 1); Panels.Previous(); });
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
+		}
+
+		/// <summary>
+		/// The group's graph opened (Correction Trace Display On) after a file of up to 60 dB was
+		/// loaded into range 1 is scaled by its rule for the range's files: Ref 75, ±75 dB.
+		/// </summary>
+		[Fact]
+		public void GroupGraph_OpenedAfterAFileIsLoaded_IsScaledForIt()
+		{
+			string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupe.csv");
+			System.IO.File.WriteAllText(a, "1000000000,60\n2000000000,-5\n");
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
+			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			SpecifyFile("Range 1 File 1", a);
+
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
+			Action trace = () => p.Ui(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction")).PerformClick());
+			trace();
+			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
+			Func<double[]> scale = () => p.Ui(() =>
+			{
+				Agilent.SA.Graph.DisplayBase g = ((CorrectionGroupGraphView)View.CurrentView).CorrectionGroupGraphControl.DefaultGraph;
+				return new[] { g.YRef.Value, g.CScale.YMin, g.CScale.YMax };
+			});
+			Assert.True(p.WaitFor(() => scale().SequenceEqual(new[] { 75.0, -75, 75 })), "scale " + string.Join(", ", scale()));
+			trace();
+			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
+			HppCclUtil.Delegate_int_int remove = (HppCclUtil.Delegate_int_int)Data["AmpcorGroupRemoveFile"];
+			p.Ui(() => { remove(0, 0); Panels.Previous(); });
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
+		}
+
+		/// <summary>
 		/// Corrections > Correction On, then Edit shows the corrections form's table and graph in the
 		/// measurement view on the selected correction: the table and the graph's curve follow the
 		/// correction's points, Insert Point and Delete Point edit them, leaving the menu brings the

@@ -218,6 +218,8 @@ namespace Agilent.SA.Application.Controls
                     ecManager.Add((IParameter)_rangeX[range][file], OnRangeXValueChanged);
                     ecManager.Add((IParameter)_rangeY[range][file], OnRangeYValueChanged);
                 }
+                ecManager.Add((IParameter)_rangeCompX[range], OnRangeCompXValueChanged);
+                ecManager.Add((IParameter)_rangeCompY[range], OnRangeCompYValueChanged);
             }
             OnSetup();
         }

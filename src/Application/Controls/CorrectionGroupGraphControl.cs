@@ -101,6 +101,8 @@ namespace Agilent.SA.Application.Controls
             //may have changed when the display was not
             //the active display
             AmpcorRangeTable_ValueChanged(this, null);
+            // Sets the Y scale for the range's files
+            AmpcorYValueChanged(this, null);
         }
 
         public void UpdateDisplay()
