@@ -238,10 +238,11 @@ namespace Agilent.SA.Application
         }
 
         /// <summary>
-        /// Highlights the key that matches the selected grid column (0 Range, 1 Start, 2 Stop).
-        /// Column 3 swaps in the file picker panel.
+        /// Highlights the key that matches the selected grid column (0 Range, 1 Start, 2 Stop, 3
+        /// Load Correction From). A move of the selection into column 3 swaps in the file picker
+        /// panel; activation, as on Return from it, only highlights.
         /// </summary>
-        private void RefreshSelectedButton()
+        private void RefreshSelectedButton(bool moved = false)
         {
             // While a row is being inserted the column changes step by step, so the highlight is
             // left alone until the insert ends.
@@ -255,8 +256,9 @@ namespace Agilent.SA.Application
             _range.KeyState = col == 0 ? SoftKeyStates.Selected : SoftKeyStates.Normal;
             _startFreq.KeyState = col == 1 ? SoftKeyStates.Selected : SoftKeyStates.Normal;
             _stopFreq.KeyState = col == 2 ? SoftKeyStates.Selected : SoftKeyStates.Normal;
+            _loadCorrFrom.KeyState = col == 3 ? SoftKeyStates.Selected : SoftKeyStates.Normal;
 
-            if (col == 3)
+            if (col == 3 && moved)
             {
                 SoftPanelContainer spc = ParentControl as SoftPanelContainer;
                 if (spc != null)
@@ -397,7 +399,7 @@ namespace Agilent.SA.Application
 
         private void OnSelectedCellChanged(object sender, EventArgs e)
         {
-            RefreshSelectedButton();
+            RefreshSelectedButton(true);
         }
 
         private void Range_Clicked(object sender, EventArgs e)

@@ -131,6 +131,35 @@ namespace UiTests
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value && View.CurrentView == before));
 		}
 
+		/// <summary>
+		/// Return (Ctrl+Shift+R) from Load Correction From shows the group's edit menu with Load
+		/// Correction From highlighted; the arrow keys moving the table's selection into that column
+		/// open Load Correction From again; from there two Returns lead to the Correction Group menu.
+		/// </summary>
+		[Fact]
+		public void GroupEdit_ReturnFromLoadCorrectionFrom_ShowsTheEditMenu()
+		{
+			Action back = () => { p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First().ProcessKeys(Keys.Control | Keys.Shift | Keys.R)); p.Settle(); };
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo));
+			Press("Load Correction From");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			back();
+			CorrGroupTableEditPanelInfo edit = Assert.IsType<CorrGroupTableEditPanelInfo>(p.Ui(() => Panels.CurrentContextInfo));
+			Assert.Equal(SoftKeyStates.Selected, p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "Load Correction From").KeyState));
+			p.Ui(() => edit.ProcessKeys(Keys.Left));
+			p.Ui(() => edit.ProcessKeys(Keys.Right));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			back();
+			back();
+			Assert.IsType<AmpcorGroupPanel>(p.Ui(() => Panels.CurrentContextInfo));
+			// another front panel key leaves the group's menus
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo && !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
+		}
+
 		/// <summary>In Load Correction From: the file key's Specify File, the file chosen in the file dialog.</summary>
 		private void SpecifyFile(string fileKey, string path)
 		{
