@@ -76,10 +76,9 @@ namespace UiTests
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo));
 			Assert.True(Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value);
 			// Correction Trace Display shows the group's graph in place of its table, and back
-			Func<SoftKey> trace = () => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction"));
-			p.Ui(() => trace().PerformClick());
+			PressTraceDisplay();
 			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
-			p.Ui(() => trace().PerformClick());
+			PressTraceDisplay();
 			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
 			p.Ui(() => Panels.Previous());
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
@@ -140,10 +139,7 @@ namespace UiTests
 		public void GroupEdit_ReturnFromLoadCorrectionFrom_ShowsTheEditMenu()
 		{
 			Action back = () => { p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First().ProcessKeys(Keys.Control | Keys.Shift | Keys.R)); p.Settle(); };
-			OpenCorrections();
-			Branch("Correction Group", "AmpcorGroupPanel");
-			Press("Edit");
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo));
+			OpenGroupEditor();
 			Press("Load Correction From");
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 			back();
@@ -158,6 +154,21 @@ namespace UiTests
 			// another front panel key leaves the group's menus
 			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo && !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
+		}
+
+		/// <summary>Correction Group (the hidden key's own branch), then Edit: the group's menu and table editor.</summary>
+		private void OpenGroupEditor()
+		{
+			OpenCorrections();
+			Branch("Correction Group", "AmpcorGroupPanel");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
+		}
+
+		/// <summary>Presses the group edit menu's Correction Trace Display key (graph on or off).</summary>
+		private void PressTraceDisplay()
+		{
+			p.Ui(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction")).PerformClick());
 		}
 
 		/// <summary>In Load Correction From: the file key's Specify File, the file chosen in the file dialog.</summary>
@@ -181,10 +192,7 @@ namespace UiTests
 			string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupa.csv"), b = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupb.csv");
 			System.IO.File.WriteAllText(a, "1000000000,2\n3000000000,-2\n");
 			System.IO.File.WriteAllText(b, "2000000000,1\n4000000000,3\n");
-			OpenCorrections();
-			Branch("Correction Group", "AmpcorGroupPanel");
-			Press("Edit");
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
+			OpenGroupEditor();
 			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 			SpecifyFile("Range 1 File 1", a);
@@ -196,12 +204,8 @@ namespace UiTests
 			Assert.Equal(new[] { 2.0 + 1, a2 + 1, -2 + b3, -2 + 3 }, p.Ui(() => (double[])((IListParameterArray)Data["AmpcorGroupRangeCompositeY"])[0].Value.ToArray()));
 
 			// Input/Output leaves the editor; Correction Group > Edit > Correction Trace Display shows the graph.
-			OpenCorrections();
-			Branch("Correction Group", "AmpcorGroupPanel");
-			Press("Edit");
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
-			Action trace = () => p.Ui(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction")).PerformClick());
-			trace();
+			OpenGroupEditor();
+			PressTraceDisplay();
 			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
 			p.Settle();
 			p.Ui(() =>
@@ -212,7 +216,7 @@ namespace UiTests
 				Assert.Equal(3, ys(2).Max(), 2);
 				Assert.Equal(-2 + b3, ys(2).Min(), 1);
 			});
-			trace();
+			PressTraceDisplay();
 			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
 			HppCclUtil.Delegate_int_int remove = (HppCclUtil.Delegate_int_int)Data["AmpcorGroupRemoveFile"];
 			p.Ui(() => { remove(0, 0); remove(0, 1); Panels.Previous(); });
@@ -231,12 +235,8 @@ namespace UiTests
 			string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupc.csv"), b = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupd.csv");
 			System.IO.File.WriteAllText(a, "1000000000,2\n2000000000,4\n");
 			System.IO.File.WriteAllText(b, "1000000000,1\n2000000000,-3\n");
-			OpenCorrections();
-			Branch("Correction Group", "AmpcorGroupPanel");
-			Press("Edit");
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
-			Action trace = () => p.Ui(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction")).PerformClick());
-			trace();
+			OpenGroupEditor();
+			PressTraceDisplay();
 			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
 			HppCclUtil.Delegate_int_int_string load = (HppCclUtil.Delegate_int_int_string)Data["AmpcorGroupLoadFromFile"];
 			HppCclUtil.Delegate_int_int remove = (HppCclUtil.Delegate_int_int)Data["AmpcorGroupRemoveFile"];
@@ -253,7 +253,7 @@ namespace UiTests
 			p.Ui(() => remove(0, 0));
 			Assert.Equal(new[] { -3.0, 1 }, listed());
 			Assert.True(p.WaitFor(() => drawn().SequenceEqual(listed())), "composite drawn " + string.Join(", ", drawn()));
-			trace();
+			PressTraceDisplay();
 			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
 			p.Ui(() => { remove(0, 1); Panels.Previous(); });
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
@@ -268,20 +268,13 @@ namespace UiTests
 		{
 			string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupe.csv");
 			System.IO.File.WriteAllText(a, "1000000000,60\n2000000000,-5\n");
-			OpenCorrections();
-			Branch("Correction Group", "AmpcorGroupPanel");
-			Press("Edit");
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
+			OpenGroupEditor();
 			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 			SpecifyFile("Range 1 File 1", a);
 
-			OpenCorrections();
-			Branch("Correction Group", "AmpcorGroupPanel");
-			Press("Edit");
-			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is CorrGroupTableEditPanelInfo && View.CurrentView is AmpCorGroupTableEditorView));
-			Action trace = () => p.Ui(() => RunningProgram.All(p.Form).OfType<SoftKey>().First(k => k.Visible && (k.LabelText1 ?? "").StartsWith("Correction")).PerformClick());
-			trace();
+			OpenGroupEditor();
+			PressTraceDisplay();
 			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
 			Func<double[]> scale = () => p.Ui(() =>
 			{
@@ -289,7 +282,7 @@ namespace UiTests
 				return new[] { g.YRef.Value, g.CScale.YMin, g.CScale.YMax };
 			});
 			Assert.True(p.WaitFor(() => scale().SequenceEqual(new[] { 75.0, -75, 75 })), "scale " + string.Join(", ", scale()));
-			trace();
+			PressTraceDisplay();
 			Assert.True(p.WaitFor(() => View.CurrentView is AmpCorGroupTableEditorView));
 			HppCclUtil.Delegate_int_int remove = (HppCclUtil.Delegate_int_int)Data["AmpcorGroupRemoveFile"];
 			p.Ui(() => { remove(0, 0); Panels.Previous(); });
