@@ -79,12 +79,13 @@ namespace Agilent.SA.GPSA
 			for (int i = 0; i < n; i++)
 			{
 				x[i] = n > 1 ? start + i * step : CenterFreq;
-				y[i] = Interpolate(tx, ty, x[i]);
+				y[i] = Interpolate(tx, ty, x[i], LogFreq);
 			}
 			Spectrum = new AmpcorSpectrum(x, y);
 		}
 
-		private double Interpolate(double[] tx, double[] ty, double f)
+		/// <summary>The correction at frequency f of the points (tx ascending, ty): log in frequency between them when logFreq (linear from 0 Hz), else linear; the end values beyond them.</summary>
+		internal static double Interpolate(double[] tx, double[] ty, double f, bool logFreq)
 		{
 			if (f <= tx[0])
 				return ty[0];
@@ -96,7 +97,7 @@ namespace Agilent.SA.GPSA
 				return ty[k];
 			k = ~k;
 			double x0 = tx[k - 1], x1 = tx[k];
-			double t = LogFreq && x0 > 0 && f > 0
+			double t = logFreq && x0 > 0 && f > 0
 				? Math.Log(f / x0) / Math.Log(x1 / x0)
 				: (f - x0) / (x1 - x0);
 			return ty[k - 1] + t * (ty[k] - ty[k - 1]);

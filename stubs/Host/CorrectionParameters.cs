@@ -99,16 +99,7 @@ namespace StandInHost
 			foreach (int f in files) System.Array.Sort(fx[f], fy[f]);
 			double[] freqs = files.SelectMany(f => fx[f]).Distinct().OrderBy(v => v).ToArray();
 			compX.Value = new Keysight.Ccl.Api.UI.ListValue(freqs);
-			compY.Value = new Keysight.Ccl.Api.UI.ListValue(freqs.Select(v => files.Sum(f => Interpolate(fx[f], fy[f], v))).ToArray());
-		}
-
-		/// <summary>The value at frequency v of the points (x ascending, y), log in frequency between them (linear from 0 Hz or below), the end values beyond them.</summary>
-		private static double Interpolate(double[] x, double[] y, double v)
-		{
-			int k = System.Array.FindIndex(x, f => f >= v);
-			if (k < 0) return y[y.Length - 1];
-			if (k == 0 || x[k] == v) return y[k];
-			return y[k - 1] + (x[k - 1] > 0 ? Math.Log(v / x[k - 1]) / Math.Log(x[k] / x[k - 1]) : (v - x[k - 1]) / (x[k] - x[k - 1])) * (y[k] - y[k - 1]);
+			compY.Value = new Keysight.Ccl.Api.UI.ListValue(freqs.Select(v => files.Sum(f => Agilent.SA.GPSA.Ampcor.Interpolate(fx[f], fy[f], v, true))).ToArray());
 		}
 
 		/// <summary>Multiport adapter menu and its corrections (the adapter is not connected).</summary>
