@@ -95,8 +95,7 @@ namespace UiTests
 		{
 			IListParameter files = (IListParameter)Data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFile")[0];
 			IListParameter x = Data.SafeGet<IListParameterArray>("AmpcorGroupRangeX0")[1];
-			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "band2.csv");
-			System.IO.File.WriteAllText(path, "1000000000,2\n2000000000,-1\n");
+			string path = WriteCsv("band2.csv", "1000000000,2\n2000000000,-1\n");
 			OpenCorrections();
 			Branch("Correction Group", "AmpcorGroupPanel");
 			IResultsView before = p.Ui(() => View.CurrentView);
@@ -156,6 +155,14 @@ namespace UiTests
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo && !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
 		}
 
+		/// <summary>Writes correction points ("frequency,amplitude" lines) to a CSV of that name in the temp folder; returns its path.</summary>
+		private static string WriteCsv(string name, string points)
+		{
+			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name);
+			System.IO.File.WriteAllText(path, points);
+			return path;
+		}
+
 		/// <summary>Correction Group (the hidden key's own branch), then Edit: the group's menu and table editor.</summary>
 		private void OpenGroupEditor()
 		{
@@ -189,9 +196,7 @@ namespace UiTests
 		[Fact]
 		public void GroupEdit_TwoFilesOfARange_MakeItsCompositeAndTheGraphDrawsAllThree()
 		{
-			string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupa.csv"), b = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupb.csv");
-			System.IO.File.WriteAllText(a, "1000000000,2\n3000000000,-2\n");
-			System.IO.File.WriteAllText(b, "2000000000,1\n4000000000,3\n");
+			string a = WriteCsv("groupa.csv", "1000000000,2\n3000000000,-2\n"), b = WriteCsv("groupb.csv", "2000000000,1\n4000000000,3\n");
 			OpenGroupEditor();
 			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
@@ -232,9 +237,7 @@ namespace UiTests
 		[Fact]
 		public void GroupGraph_FilesLoadedOrRemovedWhileShown_RedrawTheComposite()
 		{
-			string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupc.csv"), b = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupd.csv");
-			System.IO.File.WriteAllText(a, "1000000000,2\n2000000000,4\n");
-			System.IO.File.WriteAllText(b, "1000000000,1\n2000000000,-3\n");
+			string a = WriteCsv("groupc.csv", "1000000000,2\n2000000000,4\n"), b = WriteCsv("groupd.csv", "1000000000,1\n2000000000,-3\n");
 			OpenGroupEditor();
 			PressTraceDisplay();
 			Assert.True(p.WaitFor(() => View.CurrentView is CorrectionGroupGraphView && ((Control)View.CurrentView).Visible));
@@ -266,8 +269,7 @@ namespace UiTests
 		[Fact]
 		public void GroupGraph_OpenedAfterAFileIsLoaded_IsScaledForIt()
 		{
-			string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groupe.csv");
-			System.IO.File.WriteAllText(a, "1000000000,60\n2000000000,-5\n");
+			string a = WriteCsv("groupe.csv", "1000000000,60\n2000000000,-5\n");
 			OpenGroupEditor();
 			p.Ui(() => Panels.SetContext(Panels.CurrentContextInfo.InfoList.OfType<SoftKeyInfo>().First(k => k.BranchContext != null && k.BranchContext.SoftPanelInfoType == typeof(LoadCorrPanelInfo)).BranchContext));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
@@ -341,10 +343,8 @@ namespace UiTests
 		/// <summary>File > Import > Amplitude Correction of a CSV of the given points into the selected correction.</summary>
 		private void Import(string points)
 		{
-			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "imported.csv");
-			System.IO.File.WriteAllText(path, points);
 			IAsyncResult running;
-			p.Choose(p.Open(() => { p.MenuItem("File", "Import", "Amplitude Correction").PerformClick(); return null; }, out running), path);
+			p.Choose(p.Open(() => { p.MenuItem("File", "Import", "Amplitude Correction").PerformClick(); return null; }, out running), WriteCsv("imported.csv", points));
 			Assert.True(running.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
 			p.Settle();
 		}
