@@ -1065,7 +1065,7 @@ namespace Agilent.Sa.SystemBase
 			f.Size = ctrl.Size;
 			f.Controls.Add(ctrl);
 			f.Text = "Errors";
-			f.FormClosed += (s, a) => { if (_theAppView.PanelBase.CurrentContextInfo is ErrorsPanelInfo) _theAppView.PanelBase.Previous(); };
+			f.FormClosed += (s, a) => { _theAppView.PanelBase.ScrubStack(typeof(ErrorsPanelInfo)); if (_theAppView.PanelBase.CurrentContextInfo is ErrorsPanelInfo) _theAppView.PanelBase.Previous(); };
 			f.Show(this);
 		}
 

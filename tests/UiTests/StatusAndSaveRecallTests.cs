@@ -183,6 +183,22 @@ namespace UiTests
 			Assert.Equal(amplitude, Menu);
 		}
 
+		/// <summary>Closing the list while another menu is shown leaves that menu, and Return then goes back past the errors menu (issue 29, item 2).</summary>
+		[Fact]
+		public void ShowErrors_ClosedFromAnotherMenu_ReturnSkipsTheErrorsMenu()
+		{
+			IAsyncResult running;
+			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Finish<object>(running);
+			Press(Keys.Control | Keys.Shift | Keys.A);
+			string amplitude = Menu;
+			p.Ui(() => errors.Close());
+			p.Settle();
+			Assert.Equal(amplitude, Menu);
+			Press(Keys.Control | Keys.Shift | Keys.R);
+			Assert.NotEqual("ErrorsPanelInfo", Menu);
+		}
+
 		/// <summary>Clear Error Queue in the errors menu empties the list and the MSG line: the host empties its queue on ErrorEvents.ClearErrors.</summary>
 		[Fact]
 		public void ShowErrors_ClearErrorQueueKey_EmptiesTheListAndTheMessageLine()
