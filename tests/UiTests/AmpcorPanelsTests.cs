@@ -155,6 +155,19 @@ namespace UiTests
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is IOPanelInfo && !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
 		}
 
+		/// <summary>The Right key from Stop Freq (column 2) of the group editor opens Load Correction From.</summary>
+		[Fact]
+		public void GroupEdit_RightKeyFromStopFreq_OpensLoadCorrectionFrom()
+		{
+			OpenGroupEditor();
+			Press("Stop Freq");
+			Assert.Equal(2, p.Ui(() => ((AmpCorGroupTableEditorView)View.CurrentView).TableEditorResult.SelectedColumn));
+			p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First().ProcessKeys(Keys.Right));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
+			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
+		}
+
 		/// <summary>Writes correction points ("frequency,amplitude" lines) to a CSV of that name in the temp folder; returns its path.</summary>
 		private static string WriteCsv(string name, string points)
 		{
@@ -395,6 +408,50 @@ namespace UiTests
 			Assert.Equal(new[] { "1.000000000 GHz;7.00", "2.000000000 GHz;-3.00", ";" }, p.Ui(() => table.m_tableEditorDataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + ";" + r.Cells[1].FormattedValue).ToArray()));
 			p.Ui(() => Panels.Previous());
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
+		}
+
+		/// <summary>
+		/// Front panel keys in the corrections editor follow its menu's rules: Enter with no entry and
+		/// the arrows move the selected cell (Left from column 0 to the last column of the row above,
+		/// not past the first cell), a typed value with Enter lands in its cell, Delete deletes the
+		/// selected point and the curve is drawn without it.
+		/// </summary>
+		[Fact]
+		public void CorrectionsEdit_ArrowDeleteAndEnterKeys_FollowTheEditorsRules()
+		{
+			IListParameter x = ((IListParameterArray)Data["AmpcorX"])[3], y = ((IListParameterArray)Data["AmpcorY"])[3];
+			p.Ui(() =>
+			{
+				((IIntParameter)Data["AmpcorSelected"]).Value = 4;
+				x.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1e9, 2e9, 3e9 });
+				y.Value = new Keysight.Ccl.Api.UI.ListValue(new double[] { 1, 5, 2 });
+			});
+			OpenCorrections();
+			Press("Correction");
+			Press("Edit");
+			Assert.True(p.WaitFor(() => View.CurrentView is CommonTableEditorView && ((Control)View.CurrentView).Visible));
+			TableEditorControl table = InstrumentServiceProvider.GetService<AmpCorForm>().TableResult;
+			Func<Keys[], System.Drawing.Point> keys = ks =>
+			{
+				foreach (Keys k in ks)
+					p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First().ProcessKeys(k));
+				p.Settle();
+				return p.Ui(() => table.SelectedCell);
+			};
+			Assert.Equal(new System.Drawing.Point(0, 0), keys(new[] { Keys.Enter, Keys.Left }));
+			Assert.Equal(new System.Drawing.Point(0, 1), keys(new[] { Keys.Right, Keys.D3, Keys.Enter }));
+			Assert.Equal(new[] { 3.0, 5, 2 }, p.Ui(() => (double[])y.Value.ToArray()));
+			Assert.Equal(new System.Drawing.Point(1, 1), keys(new[] { Keys.Left, Keys.Down }));
+			keys(new[] { Keys.Delete });
+			Assert.Equal(new[] { 1e9, 3e9 }, p.Ui(() => (double[])x.Value.ToArray()));
+			Assert.True(p.WaitFor(() =>
+			{
+				Agilent.SA.Graph.BasicTrace trace = RunningProgram.All((Control)View.CurrentView).OfType<CorrectionGraphControl>().Single().DefaultGraph.Traces[0];
+				return Math.Abs(Enumerable.Range(0, trace.NumValidPoints).Max(i => trace.RawData[i].Y) - 3) < 0.01;
+			}), "the curve still has the deleted point");
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
+			p.Ui(() => ((IBooleanParameterArray)Data["AmpcorState"])[3].Value = false);
 		}
 
 		/// <summary>

@@ -328,6 +328,20 @@ namespace Agilent.SA.Application.Controls
 					break;
 			}
 		}
+
+		/// <summary>
+		/// Keys as the application view hands them: while a table editor's menu is up and no entry is
+		/// being typed, the menu's own ProcessKeys (arrows, Delete, Enter) takes the key first; a key
+		/// it leaves goes on to ProcessKeys. The Enter that ProcessKeys sends itself to end an entry
+		/// before a menu chord does not pass here, so it never moves the editor's cell.
+		/// </summary>
+		void IMeasurementViewContainer.ProcessKeys(Keys e)
+		{
+			SoftPanelInfo info = PanelBase == null || ActiveFunction.InputInProgress() ? null : PanelBase.GetCurrentInformation();
+			System.Reflection.MethodInfo keys = info == null ? null : info.GetType().GetMethod("ProcessKeys", new[] { typeof(Keys) });
+			if (keys == null || !(bool)keys.Invoke(info, new object[] { e }))
+				ProcessKeys(e);
+		}
 		#endregion
 
 		/// <summary>
