@@ -50,6 +50,13 @@ namespace UiTests
 			p.Settle();
 		}
 
+		/// <summary>A front panel key, as the main window hands it to the application view.</summary>
+		private void Press(Keys key)
+		{
+			p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First().ProcessKeys(key));
+			p.Settle();
+		}
+
 		/// <summary>
 		/// The Input/Output front panel key, then More and Corrections.
 		/// </summary>
@@ -137,18 +144,17 @@ namespace UiTests
 		[Fact]
 		public void GroupEdit_ReturnFromLoadCorrectionFrom_ShowsTheEditMenu()
 		{
-			Action back = () => { p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First().ProcessKeys(Keys.Control | Keys.Shift | Keys.R)); p.Settle(); };
 			OpenGroupEditor();
 			Press("Load Correction From");
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
-			back();
-			CorrGroupTableEditPanelInfo edit = Assert.IsType<CorrGroupTableEditPanelInfo>(p.Ui(() => Panels.CurrentContextInfo));
+			Press(Keys.Control | Keys.Shift | Keys.R);
+			Assert.IsType<CorrGroupTableEditPanelInfo>(p.Ui(() => Panels.CurrentContextInfo));
 			Assert.Equal(SoftKeyStates.Selected, p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "Load Correction From").KeyState));
-			p.Ui(() => edit.ProcessKeys(Keys.Left));
-			p.Ui(() => edit.ProcessKeys(Keys.Right));
+			Press(Keys.Left);
+			Press(Keys.Right);
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
-			back();
-			back();
+			Press(Keys.Control | Keys.Shift | Keys.R);
+			Press(Keys.Control | Keys.Shift | Keys.R);
 			Assert.IsType<AmpcorGroupPanel>(p.Ui(() => Panels.CurrentContextInfo));
 			// another front panel key leaves the group's menus
 			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
@@ -162,7 +168,7 @@ namespace UiTests
 			OpenGroupEditor();
 			Press("Stop Freq");
 			Assert.Equal(2, p.Ui(() => ((AmpCorGroupTableEditorView)View.CurrentView).TableEditorResult.SelectedColumn));
-			p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First().ProcessKeys(Keys.Right));
+			Press(Keys.Right);
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 			p.Ui(() => View.ProcessKeys(Keys.Control | Keys.Shift | Keys.O));
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState").Value));
@@ -434,8 +440,7 @@ namespace UiTests
 			Func<Keys[], System.Drawing.Point> keys = ks =>
 			{
 				foreach (Keys k in ks)
-					p.Ui(() => RunningProgram.All(p.Form).OfType<ApplicationView>().First().ProcessKeys(k));
-				p.Settle();
+					Press(k);
 				return p.Ui(() => table.SelectedCell);
 			};
 			Assert.Equal(new System.Drawing.Point(0, 0), keys(new[] { Keys.Enter, Keys.Left }));

@@ -133,13 +133,19 @@ namespace UiTests
 			return p.Ui(() => list.Items.Cast<ListViewItem>().Select(i => new[] { i.SubItems[1].Text, i.SubItems[2].Text, i.SubItems[3].Text }).ToArray());
 		}
 
+		/// <summary>Opens the error list with System > Show Errors; running is the click, still to finish.</summary>
+		private Form OpenErrors(out IAsyncResult running)
+		{
+			return p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+		}
+
 		[Fact]
 		public void ShowErrors_ListsTheErrorsNewestFirst_AndClsClearsThem()
 		{
 			Messages.PostErrorMsg(Err.Overload, "Input overload");
 			Messages.PostErrorMsg(Err.Unlock, "LO unlocked");
 			IAsyncResult running;
-			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = OpenErrors(out running);
 			Assert.Equal("Errors", p.Ui(() => errors.Text));
 			ListView list = ErrorList(errors);
 			Assert.Equal(new[] { new[] { "222", "LO unlocked", "" }, new[] { "221", "Input overload", "" } }, Rows(list));
@@ -156,7 +162,7 @@ namespace UiTests
 		{
 			string before = Menu;
 			IAsyncResult running;
-			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = OpenErrors(out running);
 			Assert.Equal("ErrorsPanelInfo", Menu);
 			Assert.NotNull(Key("Next Page"));
 			p.Ui(() => errors.Close());
@@ -169,7 +175,7 @@ namespace UiTests
 		public void ShowErrors_FromAnotherMenuWhileTheListIsUp_BringsBackItsMenu()
 		{
 			IAsyncResult running;
-			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = OpenErrors(out running);
 			Finish<object>(running);
 			Press(Keys.Control | Keys.Shift | Keys.A);
 			string amplitude = Menu;
@@ -188,7 +194,7 @@ namespace UiTests
 		public void ShowErrors_ClosedFromAnotherMenu_ReturnSkipsTheErrorsMenu()
 		{
 			IAsyncResult running;
-			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = OpenErrors(out running);
 			Finish<object>(running);
 			Press(Keys.Control | Keys.Shift | Keys.A);
 			string amplitude = Menu;
@@ -205,7 +211,7 @@ namespace UiTests
 		{
 			Messages.PostErrorMsg(Err.Overload, "Input overload");
 			IAsyncResult running;
-			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = OpenErrors(out running);
 			ListView list = ErrorList(errors);
 			SystemStatusBar bar = Bar;
 			Assert.Equal(1, p.Ui(() => list.Items.Count));
@@ -222,7 +228,7 @@ namespace UiTests
 		{
 			string before = Menu;
 			IAsyncResult running;
-			Form errors = p.Open(() => { p.MenuItem("System", "Show Errors").PerformClick(); return null; }, out running);
+			Form errors = OpenErrors(out running);
 			Finish<object>(running);
 			ToolStripMenuItem showErrors = p.MenuItem("System", "Show Errors");
 			p.Ui(() => showErrors.PerformClick());
