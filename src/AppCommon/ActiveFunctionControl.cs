@@ -199,6 +199,7 @@ namespace Agilent.SA.AppCommon
                     // SelectedObject's setter empties _customText, so it is written again after
                     // the selection is cleared.
                     SelectedObject = null;
+                    _customText = value;
                 }
                 DoInvalidate();
             }
@@ -866,8 +867,9 @@ namespace Agilent.SA.AppCommon
                     data = _selectedParameter.FormattedValue;
                     try
                     {
-                        // Subscribing here while already subscribed from the selection setter adds
-                        // the handler twice, so each change is handled twice.
+                        // Any subscription made by the selection setter is removed first, so the
+                        // handler is attached only once.
+                        _selectedParameter.FormattedValueChanged -= OnFormattedValueChanged;
                         _selectedParameter.FormattedValueChanged += OnFormattedValueChanged;
                     }
                     catch (NullReferenceException)
