@@ -282,11 +282,9 @@ namespace Agilent.SA.AppCommon
                             case BinaryRotaryFunctionStyle.OneLabelOneSupplementalBinary:
                                 if (null != SelectedEnumParameter)
                                 {
-                                    // With an enum bound, the binary styles flip the highlighted
-                                    // side instead of reading the value, so the display can be out
-                                    // of step if an event is missed or repeated.
-                                    int index = (0 == RotarySelected) ? 1 : 0;
-                                    RotarySelected = index;
+                                    // With an enum bound, the binary styles take the highlighted
+                                    // side from the member order of the cached value.
+                                    RotarySelected = ToggleValue(RotarySelected + 1, false) - 1;
                                 }
                                 else if (null != SelectedBooleanParameter)
                                 {
