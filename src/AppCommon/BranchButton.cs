@@ -250,6 +250,7 @@ namespace Agilent.SA.AppCommon
                 {
                     case BranchStyle.OneLabelOneSupplemental:
                     case BranchStyle.OneLabelTwoSupplemental:
+                    case BranchStyle.TwoLabelsOneSupplemental:
                         // Any other style leaves the label texts unchanged and only repaints.
                         SupplementalText = EnumValue.ToString();
                         break;
@@ -265,6 +266,7 @@ namespace Agilent.SA.AppCommon
                 {
                     case BranchStyle.OneLabelOneSupplemental:
                     case BranchStyle.OneLabelTwoSupplemental:
+                    case BranchStyle.TwoLabelsOneSupplemental:
                         SupplementalText = DataText;
                         break;
                     case BranchStyle.OneLabelOneIndirectPB:
