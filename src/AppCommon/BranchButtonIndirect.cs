@@ -25,10 +25,21 @@ namespace Agilent.SA.AppCommon
             get { return _indirectText2; }
             set
             {
+                string oldText2 = _indirectText2;
                 _indirectText2 = value;
                 // Brackets are stripped so the text can be rebuilt without nesting them; for
                 // example, "[A]" with second text B becomes "[A, B]".
-                string curBodyText = IndirectText.Replace("[", "").Replace("]", "");
+                string curBodyText = (IndirectText ?? string.Empty).Replace("[", "").Replace("]", "");
+
+                // A second value already shown is dropped so that it is replaced, not appended to.
+                if (!string.IsNullOrEmpty(oldText2) && curBodyText.EndsWith(oldText2))
+                {
+                    string head = curBodyText.Substring(0, curBodyText.Length - oldText2.Length).TrimEnd();
+                    if (head.EndsWith(","))
+                    {
+                        curBodyText = head.Substring(0, head.Length - 1);
+                    }
+                }
 
                 // An empty IndirectText stays empty, and only the stored second text changes.
                 if (0 != curBodyText.Length)
