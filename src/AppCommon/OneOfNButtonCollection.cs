@@ -225,12 +225,12 @@ namespace Agilent.SA.AppCommon
         {
             foreach( SoftKey skey in this )
             {
-                if( skey != null )
+                if( skey != null && skey.ButtonData != null )
                 {
-                    // Enum values compare by reference while int, bool and string values are
+                    // Enum values compare by value while int, bool and string values are
                     // unboxed; a key whose ButtonData has another type throws InvalidCastException
                     // when that parameter is bound.
-                    if( _enumParam != null && skey.ButtonData == _enumParam.Value ||
+                    if( _enumParam != null && object.Equals(skey.ButtonData, _enumParam.Value) ||
                         _intParam != null && (int)skey.ButtonData == _intParam.Value ||
                         _boolParam != null && (bool)skey.ButtonData == _boolParam.Value ||
                         _stringParam != null && (string)skey.ButtonData == _stringParam.Value )
