@@ -1147,7 +1147,7 @@ namespace Agilent.SA.AppCommon
                             xPos = xPos - testSize.Width;
                             if (subs.Length > 2 && subs[2] != null)
                             {
-                                var test2Size = g.MeasureString(subs[1], RegularSuperscriptFont);
+                                var test2Size = g.MeasureString(subs[2], RegularFont);
                                 xPos = xPos - test2Size.Width;
                             }
                             yPos = Height * 3 / 4.0f - _halfRegHt;
