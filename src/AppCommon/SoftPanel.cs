@@ -181,6 +181,10 @@ namespace Agilent.SA.AppCommon
 				}
 				set
 				{
+					if (m_activeFunctionCtl != null)
+					{
+						m_activeFunctionCtl.InputComplete -= OnActiveFunctionInputComplete;
+					}
 					m_activeFunctionCtl = value;
 					if (m_activeFunctionCtl != null)
 					{
