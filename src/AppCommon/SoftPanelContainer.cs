@@ -469,12 +469,16 @@ namespace Agilent.SA.AppCommon
             // Must be computed before PushCurrentPanel and activation, which can change the
             // current info.
             bool bsamepanel = IsSamePanel(activeinfo);
+            int stackCount = m_ContextStack.Count;
+            SoftPanelInfo previousInfo = m_CurrentContextInfo;
+            bool deactivated = false;
             SuspendLayout();
             CommonSoftPanel commpanel = m_CurrentContext as CommonSoftPanel;
             if (commpanel != null && commpanel.CurrentSoftPanelInfo != null)
             {
                 PushCurrentPanel(activeinfo);
                 commpanel.SetInActive();
+                deactivated = true;
                 if (bsamepanel)
                 {
                     if (activeinfo.Page != commpanel.CurrentSoftPanelInfo.CurrentPage)
@@ -490,7 +494,13 @@ namespace Agilent.SA.AppCommon
                 SoftPanelInfo info = CreateSoftPanelInfo(activeinfo);
                 if (info == null)
                 {
-                    // Returns while layout is still suspended; the panel is not shown.
+                    // The panel is not shown; the history entry and deactivation made above are undone.
+                    if (m_ContextStack.Count > stackCount)
+                        m_ContextStack.Pop();
+                    m_CurrentContextInfo = previousInfo;
+                    if (deactivated && m_CurrentContext != null)
+                        m_CurrentContext.SetActive();
+                    ResumeLayout();
                     return;
                 }
                 commpanel.ParentControl = this;
@@ -774,6 +784,7 @@ namespace Agilent.SA.AppCommon
 
 			SuspendLayout();
 
+			SoftPanelInfo previousInfo = m_CurrentContextInfo;
 			object previouspanel = m_ContextStack.Pop();
 			SoftPanel previousSoftPanel;
             if (previouspanel is SoftPanelActivationInfo)
@@ -784,7 +795,13 @@ namespace Agilent.SA.AppCommon
             else
                 previousSoftPanel = previouspanel as SoftPanel;
             if (previousSoftPanel == null)
+            {
+                m_ContextStack.Push(previouspanel);
+                m_CurrentContextInfo = previousInfo;
+                if (m_CurrentContext != null) m_CurrentContext.SetActive();
+                ResumeLayout();
                 return;
+            }
 
 			previousSoftPanel.ParentControl = this;
 			if (m_CurrentContext != null)
