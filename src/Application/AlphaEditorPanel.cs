@@ -445,6 +445,9 @@ namespace Agilent.SA.Application
 				if (_measView != null)
 					_measView.HideEditor();
 			}
+			// Cleared after the cancel is reported: a listener that disposes the panel in its
+			// handler still has Dispose take it back out of the history.
+			m_showInProcess = false;
 			// Removing the handler here keeps a later inactive notice from raising a second
 			// cancel.
 			InActiveContext -= new EventHandler(OnInActiveContext);
