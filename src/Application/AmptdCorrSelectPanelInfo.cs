@@ -79,7 +79,10 @@ namespace Agilent.SA.Application
             // are recomputed.
             this.ActiveContext = (object sender, EventArgs e) =>
             {
-                this.OnMpaReadyParamValueChanged(this, EventArgs.Empty);
+                if (this._mpaReadyParm != null)
+                {
+                    this.OnMpaReadyParamValueChanged(this, EventArgs.Empty);
+                }
                 this.UpdateKeys();
             };
         }
@@ -219,8 +222,11 @@ namespace Agilent.SA.Application
             m_MPAdapterCorrBranchBtn.Name = "_mpa_correction" + 9.ToString();
             m_MPAdapterCorrBranchBtn.ButtonStyle = BranchStyle.TwoLabels;
             m_MPAdapterCorrBranchBtn.LabelText1 = "Multiport Adptr";
-            // _mpaCorrParm is dereferenced here without a null check, unlike in the constructor.
-            m_MPAdapterCorrBranchBtn.LabelText2 = "Correction " + this._mpaCorrParm.Value.ToString();
+            // _mpaCorrParm is optional, so the second label is set only when it was passed in.
+            if (this._mpaCorrParm != null)
+            {
+                m_MPAdapterCorrBranchBtn.LabelText2 = "Correction " + this._mpaCorrParm.Value.ToString();
+            }
             // Branches to the adapter's own correction panel, which is given the adapter
             // correction parameter.
             m_MPAdapterCorrBranchBtn.BranchContext = new Application.SoftPanelActivationInfo(typeof(Agilent.SA.Application.MPAdapterAmptdCorrSelectPanelInfo), m_data, this._mpaCorrParm);
