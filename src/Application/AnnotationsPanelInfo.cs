@@ -54,6 +54,7 @@ namespace Agilent.SA.Application
 			if (_allAnnotationsState != null)
 			{
 				_allAnnotationsState.AfterValueChanged += OnAllAnnotationsStateValueChanged;
+				SetKeyStates();
 			}
 			base.ConnectEvents();
 		}
