@@ -315,23 +315,26 @@ namespace Agilent.SA.Application.BbiqGuidedCal
 
 		private void CalStep_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Calls the click handler directly, so the key still fires the event when Next is
-			// disabled, as during PerformingStep.
+			// Calls the click handler directly, but only while the matching button is enabled,
+			// so keys do nothing during PerformingStep.
 			if(e.KeyChar == '\r') // "next" step
 			{
-				NextButton_Click(sender, System.EventArgs.Empty);
+				if(NextButton.Enabled)
+					NextButton_Click(sender, System.EventArgs.Empty);
 				e.Handled = true;
 			}
 			else if(e.KeyChar == (char) 8) // backspace char
 			{
-				BackButton_Click(sender, System.EventArgs.Empty);
+				if(BackButton.Enabled)
+					BackButton_Click(sender, System.EventArgs.Empty);
 				e.Handled = true;
 			}
 			else if(e.KeyChar == (char) 27) // esc char
 			{
 				// Routes through the click handler so Esc gets the same expired-calibration
 				// confirmation as the Exit button.
-				ExitButton_Click(sender, System.EventArgs.Empty);
+				if(ExitButton.Enabled)
+					ExitButton_Click(sender, System.EventArgs.Empty);
 				e.Handled = true;
 			}
 		}
