@@ -75,8 +75,7 @@ namespace Agilent.SA.Application.BbiqGuidedCal
 			InstInterfaces.ISystemDataService isd = InstInterfaces.InstrumentServiceProvider.GetService<InstInterfaces.ISystemDataService>();
 
 			// This is null when the data service has no parameter of this name or the entry is not
-			// a double parameter. The event wiring checks for null, but the value handler casts it
-			// without any check.
+			// a double parameter. The event wiring and the value handler both check for null.
 			_isolationCalDateTime = isd["BBIQ CalTime Isolation"] as IDoubleParameter;
 
 			InitializeAdditionalParameters( isd );
@@ -239,6 +238,8 @@ namespace Agilent.SA.Application.BbiqGuidedCal
 		{
 			// The parameter stores the time as a double, and IoUtils turns it into a DateTime. The
 			// UI refresh is skipped when the value has not changed.
+			if (_isolationCalDateTime == null)
+				return;
 			System.DateTime calTime = IoUtils.ConvertCalTime(((IParameter<double>)_isolationCalDateTime).Value);
 			if (calTime != _lastIsolationCalTime)
 			{
