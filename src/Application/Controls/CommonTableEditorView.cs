@@ -89,7 +89,7 @@ namespace Agilent.SA.Application.Controls
                 {
                     if (measResultControls[i] == resultControl)
                     {
-                        base.CurrentWindow = measResultControls[i];
+                        base.CurrentWindow = m_dockedControl[i] ? _dockedResultHolders[i] : measResultControls[i];
                         break;
                     }
                 }
