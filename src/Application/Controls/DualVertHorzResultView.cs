@@ -68,9 +68,10 @@ namespace Agilent.SA.Application.Controls
 					_leftView.Clear();
 					_leftResult.Dock = DockStyle.Fill;
 					_leftView.Controls.Add(_leftResult);
-					// This cast throws if the value is not a ResultControl, even though the
-					// as-cast below allows for that case.
-					_leftView.ResultName = ((ResultControl)_leftResult).ResultName;
+					// The name is copied only when the value is a ResultControl, as the
+					// as-cast below also allows for other controls.
+					if(_leftResult is ResultControl)
+						_leftView.ResultName = ((ResultControl)_leftResult).ResultName;
 					this.ResumeLayout();
 
 					ResultControl res =  value as ResultControl;
@@ -96,7 +97,8 @@ namespace Agilent.SA.Application.Controls
 					_rightView.Clear();
 					_rightResult.Dock = DockStyle.Fill;
 					_rightView.Controls.Add(_rightResult);
-					_rightView.ResultName = ((ResultControl)_rightResult).ResultName;
+					if(_rightResult is ResultControl)
+						_rightView.ResultName = ((ResultControl)_rightResult).ResultName;
 					this.ResumeLayout();
 
 					ResultControl res =  value as ResultControl;
@@ -122,8 +124,9 @@ namespace Agilent.SA.Application.Controls
 					_bottomView.Clear();
 					_bottomResult.Dock = DockStyle.Fill;
 					_bottomView.Controls.Add(_bottomResult);
-					// This cast throws if the value is not a ResultControl.
-					_bottomView.ResultName = ((ResultControl)_bottomResult).ResultName;
+					// The name is copied only when the value is a ResultControl.
+					if(_bottomResult is ResultControl)
+						_bottomView.ResultName = ((ResultControl)_bottomResult).ResultName;
 					this.ResumeLayout();
 
 					ResultControl res =  value as ResultControl;
