@@ -48,10 +48,10 @@ namespace Agilent.SA.Application.Controls
 
 		protected override void InitializeEvents()
 		{
-			if(_leftResult != null)
+			if(_leftResult is ResultControl)
 				((ResultControl)_leftResult).ConnectEvents();
 
-			if(_rightResult != null)
+			if(_rightResult is ResultControl)
 				((ResultControl)_rightResult).ConnectEvents();
 
 			base.InitializeEvents();
@@ -63,10 +63,10 @@ namespace Agilent.SA.Application.Controls
 		/// </summary>
 		protected override void UnInitializeEvents()
 		{
-			if(_leftResult != null)
+			if(_leftResult is ResultControl)
 				((ResultControl)_leftResult).DisconnectEvents();
 
-			if(_rightResult != null)
+			if(_rightResult is ResultControl)
 				((ResultControl)_rightResult).DisconnectEvents();
 
 			base.UnInitializeEvents();
@@ -86,8 +86,9 @@ namespace Agilent.SA.Application.Controls
 					_leftView.Clear();
 					_leftResult.Dock = DockStyle.Fill;
 					_leftView.Controls.Add(_leftResult);
-					// This cast throws if the value is not a ResultControl.
-					_leftView.ResultName = ((ResultControl)_leftResult).ResultName;
+					// The name is taken only when the value is a ResultControl.
+					if(_leftResult is ResultControl)
+						_leftView.ResultName = ((ResultControl)_leftResult).ResultName;
 					this.ResumeLayout();
 
 					ResultControl res =  value as ResultControl;
@@ -113,7 +114,8 @@ namespace Agilent.SA.Application.Controls
 					_rightView.Clear();
 					_rightResult.Dock = DockStyle.Fill;
 					_rightView.Controls.Add(_rightResult);
-					_rightView.ResultName = ((ResultControl)_rightResult).ResultName;
+					if(_rightResult is ResultControl)
+						_rightView.ResultName = ((ResultControl)_rightResult).ResultName;
 					this.ResumeLayout();
 
 				}
