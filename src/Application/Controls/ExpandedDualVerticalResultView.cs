@@ -117,7 +117,7 @@ namespace Agilent.SA.Application.Controls
 					_leftView.Controls.Add(_leftResult);
 
 					// Force the Window's Name to be that of the Result.
-					_leftView.ResultName = ((ResultControl)_leftResult).ResultName;
+					if (_leftResult is ResultControl) _leftView.ResultName = ((ResultControl)_leftResult).ResultName;
 
 					ResumeLayout();
 					ResultControl rc = value as ResultControl;
@@ -148,7 +148,7 @@ namespace Agilent.SA.Application.Controls
 					_rightView.Controls.Add(_rightResult);
 
 					// Force the Window's Name to be that of the Result.
-					_rightView.ResultName = ((ResultControl)_rightResult).ResultName;
+					if (_rightResult is ResultControl) _rightView.ResultName = ((ResultControl)_rightResult).ResultName;
 
 					ResumeLayout();
 					ResultControl rc = value as ResultControl;
@@ -181,7 +181,7 @@ namespace Agilent.SA.Application.Controls
 					_bottomView.Controls.Add(_bottomResult);
 
 					// Force the Window's Name to be that of the Result.
-					_bottomView.ResultName = ((ResultControl)_bottomResult).ResultName;
+					if (_bottomResult is ResultControl) _bottomView.ResultName = ((ResultControl)_bottomResult).ResultName;
 
 					ResumeLayout();
 					ResultControl rc = value as ResultControl;
