@@ -197,8 +197,8 @@ namespace Agilent.SA.Application.Controls
 				_dockingManager.SetControlSize(_subView, new Size(resultWidth, subWindowHeight));
 				_dockingManager.SetControlSize(_mainView, new Size(resultWidth, mainHeight));
 
-				// This goes through the override below, so it only moves focus when the additional
-				// pane is shown or the main pane is current.
+				// This goes through the override below, so when the additional pane is hidden
+				// focus returns to the main pane.
 				DoNextWindow();
             }
 		}
@@ -305,9 +305,13 @@ namespace Agilent.SA.Application.Controls
 		protected override void DoNextWindow()
 		{
 			// Allow change when the additional graph is visible
-			if (m_additionalWindowEnable || CurrentWindow == _mainResult)
+			if (m_additionalWindowEnable)
 			{
 				base.DoNextWindow();
+			}
+			else
+			{
+				CurrentWindow = _mainView;
 			}
 		}
 
