@@ -1616,7 +1616,7 @@ namespace Agilent.SA.Application.Controls
             // keeps the badge's own black or white fill from DrawCellAB intact. A grid cell
             // holding the same string as the badge is therefore drawn over whatever is already
             // there.
-            if (text.GetHashCode() != _cellAB.GetHashCode())
+            if (_cellAB == null || text.GetHashCode() != _cellAB.GetHashCode())
             {
                 using (SolidBrush bkBrush = this.BackBrush)
                 {
@@ -1890,8 +1890,10 @@ namespace Agilent.SA.Application.Controls
             // The caches are read once here and afterwards changed only by the change handlers.
             // Paint never reads the live parameters, so the value on another thread is never
             // touched during a paint.
-            _displayThemeCache = _displayTheme.Value;
-            _displayEnableCache = _displayEnable.Value;
+            if (_displayTheme != null)
+                _displayThemeCache = _displayTheme.Value;
+            if (_displayEnable != null)
+                _displayEnableCache = _displayEnable.Value;
         }
 
         protected virtual void OnDisplayValueChanged(object sender, EventArgs e)
