@@ -159,6 +159,8 @@ namespace Agilent.SA.Application.Controls
         {
             ControlsHelper.SafeBeginInvoke(this, () =>
                 {
+                    if (_parameter == null)
+                        return;
                     Enabled = _parameter.Enabled;
                 });
         }
@@ -167,6 +169,8 @@ namespace Agilent.SA.Application.Controls
         {
             ControlsHelper.SafeBeginInvoke(this, () =>
                 {
+                    if (_parameter == null)
+                        return;
                     UpdateParameterString();
                     Text = _stringBuilder.ToString();
                 });
