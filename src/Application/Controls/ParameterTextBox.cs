@@ -95,6 +95,10 @@ namespace Agilent.SA.Application.Controls
         {
             ControlsHelper.SafeBeginInvoke(this, ()=>
             {
+                if (_parameter == null)
+                {
+                    return;
+                }
                 Enabled = _parameter.Enabled;
             });
         }
@@ -103,10 +107,12 @@ namespace Agilent.SA.Application.Controls
         {
             ControlsHelper.SafeBeginInvoke(this, () =>
             {
+                if (_parameter == null)
+                {
+                    return;
+                }
                 UpdateParameterString();
                 Text = _updatedParameterText;
-                // Takes focus on every value update, as ParameterComboBox does.
-                Focus();
             });
         }
     }
