@@ -77,6 +77,7 @@ namespace Agilent.SA.Application.Controls
                             }
 
                             _popupForm.SetText(_message);
+                            _popupForm.Visible = true;
                         }
                         
                     }));
@@ -342,7 +343,10 @@ namespace Agilent.SA.Application.Controls
                 {
                     _popupForm.BeginInvoke(new Action(() =>
                     {
-                        _popupForm.Update();
+                        if (_popupForm != null)
+                        {
+                            _popupForm.Update();
+                        }
                     }));
                     return;
                 }
