@@ -75,6 +75,7 @@ namespace Agilent.SA.Application.Controls
 
             // The designer list is replaced so that each item's index equals its Themes value;
             // SetTheme and OnThemeComboChanged convert between the two by casting.
+            var currentTheme = _themeParam != null ? _themeParam.Value : default(Themes);
             _comboTheme.Items.Clear();
             // Items.Insert throws if the index is greater than the current item count, so these
             // inserts must run in ascending order of their Themes values.
@@ -83,7 +84,14 @@ namespace Agilent.SA.Application.Controls
             _comboTheme.Items.Insert((int)Themes.Mono, SoftpanelResources.ThreeDMonochrome);
             _comboTheme.Items.Insert((int)Themes.FlatBW, SoftpanelResources.FlatMonochrome);
 
-            _comboTheme.SelectedIndex = 0;
+            if (_themeParam != null)
+            {
+                SetTheme(currentTheme);
+            }
+            else
+            {
+                _comboTheme.SelectedIndex = 0;
+            }
 
             // Each handler is called directly to copy the current parameter value into its
             // control. Setting a control also raises its change event, which writes the same value
