@@ -503,7 +503,7 @@ namespace Agilent.SA.Application.Controls
 			Browsable(true),
 			Category("Custom"),
 			Description("This value is used by the parent control for next window traversal"),
-			DefaultValue(0)
+			DefaultValue(1)
 		]
 		public virtual int NextWindowOrder
 		{
