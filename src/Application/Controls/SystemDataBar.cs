@@ -229,16 +229,17 @@ namespace Agilent.SA.Application.Controls
 				m_bbiqInput             = dataService["BBIQ SignalInput"] as IEnumParameter;
 				m_rfPreselState = dataService["EMIPreselectorState"] as IBooleanParameter;
 
-				// Only m_inputPort is checked. The three other input parameters are assumed to
-				// exist whenever it does.
+				// Only m_inputPort and m_bbiqInput are checked. The RF signal input and RF input
+				// port parameters are assumed to exist whenever the input port does.
 				if (m_inputPort != null)   
 				{
 					m_inputPort.AfterValueChanged     += OnInputPortChanged;
 					m_rfSignalInput.AfterValueChanged += OnInputPortChanged;
 					m_rfInputPort.AfterValueChanged   += OnInputPortChanged;
-					m_bbiqInput.AfterValueChanged   += OnInputPortChanged;
+					if (m_bbiqInput != null)
+						m_bbiqInput.AfterValueChanged   += OnInputPortChanged;
 				}
-				if (m_rfPreselState != null)
+				if (m_inputPort != null && m_rfPreselState != null)
 				{
 					m_rfPreselState.AfterValueChanged += OnInputPortChanged;
 				}
@@ -330,7 +331,8 @@ namespace Agilent.SA.Application.Controls
 				// exist. These calls run asynchronously through SafeBeginInvoke.
 				OnImpedanceChanged(m_impedance, EventArgs.Empty);
 				OnPortImpedanceChanged(m_bbiqInputImpedanceQ, EventArgs.Empty);
-				OnInputPortChanged(this, EventArgs.Empty);
+				if (m_inputPort != null)
+					OnInputPortChanged(this, EventArgs.Empty);
 
 
 				m_allCorrections = dataService["AmpcorApplyCorrections"] as IBooleanParameter;
@@ -410,7 +412,8 @@ namespace Agilent.SA.Application.Controls
 				}
 				// Called with null arguments to seed the preamp cell. The handler reads
 				// m_UsbPreampConnected without a null check, so it needs that parameter to exist.
-				OnUsbPreampConnectedChanged(null, null);
+				if (m_UsbPreampConnected != null)
+					OnUsbPreampConnectedChanged(null, null);
 
 				_localeParameter = dataService.DataDictionary["Locale"] as IStringParameter;
 				if (_localeParameter != null)
@@ -418,9 +421,13 @@ namespace Agilent.SA.Application.Controls
 					_localeParameter.AfterValueChanged += OnLocaleChanged;
 				}
 
-				// Read last and never updated, so AutoAlignText calls made earlier in BindData
-				// still see false and clear the align text.
+				// Read last and never updated, so the align text is rebuilt here once the
+				// platform value is known.
 				this.m_autoAlignAvailable = (bool)platformDB["TimeTempAutoAlignAvailable"];
+				if (m_autoAlignParam != null)
+				{
+					AutoAlignText((AutoAlignType)m_autoAlignParam.Value);
+				}
 			}
 		}
 		
