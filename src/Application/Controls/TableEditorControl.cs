@@ -479,14 +479,14 @@ namespace Agilent.SA.Application.Controls
                 {
                     foreach (IListParameter param in m_dataSource)
                     {
-                        param.ValueChanged -= DataSource_ValueChanged;
+                        param.AfterValueChanged -= DataSource_ValueChanged;
                     }
                 }
                 if (m_editParameter != null)
                 {
                     foreach (INumericParameter param1 in m_editParameter)
                     {
-                        param1.ValueChanged -= EditParameter_ValueChanged;
+                        param1.AfterValueChanged -= EditParameter_ValueChanged;
                     }
                 }
             }
@@ -1023,7 +1023,7 @@ namespace Agilent.SA.Application.Controls
                     NumberOfColumns = columns;
                     AllowDuplicateEntries = duplicates;
 
-                    BindDataSource(dataSource1, dataSource2);
+                    BindDataSource(new IListParameter[] { dataSource1, dataSource2 }.Take(columns).ToArray());
                     RefreshDataGrid();
                 }
                 else
