@@ -920,7 +920,7 @@ namespace Agilent.SA.Application.Controls
         }
         /// <summary>
         /// Converts a stored dBm value into the parameter's display unit, then formats it. Values
-        /// for time and frequency parameters are scaled to an engineering prefix.
+        /// for time and frequency parameters in hertz are scaled to an engineering prefix.
         /// </summary>
         static string BaseToString(INumericParameter p, double value)
         {
@@ -957,7 +957,7 @@ namespace Agilent.SA.Application.Controls
                     }
                 }
             }
-            if (p is ITimeFreqParameter)
+            if (p is ITimeFreqParameter && (p as ITimeFreqParameter).InternalUnit == TimeFrequencyUnit.Hz)
             {
                 string s = DoubleToFrequencyString(value, true, 5);
                 s += " " + FreqUnitString(value);
