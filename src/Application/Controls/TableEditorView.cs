@@ -98,8 +98,8 @@ namespace Agilent.SA.Application.Controls
         {
             // Only the graph is detached; the right window itself stays, and repaints stop until
             // AddDataDisplay runs again.
-            if (m_measGraph != null && RightResult != null)
-                RightResult.Controls.Remove(m_measGraph);
+            if (m_measGraph != null && RightResult != null && m_measGraph.Parent != null)
+                m_measGraph.Parent.Controls.Remove(m_measGraph);
             m_activeView = false;
         }
         #endregion // Public Methods
