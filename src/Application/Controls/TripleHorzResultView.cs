@@ -93,9 +93,9 @@ namespace Agilent.SA.Application.Controls
 					_topView.Clear();
 					_topResult.Dock = DockStyle.Fill;
 					_topView.Controls.Add(_topResult);
-                    // The cast throws if the control is not a ResultControl, even though the check
+                    // The name is copied only when the control is a ResultControl, as the check
                     // below allows other controls.
-                    _topView.ResultName = ((ResultControl)_topResult).ResultName;
+                    if (_topResult is ResultControl) _topView.ResultName = ((ResultControl)_topResult).ResultName;
 
 				    ResumeLayout();
 
@@ -131,7 +131,7 @@ namespace Agilent.SA.Application.Controls
                     _centerView.Clear();
                     _centerResult.Dock = DockStyle.Fill;
                     _centerView.Controls.Add(_centerResult);
-                    _centerView.ResultName = ((ResultControl)_centerResult).ResultName;
+                    if (_centerResult is ResultControl) _centerView.ResultName = ((ResultControl)_centerResult).ResultName;
 
                     ResumeLayout();
 
@@ -165,7 +165,7 @@ namespace Agilent.SA.Application.Controls
                     _bottomView.Clear();
                     _bottomResult.Dock = DockStyle.Fill;
                     _bottomView.Controls.Add(_bottomResult);
-                    _bottomView.ResultName = ((ResultControl)_bottomResult).ResultName;
+                    if (_bottomResult is ResultControl) _bottomView.ResultName = ((ResultControl)_bottomResult).ResultName;
 
                     ResumeLayout();
 
