@@ -154,7 +154,7 @@ namespace Agilent.SA.Application
         private void UpdateSoftKeyEnabledState()
         {
             // While the external mixer reports ready, Harmonic and LO Doubler cannot be edited;
-            // otherwise both are enabled.
+            // otherwise Harmonic is enabled and LO Doubler follows the doubler rule.
             if (m_externalMixerReady.Value)
             {
                 m_Harmonic.Enabled = false;
@@ -163,7 +163,7 @@ namespace Agilent.SA.Application
             else
             {
                 m_Harmonic.Enabled = true;
-                m_LODoubler.Enabled = true;
+                UpdateLoDoublerSoftKeyEnabledState();
             }
         }
 
