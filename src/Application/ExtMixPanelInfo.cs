@@ -107,6 +107,9 @@ namespace Agilent.SA.Application
             // Pressing the disabled Mixer Path key posts an error message instead of doing nothing
             // silently.
             m_MixerPath.DisabledClick += m_mixerPathDisabledClick;
+            m_extMixBand.AfterValueChanged += m_extMixBandAfterValueChanged;
+            m_externalMixerReady.AfterValueChanged += m_externalMixerReadyAfterValueChanged;
+            UpdateMixerPathEnabledState();
         }
 
         protected override void DisconnectEvents()
@@ -117,6 +120,8 @@ namespace Agilent.SA.Application
             IEnumParameter mixer = _dataDictionary.SafeGet<IEnumParameter>("ExtMixBand");
             mixer.AfterValueChanged -= UpdateExtMixSetup;
             m_MixerPath.DisabledClick -= m_mixerPathDisabledClick;
+            m_extMixBand.AfterValueChanged -= m_extMixBandAfterValueChanged;
+            m_externalMixerReady.AfterValueChanged -= m_externalMixerReadyAfterValueChanged;
         }
 
         private void MixerPath_DisabledClick(object sender, EventArgs e)
