@@ -73,7 +73,7 @@ namespace Agilent.SA.Application
                 m_measView = (MeasurementViewContainer)args[0];                
             }
 
-            if (args.Length >= 2)
+            if (args.Length >= 2 && args[1] != null)
             {
                 m_corKeystate = (Types.KeyState)args[1];
             }
@@ -623,7 +623,7 @@ namespace Agilent.SA.Application
             }
             else
             {
-                DcRf = (rfCouplingParam.Value).ToString();
+                DcRf = rfCouplingParam == null ? "" : (rfCouplingParam.Value).ToString();
             }
 
             // Both parameters are needed for the text. When either is missing the label keeps its
