@@ -294,7 +294,7 @@ namespace Agilent.SA.Application
 		private void ChangeQSetupReadback()
 		{
 			// When the parameter is missing, the Q key falls back to a plain one-label style.
-			if (_qSameAsIParameter != null && _qSameAsIParameter.Value == OnOffValue.Off)
+			if (_qSameAsIParameter != null && _qSameAsIParameter.Value == OnOffValue.On)
 			{
 				_qSetup.ButtonStyle = BranchStyle.OneLabelOneSupplemental;
 				_qSetup.SetMultilineSupplemental(SoftpanelResources.QSameasIWIthBrackets);
