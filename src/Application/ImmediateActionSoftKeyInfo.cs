@@ -231,8 +231,6 @@ namespace Agilent.SA.Application
 						ButtonStyle = ImmediateActionStyle.TwoLabelsOneSupplemental;
 						break;
 				}
-				// Any label count of two ends as TwoLabels, whatever the switch above chose.
-				ButtonStyle = ImmediateActionStyle.TwoLabels;
 			}
 			if (labelCount == 3)
 			{
