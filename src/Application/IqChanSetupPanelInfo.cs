@@ -285,10 +285,10 @@ namespace Agilent.SA.Application
                 isIQSameParams = m_qSameAsIParameter.Value == OnOffValue.Off;
 
             // if in Q Same As I mode or the input config has been set by with a probe
-            m_inputConfigButton.Enabled = (isIQSameParams && !m_inputConfigSetByProbe.Value);
+            m_inputConfigButton.Enabled = (isIQSameParams && (m_inputConfigSetByProbe == null || !m_inputConfigSetByProbe.Value));
 
             // if in Q Same As I mode or the input Z has been set by with a probe
-            m_inputImpedanceButton.Enabled = (isIQSameParams && !m_inputZSetByProbe.Value);
+            m_inputImpedanceButton.Enabled = (isIQSameParams && (m_inputZSetByProbe == null || !m_inputZSetByProbe.Value));
 
             if (null != SoftPanel)
                 SoftPanel.Invalidate();
