@@ -227,9 +227,9 @@ namespace Agilent.SA.Application
                 _numButtons--;
             }
 
-            // More is needed when there are over seven events, or on any later page so that paging
-            // can continue. It takes one slot.
-            if (eventNames.Length > 7 || this != _firstLanTriggerPanel)
+            // More is needed when the events outnumber the slots left, or on any later page so that
+            // paging can continue. It takes one slot.
+            if (eventNames.Length > _numButtons || this != _firstLanTriggerPanel)
             {
                 _numButtons--;
                 if (_more == null)
