@@ -41,6 +41,10 @@ namespace Agilent.SA.Application
         private HppCclUtil.Delegate _deleteAllDelegate;
         private Types.KeyState m_antennaKeyState;
         private Types.KeyState m_xScaleAxisKeyState;
+        private IBooleanParameter _tableEditorState;
+        private AdvancedTableEditorView _tableEditorView;
+        private IListParameterArray _tableEditorDataX;
+        private IListParameterArray _tableEditorDataY;
 
         /// <summary>
         /// args[0] is the measurement view and is passed on to the properties panel. args[1] and
@@ -83,8 +87,8 @@ namespace Agilent.SA.Application
         }
 
         /// <summary>
-        /// Builds the select, on/off, properties, edit and delete keys. Several of them are bound
-        /// to the correction set selected at construction time.
+        /// Builds the select, on/off, properties, edit and delete keys. The on/off and edit keys
+        /// follow the selected correction set.
         /// </summary>
         private void InitializePanel1(IDataDictionary data, MeasurementViewContainer measView)
         {
@@ -159,10 +163,14 @@ namespace Agilent.SA.Application
             }
             IListParameterArray tableEditorDataX = data.SafeGet<IListParameterArray>("MPAdapterAmpcorX");
             IListParameterArray tableEditorDataY = data.SafeGet<IListParameterArray>("MPAdapterAmpcorY");
-            // The edit panel's ID and its X/Y parameter names come from the selection at
-            // construction. Unlike the on/off key, they are not updated on a later selection
+            // The edit panel's ID and its X/Y parameter names come from the current selection.
+            // Like the on/off key, they are updated in OnSelectedCsetChanged on a later selection
             // change. For example, index 2 gives the ID "Edit Corr 3".
             string tableEditorID = "Edit Corr " + (index + 1);
+            _tableEditorState = tableEditorState;
+            _tableEditorView = tableEditorView;
+            _tableEditorDataX = tableEditorDataX;
+            _tableEditorDataY = tableEditorDataY;
 
             _editBtn = SoftKeyInfoFactory.CreateInstance(_editBtn);
             _editBtn.ButtonStyle = BranchStyle.OneLabel;
@@ -278,6 +286,12 @@ namespace Agilent.SA.Application
             {
                 // The set number is 1-based, so subtract 1 to get the array index.
                 _csetStateBtn.SelectedBooleanParameter = _csetState[_selectedCset.Value - 1];
+            }
+            if (_editBtn != null)
+            {
+                int i = _selectedCset.Value - 1;
+                _editBtn.BranchContext = new SoftPanelActivationInfo(typeof(MPAdapterTableEditPanelInfo),
+                    new object[] { _tableEditorState, _tableEditorView, _tableEditorDataX[i].DisplayName, _tableEditorDataY[i].DisplayName, "Edit Corr " + (i + 1) });
             }
         }
 
