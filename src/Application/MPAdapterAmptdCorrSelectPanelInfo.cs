@@ -73,7 +73,7 @@ namespace Agilent.SA.Application
          oneOfNInfoList.BindParameter = _mpaCorrParam;
          this.OneOfNInfoListCollection.Add(oneOfNInfoList);
          // Event Handlers
-         ActiveContext = (sender, e) => UpdateKeys();
+         ActiveContext = (sender, e) => { OnActiveContext(sender, e); UpdateKeys(); };
       }
 
       /// <summary>
@@ -529,7 +529,8 @@ namespace Agilent.SA.Application
       {
          // Runs the readiness check each time the panel becomes active. This catches an adapter
          // that stopped being ready while the panel was not listening for changes.
-         ControlsHelper.SafeBeginInvoke(this.SoftPanel, () => OnMPAdapterReadyValueChanged(this, EventArgs.Empty));
+         if (m_MPAdapterReady != null)
+            ControlsHelper.SafeBeginInvoke(this.SoftPanel, () => OnMPAdapterReadyValueChanged(this, EventArgs.Empty));
       }
 
       protected override void ConnectEvents()
