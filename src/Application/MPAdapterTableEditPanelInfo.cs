@@ -215,8 +215,8 @@ namespace Agilent.SA.Application
         protected void CloseEditor()
         {
             this.m_TableEditorView.TableEditorResult.m_tableEditorDataGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            // Returns to the entry state: navigate mode on row 0.
-            this.m_TableEditorView.TableEditorResult.SelectedCell = new Point(-1, 0);  //leave the way we came in.
+            // Returns to the entry state: navigate mode on the current row.
+            this.m_TableEditorView.TableEditorResult.SelectedCell = new Point(-1, this.m_TableEditorView.TableEditorResult.SelectedCell.Y);  //leave the way we came in.
             this.m_TableEditorState.Value = false;
             ((this.ParentControl as SoftPanelContainer)).ActiveFunction.SelectedObject = null; //remove highlight
         }
@@ -244,7 +244,10 @@ namespace Agilent.SA.Application
 
             // Checks adapter readiness once on activation too, so the panel leaves at once if the
             // adapter is already not ready.
-            OnMPAdapterReadyValueChanged(this, System.EventArgs.Empty);
+            if (m_MPAdapterReady != null)
+            {
+                OnMPAdapterReadyValueChanged(this, System.EventArgs.Empty);
+            }
 
             RefreshSelectedButton();
         }
