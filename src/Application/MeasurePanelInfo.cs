@@ -157,11 +157,12 @@ namespace Agilent.SA.Application
 				return;
 			}
 
-            // In help mode the click shows help, and the switch below still runs for enabled keys.
+            // In help mode the click only shows help, and the switch below does not run.
             if (AppHelpProvider.State)
             {
                 MeasurementBase m = button.ButtonData as MeasurementBase;
                 AppHelpProvider.Show("Measure", m.HelpContext);
+                return;
             }
             // A disabled key can still show help, but the measurement switch is stopped here.
             if (button.Enabled == false) return;
