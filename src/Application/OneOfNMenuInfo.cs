@@ -235,6 +235,7 @@ namespace Agilent.SA.Application
                         EnumMemberInfo emi = (StateObject as IEnumParameter).GetEnumMemberInfo(e);
                         label1 = emi.DisplayName;
                     }
+                    label1 = label1 ?? " ";
                 }
             }
             OneOfNMenuPanelInfo.SetKeyLabels(key, label1, supplemental);
