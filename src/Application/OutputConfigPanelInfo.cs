@@ -194,6 +194,8 @@ namespace Agilent.SA.Application
         /// </summary>
         protected override void ConnectEvents()
         {
+            BindIOParameters();
+
             // Each handler is called once right after subscribing, so the key shows the current
             // value before any change arrives.
             if (m_trig1Out != null)
@@ -274,7 +276,7 @@ namespace Agilent.SA.Application
         protected override void DisconnectEvents()
         {
             // The fields are cleared after unsubscribing, so a later ConnectEvents on this
-            // instance finds them null and subscribes nothing.
+            // instance fetches them again before subscribing.
             if (m_trig1Out != null)
             {
                 m_trig1Out.AfterValueChanged -= OnTrig1OutValueChanged;
