@@ -67,9 +67,8 @@ namespace Agilent.SA.Application
 			if (m_trigOut != null)
 			{
 				m_trigOut.AfterValueChanged -= OnTrigOutValueChanged;
-				// The field is cleared after unsubscribing, so a later ConnectEvents on this
-				// instance finds it null and does not resubscribe.
-				m_trigOut = null;
+				// The field is kept after unsubscribing, so a later ConnectEvents on this
+				// instance resubscribes.
 			}
 			base.DisconnectEvents();
 		}
@@ -218,7 +217,8 @@ namespace Agilent.SA.Application
 			// This runs during construction with m_oneOfNList already built, so UpdateTrigOutPanel
 			// can iterate it; it dereferences m_trigOut and therefore needs the parameter to
 			// exist.
-			OnTrigOutValueChanged(this, EventArgs.Empty);
+			if (m_trigOut != null)
+				OnTrigOutValueChanged(this, EventArgs.Empty);
 		}
 
 
