@@ -65,9 +65,7 @@ namespace Agilent.SA.Application
 			if (m_trigOut != null)
 			{
 				m_trigOut.AfterValueChanged -= OnTrigOutValueChanged;
-				// Nulling the field means this instance will not subscribe again on a later
-				// ConnectEvents.
-				m_trigOut = null;
+				// The field is kept so that a later ConnectEvents subscribes again.
 			}
 			base.DisconnectEvents();
 		}
@@ -179,7 +177,8 @@ namespace Agilent.SA.Application
 			OneOfNInfoListCollection.Add(m_oneOfNList);
 
 			// Sets the initial highlight during construction; needs m_trigOut to be non-null.
-			OnTrigOutValueChanged(this, EventArgs.Empty);
+			if (m_trigOut != null)
+				OnTrigOutValueChanged(this, EventArgs.Empty);
 		}
 
 		private void OnTrigOutValueChanged(object sender, EventArgs e)
