@@ -163,8 +163,8 @@ namespace Agilent.SA.Application
 			SoftPanelContainer parentControl = ParentControl as SoftPanelContainer;
 
 			ISaveRecallUI saveRecallUI = InstrumentServiceProvider.GetService<ISaveRecallService>() as ISaveRecallUI;
-			// The service is not null-checked here, unlike in the click and bind paths.
-			ExportDataBasePanel panel = saveRecallUI.GetPanelObj(SaveRecallPanelType.ExportData) as ExportDataBasePanel;
+			// With no service there is no export panel, so the text is empty.
+			ExportDataBasePanel panel = saveRecallUI == null ? null : saveRecallUI.GetPanelObj(SaveRecallPanelType.ExportData) as ExportDataBasePanel;
 			if (panel == null)
 			{
 				return "";
