@@ -601,6 +601,7 @@ namespace Agilent.SA.Application
             // Environment.NewLine is replaced first so that "\r\n" becomes one space instead of
             // two.
             string pool = regName.Replace(Environment.NewLine, " ").Replace('\n', ' ').Replace('\r', ' ').Replace('\t', ' ');
+            nameLines[1] = pool;
 
             // Start grabbing words until adding another might cause the top line to be too long
             int spaceIndex = -1;
