@@ -789,7 +789,7 @@ namespace Agilent.SA.Application
             if (_morePageAuto)
             {
                 if (InfoList.Contains(SoftKeyInfo.PageBreakInfo) ||
-                    (_keyCounter > available))
+                    (_keyCounter - (NumberOfButtons - available) > available))
                 {
                     return true;
                 }
@@ -901,6 +901,7 @@ namespace Agilent.SA.Application
                         current = CreatePageInfo(pageBase);
                         AppendPageInfo(current);
                         pageList.Add(current);
+                        count = available;
                     }
                     current.Keys.Add(SoftKeyGroup.StartGroup);
                     // count is threaded through every key in the group, and current can move to a
