@@ -48,8 +48,8 @@ namespace Agilent.SA.Application
             _selectedRange = (int)args[0];
             _selectedFile = (int)args[1];
             _ampcorGroupTableEditorControl = (AmpCorGroupTableEditorControl)args[2];
-            // Subscribed here and again in ConnectEvents; BaseDisconnectEvents removes one
-            // subscription per disconnect, so a handler added here stays attached.
+            // Subscribed here and again in ConnectEvents, which first drops any existing
+            // subscription, so BaseDisconnectEvents leaves no handler attached.
             _ampcorGroupTableEditorControl.SelectedCellChanged += new EventHandler(OnSelectedCellChanged);
 
             _specifyFile = AddImmediateActionKey(ImmediateActionStyle.OneLabel, SoftpanelResources.SpecifyFile);
@@ -76,6 +76,7 @@ namespace Agilent.SA.Application
         {
             base.ConnectEvents();
 
+            _ampcorGroupTableEditorControl.SelectedCellChanged -= new EventHandler(OnSelectedCellChanged);
             _ampcorGroupTableEditorControl.SelectedCellChanged += new EventHandler(OnSelectedCellChanged);
 
             IBooleanParameter data = _data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState");
