@@ -344,10 +344,12 @@ namespace Agilent.SA.Application
         private void RefreshSelectedButton()
         {
             int col = m_TableEditorControl.SelectedColumn;
-            // m_SoftkeyOne is set without the columns check used for m_SoftkeyTwo, so this relies
-            // on at least one column being present.
+            // Column keys are set only when the matching column is present.
             m_Navigate.KeyState = col == -1 ? SoftKeyStates.Selected : SoftKeyStates.Normal;
-            m_SoftkeyOne.KeyState = col == 0 ? SoftKeyStates.Selected : SoftKeyStates.Normal;
+            if (columns > 0)
+            {
+                m_SoftkeyOne.KeyState = col == 0 ? SoftKeyStates.Selected : SoftKeyStates.Normal;
+            }
             if (columns > 1)
             {
                 m_SoftkeyTwo.KeyState = col == 1 ? SoftKeyStates.Selected : SoftKeyStates.Normal;
