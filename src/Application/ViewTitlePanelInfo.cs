@@ -75,7 +75,7 @@ namespace Agilent.SA.Application
 			SoftPanelContainer parentContainer = ParentControl as SoftPanelContainer;
 			// Without a SoftPanelContainer parent there is nowhere to show the editor, so the
 			// press is ignored.
-			if (parentContainer != null)
+			if (parentContainer != null && _displayTitle != null)
 			{
 				AlphaEditorPanel alphaEditorPanel = new AlphaEditorPanel(_measView);
 				// Hides the active function readout so the edit box can take its place; Done and
