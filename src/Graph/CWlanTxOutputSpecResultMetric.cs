@@ -502,7 +502,7 @@ namespace Agilent.SA.Graph
 					m_IntegPeakAnnot.Text = ofvList[0].ColumnHeader;
 					// Rows are indexed by list position, so ofvList may hold at most m_NumOfLine
 					// (12) entries. The margin arrays are also sized 12, and a longer list throws
-					// at Items[i]. Rows beyond a shorter list keep whatever text they last showed.
+					// at Items[i]. Rows beyond a shorter list are cleared.
 					for (int i = 0; i < ofvList.Length; i++)
 					{
 						m_SemOffsetPowerWindow.Items[i].SubItems[0].ForeColor = MetricsTextColor;
@@ -549,6 +549,15 @@ namespace Agilent.SA.Graph
 						// list view may not repaint sub-item edits by itself.
 						this.m_SemOffsetPowerWindow.UpdateItem(i);
 					}// end for.
+					for (int j = ofvList.Length; j < m_NumOfLine; j++)
+					{
+						for (int k = 0; k < m_NumOfColumun; k++)
+						{
+							m_SemOffsetPowerWindow.Items[j].SubItems[k].Text = "";
+							m_SemOffsetPowerWindow.Items[j].SubItems[k].ForeColor = MetricsTextColor;
+						}
+						this.m_SemOffsetPowerWindow.UpdateItem(j);
+					}
 				}// end of invoke.
 			));// end of SafeBeginInvoke.
 		}
