@@ -321,8 +321,7 @@ namespace Agilent.SA.Graph
                 Font font20 = PenBrushFontFactory.GetFont("Arial", 20.0f, FontStyle.Bold);
                 Font font18 = PenBrushFontFactory.GetFont("Arial", 18.0f, FontStyle.Regular);
                 
-                // m_TimeSlot and m_TimeSlotState are not drawn here, so their text only shows if
-                // something else paints them.
+                // m_TimeSlot and m_TimeSlotState are drawn here along with the values.
                 m_AvgPowDbmValue.DrawString(e.Graphics, font, WhiteBrush, AnnotationOn);
                 m_AvgPowPercentValue.DrawString(e.Graphics, font20, WhiteBrush, AnnotationOn);
                 m_TenPerValue.DrawString(e.Graphics, font18, WhiteBrush, AnnotationOn);
@@ -333,6 +332,8 @@ namespace Agilent.SA.Graph
                 m_OneTenThousandthPerValue.DrawString(e.Graphics, font18, WhiteBrush, AnnotationOn);
                 m_PeakRelValue.DrawString(e.Graphics, font18, WhiteBrush, AnnotationOn);
                 m_PeakAbsValue.DrawString(e.Graphics, font18, WhiteBrush, AnnotationOn);
+                m_TimeSlot.DrawString(e.Graphics, font18, WhiteBrush, AnnotationOn);
+                m_TimeSlotState.DrawString(e.Graphics, font18, WhiteBrush, AnnotationOn);
                 
                 if (DirtyMarker.Visible)
                 {
