@@ -52,10 +52,9 @@ namespace Agilent.SA.Graph
 
 			int delta_value = 10; // value's location is some pixels far away from label
 
-			// The left column aligns all values to Total Power, not to each label: 30 + 146 + 10 =
-			// 186. Total Active Ch ends at 32 + 160 = 192, so its value starts 6 pixels inside the
-			// label's bounds.
-			int x_value = m_labelTotalPower.Location.X + m_labelTotalPower.Size.Width + delta_value;
+			// The left column aligns all values to the widest label, Total Active Ch, not to each
+			// label: 32 + 160 + 10 = 202.
+			int x_value = m_labelTotalActiveCh.Location.X + m_labelTotalActiveCh.Size.Width + delta_value;
 			// Values are positioned from the label locations that InitializeComponent has already
 			// set. Moving a label in the designer moves its value only when the control is
 			// rebuilt.
