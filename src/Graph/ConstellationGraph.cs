@@ -49,9 +49,9 @@ namespace Agilent.SA.Graph
 			base.CData.SymStates = new float[] { (float) -0.7, (float) 0.7, (float) 0.7, (float) 0.7, (float) 0.7, (float) -0.7, (float) -0.7, (float) -0.7} ;
 			base.CDraw.IsOnlySymbols = false;
 					
-			// X range is set even though the display is I/Q; the x span here is not tied to ±1.5
+			// X range is set even though the display is I/Q; the x span here is tied to ±1.5
 			// like the y range.
-			SetUpXRange(0,255.75);
+			SetUpXRange(-1.5, 1.5);
 			SetUpYRange(-1.5, 1.5);
 			base.MarkerReadOut.Is3D  = true;			
 
