@@ -157,6 +157,9 @@ namespace Agilent.SA.Graph
                 // ValueMagError
                 ValueMagError.DrawString(e.Graphics, ourFont, WhiteBrush, AnnotationOn);
 
+                // ValuePhaseError
+                ValuePhaseError.DrawString(e.Graphics, ourFont, WhiteBrush, AnnotationOn);
+
                 // ValueFreqError
                 ValueFreqError.DrawString(e.Graphics, ourFont, WhiteBrush, AnnotationOn);
 
