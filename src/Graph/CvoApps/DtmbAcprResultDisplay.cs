@@ -47,11 +47,15 @@ namespace Agilent.SA.Graph.CvoApps
 
         private bool m_PsdRefVisible = true;
         private string m_PsdUnit = "dBm/Hz";
+        private string m_MeasType;
+        private string m_FilterState;
 
         public DTMBAcprResultDisplay()
         {
             // This call is required by the Windows.Forms Designer.
             InitializeComponent();
+            m_MeasType = m_MeasTypeText.Text;
+            m_FilterState = m_FilterStateText.Text;
 
             // Double buffering with all painting in WM_PAINT stops the owner-drawn texts from
             // flickering when values are refreshed.
@@ -565,9 +569,10 @@ namespace Agilent.SA.Graph.CvoApps
             }
             set
             {
-                // Both texts are always written together, pairing the new value with the current
-                // text of the other label.
-                UpdateStateText(value, m_FilterStateText.Text);
+                // Both texts are always written together, pairing the new value with the last
+                // value set for the other label.
+                m_MeasType = value;
+                UpdateStateText(m_MeasType, m_FilterState);
             }
         }
 
@@ -579,7 +584,8 @@ namespace Agilent.SA.Graph.CvoApps
             }
             set
             {
-                UpdateStateText(m_MeasTypeText.Text, value);
+                m_FilterState = value;
+                UpdateStateText(m_MeasType, m_FilterState);
             }
         }
 
