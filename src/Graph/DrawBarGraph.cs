@@ -65,7 +65,7 @@ namespace Agilent.SA.Graph
 				{
 					leftCap = LineCap.Flat;
 					visiblePartOfLeft_Pix = left_Pix;
-					width_Pix += map.XTransform(burstDrawStart);
+					width_Pix += map.XTransform(burstDrawStart) - left_Pix;
 					xLeft = visiblePartOfLeft_Pix;
 					xRight = visiblePartOfLeft_Pix + width_Pix;
 				}
