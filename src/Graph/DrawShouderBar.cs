@@ -65,8 +65,8 @@ namespace Agilent.SA.Graph
             {
                 if (m_visible)
                 {
-                    // The pen comes from a shared factory and its caps are changed below, so later
-                    // users of the same pen may see the last caps set here.
+                    // The pen comes from a shared factory, so the arrow caps set below are put back
+                    // to flat once each arrow is drawn.
                     Pen pen = PenBrushFontFactory.GetPen(Color.White );
 
                     System.Drawing.Drawing2D.LineCap cap1 = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
@@ -153,6 +153,8 @@ namespace Agilent.SA.Graph
                                         pen.StartCap = cap1;
                                         pen.EndCap = cap4;
                                         g.DrawLine(pen, ArrowX1, ArrowY1, ArrowX2, map.VertIntRange.RangeBegin + 2); 
+                                        pen.StartCap = System.Drawing.Drawing2D.LineCap.Flat;
+                                        pen.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
                                     }
 
                                     #region fill value text
@@ -176,6 +178,8 @@ namespace Agilent.SA.Graph
                                         pen.StartCap = cap3;
                                         pen.EndCap = cap2;
                                         g.DrawLine(pen, ArrowX1, map.VertIntRange.RangeEnd + 2, ArrowX2, ArrowY2);
+                                        pen.StartCap = System.Drawing.Drawing2D.LineCap.Flat;
+                                        pen.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
                                     }
 
                                     #region fill value text
@@ -197,6 +201,8 @@ namespace Agilent.SA.Graph
                                         pen.StartCap = cap1;
                                         pen.EndCap = cap2;
                                         g.DrawLine(pen, ArrowX1, ArrowY1, ArrowX2, ArrowY2);
+                                        pen.StartCap = System.Drawing.Drawing2D.LineCap.Flat;
+                                        pen.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
                                     }
                                     #region fill value text
                                     m_valueText.X = ArrowX1;
