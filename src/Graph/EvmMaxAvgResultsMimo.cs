@@ -184,6 +184,7 @@ namespace Agilent.SA.Graph
             {
                 for (int i = 0; i < 2; i++)
                 {
+                    this.segment[i].Text = "Segment " + (i + 1).ToString();
                     this.segment[i].ForeColor = Color.LightGreen;
                 }
                 for (int i = 0; i < 4; i++)
@@ -227,6 +228,7 @@ namespace Agilent.SA.Graph
             {
                 for (int i = 0; i < 2; i++)
                 {
+                    this.segment[i].Text = "Segment " + (i + 1).ToString();
                     this.segment[i].ForeColor = Color.LightGreen;
                 }
                 // i takes 0 and 2, which colours maxAvg 0, 1, 4 and 5.
