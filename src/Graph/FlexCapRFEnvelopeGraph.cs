@@ -87,7 +87,7 @@ namespace Agilent.SA.Graph
 			YRef.Visible = true;
 			YRef.Unit = YUnitType.dBm.ToString();
 			YRef.Name = "Ref";
-			YRef.FormatedString = "{0:F2}Hz";			
+			YRef.FormatedString = "{0:F2}dBm";			
 			YRef.FormatType = "F2";
 			YRef.X = YCenter.X;
 			YRef.Y = YCenter.Y-10;
