@@ -546,9 +546,11 @@ namespace Agilent.SA.Graph
 		// graph themes
 		public virtual void SetGraphThemes(Themes themes)
 		{
-			// The colour table is indexed by the theme's numeric value. It needs one entry per
-			// Themes value, in enum order, or this index throws.
-			m_freqLine.LineColor = FreqLineColor[(int)themes];
+			// The colour table is indexed by the theme's numeric value. A Themes value beyond the
+			// table keeps the current line colour.
+			int themeIndex = (int)themes;
+			if (themeIndex >= 0 && themeIndex < FreqLineColor.Length)
+				m_freqLine.LineColor = FreqLineColor[themeIndex];
 
 			switch (themes)
 			{
