@@ -385,6 +385,9 @@ namespace Agilent.SA.Graph
                     throw ex;
                 }
                 m_StopX.Value = value;
+                XRightText.Unit = "ms";
+                XRightText.Value = m_StopX.Value / .001;
+                XRightText.DisplayValue = XRightText.Value;
                 (XRightText as SimpleTextDisplay).X = Width - 50;
                 CallOnDrawAfterBackground();
             }
