@@ -311,6 +311,7 @@ namespace Agilent.SA.Graph
             this.SafeBeginInvoke(delegate()
             {
                 t.Value = d;
+                Invalidate();
             });
         }
 
