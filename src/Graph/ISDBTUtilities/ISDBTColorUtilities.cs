@@ -39,12 +39,12 @@ namespace Agilent.SA.Graph.ISDBTUtilities
         /// <summary>
         /// vsa color list used for borders
         /// </summary>
-        public static readonly Color[] DarkColors = new Color[MaxISDBTColors];
+        public static readonly Color[] DarkColors = new Color[MaxNumberOfAllColors];
         
         /// <summary>
         /// Monochrome colors used for borders
         /// </summary>
-        public static readonly Color[] DarkMonoChromes = new Color[MaxISDBTColors];
+        public static readonly Color[] DarkMonoChromes = new Color[MaxNumberOfAllColors];
 
         /// <summary>
         /// Constructor.
@@ -52,7 +52,7 @@ namespace Agilent.SA.Graph.ISDBTUtilities
         public ISDBTColorUtilities()
         {
             // create color list
-            for (int i = 0; i < MaxISDBTColors; i++)
+            for (int i = 0; i <= MaxISDBTColors; i++)
             {
                 BrightColors3D[i] = CreateColor(i, false);
                 BrightColorsFlat[i] = CreateColor(i, false);
@@ -69,7 +69,7 @@ namespace Agilent.SA.Graph.ISDBTUtilities
             {
                 BrightMonoChromes3D[i] = HSLToRGB(BrightColors3D[i].GetHue(), 0, BrightColors3D[i].GetBrightness());
             }
-            for (int i = 0; i < MaxISDBTColors; i++)
+            for (int i = 0; i <= MaxISDBTColors; i++)
             {
                 DarkMonoChromes[i] = HSLToRGB(DarkColors[i].GetHue(), 0, DarkColors[i].GetBrightness());
             }
