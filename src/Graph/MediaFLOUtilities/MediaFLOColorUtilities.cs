@@ -39,12 +39,12 @@ namespace Agilent.SA.Graph.MediaFLOUtilities
         /// <summary>
         /// vsa color list used for borders
         /// </summary>
-        public static readonly Color[] DarkColors = new Color[MaxMediaFLOColors];
+        public static readonly Color[] DarkColors = new Color[MaxMediaFLOColors + 1];
 
         /// <summary>
         /// Monochrome colors used for borders
         /// </summary>
-        public static readonly Color[] DarkMonoChromes = new Color[MaxMediaFLOColors];
+        public static readonly Color[] DarkMonoChromes = new Color[MaxMediaFLOColors + 1];
 
         /// <summary>
         /// Constructor.
@@ -52,9 +52,9 @@ namespace Agilent.SA.Graph.MediaFLOUtilities
         public MediaFLOColorUtilities()
         {
             // create color list
-            for (int i = 0; i < MaxMediaFLOColors; i++)
+            for (int i = 0; i <= MaxMediaFLOColors; i++)
             {
-                // Entries 0 to MaxMediaFLOColors-1 are filled here. The arrays are static, so
+                // Entries 0 to MaxMediaFLOColors are filled here. The arrays are static, so
                 // every instance writes the same values, and GetColor reads only what some
                 // constructor has already filled.
                 BrightColors3D[i] = CreateColor(i, false);
@@ -68,7 +68,7 @@ namespace Agilent.SA.Graph.MediaFLOUtilities
             // messages, wild data etc.
             BrightColors3D[MediaFLOInactiveColorIndex] = Color.Red;
             // This runs after the loop. The index is 201, one past the loop's range, so the loop
-            // never overwrites it. DarkColors has only MaxMediaFLOColors entries and cannot hold
+            // never overwrites it. DarkColors has only MaxMediaFLOColors + 1 entries and cannot hold
             // this index.
             BrightColorsFlat[MediaFLOInactiveColorIndex] = Color.Red;
 
@@ -80,7 +80,7 @@ namespace Agilent.SA.Graph.MediaFLOUtilities
                 // BrightColors3D, so it must come after that array is filled.
                 BrightMonoChromes3D[i] = HSLToRGB(BrightColors3D[i].GetHue(), 0, BrightColors3D[i].GetBrightness());
             }
-            for (int i = 0; i < MaxMediaFLOColors; i++)
+            for (int i = 0; i <= MaxMediaFLOColors; i++)
             {
                 // Runs only to MaxMediaFLOColors because the dark arrays have no inactive slot.
                 DarkMonoChromes[i] = HSLToRGB(DarkColors[i].GetHue(), 0, DarkColors[i].GetBrightness());
@@ -135,7 +135,7 @@ namespace Agilent.SA.Graph.MediaFLOUtilities
             {
                 // Themes 1 and 2 give the same colours, and so do themes 3 and 4, which use the
                 // grey tables. In every theme the inactive index is tested first. The dark tables
-                // hold only 200 entries, so indexing them with 201 would throw. Any other index
+                // hold only 201 entries, so indexing them with 201 would throw. Any other index
                 // outside the table size throws IndexOutOfRangeException.
                 case ColorThemes.Type.Theme1:
                     {
