@@ -155,8 +155,8 @@ namespace Agilent.SA.Graph
             // the columns are used for two units, not for max and average.
             m_valueT0OffsetSec = new TextDisplay("", "s", column2X, m_labelT0Offset.Location.Y);
             m_valueAmPmOffsetSec = new TextDisplay("", "µs", column2X, m_labelAmPmOffset.Location.Y);
-            m_valueT0OffsetSymb = new TextDisplay("", "s", column3X, m_labelT0Offset.Location.Y);
-            m_valueAmPmOffsetSymb = new TextDisplay("", "µs", column3X, m_labelAmPmOffset.Location.Y);
+            m_valueT0OffsetSymb = new TextDisplay("", "symb", column3X, m_labelT0Offset.Location.Y);
+            m_valueAmPmOffsetSymb = new TextDisplay("", "symb", column3X, m_labelAmPmOffset.Location.Y);
 
             // The TSC value is placed to the right of its label's right edge plus textLeftMargin.
             // Its X therefore depends on the label's width as well as its location.
