@@ -534,11 +534,10 @@ namespace Agilent.SA.Graph.OccupiedBW
 				if(m_maxHoldOn != value)
 					m_maxHoldOn = value;
 		
-				// The stored value was already scaled into its unit, so it is scaled again here
-				// only to recover a unit string for the mark. A value already below 1000 stays as
-				// it is and its unit becomes "Hz".
+				// The stored value was already scaled into its unit, so the unit string for the
+				// mark is taken from the current unit with any existing mark removed.
 				double v = m_xDBBandwidth.Value;
-				string unit = AdjustFrequencyUnit(ref v);
+				string unit = m_xDBBandwidth.Unit.TrimEnd('*');
 				SetInactiveMarkToxDBValue(unit);
 				m_xDBBandwidth.Value = v;
 			}
@@ -558,7 +557,7 @@ namespace Agilent.SA.Graph.OccupiedBW
 					m_averageStateOn = value;
 
                 double v = m_xDBBandwidth.Value;
-				string unit = AdjustFrequencyUnit(ref v);
+				string unit = m_xDBBandwidth.Unit.TrimEnd('*');
 				SetInactiveMarkToxDBValue(unit);
 				m_xDBBandwidth.Value = v;
 			}
