@@ -517,12 +517,11 @@ namespace Agilent.SA.Graph.OccupiedBW
 			set
 			{
 				m_maxHoldOn = value;
-				// Value already holds the scaled number, so it is rescaled here: a stored 2.5
-				// (from 2.5 MHz) is under 1000 and comes back with unit "Hz", and writing it back
-				// leaves 2.5. The unit shown after this call may therefore differ from the one
-				// chosen when the value was set.
+				// Value already holds the scaled number, so it is not rescaled here: the unit
+				// chosen when the value was set is kept, with any inactive star removed before
+				// the mark is reapplied.
 				double doubleValue = m_xDBBandwidth.Value;
-				SetInactiveMarkToxDBValue(AdjustFrequencyUnit(ref doubleValue));
+				SetInactiveMarkToxDBValue(m_xDBBandwidth.Unit.TrimEnd('*'));
 				m_xDBBandwidth.Value = doubleValue;
 			}
 		}
@@ -532,10 +531,10 @@ namespace Agilent.SA.Graph.OccupiedBW
 			set
 			{
 				m_averageStateOn = value;
-				// Same rescaling as in MaxHoldOn: the stored value is already scaled, so the unit
-				// picked here is chosen from the scaled number, not the original frequency.
+				// Same as in MaxHoldOn: the stored value is already scaled, so the unit chosen
+				// from the original frequency is kept and only the inactive mark is reapplied.
 				double doubleValue = m_xDBBandwidth.Value;
-				SetInactiveMarkToxDBValue(AdjustFrequencyUnit(ref doubleValue));
+				SetInactiveMarkToxDBValue(m_xDBBandwidth.Unit.TrimEnd('*'));
 				m_xDBBandwidth.Value = doubleValue;
 			}
 		}
