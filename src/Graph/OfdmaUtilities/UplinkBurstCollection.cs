@@ -19,6 +19,11 @@ namespace Agilent.SA.Graph.OfdmaUtilities
 		public UplinkBurstCollection(UplinkZone myZone, ICollection c) : base(c)
 		{
 			m_MyZone = myZone;
+			foreach(object obj in c)
+			{
+				UplinkBurst burst = (UplinkBurst)obj;
+				burst.MyZone = m_MyZone;
+			}
 		}
 
 		public UplinkBurstCollection(UplinkZone myZone, int capacity) : base(capacity)
