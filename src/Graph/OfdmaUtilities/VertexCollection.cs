@@ -638,7 +638,7 @@ namespace Agilent.SA.Graph.OfdmaUtilities
 					}
 					m_PointArray.SetValue(vertArray[0], 7);
 				}
-				else if(vertArray.Count < 8)
+				else if(vertArray.Count <= 8)
 				{
 					vertArray.Sort(new VertexComparer(true));
 					m_PointArray.SetValue(vertArray[0], 0);
