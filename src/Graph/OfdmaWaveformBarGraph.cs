@@ -63,6 +63,7 @@ namespace Agilent.SA.Graph
                 }
                 else if (m_xStop > map.HorzDoubleRange.RangeEnd)
                 {
+                    w = map.HorzIntRange.RangeEnd - x;
                     end = LineCap.Flat;
                     g.DrawLine(p, x-halfw, map.VertIntRange.RangeBegin + 2, x-halfw, map.VertIntRange.RangeEnd - 2);
                 }
