@@ -63,9 +63,9 @@ namespace Agilent.SA.Graph
             {
                 Font font = PenBrushFontFactory.GetFont("Arial", 12, FontStyle.Regular);
                 // The TextDisplay objects are not child controls, so visibility is decided here
-                // from the flag and not from any Visible property alone.
+                // and passed to DrawString.
                 m_powerControlLevel.DrawString(e.Graphics, font, WhiteBrush, m_powerControlLevelVisible);
-                m_totalPower.DrawString(e.Graphics, font, WhiteBrush, true);
+                m_totalPower.DrawString(e.Graphics, font, WhiteBrush, m_totalPower.Visible);
             }
         }
 
