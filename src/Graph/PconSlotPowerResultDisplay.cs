@@ -231,8 +231,7 @@ namespace Agilent.SA.Graph
         /// <summary>
         /// Writes each entry into the matching pre-created row, marshalled onto the UI thread.
         /// Entry i always goes to row i. More than m_NumOfLine entries makes Items[i] throw. Rows
-        /// past the list's length keep whatever text they showed before, so a shorter list does not
-        /// clear older rows.
+        /// past the list's length are blanked, so a shorter list clears older rows.
         /// </summary>
         public void AddSlotPower(PconSlotPowerResultsTableMember[] ofvList)
 		{
@@ -250,6 +249,20 @@ namespace Agilent.SA.Graph
                     m_slotPowerTable.Items[i].SubItems[3].Text = ofvList[i].RelativePower;
                     // Redraws only the changed row instead of the whole list.
                     m_slotPowerTable.UpdateItem(i);
+                }
+                for (int i = ofvList.Length; i < m_NumOfLine; i++)
+                {
+                    bool changed = false;
+                    for (int j = 0; j < m_NumOfColumun; j++)
+                    {
+                        if (m_slotPowerTable.Items[i].SubItems[j].Text.Length != 0)
+                        {
+                            m_slotPowerTable.Items[i].SubItems[j].Text = "";
+                            changed = true;
+                        }
+                    }
+                    if (changed)
+                        m_slotPowerTable.UpdateItem(i);
                 }
             }));
 		}
