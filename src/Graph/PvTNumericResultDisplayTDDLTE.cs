@@ -925,7 +925,7 @@ namespace Agilent.SA.Graph
       set
       {
         m_RampUp_F_Lbl.Visible = value;
-        if (m_RampUp_F_Lbl.Visible)
+        if (value)
         {
           m_RampUp_F_Lbl.ForeColor = System.Drawing.Color.Red;
         }
@@ -941,7 +941,7 @@ namespace Agilent.SA.Graph
       set
       {
         m_RampDown_F_Lbl.Visible = value;
-        if (m_RampDown_F_Lbl.Visible)
+        if (value)
         {
           m_RampDown_F_Lbl.ForeColor = System.Drawing.Color.Red;
         }
@@ -957,7 +957,7 @@ namespace Agilent.SA.Graph
       set
       {
         m_OffPower_F_Lbl.Visible = value;
-        if (m_OffPower_F_Lbl.Visible)
+        if (value)
         {
           m_OffPower_F_Lbl.ForeColor = System.Drawing.Color.Red;
         }
