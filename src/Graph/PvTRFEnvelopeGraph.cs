@@ -58,7 +58,7 @@ namespace Agilent.SA.Graph
         {
             // Must precede the label setup; the annotation margins read from Graticule depend on
             // this scale configuration.
-            this.Coordinate.XScale = ScaleType.Log;
+            this.Coordinate.XScale = ScaleType.Linear;
             XLeftText.Visible = true;
             XLeftText.X = this.Graticule.XMarginLeft / 2;
             XLeftText.FormatedString = "{0:F2}s";
