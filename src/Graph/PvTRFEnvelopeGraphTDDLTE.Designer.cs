@@ -60,7 +60,7 @@ namespace Agilent.SA.Graph
         {
 
             //region for line marker annotation
-            Coordinate.XScale = Xsa.Types.ScaleType.Logarithmic;
+            Coordinate.XScale = Xsa.Types.ScaleType.Linear;
             XLeftText.Visible = true;
             XLeftText.X = Graticule.XMarginLeft / 2;
             XLeftText.FormatedString = "{0:F2}s";
