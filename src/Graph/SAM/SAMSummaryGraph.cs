@@ -247,11 +247,14 @@ namespace Agilent.SA.Graph.SAM {
             //---setup value
             int rows = 1;
             foreach (MeasurementList curTable in categoryTable) {
+                int firstRow = rows;
 
                 foreach (MeasurementDetails details in curTable) {
-                    // Every row, including a category's placeholder rows, receives the category
-                    // enable value in column 0.
-                    grid1[rows, 0].Value = details.CategorylEnable;	//Category enable/disable
+                    // Only a category's first row receives the category enable value in
+                    // column 0; its placeholder rows stay blank.
+                    if (rows == firstRow) {
+                        grid1[rows, 0].Value = details.CategorylEnable;	//Category enable/disable
+                    }
                     grid1[rows, 2].Value = details.MeasEnable;			//Measurement enable/disable
 
                     if (details.PassFailAvailable) {
