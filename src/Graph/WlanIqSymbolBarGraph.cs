@@ -89,7 +89,7 @@ namespace Agilent.SA.Graph
                     int xPoint = (int)(XStart + i / XRange * Graticule.DrawArea.Width);
                     // Bars left of the graticule origin are skipped, so a start point below XMin
                     // only hides the leading elements.
-                    if (xPoint >= Graticule.Xorig)
+                    if (xPoint >= Graticule.Xorig && xPoint <= Graticule.Xorig + Graticule.DrawArea.Width)
                     {
                         int yTemp = Graticule.DrawArea.Bottom;
                         Point startPoint = new Point(xPoint, yTemp);
