@@ -284,7 +284,6 @@ namespace Agilent.SA.IACUI
                 MessageOrStatusItem buffLastItem = null;
                 List<ListViewItem> tmpPrintBuffer = new List<ListViewItem>();
 
-                string itemTime = String.Empty;
                 int itemId = -1;
                 bool lineOpen = false;
                 ShowErrorsItem item;
@@ -315,7 +314,7 @@ namespace Agilent.SA.IACUI
                         // so that row order follows the list order.
                         if (lineOpen)
                         {
-                            WriteMessageItemToPrintBuffer(buffLastItem, buffRptCount, itemTime, tmpPrintBuffer);
+                            WriteMessageItemToPrintBuffer(buffLastItem, buffRptCount, buffLastItem.Time, tmpPrintBuffer);
                             buffRptCount = 1;
                             buffText = String.Empty;
                             buffLastItem = null;
@@ -349,7 +348,7 @@ namespace Agilent.SA.IACUI
 
                 // Writes the last run that was still open when the loop ended.
                 if (buffLastItem != null)
-                    WriteMessageItemToPrintBuffer(buffLastItem, buffRptCount, itemTime, tmpPrintBuffer);
+                    WriteMessageItemToPrintBuffer(buffLastItem, buffRptCount, buffLastItem.Time, tmpPrintBuffer);
 
                 // Only the first ErrorListingLimit rows are shown, whatever the size of the
                 // buffer.
@@ -553,6 +552,11 @@ namespace Agilent.SA.IACUI
             // written alone with count 1, and a finished run is written as its two rows.
             if (event1)
             {
+                if (count > 0)
+                {
+                    packed.Add(new ShowErrorsItem(negEvtItem, count));
+                    packed.Add(new ShowErrorsItem(posEvtItem, count));
+                }
                 packed.Add(new ShowErrorsItem(negEvtItem, 1));
                 event1 = false;
             }
