@@ -283,8 +283,7 @@ namespace Agilent.SA.IACUI
 			if(!DesignMode)
 			{
 				// Services, events and icons are only set up at run time, never in the designer.
-				// OnDrawItem reads m_ims without a null check, so painting relies on this having
-				// run.
+				// OnDrawItem skips the item highlights while m_ims is null.
 				m_ims = InstrumentServiceProvider.GetService<IMessageService>();
 
 				m_isd = InstrumentServiceProvider.GetService<ISystemDataService>();
@@ -438,7 +437,7 @@ namespace Agilent.SA.IACUI
 
 			// The "MSG" panel is highlighted while the message service holds any message items;
 			// "STATUS" likewise for status items.
-			if(panel == m_statusBarPanel1 && m_ims.GetMessageLineItemCount() > 0)
+			if(panel == m_statusBarPanel1 && m_ims != null && m_ims.GetMessageLineItemCount() > 0)
 			{
 				switch (_displayTheme)
 				{
@@ -455,7 +454,7 @@ namespace Agilent.SA.IACUI
 				}
 			}
 
-			if(panel == m_statusBarPanel3 && m_ims.GetStatusLineItemCount() > 0)
+			if(panel == m_statusBarPanel3 && m_ims != null && m_ims.GetStatusLineItemCount() > 0)
 			{
 				switch (_displayTheme)
 				{
@@ -544,9 +543,9 @@ namespace Agilent.SA.IACUI
 				gphDraw.DrawImage(_speakerMuted, new Rectangle(sbdevent.Bounds.Right - _speakerMuted.Width, y, _speakerMuted.Width, _speakerMuted.Height), 0, 0, _speakerMuted.Width, _speakerMuted.Height, GraphicsUnit.Pixel);
 			}
 
-			// Label panels and empty panels draw text only. A message or status panel with text
-			// but no icon (e.g. an Info status) draws nothing here.
-			if (panel == m_statusBarPanel1 || panel == m_statusBarPanel3 || panel.Text.Length == 0)
+			// Label panels, empty panels and panels with text but no icon (e.g. an Info status)
+			// draw text only.
+			if (panel == m_statusBarPanel1 || panel == m_statusBarPanel3 || panel.Text.Length == 0 || img == null)
 			{
 				gphDraw.DrawString(panel.Text, sbdevent.Font, brush, sbdevent.Bounds, format);
 			}
