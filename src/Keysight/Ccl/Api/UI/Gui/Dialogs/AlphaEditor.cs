@@ -515,6 +515,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 							break;
 						case AlphaEditor.EntryModes.Default:
 							this.AllowAlphabetic = true;
+							this.AllowNumeric = true;
 							this.AllowPunctuation = true;
 							this.AllowSymbolic = true;
 							this.AllowNavigation = true;
@@ -1080,7 +1081,11 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 			// is used, and the cell width is set to 1.4 times its height.
 			for (; size >= 8; size--)
 			{	// match size
-				System.Drawing.Size s = System.Drawing.Size.Round(gr.MeasureString("M", new Font(s_fontArial, size, fs)));
+				System.Drawing.Size s;
+				using (Font font = new Font(s_fontArial, size, fs))
+				{	// measure
+					s = System.Drawing.Size.Round(gr.MeasureString("M", font));
+				}	// measure
 				if (s.Height <= newFontHeight)
 				{	// match in height
 					cell = s;
@@ -1089,6 +1094,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 					break;
 				}	// match in height
 			}	// match size
+			gr.Dispose();
 
 			// if not enough space (large number of rows, use smallest font)
 			if (!found)
@@ -1559,7 +1565,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 					}	// end of list
 					else
 					{	// one to right
-						this.m_cursor.Y--;
+						this.m_cursor.Y = Math.Min(this.m_cursor.Y - 1, this.m_glyphGrid[this.m_cursor.X].Count - 1);
 					}	// one to right
 					break;
 			}	// row wrap mode
