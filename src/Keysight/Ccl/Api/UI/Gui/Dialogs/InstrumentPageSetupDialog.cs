@@ -50,6 +50,8 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
             public const int PSD_DISABLEPRINTER = 0x0020;
             public const int PSD_NONETWORKBUTTON = 0x00200000;
             public const int PSD_MARGINS = 0x0002;
+            public const int PSD_MINMARGINS = 0x0001;
+            public const int PSD_INTHOUSANDTHSOFINCHES = 0x0004;
             public const int PSD_INHUNDREDTHSOFMILLIMETERS = 0x0008;
         }
 
@@ -555,11 +557,14 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
             PageSettings ps = PrinterSettings.DefaultPageSettings;
             Margins margins = ps.Margins;
 
+            // The struct margins are exchanged in thousandths of an inch whatever the locale.
+            SetOption(NativeMethodsConstantsComDlg32.PSD_INTHOUSANDTHSOFINCHES, true);
+
             if (margins != null)
             {
                 // PSD_MARGINS tells the dialog to start from rtMargin instead of its own defaults.
                 SetOption(NativeMethodsConstantsComDlg32.PSD_MARGINS, true);
-                ConvertMargins(margins, ref m_pageSetupDlgStruct.rtMargin, m_pageSetupDlgStruct.Flags);
+                ConvertMargins(margins, ref m_pageSetupDlgStruct.rtMargin, DialogOptions);
             }
             else
             {
@@ -600,7 +605,12 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
             {
                 // The minimum margins are set only when MinMargins is non-null. Otherwise
                 // rtMinMargin keeps its current value.
-                ConvertMargins(margins, ref m_pageSetupDlgStruct.rtMinMargin, m_pageSetupDlgStruct.Flags);
+                SetOption(NativeMethodsConstantsComDlg32.PSD_MINMARGINS, true);
+                ConvertMargins(margins, ref m_pageSetupDlgStruct.rtMinMargin, DialogOptions);
+            }
+            else
+            {
+                SetOption(NativeMethodsConstantsComDlg32.PSD_MINMARGINS, false);
             }
         }
 
