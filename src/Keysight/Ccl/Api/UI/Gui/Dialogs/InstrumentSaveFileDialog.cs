@@ -204,7 +204,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
                                 // The prefix is only saved when the user changed the proposed
                                 // name. The proposal minus "." and the extension, for example
                                 // "FILE_0003.EXT" with extension "EXT", gives "FILE_0003".
-                                if (prefix != (FileNameInternal.Substring(0, FileNameInternal.Length - this.FileExtensionInternal.Length - 1)))
+                                if (FileNameInternal.Length <= this.FileExtensionInternal.Length || prefix != (FileNameInternal.Substring(0, FileNameInternal.Length - this.FileExtensionInternal.Length - 1)))
                                 {
                                     RegistryKey basekey = autoFileNameGenerator.PrefixRegistryKey;
                                     basekey.SetValue(autoFileNameGenerator.PrefixRegistryName, prefix);
@@ -307,8 +307,8 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
         internal bool OkToSaveFile(string filename)
         {
             bool ok = true;
-            // The checks run in order. When both flags are on, the create check's result replaces
-            // the overwrite answer.
+            // The checks run in order. When both flags are on, the create check only runs if the
+            // overwrite answer allows the save.
             if (OverwritePromptInternal)
             {
                 // check to see if the file already exists
@@ -336,7 +336,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs
 
             // This flag is kept in the native option bits, while the overwrite flag is a plain
             // field.
-            if (CreatePromptInternal)
+            if (CreatePromptInternal && ok)
             {
                 // Check to see if the file doesn't exist
                 if (!File.Exists(filename))
