@@ -648,9 +648,9 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs {
             if (alphaEditor != null && alphaEditor.ProcessMouseMessages(code, mouseEvent, mouseData) == DialogProcessorReturn.DoNotPassOn) {
                 return DialogProcessorReturn.DoNotPassOn;
             }
-            if (mouseEvent == NativeMethodsConstantsWinUser.WM_MBUTTONDOWN) {
-                // alphaEditor is read without a null check here, unlike the line above, so a
-                // middle click with no editor assigned throws.
+            if (mouseEvent == NativeMethodsConstantsWinUser.WM_MBUTTONDOWN && alphaEditor != null && CurrentDialogInternal != null) {
+                // A middle click types a glyph only when both an editor and a dialog are
+                // assigned.
                 CharSelectionEventArgs selection = new CharSelectionEventArgs(alphaEditor.SelectedGlyphInternal);
                 // BypassInputProcessor is raised around the injection so the injected character
                 // goes to the dialog without re-entering this processor; it is cleared straight
@@ -683,7 +683,7 @@ namespace Keysight.Ccl.Api.UI.Gui.Dialogs {
                 if (virtualKey == NativeMethodsConstantsVirtualKeys.VK_RETURN) {
                     // Every down message counts here, autorepeat included, so holding Return types
                     // the glyph repeatedly; the release is still swallowed.
-                    if (nowDown) {
+                    if (nowDown && alphaEditor != null) {
                         // Return types the glyph currently selected in the alpha editor instead of
                         // acting as Enter. This also needs alphaEditor to be set.
                         CharSelectionEventArgs selection = new CharSelectionEventArgs(alphaEditor.SelectedGlyphInternal);
