@@ -720,7 +720,7 @@ namespace Agilent.Sa.SystemBase
 
 		/// <summary>
 		/// Rebuilds the File Save, Save As, Import and Export submenus from the active view. An
-		/// empty submenu is disabled, but it is never re-enabled here. Result-view submenus are
+		/// empty submenu is disabled, and a non-empty one is enabled. Result-view submenus are
 		/// removed from every measurement item and rebuilt only under the current one, with the
 		/// active view ticked.
 		/// </summary>
@@ -736,6 +736,11 @@ namespace Agilent.Sa.SystemBase
 
 					_exportMenu.DropDownItems.Clear();
 					_importMenu.DropDownItems.Clear();
+
+					_saveMenu.Enabled = true;
+					_saveasMenu.Enabled = true;
+					_exportMenu.Enabled = true;
+					_importMenu.Enabled = true;
 
 					// Add file type menus (like state, data, screen)
 					AddMenu(mvc.SaveMenu, _saveMenu);
@@ -766,7 +771,7 @@ namespace Agilent.Sa.SystemBase
 				if(_theApp != null)
 				{
 					// Assumes there is a current measurement. This is reached even when no view
-					// container exists, in which case the mvc used below is null.
+					// container exists, in which case the result views are only cleared.
 					string currentMeasStr = _theApp.CurrentMeasurement.DisplayName.Replace("|", " ");
 					foreach(ToolStripMenuItem mi in measurementsToolStripMenuItem.DropDownItems)
 					{
@@ -777,7 +782,7 @@ namespace Agilent.Sa.SystemBase
 						}
 
 						// update result views menus
-						if(currentMeasStr == mi.Text)
+						if(currentMeasStr == mi.Text && mvc != null)
 						{		
 							IResultViewsMenuEntry resultViewsMenu = mvc.ResultViewsMenu;
 							if(resultViewsMenu != null)
