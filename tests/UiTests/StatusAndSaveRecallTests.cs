@@ -106,6 +106,35 @@ namespace UiTests
 			Assert.True(p.WaitFor(() => bar.Panels[1].Text == "" && bar.Panels[3].Text == ""));
 		}
 
+		/// <summary>A status that has no icon (Info) still shows its text in the status panel.</summary>
+		[Fact]
+		public void StatusBar_DrawsTheTextOfAnInfoStatus()
+		{
+			SystemStatusBar bar = Bar;
+			Func<int[]> shot = () => p.Ui(() =>
+			{
+				bar.Refresh();
+				Rectangle r = bar.RectangleToScreen(bar.ClientRectangle);
+				using (Bitmap b = new Bitmap(r.Width, r.Height))
+				{
+					using (Graphics g = Graphics.FromImage(b)) g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+					int left = bar.Panels.Cast<StatusBarPanel>().Take(3).Sum(panel => panel.Width) + 10; // the status panel, right of its label
+					return Enumerable.Range(left, r.Width - left).Select(x => Enumerable.Range(0, r.Height).Sum(y => b.GetPixel(x, y).ToArgb())).ToArray();
+				}
+			});
+			int[] blank = shot();
+			Messages.PostStatusMsg(StatusEntryType.Info, "Calibrating");
+			try
+			{
+				Assert.True(p.WaitFor(() => bar.Panels[3].Text == "Calibrating"));
+				Assert.NotEqual(blank, shot());
+			}
+			finally
+			{
+				Messages.ClearStatusMsg("Calibrating");
+			}
+		}
+
 		/// <summary>Long messages are cut at a word before the limit (75) and end in "..."; the status drops its text from the last " - ", but keeps a ";" tail.</summary>
 		[Theory]
 		[InlineData(true, "short message", "short message")]
@@ -275,6 +304,21 @@ namespace UiTests
 			{
 				p.Ui(() => control.ShowErrorsHistoryList());
 				Assert.Equal(new[] { new[] { "221", "Input overload", "" }, new[] { "0", "Meas uncal", "3" } }, Rows(control.Contentm_listView));
+			}
+		}
+
+		/// <summary>A folded row shows the time of its advisories as a single one does.</summary>
+		[Fact]
+		public void ShowErrors_FoldedRowShowsItsTime()
+		{
+			Messages.PostAdvisoryMsg("Meas uncal");
+			Messages.PostAdvisoryMsg("Meas uncal");
+			using (ShowErrorsControl control = p.Ui(() => new ShowErrorsControl(null)))
+			{
+				p.Ui(() => control.ShowErrorsHistoryList());
+				ListViewItem row = p.Ui(() => control.Contentm_listView.Items[0]);
+				Assert.Equal("2", p.Ui(() => row.SubItems[3].Text));
+				Assert.NotEqual("", p.Ui(() => row.SubItems[4].Text));
 			}
 		}
 
