@@ -47,10 +47,10 @@ namespace Agilent.SA.Application.Controls
 
 		protected override void InitializeEvents()
 		{
-			if(_topResult != null)
+			if(_topResult is ResultControl)
 				((ResultControl)_topResult).ConnectEvents();
 
-			if(_bottomResult != null)
+			if(_bottomResult is ResultControl)
 				((ResultControl)_bottomResult).ConnectEvents();
 
 			// The hosted results connect their events before the base class connects its own.
@@ -59,10 +59,10 @@ namespace Agilent.SA.Application.Controls
 
 		protected override void UnInitializeEvents()
 		{
-			if(_topResult != null)
+			if(_topResult is ResultControl)
 				((ResultControl)_topResult).DisconnectEvents();
 
-			if(_bottomResult != null)
+			if(_bottomResult is ResultControl)
 				((ResultControl)_bottomResult).DisconnectEvents();
 
 			base.UnInitializeEvents();
@@ -85,9 +85,10 @@ namespace Agilent.SA.Application.Controls
 					_topView.Clear();
 					_topResult.Dock = DockStyle.Fill;
 					_topView.Controls.Add(_topResult);
-					// This cast throws if the value is not a ResultControl, even though the
-					// as-cast below allows for that case.
-					_topView.ResultName = ((ResultControl)_topResult).ResultName;
+					// The name is copied only when the value is a ResultControl, as the
+					// as-cast below also allows for other controls.
+					if(_topResult is ResultControl)
+						_topView.ResultName = ((ResultControl)_topResult).ResultName;
 					this.ResumeLayout();
 
 					ResultControl res =  value as ResultControl;
@@ -113,7 +114,8 @@ namespace Agilent.SA.Application.Controls
 					_bottomView.Clear();
 					_bottomResult.Dock = DockStyle.Fill;
 					_bottomView.Controls.Add(_bottomResult);
-					_bottomView.ResultName = ((ResultControl)_bottomResult).ResultName;
+					if(_bottomResult is ResultControl)
+						_bottomView.ResultName = ((ResultControl)_bottomResult).ResultName;
 					this.ResumeLayout();
 
 					ResultControl res =  value as ResultControl;
