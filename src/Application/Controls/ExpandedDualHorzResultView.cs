@@ -201,7 +201,7 @@ namespace Agilent.SA.Application.Controls
 					_subView.Controls.Add(_subResult);
 
 					// Force the Window's Name to be that of the Result.
-					_subView.ResultName = ((ResultControl)_subResult).ResultName;
+					if (_subResult is ResultControl) _subView.ResultName = ((ResultControl)_subResult).ResultName;
 
 					ResumeLayout();
 
@@ -239,7 +239,7 @@ namespace Agilent.SA.Application.Controls
 					_upperView.Controls.Add(_upperResult);
 					
 					// Force the Window's Name to be that of the Result.
-					_upperView.ResultName = ((ResultControl)_upperResult).ResultName;
+					if (_upperResult is ResultControl) _upperView.ResultName = ((ResultControl)_upperResult).ResultName;
 
 					ResumeLayout();
 					ResultControl rc = value as ResultControl;
@@ -275,7 +275,7 @@ namespace Agilent.SA.Application.Controls
 					_lowerView.Controls.Add(_lowerResult);
 
 					// Force the Window's Name to be that of the Result.
-					_lowerView.ResultName = ((ResultControl)_lowerResult).ResultName;
+					if (_lowerResult is ResultControl) _lowerView.ResultName = ((ResultControl)_lowerResult).ResultName;
 
 					ResumeLayout();
 					ResultControl rc = value as ResultControl;
