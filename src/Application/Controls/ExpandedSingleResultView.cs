@@ -114,7 +114,7 @@ namespace Agilent.SA.Application.Controls
 					_subView.Controls.Add(_subResult);
 
 					// Force the Window's Name to be that of the Result.
-					_subView.ResultName = ((ResultControl)_subResult).ResultName;
+					if (_subResult is ResultControl) _subView.ResultName = ((ResultControl)_subResult).ResultName;
 
 					ResumeLayout();
 
@@ -151,7 +151,7 @@ namespace Agilent.SA.Application.Controls
 					_mainView.Controls.Add(_mainResult);
 
 					// Force the Window's Name to be that of the Result.
-					_mainView.ResultName = ((ResultControl)_mainResult).ResultName;
+					if (_mainResult is ResultControl) _mainView.ResultName = ((ResultControl)_mainResult).ResultName;
 
 					ResumeLayout();
 					ResultControl rc = value as ResultControl;
