@@ -83,6 +83,27 @@ namespace UiTests
 			Assert.False(measBar.Value);
 			p.Ui(() => measBar.Value = true);
 		}
+
+		/// <summary>Opening the preferences keeps the theme chosen before and shows it.</summary>
+		[Fact]
+		public void SystemPreferences_OpenedWithAFlatTheme_KeepsAndShowsIt()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			IUiThemeParameter theme = InstrumentServiceProvider.GetService<ISystemDataService>().DataDictionary.SafeGet<IUiThemeParameter>("Themes");
+			p.Ui(() => theme.Value = Agilent.SA.Types.Themes.Flat);
+			ToolStripMenuItem item = p.MenuItem("System", "Preferences");
+			p.Form.BeginInvoke(new Action(() => item.PerformClick()));
+			Assert.True(p.WaitFor(() => Application.OpenForms.OfType<PreferencesDialog>().Any(f => f.Visible)));
+			p.Ui(() =>
+			{
+				PreferencesDialog d = Application.OpenForms.OfType<PreferencesDialog>().First(f => f.Visible);
+				ComboBox combo = (ComboBox)d.Controls.Find("_comboTheme", true).Single();
+				Assert.Equal((int)Agilent.SA.Types.Themes.Flat, combo.SelectedIndex);
+				d.Close();
+				Assert.Equal(Agilent.SA.Types.Themes.Flat, theme.Value);
+				theme.Value = Agilent.SA.Types.Themes.Default;
+			});
+		}
 	
 		[Fact]
 		public void CorrectionTable_DeleteRemovesTheSelectedRowFromTheTableAndTheGrid()
@@ -161,6 +182,23 @@ namespace UiTests
 					Func<int, int, int> colours = (x0, x1) => Enumerable.Range(x0, x1 - x0).SelectMany(x => Enumerable.Range(2, b.Height - 4).Select(y => b.GetPixel(x, y).ToArgb())).Distinct().Count();
 					Assert.True(colours(b.Width - 120, b.Width - 5) > 3);
 					Assert.True(colours(100, 190) > 3);
+				}
+			});
+		}
+
+		/// <summary>The align cell (the eighth cell of 82 pixels) shows the auto-align state from the start.</summary>
+		[Fact]
+		public void SystemDataBar_ShowsTheAlignStateFromTheStart()
+		{
+			RunningProgram p = RunningProgram.Instance;
+			p.Ui(() =>
+			{
+				SystemDataBar bar = RunningProgram.All(p.Form).OfType<SystemDataBar>().Single();
+				using (Bitmap b = new Bitmap(bar.Width, bar.Height))
+				{
+					bar.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+					int colours = Enumerable.Range(7 * 82 + 10, 120).SelectMany(x => Enumerable.Range(2, b.Height - 4).Select(y => b.GetPixel(x, y).ToArgb())).Distinct().Count();
+					Assert.True(colours > 3);
 				}
 			});
 		}
