@@ -481,6 +481,48 @@ namespace UiTests
 			}
 		}
 
+		/// <summary>I/Q menu (behind the I/Q licence): the Q Setup key reads nothing while Q Same as I is off, and "(Q Same as I)" once it is on.</summary>
+		[Fact]
+		public void IqMenu_QSetupKey_ShowsQSameAsIWhileItIsOn()
+		{
+			IOnOffParameter same = Sys.Data.SafeGet<IOnOffParameter>("BBIQ I/O Setup QSameAsI");
+			OnOffValue before = p.Ui(() => same.Value);
+			try
+			{
+				p.Ui(() => same.Value = OnOffValue.Off);
+				p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(IQPanelInfo))));
+				p.Settle();
+				Func<string> readback = () => p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Name == "_qSetup").SupplementalText ?? "");
+				Assert.Equal("", readback());
+				p.Ui(() => same.Value = OnOffValue.On);
+				p.Settle();
+				Assert.Equal("(Q Same as I)", readback());
+			}
+			finally { p.Ui(() => same.Value = before); }
+		}
+
+		/// <summary>External mixer menu (behind its licence): Mixer Path turns on when the mixer reports ready on an internal band, and off again when it stops.</summary>
+		[Fact]
+		public void ExtMixMenu_MixerPathFollowsTheMixersReadiness()
+		{
+			IBooleanParameter ready = Sys.Data.SafeGet<IBooleanParameter>("External Mixer Ready");
+			IEnumParameter band = Sys.Data.SafeGet<IEnumParameter>("ExtMixBand");
+			object bandBefore = p.Ui(() => band.Value);
+			try
+			{
+				p.Ui(() => band.Value = ExtMixSelection.Internal3);
+				p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(ExtMixPanelInfo), new object[] { KeyState.Normal, KeyState.Normal })));
+				p.Settle();
+				Func<bool> enabled = () => p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Name == "m_MixerPath").Enabled);
+				Assert.False(enabled());
+				p.Ui(() => ready.Value = true);
+				Assert.True(p.WaitFor(enabled));
+				p.Ui(() => ready.Value = false);
+				Assert.True(p.WaitFor(() => !enabled()));
+			}
+			finally { p.Ui(() => { ready.Value = false; band.Value = bandBefore; }); }
+		}
+
 		/// <summary>One-of-N menu key (I/Q path, behind the I/Q licence): its choices open as a sub-page of the panel, the choice sets the parameter and the page returns.</summary>
 		[Fact]
 		public void OneOfNMenuKey_OpensItsChoices_ChoiceSetsThePath()
