@@ -113,7 +113,7 @@ namespace Agilent.SA.Application
             int availableSlots = SoftPanelInfo.NumberOfButtons - basePageKeys.Count;
             // An explicit page break forces paging even when every key would fit on one page.
             if (Keys.Contains(SoftKeyInfo.PageBreakInfo) ||
-                Keys.Count > availableSlots)
+                Keys.Count - basePageKeys.Count > availableSlots)
             {
                 moreKey = new MoreSoftKeyInfo()
                 {
