@@ -97,12 +97,14 @@ namespace Agilent.SA.Graph
 				{
 					// The caps are set only after both vertical lines are drawn, so those lines
 					// keep the pen's default ends. Moving this above the DrawLine calls would put
-					// caps on them too.
+					// caps on them too. The pen is shared, so its caps are put back afterwards.
 					myPenArrow.StartCap = leftCap;
 					myPenArrow.EndCap = rightCap;
 					// The arrow is drawn 1 px inside each vertical line so its tips do not overlap
 					// them.
 					g.DrawLine(myPenArrow, xLeft +1, map.VertIntRange.RangeBegin + arrowMargin_Pix, xRight-1, map.VertIntRange.RangeBegin + arrowMargin_Pix);
+					myPenArrow.StartCap = LineCap.Flat;
+					myPenArrow.EndCap = LineCap.Flat;
 				}
 				
 				/* only if told to draw it */
