@@ -105,6 +105,8 @@ namespace Agilent.SA.Graph.ChannelPower
                         p.StartCap = startCap;
                         p.EndCap = endCap;
                         g.DrawLine(p, left, map.VertIntRange.RangeBegin + yOffset, left + w, map.VertIntRange.RangeBegin + yOffset);
+                        p.StartCap = LineCap.Flat;
+                        p.EndCap = LineCap.Flat;
                     }
 
                     if (measureOn && this.BarVisible)
