@@ -77,6 +77,8 @@ namespace Agilent.SA.Graph.ChannelPower
                 // Unlike DrawBarGraph, the arrow is placed relative to the value's pixel, not the
                 // top of the plot.
                 g.DrawLine(p, left, top + yOffset, left + w, top + yOffset);
+                p.StartCap = LineCap.Flat;
+                p.EndCap = LineCap.Flat;
             }
 
             // The two text rows take 40 pixels above the arrow level. The upper row sits at top -
