@@ -77,11 +77,13 @@ namespace Agilent.SA.Graph
 
                 if (m_arrowVisible)
                 {
-                    // The caps are set on the pen from the factory, so they may persist on that
-                    // shared pen.
+                    // The caps are set on the pen from the factory, so they are put back once the
+                    // arrow is drawn.
                     p.StartCap = start;
                     p.EndCap = end;
                     g.DrawLine(p, x, map.VertIntRange.RangeBegin + gap, x + w, map.VertIntRange.RangeBegin + gap);
+                    p.StartCap = LineCap.Flat;
+                    p.EndCap = LineCap.Flat;
                 }
                 if (m_coloredArea)
                 {
