@@ -50,6 +50,8 @@ namespace Agilent.SA.Graph
             {
                 g.DrawLine(arrowPen, barLeft, map.VertIntRange.RangeBegin + m, barLeft + barWidth, map.VertIntRange.RangeBegin + m);
             }
+            arrowPen.StartCap = LineCap.Flat;
+            arrowPen.EndCap = LineCap.Flat;
 
             // The whole bar, its edges and its value text are skipped when any coordinate is
             // negative or fewer than two pixels remain for the fill.
