@@ -534,6 +534,12 @@ namespace Agilent.SA.Graph
                     // show up without a full refresh.
                     m_SemOffsetPowerWindow.UpdateItem(i);
                 }
+                for (int i = ofvList.Length; i < m_NumOfLine; i++)
+                {
+                    for (int k = 0; k < m_NumOfColumun; k++)
+                        m_SemOffsetPowerWindow.Items[i].SubItems[k].Text = "";
+                    m_SemOffsetPowerWindow.UpdateItem(i);
+                }
             }));
         }
 
