@@ -271,7 +271,7 @@ namespace Agilent.SA.Graph
         /// <summary>
         /// Copies entry i into row i on the UI thread through SafeBeginInvoke, so callers need not
         /// be on that thread. The array must hold at most m_NumOfLine (21) entries. Rows beyond its
-        /// length keep whatever they showed before, so a shorter result leaves older rows visible.
+        /// length are blanked, so a shorter result clears older rows.
         /// </summary>
         public void AddPRACHPower(PconPRACHPowerResultsTableMember[] ofvList)
         {
@@ -291,6 +291,12 @@ namespace Agilent.SA.Graph
                     m_prachPowerTable.Items[i].SubItems[4].Text = ofvList[i].PostBurstOffPower;
                     m_prachPowerTable.Items[i].SubItems[5].Text = ofvList[i].TimeOffsetChips;
                     // Redraws just this row, so a refresh does not repaint the whole table.
+                    m_prachPowerTable.UpdateItem(i);
+                }
+                for (int i = ofvList.Length; i < m_NumOfLine; i++)
+                {
+                    for (int k = 0; k < m_prachPowerTable.Items[i].SubItems.Count; k++)
+                        m_prachPowerTable.Items[i].SubItems[k].Text = "";
                     m_prachPowerTable.UpdateItem(i);
                 }
             });
