@@ -330,7 +330,7 @@ namespace Agilent.SA.Graph
         /// <summary>
         /// Fills the pre-built rows in place on the UI thread through SafeBeginInvoke, so it may be
         /// called from any thread. Entry i goes into row i, so the array must not be longer than
-        /// m_NumOfLine (400). Rows past the array's length keep their earlier text.
+        /// m_NumOfLine (400). Rows past the array's length are blanked.
         /// </summary>
         public void AddSlotPhase(PconSlotPhaseResultsTableMember[] ofvList)
         {
@@ -352,6 +352,12 @@ namespace Agilent.SA.Graph
                     m_slotPhaseTable.Items[i].SubItems[6].Text = ofvList[i].FrequencyError;
                     m_slotPhaseTable.Items[i].SubItems[7].Text = ofvList[i].IQOffset;
                     // Only row i is redrawn, so an update touches just the rows it changed.
+                    m_slotPhaseTable.UpdateItem(i);
+                }
+                for (int i = ofvList.Length; i < m_NumOfLine; i++)
+                {
+                    for (int k = 0; k < m_slotPhaseTable.Items[i].SubItems.Count; k++)
+                        m_slotPhaseTable.Items[i].SubItems[k].Text = "";
                     m_slotPhaseTable.UpdateItem(i);
                 }
             });
