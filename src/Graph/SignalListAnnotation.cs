@@ -24,8 +24,8 @@ namespace Agilent.SA.Graph
         private SimpleTextDisplay[] m_signalText;
 
         /// <summary>
-        /// Indexed by the Themes value cast to int, so the theme enum must have at most four
-        /// entries, in this order.
+        /// Indexed by the Themes value cast to int; a Themes value beyond the table takes the
+        /// first colour.
         /// </summary>
         private static readonly Color[] unselectedSig =
             new Color[] { Color.White, Color.Black, Color.FromArgb(211, 211, 211), Color.Black };
@@ -94,6 +94,7 @@ namespace Agilent.SA.Graph
             // Pixel offset that shifts the text from its point by -5 in X and -7 in Y.
             int cX = -5;
             int cY = -7;
+            int theme = (int)m_themes < unselectedSig.Length ? (int)m_themes : 0;
            
             // Draw unselected sigs
             for (int i = 0; i < m_numSignals; i++)
@@ -104,7 +105,7 @@ namespace Agilent.SA.Graph
                     m_signalText[i].Y = display.Coordinate.YTransform(Signals[i].Y) + cY;
                     // Themes must be set before drawing; the default value selects the first
                     // colour.
-                    using (Brush brush = new SolidBrush(unselectedSig[(int)m_themes]))
+                    using (Brush brush = new SolidBrush(unselectedSig[theme]))
                         m_signalText[i].DrawString(graph, m_signalAnnotFont, brush, true);
                 }
             }
@@ -116,7 +117,7 @@ namespace Agilent.SA.Graph
                 // when its annotation flag is on, and it is painted over its unselected copy.
                 if (m_showAnnot[i] && i == m_selectedSignal)
                 {
-                    using (Brush brush = new SolidBrush(selectedSig[(int)m_themes]))
+                    using (Brush brush = new SolidBrush(selectedSig[theme]))
                         m_signalText[i].DrawString(graph, m_signalAnnotFont, brush, true);
                 }
             }
