@@ -88,7 +88,7 @@ namespace Agilent.SA.Graph
             base.YRef.Visible = true;
             base.YRef.Unit = YUnitType.dBm.ToString();
             base.YRef.Name = "Ref";
-            base.YRef.FormatedString = "{0:F2}Hz";
+            base.YRef.FormatedString = "{0:F2}dBm";
             base.YRef.FormatType = "F2";
             base.YRef.X = base.YCenter.X;
             // The reference readout sits 10 pixels above the center readout. YCenter is then
