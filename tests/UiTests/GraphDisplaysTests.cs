@@ -267,6 +267,19 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void DtmbAcpPanelKeepsTheMeasurementTypeWhenTheFilterStateFollows()
+		{
+			var panel = new Agilent.SA.Graph.CvoApps.DTMBAcprResultDisplay();
+			Shot(panel, 800, 400, () =>
+			{
+				panel.MeasType = "ACP-OBW";
+				panel.FilterState = "RRC Filter : On";
+			});
+			Assert.Equal("ACP-OBW", panel.MeasType);
+			Assert.Equal("RRC Filter : On", panel.FilterState);
+		}
+
+		[Fact]
 		public void SemPanelFillsTheOffsetTableAndMarksFailingMargins()
 		{
 			var panel = new SemResultDisplay(5);
@@ -481,6 +494,14 @@ namespace UiTests
 			// Start and Res BW under the left end, Stop and the scan time with its points under the right end.
 			Assert.True(Count(shown, new Rectangle(0, area.Bottom + 2, 250, 45), Light) > 100);
 			Assert.True(Count(shown, new Rectangle(750, area.Bottom + 2, 250, 45), Light) > 100);
+		}
+
+		[Fact]
+		public void FreqScanSpectrumTakesTheBlackTheme()
+		{
+			var graph = new FreqScanSpectrum();
+			Shot(graph, 600, 400, () => graph.SetGraphThemes(Agilent.SA.Types.Themes.BlackTheme));
+			Assert.Equal(ColorThemes.Type.DarkXDepThemes, graph.Themes.CurrentValue);
 		}
 
 		[Fact]

@@ -348,6 +348,36 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void WlanSemTableClearsRowsAShorterResultLeaves()
+		{
+			Shown(new CWlanTxOutputSpecResultMetric(), d =>
+			{
+				d.AddOffsetPower(new[] { new CWLanSemOffsetTableMember { ColumnHeader = "Peak", RefBurstNo = "1", RefTotalPower = "-10.5" }, new CWLanSemOffsetTableMember { RefBurstNo = "2", RefTotalPower = "-11.5" } });
+				Pump();
+				d.AddOffsetPower(new[] { new CWLanSemOffsetTableMember { ColumnHeader = "Peak", RefBurstNo = "1", RefTotalPower = "-12.5" } });
+			}, d =>
+			{
+				Assert.Equal("1/-12.5", d.SemOffsetPowerWindow.Items[0].Text);
+				Assert.Equal("", d.SemOffsetPowerWindow.Items[1].Text);
+			});
+		}
+
+		[Fact]
+		public void IsdbtSegMapHatchesAnUnselectedSegmentOfTheLastColour()
+		{
+			new Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities(); // the measurement fills the segment colour tables
+			Agilent.SA.Graph.ISDBTUtilities.Frame frame = new Agilent.SA.Graph.ISDBTUtilities.Frame();
+			frame.Segs.Add(new Agilent.SA.Graph.ISDBTUtilities.Segment { Active = true, ColorIndex = Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities.MaxISDBTColors, Position = 0 });
+			Shown(new SegMap(), d => d.Frame = frame, d =>
+			{
+				Control strip = d.PictureFoundation.Controls[0];
+				int cell = strip.Width / 33;
+				Color bright = Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities.GetColor(Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities.MaxISDBTColors, false);
+				Assert.True(Count(strip, new Rectangle(2, 2, cell - 4, strip.Height - 4), px => px.ToArgb() == bright.ToArgb()) > 0);
+			});
+		}
+
+		[Fact]
 		public void IsdbtSegMapFillsSelectedSegmentOnly()
 		{
 			new Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities(); // the measurement fills the segment colour tables
