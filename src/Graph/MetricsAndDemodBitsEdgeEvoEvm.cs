@@ -163,10 +163,10 @@ namespace Agilent.SA.Graph
 
             // This value sits one value width to the right of the average column: 378 + 150 = 528
             // on the same row as the T0 label.
-            m_valueT0OffsetSymb = new TextDisplay("", "s", dataColumnAvg + TEXT_VALUE_WIDTH,
+            m_valueT0OffsetSymb = new TextDisplay("", "symb", dataColumnAvg + TEXT_VALUE_WIDTH,
                 m_labelT0Offset.Location.Y, 0, 0);
 
-            m_valueAmPmOffsetSymb = new TextDisplay("", "µs", dataColumnAvg,
+            m_valueAmPmOffsetSymb = new TextDisplay("", "symb", dataColumnAvg,
                 m_labelAmPmOffset.Location.Y, 0, 0);
 
             m_valueIqOriginOffsetAvg = new TextDisplay("", "dBc", dataColumnAvg,
