@@ -31,8 +31,13 @@ namespace Agilent.SA.Graph.MediaFLOUtilities
             : base(c)
         {
             // The base constructor copies c directly without calling the AddRange override, so
-            // these MLCs keep whatever MyFrame they already had.
+            // the MLCs are stamped here.
             m_Frame = myFrame;
+            foreach (object o in c)
+            {
+                MLC mlc = (MLC)o;
+                mlc.MyFrame = m_Frame;
+            }
         }
 
         /// <summary>
