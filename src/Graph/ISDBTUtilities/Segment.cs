@@ -31,8 +31,13 @@ namespace Agilent.SA.Graph.ISDBTUtilities
             : base(c)
         {
             // The base constructor copies c directly without calling the AddRange override, so
-            // these segments keep whatever MyFrame they already had.
+            // the segments are stamped here.
             m_Frame = myFrame;
+            foreach (object o in c)
+            {
+                Segment seg = (Segment)o;
+                seg.MyFrame = m_Frame;
+            }
         }
 
         /// <summary>
