@@ -252,6 +252,10 @@ namespace Agilent.SA.Graph.OfdmaUtilities {
 		public DownlinkBurstCollection( DownlinkZone myZone,
 			System.Collections.ICollection c ) : base( c ) {
 			m_MyZone = myZone;
+			foreach( object o in c ) {
+				DownlinkBurst b = (DownlinkBurst)o;
+				b.MyZone = m_MyZone;
+			}
 		}
 
 		public DownlinkBurstCollection( DownlinkZone myZone, int capacity )
