@@ -97,6 +97,7 @@ namespace Agilent.SA.Graph
                     }
                     else if ((m_x + m_refBw / 2) > map.HorzDoubleRange.RangeEnd)
                     {
+                        barWidth = map.HorzIntRange.RangeEnd - barXPixel;
                         m_arrowPen.StartCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
                         m_arrowPen.EndCap = System.Drawing.Drawing2D.LineCap.Flat; // The arrow has been chopped off so we need to flatten it
                         g.DrawLine(m_linePen, barXPixel - lineWidth, map.VertIntRange.RangeBegin + 2, barXPixel - lineWidth, map.VertIntRange.RangeEnd - 2);
