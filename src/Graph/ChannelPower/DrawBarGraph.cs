@@ -83,9 +83,10 @@ namespace Agilent.SA.Graph.ChannelPower
                     else if (x + refBw / 2 > map.HorzDoubleRange.RangeEnd)
                     {
                         //// extends after ending
+                        w = map.HorzIntRange.RangeEnd - left;
                         endCap = LineCap.Flat;
-                        // Only the left boundary is drawn. The bar width is not clamped on this
-                        // side, so the arrow and bar can run past the right edge of the plot.
+                        // Only the left boundary is drawn, and the bar ends at the right edge
+                        // of the plot.
                         g.DrawLine(p, left - penHalfWidth, map.VertIntRange.RangeBegin + 2, left - penHalfWidth, map.VertIntRange.RangeEnd - 2);
                     }
                     else
