@@ -58,6 +58,7 @@ namespace Agilent.SA.Graph.ChannelPower
             else if (x + refBw / 2 > map.HorzDoubleRange.RangeEnd)
             {
                 //// extends after ending
+                w = map.HorzIntRange.RangeEnd - left;
                 endCap = LineCap.Flat;
                 g.DrawLine(p, left - penHalfWidth, map.VertIntRange.RangeBegin + 2, left - penHalfWidth, map.VertIntRange.RangeEnd - 2);
             }
