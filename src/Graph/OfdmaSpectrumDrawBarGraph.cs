@@ -71,6 +71,7 @@ namespace Agilent.SA.Graph
                 else if (X + ReferenceBw / 2 > map.HorzDoubleRange.RangeEnd)
                 {
                     // draw half of the bar, as the right edge of the bar is not rendered;
+                    barWidth = map.HorzIntRange.RangeEnd - barLeft;
                     arrowPen.EndCap = LineCap.Flat;
                     g.DrawLine(barPen, barLeft - centerOffset, map.VertIntRange.RangeBegin + 2,
                         barLeft - centerOffset, map.VertIntRange.RangeEnd - 2);
