@@ -71,7 +71,7 @@ namespace Agilent.SA.Graph
             // Placement here uses Graticule margins that already exist at construction time. The
             // title and filter text get their real positions again at draw time from the current
             // Width and Height.
-            base.Coordinate.XScale = ScaleType.Log; // PVT
+            base.Coordinate.XScale = ScaleType.Linear; // PVT
             base.XLeftText.Visible = true;
             base.XLeftText.X = base.Graticule.XMarginLeft / 2;
             base.XLeftText.FormatedString = "{0:F2}s";
