@@ -194,6 +194,18 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void OccupiedBandwidthPanelKeepsTheXdBUnitWhenMaxHoldIsSwitched()
+		{
+			var panel = new Agilent.SA.Graph.OccupiedBW.ObwResultDisplay();
+			Shot(panel, 800, 300, () =>
+			{
+				panel.XdBBandwidth = 5e6;
+				panel.MaxHoldOn = true;
+			});
+			Assert.Matches(@"^5\.0+MHz\*$", panel.XdBBandWidthText);
+		}
+
+		[Fact]
 		public void AcpPanelListsTheCarriersAndMarksTheSelectedOne()
 		{
 			var panel = new AcprResultDisplay();
