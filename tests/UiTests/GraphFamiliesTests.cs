@@ -184,6 +184,26 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void PconSlotTableBlanksTheRowsAShorterUpdateLeaves()
+		{
+			PconSlotPowerResultsTableMember slot0 = new PconSlotPowerResultsTableMember { SlotNumber = "0", SlotPowerResult = "-10.00", DeltaAdjPower = "---", RelativePower = "0.00" };
+			PconSlotPowerResultsTableMember slot1 = new PconSlotPowerResultsTableMember { SlotNumber = "1", SlotPowerResult = "-11.00", DeltaAdjPower = "-1.00", RelativePower = "-1.00" };
+			Shown(new PconSlotPowerResultDisplay(), d =>
+			{
+				d.AddSlotPower(new[] { slot0, slot1 });
+				d.AddSlotPower(new[] { slot0 });
+			}, d => Assert.Equal(new[] { "", "", "", "" }, Row(d.SlotPowerTable.Items[1]).Take(4)));
+		}
+
+		[Fact]
+		public void UplinkBurstOutlinesAStaircaseOfEightCorners()
+		{
+			UplinkBurst burst = new UplinkBurst { Symbols = new[] { 0, 1, 1, 2 }, Subchannels = new[] { 0, 0, 1, 1 } };
+			burst.UpdatePerimeter();
+			Assert.Equal(new[] { new Point(0, 0), new Point(0, 1), new Point(1, 1), new Point(1, 2), new Point(3, 2), new Point(3, 1), new Point(2, 1), new Point(2, 0) }, burst.Vertexes);
+		}
+
+		[Fact]
 		public void BluetoothLabelsShowResults()
 		{
 			Shown(new BlueTNumericResultsBasic(), d =>
