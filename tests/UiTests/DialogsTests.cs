@@ -220,6 +220,17 @@ namespace UiTests
 			Assert.Single(boxes);
 		}
 
+		/// <summary>With the create prompt on too, No to replacing an existing file still keeps the dialog open.</summary>
+		[Fact]
+		public void SaveDialog_NoToReplacing_KeepsTheFileWithTheCreatePromptOn()
+		{
+			File.WriteAllText(Path.Combine(m_dir, "there.txt"), "");
+			InstrumentSaveFileDialog dialog = new InstrumentSaveFileDialog { InitialDirectory = m_dir, CreatePrompt = true };
+			List<string> boxes = new List<string>();
+			Assert.Equal(DialogResult.Cancel, Drive(dialog.ShowDialog, Type("there.txt"), Answer("No", boxes), Click("2")));
+			Assert.Single(boxes);
+		}
+
 		private const int VK_RIGHT = 39, VK_DOWN = 40;
 
 		private static void Press(AlphaEditor editor, int key)
