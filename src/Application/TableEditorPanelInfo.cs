@@ -211,7 +211,7 @@ namespace Agilent.SA.Application
             // Resets the grid to row selection with no column selected and clears the open flag,
             // so the next ConnectEvents treats the editor as a fresh open.
             m_TableEditorControl.m_tableEditorDataGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            m_TableEditorControl.SelectedCell = new Point(-1, 0);
+            m_TableEditorControl.SelectedCell = new Point(-1, m_TableEditorControl.SelectedCell.Y);
             m_TableEditorState.Value = false;
             (ParentControl as SoftPanelContainer).ActiveFunction.SelectedObject = null; // get rid of selected object sp
         }
