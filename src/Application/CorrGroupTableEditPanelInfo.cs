@@ -216,10 +216,10 @@ namespace Agilent.SA.Application
         private void CloseEditor()
         {
 
-            // Switching back to full-row selection and cell (0,0) resets the grid before it is
-            // shown again outside the editor.
+            // Switching back to full-row selection and column 0 of the current row resets the grid
+            // before it is shown again outside the editor.
             _ampcorGroupTableEditorControl.m_tableEditorDataGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            _ampcorGroupTableEditorControl.SelectedCell = new Point(0, 0);
+            _ampcorGroupTableEditorControl.SelectedCell = new Point(0, _ampcorGroupTableEditorControl.SelectedCell.Y);
             _tableEditorState.Value = false;
             (ParentControl as SoftPanelContainer).ActiveFunction.SelectedObject = null;
         }
