@@ -186,7 +186,7 @@ namespace Agilent.SA.Application
         {
 
             _ampcorGroupTableEditorControl.m_tableEditorDataGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            _ampcorGroupTableEditorControl.SelectedCell = new Point(0, 0);
+            _ampcorGroupTableEditorControl.SelectedCell = new Point(0, _ampcorGroupTableEditorControl.SelectedCell.Y);
             IBooleanParameter tableEditorState = _data.SafeGet<IBooleanParameter>("AmpcorGroupTableEditorState");
             tableEditorState.Value = false;
             (ParentControl as SoftPanelContainer).ActiveFunction.SelectedObject = null;
