@@ -159,7 +159,7 @@ namespace Agilent.SA.Application
             _ampcorGroupTableEditorControl.m_tableEditorDataGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
             // Move the cell back
-            _ampcorGroupTableEditorControl.SelectedCell = new Point(0, 0);
+            _ampcorGroupTableEditorControl.SelectedCell = new Point(0, _ampcorGroupTableEditorControl.SelectedCell.Y);
 
             // disable editor
             // Set data to false
