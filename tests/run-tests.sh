@@ -5,6 +5,11 @@
 set -u
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# Mono's file dialogs keep their last folder and recent files under HOME (~/.mono/mwf_config,
+# ~/.recently-used), and the file-dialog tests expect none left by earlier runs: the test hosts get a
+# HOME of their own, with dotnet's and NuGet's folders kept where they are.
+export DOTNET_CLI_HOME="${DOTNET_CLI_HOME:-$HOME}" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
+testhome=$(mktemp -d); trap 'rm -rf "$testhome"' EXIT
 dotnet build tests/UiTests/UiTests.csproj -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 pass=0; fail=0; rc=0
 for c in $(grep -ho "public class [A-Za-z]*Tests\b" tests/UiTests/*.cs | awk '{print $3}' | sort -u); do
@@ -12,7 +17,7 @@ for c in $(grep -ho "public class [A-Za-z]*Tests\b" tests/UiTests/*.cs | awk '{p
 	# steps run (AlignCharacterizeClock): a class whose test host crashed with no failed test runs again,
 	# up to three times in all.
 	for try in 1 2 3; do
-		out=$(timeout 600 dotnet test tests/UiTests/UiTests.csproj --no-build --filter "FullyQualifiedName~UiTests.$c." 2>&1); r=$?
+		out=$(HOME=$testhome timeout 600 dotnet test tests/UiTests/UiTests.csproj --no-build --filter "FullyQualifiedName~UiTests.$c." 2>&1); r=$?
 		echo "$out" | grep -q "Test host process crashed" && ! echo "$out" | grep -qE "^\s+Failed |Failed: +[1-9]" || break
 		echo "$c: test host crashed (try $try)"
 	done
