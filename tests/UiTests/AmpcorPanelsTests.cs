@@ -420,7 +420,8 @@ namespace UiTests
 		/// Front panel keys in the corrections editor follow its menu's rules: Enter with no entry and
 		/// the arrows move the selected cell (Left from column 0 to the last column of the row above,
 		/// not past the first cell), a typed value with Enter lands in its cell, Delete deletes the
-		/// selected point and the curve is drawn without it.
+		/// selected point and the curve is drawn without it. Edit opened again starts on the row it
+		/// was left on.
 		/// </summary>
 		[Fact]
 		public void CorrectionsEdit_ArrowDeleteAndEnterKeys_FollowTheEditorsRules()
@@ -454,6 +455,10 @@ namespace UiTests
 				Agilent.SA.Graph.BasicTrace trace = RunningProgram.All((Control)View.CurrentView).OfType<CorrectionGraphControl>().Single().DefaultGraph.Traces[0];
 				return Math.Abs(Enumerable.Range(0, trace.NumValidPoints).Max(i => trace.RawData[i].Y) - 3) < 0.01;
 			}), "the curve still has the deleted point");
+			p.Ui(() => Panels.Previous());
+			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
+			Press("Edit");
+			Assert.True(p.WaitFor(() => table.SelectedCell == new System.Drawing.Point(-1, 1)), "Edit did not reopen on the row it was left on");
 			p.Ui(() => Panels.Previous());
 			Assert.True(p.WaitFor(() => !Data.SafeGet<IBooleanParameter>("AmpcorTableEditorState").Value));
 			p.Ui(() => ((IBooleanParameterArray)Data["AmpcorState"])[3].Value = false);
