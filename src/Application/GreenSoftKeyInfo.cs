@@ -27,7 +27,7 @@ namespace Agilent.SA.Application
             _interfaceType = requested_interface;
 
             // Set a default button style
-            pp = Agilent.SA.AppCommon.GreenButtonStyle.OneLabel;
+            _buttonStyle = Agilent.SA.AppCommon.GreenButtonStyle.OneLabel;
 
             // Here's the real meat of it
             if (_interfaceType == typeof(Agilent.SA.Application.IGreenSoftKeyInfo))
@@ -42,12 +42,12 @@ namespace Agilent.SA.Application
 
         public AppCommon.GreenButtonStyle  ButtonStyle
         {
-            // The style is stored in the inherited field pp and cast back to GreenButtonStyle on
+            // The style is stored in the inherited field _buttonStyle and cast back to GreenButtonStyle on
             // read.
-            get {return (Agilent.SA.AppCommon.GreenButtonStyle)pp;}
+            get {return (Agilent.SA.AppCommon.GreenButtonStyle)_buttonStyle;}
             set 
             {
-                pp = value;
+                _buttonStyle = value;
                 ApplyProperties();
             }
         }

@@ -22,7 +22,7 @@ namespace Agilent.SA.Application
         public ImmediateActionSoftKeyInfo(Type requested_interface)
         {
             _interfaceType = requested_interface;
-            pp = ImmediateActionStyle.OneLabel;
+            _buttonStyle = ImmediateActionStyle.OneLabel;
 
             if (_interfaceType == typeof(IImmediateActionSoftKeyInfo))
             {
@@ -61,13 +61,13 @@ namespace Agilent.SA.Application
         {
             get
             {
-                return (ImmediateActionStyle)pp;
+                return (ImmediateActionStyle)_buttonStyle;
             }
 
             set
             {
                 
-                pp = value;
+                _buttonStyle = value;
                 ApplyProperties();
             }
         }

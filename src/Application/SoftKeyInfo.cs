@@ -38,7 +38,7 @@ namespace Agilent.SA.Application
 		protected Hashtable _properties;
 
 		/// <summary>Maintains the style of the button (i.e. white, blue, green, yellow)</summary>
-		protected Enum pp;
+		protected Enum _buttonStyle;
 
 		/// <summary> Maintain the softkey type (i.e. Rotary, Branch, Active Function)</summary>
 		protected Type _softkeyType = typeof(Agilent.SA.AppCommon.SoftKey);
@@ -444,12 +444,12 @@ namespace Agilent.SA.Application
         /// </summary>
 		public virtual Enum ButtonStyle
         {
-            get { return pp; }
+            get { return _buttonStyle; }
             set
             {
-                if (pp != value)
+                if (_buttonStyle != value)
                 {
-                    pp = value;
+                    _buttonStyle = value;
                     ApplyProperties();
                 }
             }
