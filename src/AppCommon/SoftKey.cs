@@ -52,7 +52,7 @@ namespace Agilent.SA.AppCommon
             RotaryVisible = true;
             DataText = "DataText";
 
-            // Better not to show the underlined text, Issue 796
+            // Better not to show the underlined text
             RotarySelected = -1;
         }
         #endregion

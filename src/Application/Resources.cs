@@ -1,4 +1,4 @@
-// The resource catalogs of the application (moved here from the stand-ins: it names the UI's own SaveRecallRegister).
+// The resource catalogs of the application (in src/, as it names the UI's own SaveRecallRegister).
 namespace Agilent.SA.Application
 {
 	/// <summary>

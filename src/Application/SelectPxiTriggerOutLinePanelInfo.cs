@@ -80,7 +80,7 @@ namespace Agilent.SA.Application
 
         private void GetHelpId()
         {
-            // Help ids come from the fourth constructor argument (dictionary, dictionary, line
+            // Help ids come from the fourth constructor argument kept by the base (dictionary, line
             // name, start, help ids).
             if (ConstructorArgs != null)
             {

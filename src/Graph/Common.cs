@@ -2,7 +2,7 @@ using System;
 
 namespace Agilent.SA.Graph.Drawing
 {
-	/// <summary> Drawing helpers shared by the graphs (no member is called yet) </summary>
+	/// <summary> Drawing helpers shared by the graphs (no member is called) </summary>
 	public partial class Common
 	{
 	}

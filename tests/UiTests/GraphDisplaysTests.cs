@@ -13,7 +13,7 @@ using Xunit;
 namespace UiTests
 {
 	/// <summary>
-	/// Result displays, part 1: the display base classes' scaling and formatting rules, and one test a
+	/// Result displays: the display base classes' scaling and formatting rules, and one test a
 	/// display family, each created in a Form and handed results through its public calls.
 	/// </summary>
 	public class GraphDisplaysTests

@@ -218,7 +218,7 @@ namespace UiTests
 			Assert.Equal(amplitude, Menu);
 		}
 
-		/// <summary>Closing the list while another menu is shown leaves that menu, and Return then goes back past the errors menu (issue 29, item 2).</summary>
+		/// <summary>Closing the list while another menu is shown leaves that menu, and Return then goes back past the errors menu.</summary>
 		[Fact]
 		public void ShowErrors_ClosedFromAnotherMenu_ReturnSkipsTheErrorsMenu()
 		{
