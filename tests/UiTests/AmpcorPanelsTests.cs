@@ -100,7 +100,7 @@ namespace UiTests
 		[Fact]
 		public void GroupEdit_LoadCorrectionFrom_LoadsAndRemovesAFileOfTheRange()
 		{
-			IListParameter files = (IListParameter)Data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFile")[0];
+			IListParameter files = Data.SafeGet<IListParameterArray>("AmpcorGroupRangeCorrFile")[0];
 			IListParameter x = Data.SafeGet<IListParameterArray>("AmpcorGroupRangeX0")[1];
 			string path = WriteCsv("band2.csv", "1000000000,2\n2000000000,-1\n");
 			OpenCorrections();
@@ -124,7 +124,7 @@ namespace UiTests
 
 			Branch("Range 1 File 2", "SpecifyFilePanelInfo");
 			Press("Remove File From Range");
-			Assert.Equal("", (string)((Keysight.SA.Data.IParameter<Keysight.Ccl.Api.UI.ListValue>)files).Value[1]);
+			Assert.Equal("", (string)files.Value[1]);
 			Assert.Empty(p.Ui(() => x.Value.ToArray()));
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is LoadCorrPanelInfo));
 			Assert.Equal("", p.Ui(() => key("Range 1 File 2").SupplementalText ?? ""));
@@ -234,7 +234,7 @@ namespace UiTests
 			p.Settle();
 			p.Ui(() =>
 			{
-				Agilent.SA.Graph.BasicTrace[] traces = new[] { 0, 1, 8 }.Select(i => ((CorrectionGroupGraphView)View.CurrentView).CorrectionGroupGraphControl.DefaultGraph.Traces[i]).ToArray();
+				Agilent.SA.Graph.BasicTrace[] traces = new[] { 0, 1, (int)AmpcorTypeEnum.Measured }.Select(i => ((CorrectionGroupGraphView)View.CurrentView).CorrectionGroupGraphControl.DefaultGraph.Traces[i]).ToArray();
 				Func<int, double[]> ys = t => Enumerable.Range(0, traces[t].NumValidPoints).Select(i => traces[t].RawData[i].Y).ToArray();
 				Assert.Equal(new[] { 2.0, -2, 1, 3 }, new[] { ys(0).Max(), ys(0).Min(), ys(1).Min(), ys(1).Max() });
 				Assert.Equal(3, ys(2).Max(), 2);
@@ -265,7 +265,7 @@ namespace UiTests
 			Func<double[]> listed = () => p.Ui(() => { double[] y = (double[])((IListParameterArray)Data["AmpcorGroupRangeCompositeY"])[0].Value.ToArray(); return new[] { y.Min(), y.Max() }; });
 			Func<double[]> drawn = () => p.Ui(() =>
 			{
-				Agilent.SA.Graph.BasicTrace t = ((CorrectionGroupGraphView)View.CurrentView).CorrectionGroupGraphControl.DefaultGraph.Traces[8];
+				Agilent.SA.Graph.BasicTrace t = ((CorrectionGroupGraphView)View.CurrentView).CorrectionGroupGraphControl.DefaultGraph.Traces[(int)AmpcorTypeEnum.Measured];
 				double[] y = Enumerable.Range(0, t.NumValidPoints).Select(i => t.RawData[i].Y).ToArray();
 				return new[] { y.Min(), y.Max() };
 			});

@@ -105,7 +105,7 @@ namespace UiTests
 			{
 				graph.SetUpXRange(0, 100);
 				graph.SetUpYRange(-100, 0);
-				BasicTrace trace = (BasicTrace)graph.Traces.Items[0];
+				BasicTrace trace = graph.Traces.Items[0];
 				trace.NormalColor = Color.Yellow;
 				trace.On = true;
 				trace.Update(new double[] { 0, 25, 50, 75, 100 }, new double[] { -50, -50, -50, -50, -50 }, 5, 5);
@@ -402,7 +402,7 @@ namespace UiTests
 				graph.CenterFreqText.Value = 1e9;
 				graph.SpanText.Value = 2e6;
 				graph.SetUpXRange(999e6, 1001e6);
-				BasicTrace trace = (BasicTrace)graph.Traces.Items[0];
+				BasicTrace trace = graph.Traces.Items[0];
 				trace.NormalColor = Color.Yellow;
 				trace.Update(new double[] { 999e6, 1000e6, 1001e6 }, new double[] { -60, -20, -60 }, 3, 3);
 				graph.CallOnDrawAfterBackground();

@@ -47,7 +47,7 @@ namespace UiTests
 				using (Bitmap b = new Bitmap(view.Graph.Width, view.Graph.Height))
 				{
 					view.Graph.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
-					int x = view.Graph.Coordinate.XTransform(1e9), y = (int)view.Graph.Coordinate.YTransform(-30);
+					int x = view.Graph.Coordinate.XTransform(1e9), y = view.Graph.Coordinate.YTransform(-30);
 					Assert.Contains(Enumerable.Range(-3, 7), dy => b.GetPixel(x, y + dy).R > 200 && b.GetPixel(x, y + dy).B < 100);
 				}
 			});

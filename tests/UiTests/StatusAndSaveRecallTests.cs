@@ -548,7 +548,7 @@ namespace UiTests
 		{
 			SoftPanelContainer panels = Panels;
 			Type t = typeof(ShowErrorsControl).Assembly.GetType(type, true);
-			IDataObject ready = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
+			IDataObject ready = InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
 			p.Ui(() => ready.Value = true);
 			p.Ui(() => panels.SetContext(t));
 			p.Settle();
@@ -584,7 +584,7 @@ namespace UiTests
 		{
 			Agilent.SA.Utils.ScpiTree tree = new Agilent.SA.Utils.ScpiTree();
 			TextResultReader.CreateDiagCommand(tree);
-			string expected = p.Ui(() => ((Agilent.SA.Application.Controls.IMeasurementViewContainer)((Agilent.SA.Application.Controls.IApplicationView)((IFormsPresentation)p.Form).CurrentAppView).ActiveMeasurementView).GetMarkerResultText());
+			string expected = p.Ui(() => ((Agilent.SA.Application.Controls.IApplicationView)((IFormsPresentation)p.Form).CurrentAppView).ActiveMeasurementView.GetMarkerResultText());
 			Assert.Equal(expected, p.Ui(() => tree.FindNode("DIAGnostic:TRESult:MARKer").Query.Execute()));
 		}
 
@@ -668,7 +668,7 @@ namespace UiTests
 		[Fact]
 		public void AuxIoDataKey_TogglesTheLineOncePerPress()
 		{
-			IDataObject data3 = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["LISN Data 3"];
+			IDataObject data3 = InstrumentServiceProvider.GetService<ISystemDataService>()["LISN Data 3"];
 			SoftPanelContainer panels = Panels;
 			p.Ui(() => panels.SetContext(new Agilent.SA.Application.SoftPanelActivationInfo(typeof(Agilent.SA.IACUI.Service.AuxIoControlPanelInfo))));
 			p.Settle();
@@ -842,7 +842,7 @@ namespace UiTests
 		[InlineData("Multiport|MP Adapter Duplex Mode|TDD|TDD", "MPAdapterDuplexTddTypePanelInfo")] // the first press selects TDD, the second branches
 		public void TestSetMenu_BranchesToThePortAndAdapterPanels(string keys, string menu)
 		{
-			IDataObject ready = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
+			IDataObject ready = InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
 			p.Ui(() => ready.Value = true);
 			try
 			{
@@ -857,7 +857,7 @@ namespace UiTests
 			finally
 			{
 				p.Ui(() => ready.Value = false);
-				p.Ui(() => ((IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Duplex Mode"]).Value = MultiportAdapterDuplexMode.FDD);
+				p.Ui(() => InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Duplex Mode"].Value = MultiportAdapterDuplexMode.FDD);
 			}
 		}
 
