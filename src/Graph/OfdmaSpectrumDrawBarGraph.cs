@@ -50,6 +50,8 @@ namespace Agilent.SA.Graph
             {
                 g.DrawLine(arrowPen, barLeft, map.VertIntRange.RangeBegin + m, barLeft + barWidth, map.VertIntRange.RangeBegin + m);
             }
+            arrowPen.StartCap = LineCap.Flat;
+            arrowPen.EndCap = LineCap.Flat;
 
             // The whole bar, its edges and its value text are skipped when any coordinate is
             // negative or fewer than two pixels remain for the fill.
@@ -69,6 +71,7 @@ namespace Agilent.SA.Graph
                 else if (X + ReferenceBw / 2 > map.HorzDoubleRange.RangeEnd)
                 {
                     // draw half of the bar, as the right edge of the bar is not rendered;
+                    barWidth = map.HorzIntRange.RangeEnd - barLeft;
                     arrowPen.EndCap = LineCap.Flat;
                     g.DrawLine(barPen, barLeft - centerOffset, map.VertIntRange.RangeBegin + 2,
                         barLeft - centerOffset, map.VertIntRange.RangeEnd - 2);

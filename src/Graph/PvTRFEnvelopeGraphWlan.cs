@@ -71,7 +71,7 @@ namespace Agilent.SA.Graph
             // Placement here uses Graticule margins that already exist at construction time. The
             // title and filter text get their real positions again at draw time from the current
             // Width and Height.
-            base.Coordinate.XScale = ScaleType.Log; // PVT
+            base.Coordinate.XScale = ScaleType.Linear; // PVT
             base.XLeftText.Visible = true;
             base.XLeftText.X = base.Graticule.XMarginLeft / 2;
             base.XLeftText.FormatedString = "{0:F2}s";
@@ -88,7 +88,7 @@ namespace Agilent.SA.Graph
             base.YRef.Visible = true;
             base.YRef.Unit = YUnitType.dBm.ToString();
             base.YRef.Name = "Ref";
-            base.YRef.FormatedString = "{0:F2}Hz";
+            base.YRef.FormatedString = "{0:F2}dBm";
             base.YRef.FormatType = "F2";
             base.YRef.X = base.YCenter.X;
             // The reference readout sits 10 pixels above the center readout. YCenter is then

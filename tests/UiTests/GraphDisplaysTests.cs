@@ -13,7 +13,7 @@ using Xunit;
 namespace UiTests
 {
 	/// <summary>
-	/// Result displays, part 1: the display base classes' scaling and formatting rules, and one test a
+	/// Result displays: the display base classes' scaling and formatting rules, and one test a
 	/// display family, each created in a Form and handed results through its public calls.
 	/// </summary>
 	public class GraphDisplaysTests
@@ -105,7 +105,7 @@ namespace UiTests
 			{
 				graph.SetUpXRange(0, 100);
 				graph.SetUpYRange(-100, 0);
-				BasicTrace trace = (BasicTrace)graph.Traces.Items[0];
+				BasicTrace trace = graph.Traces.Items[0];
 				trace.NormalColor = Color.Yellow;
 				trace.On = true;
 				trace.Update(new double[] { 0, 25, 50, 75, 100 }, new double[] { -50, -50, -50, -50, -50 }, 5, 5);
@@ -194,6 +194,18 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void OccupiedBandwidthPanelKeepsTheXdBUnitWhenMaxHoldIsSwitched()
+		{
+			var panel = new Agilent.SA.Graph.OccupiedBW.ObwResultDisplay();
+			Shot(panel, 800, 300, () =>
+			{
+				panel.XdBBandwidth = 5e6;
+				panel.MaxHoldOn = true;
+			});
+			Assert.Matches(@"^5\.0+MHz\*$", panel.XdBBandWidthText);
+		}
+
+		[Fact]
 		public void AcpPanelListsTheCarriersAndMarksTheSelectedOne()
 		{
 			var panel = new AcprResultDisplay();
@@ -264,6 +276,19 @@ namespace UiTests
 				Assert.Equal("Pass", panel.Controls.Find("m_firstAcpPassFailLabel", true)[0].Text);
 				Assert.Equal("Fail", panel.Controls.Find("m_secondAcpPassFailLabel", true)[0].Text);
 			});
+		}
+
+		[Fact]
+		public void DtmbAcpPanelKeepsTheMeasurementTypeWhenTheFilterStateFollows()
+		{
+			var panel = new Agilent.SA.Graph.CvoApps.DTMBAcprResultDisplay();
+			Shot(panel, 800, 400, () =>
+			{
+				panel.MeasType = "ACP-OBW";
+				panel.FilterState = "RRC Filter : On";
+			});
+			Assert.Equal("ACP-OBW", panel.MeasType);
+			Assert.Equal("RRC Filter : On", panel.FilterState);
 		}
 
 		[Fact]
@@ -377,7 +402,7 @@ namespace UiTests
 				graph.CenterFreqText.Value = 1e9;
 				graph.SpanText.Value = 2e6;
 				graph.SetUpXRange(999e6, 1001e6);
-				BasicTrace trace = (BasicTrace)graph.Traces.Items[0];
+				BasicTrace trace = graph.Traces.Items[0];
 				trace.NormalColor = Color.Yellow;
 				trace.Update(new double[] { 999e6, 1000e6, 1001e6 }, new double[] { -60, -20, -60 }, 3, 3);
 				graph.CallOnDrawAfterBackground();
@@ -481,6 +506,14 @@ namespace UiTests
 			// Start and Res BW under the left end, Stop and the scan time with its points under the right end.
 			Assert.True(Count(shown, new Rectangle(0, area.Bottom + 2, 250, 45), Light) > 100);
 			Assert.True(Count(shown, new Rectangle(750, area.Bottom + 2, 250, 45), Light) > 100);
+		}
+
+		[Fact]
+		public void FreqScanSpectrumTakesTheBlackTheme()
+		{
+			var graph = new FreqScanSpectrum();
+			Shot(graph, 600, 400, () => graph.SetGraphThemes(Agilent.SA.Types.Themes.BlackTheme));
+			Assert.Equal(ColorThemes.Type.DarkXDepThemes, graph.Themes.CurrentValue);
 		}
 
 		[Fact]

@@ -184,6 +184,26 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void PconSlotTableBlanksTheRowsAShorterUpdateLeaves()
+		{
+			PconSlotPowerResultsTableMember slot0 = new PconSlotPowerResultsTableMember { SlotNumber = "0", SlotPowerResult = "-10.00", DeltaAdjPower = "---", RelativePower = "0.00" };
+			PconSlotPowerResultsTableMember slot1 = new PconSlotPowerResultsTableMember { SlotNumber = "1", SlotPowerResult = "-11.00", DeltaAdjPower = "-1.00", RelativePower = "-1.00" };
+			Shown(new PconSlotPowerResultDisplay(), d =>
+			{
+				d.AddSlotPower(new[] { slot0, slot1 });
+				d.AddSlotPower(new[] { slot0 });
+			}, d => Assert.Equal(new[] { "", "", "", "" }, Row(d.SlotPowerTable.Items[1]).Take(4)));
+		}
+
+		[Fact]
+		public void UplinkBurstOutlinesAStaircaseOfEightCorners()
+		{
+			UplinkBurst burst = new UplinkBurst { Symbols = new[] { 0, 1, 1, 2 }, Subchannels = new[] { 0, 0, 1, 1 } };
+			burst.UpdatePerimeter();
+			Assert.Equal(new[] { new Point(0, 0), new Point(0, 1), new Point(1, 1), new Point(1, 2), new Point(3, 2), new Point(3, 1), new Point(2, 1), new Point(2, 0) }, burst.Vertexes);
+		}
+
+		[Fact]
 		public void BluetoothLabelsShowResults()
 		{
 			Shown(new BlueTNumericResultsBasic(), d =>
@@ -344,6 +364,36 @@ namespace UiTests
 				Assert.Equal("3/-10.5", row.Text);
 				Assert.Equal(d.MetricsTextColor, row.SubItems[5].ForeColor);
 				Assert.Equal(d.MetricsRedColor, row.SubItems[8].ForeColor);
+			});
+		}
+
+		[Fact]
+		public void WlanSemTableClearsRowsAShorterResultLeaves()
+		{
+			Shown(new CWlanTxOutputSpecResultMetric(), d =>
+			{
+				d.AddOffsetPower(new[] { new CWLanSemOffsetTableMember { ColumnHeader = "Peak", RefBurstNo = "1", RefTotalPower = "-10.5" }, new CWLanSemOffsetTableMember { RefBurstNo = "2", RefTotalPower = "-11.5" } });
+				Pump();
+				d.AddOffsetPower(new[] { new CWLanSemOffsetTableMember { ColumnHeader = "Peak", RefBurstNo = "1", RefTotalPower = "-12.5" } });
+			}, d =>
+			{
+				Assert.Equal("1/-12.5", d.SemOffsetPowerWindow.Items[0].Text);
+				Assert.Equal("", d.SemOffsetPowerWindow.Items[1].Text);
+			});
+		}
+
+		[Fact]
+		public void IsdbtSegMapHatchesAnUnselectedSegmentOfTheLastColour()
+		{
+			new Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities(); // the measurement fills the segment colour tables
+			Agilent.SA.Graph.ISDBTUtilities.Frame frame = new Agilent.SA.Graph.ISDBTUtilities.Frame();
+			frame.Segs.Add(new Agilent.SA.Graph.ISDBTUtilities.Segment { Active = true, ColorIndex = Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities.MaxISDBTColors, Position = 0 });
+			Shown(new SegMap(), d => d.Frame = frame, d =>
+			{
+				Control strip = d.PictureFoundation.Controls[0];
+				int cell = strip.Width / 33;
+				Color bright = Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities.GetColor(Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities.MaxISDBTColors, false);
+				Assert.True(Count(strip, new Rectangle(2, 2, cell - 4, strip.Height - 4), px => px.ToArgb() == bright.ToArgb()) > 0);
 			});
 		}
 

@@ -106,6 +106,35 @@ namespace UiTests
 			Assert.True(p.WaitFor(() => bar.Panels[1].Text == "" && bar.Panels[3].Text == ""));
 		}
 
+		/// <summary>A status that has no icon (Info) still shows its text in the status panel.</summary>
+		[Fact]
+		public void StatusBar_DrawsTheTextOfAnInfoStatus()
+		{
+			SystemStatusBar bar = Bar;
+			Func<int[]> shot = () => p.Ui(() =>
+			{
+				bar.Refresh();
+				Rectangle r = bar.RectangleToScreen(bar.ClientRectangle);
+				using (Bitmap b = new Bitmap(r.Width, r.Height))
+				{
+					using (Graphics g = Graphics.FromImage(b)) g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+					int left = bar.Panels.Cast<StatusBarPanel>().Take(3).Sum(panel => panel.Width) + 10; // the status panel, right of its label
+					return Enumerable.Range(left, r.Width - left).Select(x => Enumerable.Range(0, r.Height).Sum(y => b.GetPixel(x, y).ToArgb())).ToArray();
+				}
+			});
+			int[] blank = shot();
+			Messages.PostStatusMsg(StatusEntryType.Info, "Calibrating");
+			try
+			{
+				Assert.True(p.WaitFor(() => bar.Panels[3].Text == "Calibrating"));
+				Assert.NotEqual(blank, shot());
+			}
+			finally
+			{
+				Messages.ClearStatusMsg("Calibrating");
+			}
+		}
+
 		/// <summary>Long messages are cut at a word before the limit (75) and end in "..."; the status drops its text from the last " - ", but keeps a ";" tail.</summary>
 		[Theory]
 		[InlineData(true, "short message", "short message")]
@@ -189,7 +218,7 @@ namespace UiTests
 			Assert.Equal(amplitude, Menu);
 		}
 
-		/// <summary>Closing the list while another menu is shown leaves that menu, and Return then goes back past the errors menu (issue 29, item 2).</summary>
+		/// <summary>Closing the list while another menu is shown leaves that menu, and Return then goes back past the errors menu.</summary>
 		[Fact]
 		public void ShowErrors_ClosedFromAnotherMenu_ReturnSkipsTheErrorsMenu()
 		{
@@ -275,6 +304,21 @@ namespace UiTests
 			{
 				p.Ui(() => control.ShowErrorsHistoryList());
 				Assert.Equal(new[] { new[] { "221", "Input overload", "" }, new[] { "0", "Meas uncal", "3" } }, Rows(control.Contentm_listView));
+			}
+		}
+
+		/// <summary>A folded row shows the time of its advisories as a single one does.</summary>
+		[Fact]
+		public void ShowErrors_FoldedRowShowsItsTime()
+		{
+			Messages.PostAdvisoryMsg("Meas uncal");
+			Messages.PostAdvisoryMsg("Meas uncal");
+			using (ShowErrorsControl control = p.Ui(() => new ShowErrorsControl(null)))
+			{
+				p.Ui(() => control.ShowErrorsHistoryList());
+				ListViewItem row = p.Ui(() => control.Contentm_listView.Items[0]);
+				Assert.Equal("2", p.Ui(() => row.SubItems[3].Text));
+				Assert.NotEqual("", p.Ui(() => row.SubItems[4].Text));
 			}
 		}
 
@@ -504,7 +548,7 @@ namespace UiTests
 		{
 			SoftPanelContainer panels = Panels;
 			Type t = typeof(ShowErrorsControl).Assembly.GetType(type, true);
-			IDataObject ready = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
+			IDataObject ready = InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
 			p.Ui(() => ready.Value = true);
 			p.Ui(() => panels.SetContext(t));
 			p.Settle();
@@ -540,7 +584,7 @@ namespace UiTests
 		{
 			Agilent.SA.Utils.ScpiTree tree = new Agilent.SA.Utils.ScpiTree();
 			TextResultReader.CreateDiagCommand(tree);
-			string expected = p.Ui(() => ((Agilent.SA.Application.Controls.IMeasurementViewContainer)((Agilent.SA.Application.Controls.IApplicationView)((IFormsPresentation)p.Form).CurrentAppView).ActiveMeasurementView).GetMarkerResultText());
+			string expected = p.Ui(() => ((Agilent.SA.Application.Controls.IApplicationView)((IFormsPresentation)p.Form).CurrentAppView).ActiveMeasurementView.GetMarkerResultText());
 			Assert.Equal(expected, p.Ui(() => tree.FindNode("DIAGnostic:TRESult:MARKer").Query.Execute()));
 		}
 
@@ -624,7 +668,7 @@ namespace UiTests
 		[Fact]
 		public void AuxIoDataKey_TogglesTheLineOncePerPress()
 		{
-			IDataObject data3 = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["LISN Data 3"];
+			IDataObject data3 = InstrumentServiceProvider.GetService<ISystemDataService>()["LISN Data 3"];
 			SoftPanelContainer panels = Panels;
 			p.Ui(() => panels.SetContext(new Agilent.SA.Application.SoftPanelActivationInfo(typeof(Agilent.SA.IACUI.Service.AuxIoControlPanelInfo))));
 			p.Settle();
@@ -798,7 +842,7 @@ namespace UiTests
 		[InlineData("Multiport|MP Adapter Duplex Mode|TDD|TDD", "MPAdapterDuplexTddTypePanelInfo")] // the first press selects TDD, the second branches
 		public void TestSetMenu_BranchesToThePortAndAdapterPanels(string keys, string menu)
 		{
-			IDataObject ready = (IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
+			IDataObject ready = InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Ready"];
 			p.Ui(() => ready.Value = true);
 			try
 			{
@@ -813,7 +857,7 @@ namespace UiTests
 			finally
 			{
 				p.Ui(() => ready.Value = false);
-				p.Ui(() => ((IDataObject)InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Duplex Mode"]).Value = MultiportAdapterDuplexMode.FDD);
+				p.Ui(() => InstrumentServiceProvider.GetService<ISystemDataService>()["Multiport Adapter Duplex Mode"].Value = MultiportAdapterDuplexMode.FDD);
 			}
 		}
 

@@ -58,6 +58,7 @@ namespace Agilent.SA.Graph.ChannelPower
             else if (x + refBw / 2 > map.HorzDoubleRange.RangeEnd)
             {
                 //// extends after ending
+                w = map.HorzIntRange.RangeEnd - left;
                 endCap = LineCap.Flat;
                 g.DrawLine(p, left - penHalfWidth, map.VertIntRange.RangeBegin + 2, left - penHalfWidth, map.VertIntRange.RangeEnd - 2);
             }
@@ -77,6 +78,8 @@ namespace Agilent.SA.Graph.ChannelPower
                 // Unlike DrawBarGraph, the arrow is placed relative to the value's pixel, not the
                 // top of the plot.
                 g.DrawLine(p, left, top + yOffset, left + w, top + yOffset);
+                p.StartCap = LineCap.Flat;
+                p.EndCap = LineCap.Flat;
             }
 
             // The two text rows take 40 pixels above the arrow level. The upper row sits at top -
