@@ -328,7 +328,7 @@ namespace UiTests
 	public class ResultLayoutsTests
 	{
 		/// <summary>A shown form holding a results view laid out with n plain panels.</summary>
-		private static ResultsView ShowLayout(Form form, LayoutType type, int n)
+		private static ResultsView ShowLayout(Form form, LayoutType type, int n, int height1 = 100)
 		{
 			form.Size = new Size(800, 600);
 			ParameterDictionary d = new ParameterDictionary();
@@ -336,7 +336,7 @@ namespace UiTests
 			ResultsView view = new ResultsView(d);
 			form.Controls.Add(view);
 			form.Show();
-			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, 100) }).ToList());
+			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, i == 0 ? height1 : 100) }).ToList());
 			view.ActiveLayout("L", 1);
 			Application.DoEvents();
 			return view;
@@ -369,6 +369,25 @@ namespace UiTests
 				for (int i = 0; i < n; i++)
 					for (int j = i + 1; j < n; j++)
 						Assert.False(Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Width > 0 && Rectangle.Intersect(Rectangle.Inflate(areas[i], -2, -2), areas[j]).Height > 0, areas[i] + " overlaps " + areas[j]);
+			}
+		}
+
+		/// <summary>
+		/// Stacked layouts in a view wider than tall, window 1 preferring a height between the view's
+		/// height and width: that height does not fit the top splitter, so the splitters keep their
+		/// places and the windows below window 1 keep their room.
+		/// </summary>
+		[Theory]
+		[InlineData(LayoutType.DualHorizontal, 2)]
+		[InlineData(LayoutType.TripleHorizontal, 3)]
+		[InlineData(LayoutType.FourHorizontal, 4)]
+		public void HorizontalLayout_Window1PreferringMoreThanTheViewsHeight_KeepsTheOtherWindows(LayoutType type, int n)
+		{
+			using (Form form = new Form())
+			{
+				ResultsView view = ShowLayout(form, type, n, 680);
+				Assert.True(view.Height < 680 && view.Width > 680 + 25, view.Size.ToString());
+				Assert.All(view.NextWindowList.Values.Cast<Control>(), c => Assert.True(c.Height > 50, c.Height.ToString()));
 			}
 		}
 

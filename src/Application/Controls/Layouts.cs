@@ -72,12 +72,12 @@ namespace Agilent.SA.Application.Controls
         {
             // SplitterDistance throws if the value falls outside Panel1MinSize to the size minus
             // Panel2MinSize. This check leaves the splitter unchanged instead. For example, with
-            // both minimums at 25 and a width of 400, only values from 25 to 375 are applied.
+            // both minimums at 25 and a height of 400, only values from 25 to 375 are applied.
             int min = resultSplitters[0].Panel1MinSize;
             int max = resultSplitters[0].Panel2MinSize;
             int val = nextWindowList[1].DesiredSize.Height;
 
-            if (val >= min && val <= (resultSplitters[0].Width - max))
+            if (val >= min && val <= (resultSplitters[0].Height - max))
             {
                 resultSplitters[0].SplitterDistance = nextWindowList[1].DesiredSize.Height;
             }
