@@ -631,7 +631,7 @@ namespace Agilent.SA.Application.Controls
              int val = nextWindowList[1].DesiredSize.Height;
              // If the first distance is out of range, the method returns early and the second
              // splitter is not touched either.
-             if (val < min || val > (resultSplitters[0].Width - max))
+             if (val < min || val > (resultSplitters[0].Height - max))
              {
                  return;
              }
@@ -642,7 +642,7 @@ namespace Agilent.SA.Application.Controls
              min = resultSplitters[1].Panel1MinSize;
              max = resultSplitters[1].Panel2MinSize;
              val = nextWindowList[2].DesiredSize.Height;
-             if (val >= min && val <= (resultSplitters[1].Width - max))
+             if (val >= min && val <= (resultSplitters[1].Height - max))
              {
                  resultSplitters[1].SplitterDistance = nextWindowList[2].DesiredSize.Height;
 
