@@ -328,7 +328,7 @@ namespace UiTests
 	public class ResultLayoutsTests
 	{
 		/// <summary>A shown form holding a results view laid out with n plain panels.</summary>
-		private static ResultsView ShowLayout(Form form, LayoutType type, int n, int height1 = 100)
+		private static ResultsView ShowLayout(Form form, LayoutType type, int n, int tallWindow = 0)
 		{
 			form.Size = new Size(800, 600);
 			ParameterDictionary d = new ParameterDictionary();
@@ -336,7 +336,7 @@ namespace UiTests
 			ResultsView view = new ResultsView(d);
 			form.Controls.Add(view);
 			form.Show();
-			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, i == 0 ? height1 : 100) }).ToList());
+			view.AddLayout("L", type, Enumerable.Range(0, n).Select(i => (Control)new Panel { Size = new Size(100, i + 1 == tallWindow ? 680 : 100) }).ToList());
 			view.ActiveLayout("L", 1);
 			Application.DoEvents();
 			return view;
@@ -373,19 +373,21 @@ namespace UiTests
 		}
 
 		/// <summary>
-		/// Stacked layouts in a view wider than tall, window 1 preferring a height between the view's
-		/// height and width: that height does not fit the top splitter, so the splitters keep their
-		/// places and the windows below window 1 keep their room.
+		/// Stacked layouts in a view wider than tall, one window preferring a height (680) between the
+		/// view's height and width: that height does not fit its splitter, so the splitter keeps its
+		/// place and the windows below keep their room.
 		/// </summary>
 		[Theory]
-		[InlineData(LayoutType.DualHorizontal, 2)]
-		[InlineData(LayoutType.TripleHorizontal, 3)]
-		[InlineData(LayoutType.FourHorizontal, 4)]
-		public void HorizontalLayout_Window1PreferringMoreThanTheViewsHeight_KeepsTheOtherWindows(LayoutType type, int n)
+		[InlineData(LayoutType.DualHorizontal, 2, 1)]
+		[InlineData(LayoutType.TripleHorizontal, 3, 1)]
+		[InlineData(LayoutType.TripleHorizontal, 3, 2)]
+		[InlineData(LayoutType.FourHorizontal, 4, 1)]
+		[InlineData(LayoutType.FourHorizontal, 4, 3)]
+		public void HorizontalLayout_WindowPreferringMoreThanTheViewsHeight_KeepsTheOtherWindows(LayoutType type, int n, int tallWindow)
 		{
 			using (Form form = new Form())
 			{
-				ResultsView view = ShowLayout(form, type, n, 680);
+				ResultsView view = ShowLayout(form, type, n, tallWindow);
 				Assert.True(view.Height < 680 && view.Width > 680 + 25, view.Size.ToString());
 				Assert.All(view.NextWindowList.Values.Cast<Control>(), c => Assert.True(c.Height > 50, c.Height.ToString()));
 			}

@@ -1030,11 +1030,23 @@ namespace Agilent.SA.Application.Controls
         public override void SizeLayout(SortedDictionary<int, IResultControl> nextWindowList, List<SplitContainer> resultSplitters)
         {
 
-            // Unlike the other layouts, these distances are applied without a range check. A
-            // preferred height outside a splitter's allowed range makes SplitterDistance throw.
-            resultSplitters[0].SplitterDistance = nextWindowList[1].DesiredSize.Height;
-            resultSplitters[1].SplitterDistance = nextWindowList[2].DesiredSize.Height;
-            resultSplitters[2].SplitterDistance = nextWindowList[3].DesiredSize.Height;
+            // A preferred height outside a splitter's allowed range, Panel1MinSize to its height
+            // minus Panel2MinSize, makes SplitterDistance throw, so such a splitter is left unchanged.
+            int val = nextWindowList[1].DesiredSize.Height;
+            if (val >= resultSplitters[0].Panel1MinSize && val <= (resultSplitters[0].Height - resultSplitters[0].Panel2MinSize))
+            {
+                resultSplitters[0].SplitterDistance = nextWindowList[1].DesiredSize.Height;
+            }
+            val = nextWindowList[2].DesiredSize.Height;
+            if (val >= resultSplitters[1].Panel1MinSize && val <= (resultSplitters[1].Height - resultSplitters[1].Panel2MinSize))
+            {
+                resultSplitters[1].SplitterDistance = nextWindowList[2].DesiredSize.Height;
+            }
+            val = nextWindowList[3].DesiredSize.Height;
+            if (val >= resultSplitters[2].Panel1MinSize && val <= (resultSplitters[2].Height - resultSplitters[2].Panel2MinSize))
+            {
+                resultSplitters[2].SplitterDistance = nextWindowList[3].DesiredSize.Height;
+            }
         }
     }
 }
