@@ -1079,7 +1079,7 @@ namespace Agilent.SA.Graph
 
             ControlsHelper.SafeBeginInvoke(this, new MethodInvoker(delegate
             {
-                if ((valid != !t.UseExternalFormat) && (d == t.Value))
+                if ((valid == !t.UseExternalFormat) && (d == t.Value))
                     return;
 
                 if (valid)

@@ -398,6 +398,25 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void IsdbtReadoutTurnsInvalidAndBackAtTheSameValue()
+		{
+			TextDisplay readout = new TextDisplay("GI", "");
+			MethodInfo set = typeof(ISDBTmmConfig).GetMethod("SetTextDisplayValue", BindingFlags.NonPublic | BindingFlags.Instance);
+			Shown(new ISDBTmmConfig(), d =>
+			{
+				set.Invoke(d, new object[] { readout, 5.0, true });
+				Pump();
+				set.Invoke(d, new object[] { readout, 5.0, false });
+			}, d =>
+			{
+				Assert.Equal("---", readout.ValueText);
+				set.Invoke(d, new object[] { readout, 5.0, true });
+				Pump();
+				Assert.Equal("5.00", readout.ValueText);
+			});
+		}
+
+		[Fact]
 		public void IsdbtSegMapFillsSelectedSegmentOnly()
 		{
 			new Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities(); // the measurement fills the segment colour tables
