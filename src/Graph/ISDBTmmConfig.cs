@@ -813,6 +813,7 @@ namespace Agilent.SA.Graph
                         {
                             if (segment.Selected)
                             {
+                                DiagonalHatchBrush.Dispose();
                                 // Foreground and background are the same colour, so this
                                 // horizontal hatch paints solid. That sets selected segments apart
                                 // from the two-tone diagonal hatch used for unselected ones.
@@ -851,6 +852,7 @@ namespace Agilent.SA.Graph
                             }
                             else
                             {
+                                DiagonalHatchBrush.Dispose();
                                 // The two colours from GetColor(…, true) and GetColor(…, false)
                                 // make the two-tone diagonal that marks an active but unselected
                                 // segment.
@@ -932,6 +934,7 @@ namespace Agilent.SA.Graph
                         {
                             if (segment.Selected)
                             {
+                                DiagonalHatchBrush.Dispose();
                                 DiagonalHatchBrush = new HatchBrush(
                                    HatchStyle.Horizontal,
                                    ISDBTColorUtilities.GetColor(segment.ColorIndex, false),
@@ -962,6 +965,7 @@ namespace Agilent.SA.Graph
                             }
                             else
                             {
+                                DiagonalHatchBrush.Dispose();
                                 DiagonalHatchBrush = new HatchBrush(
                                       HatchStyle.BackwardDiagonal,
                                       ISDBTColorUtilities.GetColor(segment.ColorIndex, true),
