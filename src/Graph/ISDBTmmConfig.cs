@@ -848,6 +848,7 @@ namespace Agilent.SA.Graph
 
                                 var lbl1_Pos = new PointF(lbl1_xPos, lbl1_yPos);
                                 g.DrawString(segment.Index.ToString(), MyFont, myBrush, lbl1_Pos);
+                                MyFont.Dispose(); myBrush.Dispose();
 
                             }
                             else
@@ -879,6 +880,7 @@ namespace Agilent.SA.Graph
 
                                 var lbl1_Pos = new PointF(lbl1_xPos, lbl1_yPos);
                                 g.DrawString(segment.Index.ToString(), MyFont, myBrush, lbl1_Pos);
+                                MyFont.Dispose(); myBrush.Dispose();
                             }
                         }
 
