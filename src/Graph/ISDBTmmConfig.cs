@@ -963,6 +963,7 @@ namespace Agilent.SA.Graph
 
                                 var lbl1_Pos = new PointF(lbl1_xPos, lbl1_yPos);
                                 g.DrawString(segment.Index.ToString(), MyFont, myBrush, lbl1_Pos);
+                                MyFont.Dispose(); myBrush.Dispose();
 
                             }
                             else
@@ -991,6 +992,7 @@ namespace Agilent.SA.Graph
 
                                 var lbl1_Pos = new PointF(lbl1_xPos, lbl1_yPos);
                                 g.DrawString(segment.Index.ToString(), MyFont, myBrush, lbl1_Pos);
+                                MyFont.Dispose(); myBrush.Dispose();
                             }
                         }
                     }
