@@ -221,6 +221,7 @@ namespace Agilent.SA.Graph
                             {
                                 // Selected segments are filled with a single solid colour, since
                                 // the foreground and background of the brush are the same.
+                                DiagonalHatchBrush.Dispose();
                                 DiagonalHatchBrush = new HatchBrush(HatchStyle.Horizontal, ISDBTColorUtilities.GetColor(seg.ColorIndex, false), ISDBTColorUtilities.GetColor(seg.ColorIndex, false));
                                 graphics.FillRectangle(DiagonalHatchBrush, seg.Position * m_CellWidth, 0, m_CellWidth, m_CellHeight);
                                 graphics.DrawRectangle(yellowPen, seg.Position * m_CellWidth, 0, m_CellWidth, m_CellHeight);
@@ -249,6 +250,7 @@ namespace Agilent.SA.Graph
                             {
                                 // hatch the background
 
+                                DiagonalHatchBrush.Dispose();
                                 DiagonalHatchBrush = new HatchBrush(HatchStyle.BackwardDiagonal, ISDBTColorUtilities.GetColor(seg.ColorIndex, true), ISDBTColorUtilities.GetColor(seg.ColorIndex, false));
                                 graphics.FillRectangle(DiagonalHatchBrush, seg.Position * m_CellWidth, 0, m_CellWidth, m_CellHeight);
                                 graphics.DrawRectangle(yellowPen, seg.Position * m_CellWidth, 0, m_CellWidth, m_CellHeight);
