@@ -245,6 +245,7 @@ namespace Agilent.SA.Graph
                                 float yText = ((float)m_CellHeight)/2;
                                 PointF textPosition = new PointF(xText, yText);
                                 graphics.DrawString(seg.Index.ToString(), textFont, textBrush, textPosition);
+                                textFont.Dispose(); textBrush.Dispose();
                             }
                             else
                             {
@@ -270,6 +271,7 @@ namespace Agilent.SA.Graph
                                 float yText = ((float)m_CellHeight)/2;
                                 PointF textPosition = new PointF(xText, yText);
                                 graphics.DrawString(seg.Index.ToString(), textFont, textBrush, textPosition);
+                                textFont.Dispose(); textBrush.Dispose();
 
 
 
