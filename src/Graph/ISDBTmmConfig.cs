@@ -813,6 +813,7 @@ namespace Agilent.SA.Graph
                         {
                             if (segment.Selected)
                             {
+                                DiagonalHatchBrush.Dispose();
                                 // Foreground and background are the same colour, so this
                                 // horizontal hatch paints solid. That sets selected segments apart
                                 // from the two-tone diagonal hatch used for unselected ones.
@@ -847,10 +848,12 @@ namespace Agilent.SA.Graph
 
                                 var lbl1_Pos = new PointF(lbl1_xPos, lbl1_yPos);
                                 g.DrawString(segment.Index.ToString(), MyFont, myBrush, lbl1_Pos);
+                                MyFont.Dispose(); myBrush.Dispose();
 
                             }
                             else
                             {
+                                DiagonalHatchBrush.Dispose();
                                 // The two colours from GetColor(…, true) and GetColor(…, false)
                                 // make the two-tone diagonal that marks an active but unselected
                                 // segment.
@@ -877,6 +880,7 @@ namespace Agilent.SA.Graph
 
                                 var lbl1_Pos = new PointF(lbl1_xPos, lbl1_yPos);
                                 g.DrawString(segment.Index.ToString(), MyFont, myBrush, lbl1_Pos);
+                                MyFont.Dispose(); myBrush.Dispose();
                             }
                         }
 
@@ -932,6 +936,7 @@ namespace Agilent.SA.Graph
                         {
                             if (segment.Selected)
                             {
+                                DiagonalHatchBrush.Dispose();
                                 DiagonalHatchBrush = new HatchBrush(
                                    HatchStyle.Horizontal,
                                    ISDBTColorUtilities.GetColor(segment.ColorIndex, false),
@@ -958,10 +963,12 @@ namespace Agilent.SA.Graph
 
                                 var lbl1_Pos = new PointF(lbl1_xPos, lbl1_yPos);
                                 g.DrawString(segment.Index.ToString(), MyFont, myBrush, lbl1_Pos);
+                                MyFont.Dispose(); myBrush.Dispose();
 
                             }
                             else
                             {
+                                DiagonalHatchBrush.Dispose();
                                 DiagonalHatchBrush = new HatchBrush(
                                       HatchStyle.BackwardDiagonal,
                                       ISDBTColorUtilities.GetColor(segment.ColorIndex, true),
@@ -985,6 +992,7 @@ namespace Agilent.SA.Graph
 
                                 var lbl1_Pos = new PointF(lbl1_xPos, lbl1_yPos);
                                 g.DrawString(segment.Index.ToString(), MyFont, myBrush, lbl1_Pos);
+                                MyFont.Dispose(); myBrush.Dispose();
                             }
                         }
                     }
@@ -1079,7 +1087,7 @@ namespace Agilent.SA.Graph
 
             ControlsHelper.SafeBeginInvoke(this, new MethodInvoker(delegate
             {
-                if ((valid != !t.UseExternalFormat) && (d == t.Value))
+                if ((valid == !t.UseExternalFormat) && (d == t.Value))
                     return;
 
                 if (valid)
