@@ -405,38 +405,38 @@ namespace Agilent.SA.Graph
                             }
                         }
                     }
+                }
 
-                    // Collided cells come as parallel symbol and subchannel arrays. They are
-                    // hatched only when both arrays exist and have the same length; otherwise no
-                    // collision hatching is drawn.
-                    int[] collidedSyms = m_Zone.CollidedSymbols, collidedSubchs = m_Zone.CollidedSubchannels;
-                    if (collidedSyms != null && collidedSubchs != null && collidedSyms.Length == collidedSubchs.Length)
-                        for (int j = 0; j < collidedSyms.Length; j++)
-                        {
-                            graphics.FillRectangle(OverrangeBrush, collidedSyms[j] * m_CellWidth, collidedSubchs[j] * m_CellHeight, m_CellWidth, m_CellHeight);
-                        }
-
-
-                    // Hatches every subchannel row of the symbols after LastSymInFrame up to the
-                    // end of the zone. With LastSymInFrame 15, SymbolOffset 0 and SymbolLength 20,
-                    // symbols 16 to 19 are hatched.
-                    for (int j = m_Zone.LastSymInFrame + 1; j < m_Zone.SymbolOffset + m_Zone.SymbolLength; j++)
+                // Collided cells come as parallel symbol and subchannel arrays. They are
+                // hatched only when both arrays exist and have the same length; otherwise no
+                // collision hatching is drawn.
+                int[] collidedSyms = m_Zone.CollidedSymbols, collidedSubchs = m_Zone.CollidedSubchannels;
+                if (collidedSyms != null && collidedSubchs != null && collidedSyms.Length == collidedSubchs.Length)
+                    for (int j = 0; j < collidedSyms.Length; j++)
                     {
-                        for (int i = 0; i < m_Zone.MaxOccupiedSubch; i++)
-                        {
-                            graphics.FillRectangle(CollidedBurstBrush, j * m_CellWidth, i * m_CellHeight, m_CellWidth, m_CellHeight);
-                        }
+                        graphics.FillRectangle(OverrangeBrush, collidedSyms[j] * m_CellWidth, collidedSubchs[j] * m_CellHeight, m_CellWidth, m_CellHeight);
                     }
 
-                    // Hatches the rows from NumSubchannels up to MaxOccupiedSubch - 1 for the
-                    // symbols before LastSymInFrame. With 30 and 32, rows 30 and 31 are hatched.
-                    // If NumSubchannels is not below MaxOccupiedSubch, nothing is drawn.
-                    for (int j = 0; j < m_Zone.LastSymInFrame; j++)
+
+                // Hatches every subchannel row of the symbols after LastSymInFrame up to the
+                // end of the zone. With LastSymInFrame 15, SymbolOffset 0 and SymbolLength 20,
+                // symbols 16 to 19 are hatched.
+                for (int j = m_Zone.LastSymInFrame + 1; j < m_Zone.SymbolOffset + m_Zone.SymbolLength; j++)
+                {
+                    for (int i = 0; i < m_Zone.MaxOccupiedSubch; i++)
                     {
-                        for (int i = m_Zone.NumSubchannels; i < m_Zone.MaxOccupiedSubch; i++)
-                        {
-                            graphics.FillRectangle(CollidedBurstBrush, j * m_CellWidth, i * m_CellHeight, m_CellWidth, m_CellHeight);
-                        }
+                        graphics.FillRectangle(CollidedBurstBrush, j * m_CellWidth, i * m_CellHeight, m_CellWidth, m_CellHeight);
+                    }
+                }
+
+                // Hatches the rows from NumSubchannels up to MaxOccupiedSubch - 1 for the
+                // symbols before LastSymInFrame. With 30 and 32, rows 30 and 31 are hatched.
+                // If NumSubchannels is not below MaxOccupiedSubch, nothing is drawn.
+                for (int j = 0; j < m_Zone.LastSymInFrame; j++)
+                {
+                    for (int i = m_Zone.NumSubchannels; i < m_Zone.MaxOccupiedSubch; i++)
+                    {
+                        graphics.FillRectangle(CollidedBurstBrush, j * m_CellWidth, i * m_CellHeight, m_CellWidth, m_CellHeight);
                     }
                 }
 

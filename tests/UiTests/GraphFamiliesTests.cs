@@ -249,6 +249,29 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void ZoneMapHatchesSymbolsPastTheFrameWithoutBursts()
+		{
+			DownlinkZone downlink = new DownlinkZone();
+			Shown(new DownlinkZoneMap(), d =>
+			{
+				d.DownlinkZone = downlink;
+				downlink.LastSymInFrame = 15;
+				downlink.NumSubchannels = 30;
+				downlink.MaxOccupiedSubch = 30;
+				downlink.SymbolLength = 20;
+			}, AssertHatchedPastSymbol15);
+		}
+
+		/// <summary>A zone map's grid of 20 symbols by 30 rows: the inside of symbol 17's first cell is hatched, symbol 5's is not.</summary>
+		private static void AssertHatchedPastSymbol15(Control map)
+		{
+			Control grid = (Control)map.GetType().GetField("m_PictureInvis", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map);
+			Func<Color, bool> black = px => px.R + px.G + px.B < 60;
+			Assert.Equal(0, Count(grid, new Rectangle(5 * grid.Width / 20 + 3, 3, grid.Width / 20 - 6, grid.Height / 30 - 6), black));
+			Assert.True(Count(grid, new Rectangle(17 * grid.Width / 20 + 3, 3, grid.Width / 20 - 6, grid.Height / 30 - 6), black) > 0);
+		}
+
+		[Fact]
 		public void BroadcastTablesGrowAndTrim()
 		{
 			Shown(new DVBT2PLPLocation(), d =>
