@@ -424,34 +424,34 @@ namespace Agilent.SA.Graph
                             }
                         }
                     }
-                    //Collided Burst
-                    int[] collidedSymbols = m_Zone.CollidedSymbols;
-                    int[] collidedSubchannels = m_Zone.CollidedSubchannels;
+                }
+                //Collided Burst
+                int[] collidedSymbols = m_Zone.CollidedSymbols;
+                int[] collidedSubchannels = m_Zone.CollidedSubchannels;
 
-                    if (collidedSymbols != null && collidedSubchannels != null && collidedSymbols.Length == collidedSubchannels.Length)
+                if (collidedSymbols != null && collidedSubchannels != null && collidedSymbols.Length == collidedSubchannels.Length)
+                {
+                    for (int i = 0; i < collidedSymbols.Length; i++)
                     {
-                        for (int i = 0; i < collidedSymbols.Length; i++)
-                        {
-                            g.FillRectangle(CollidedBurstBrush, collidedSymbols[i] * m_CellWidth, collidedSubchannels[i] * m_CellHeight, m_CellWidth, m_CellHeight);
-                        }
+                        g.FillRectangle(CollidedBurstBrush, collidedSymbols[i] * m_CellWidth, collidedSubchannels[i] * m_CellHeight, m_CellWidth, m_CellHeight);
                     }
+                }
 
-                    //Burst Overrange - draw an old-school hash in the zone for extra frame symbols
-                    for (int i = m_Zone.LastSymInFrame + 1; i < m_Zone.SymbolOffset + m_Zone.SymbolLength; i++)
+                //Burst Overrange - draw an old-school hash in the zone for extra frame symbols
+                for (int i = m_Zone.LastSymInFrame + 1; i < m_Zone.SymbolOffset + m_Zone.SymbolLength; i++)
+                {
+                    for (int j = 0; j < m_Zone.MaxOccupiedSubch; j++)
                     {
-                        for (int j = 0; j < m_Zone.MaxOccupiedSubch; j++)
-                        {
-                            g.FillRectangle(CollidedBurstBrush, i * m_CellWidth, j * m_CellHeight, m_CellWidth, m_CellHeight);
-                        }
+                        g.FillRectangle(CollidedBurstBrush, i * m_CellWidth, j * m_CellHeight, m_CellWidth, m_CellHeight);
                     }
+                }
 
-                    //Burst Overrange - draw an old-school hash in the zone for extra frame subch's
-                    for (int i = 0; i < m_Zone.LastSymInFrame; i++)
+                //Burst Overrange - draw an old-school hash in the zone for extra frame subch's
+                for (int i = 0; i < m_Zone.LastSymInFrame; i++)
+                {
+                    for (int j = m_Zone.NumSubchannels; j < m_Zone.MaxOccupiedSubch; j++)
                     {
-                        for (int j = m_Zone.NumSubchannels; j < m_Zone.MaxOccupiedSubch; j++)
-                        {
-                            g.FillRectangle(CollidedBurstBrush, i * m_CellWidth, j * m_CellHeight, m_CellWidth, m_CellHeight);
-                        }
+                        g.FillRectangle(CollidedBurstBrush, i * m_CellWidth, j * m_CellHeight, m_CellWidth, m_CellHeight);
                     }
                 }
 

@@ -249,9 +249,10 @@ namespace UiTests
 		}
 
 		[Fact]
-		public void ZoneMapHatchesSymbolsPastTheFrameWithoutBursts()
+		public void ZoneMapsHatchSymbolsPastTheFrameWithoutBursts()
 		{
 			DownlinkZone downlink = new DownlinkZone();
+			UplinkZone uplink = new UplinkZone();
 			Shown(new DownlinkZoneMap(), d =>
 			{
 				d.DownlinkZone = downlink;
@@ -259,6 +260,14 @@ namespace UiTests
 				downlink.NumSubchannels = 30;
 				downlink.MaxOccupiedSubch = 30;
 				downlink.SymbolLength = 20;
+			}, AssertHatchedPastSymbol15);
+			Shown(new UplinkZoneMap(), d =>
+			{
+				d.UplinkZone = uplink;
+				uplink.LastSymInFrame = 15;
+				uplink.NumSubchannels = 30;
+				uplink.MaxOccupiedSubch = 30;
+				uplink.SymbolLength = 20;
 			}, AssertHatchedPastSymbol15);
 		}
 
