@@ -446,6 +446,7 @@ namespace Agilent.SA.Graph
                 {
                     Brush hatch = new HatchBrush(HatchStyle.DiagonalCross, pen.Color, Color.Transparent);
                     graphics.FillRectangle(hatch, 0, 0, maxSymb * m_CellWidth, maxSubch * m_CellHeight);
+                    hatch.Dispose();
                 }
 
                 graphics.DrawRectangle(pen, 0, 0, maxSymb * m_CellWidth, maxSubch * m_CellHeight);

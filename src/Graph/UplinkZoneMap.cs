@@ -348,6 +348,7 @@ namespace Agilent.SA.Graph
                         }
                         else
                         {
+                            DiagonalHatchBrush.Dispose();
                             DiagonalHatchBrush = new HatchBrush(HatchStyle.BackwardDiagonal, OfdmaColorUtilities.GetColor(uplinkBurst.ColorIndex, true),
                                                                     OfdmaColorUtilities.GetColor(uplinkBurst.ColorIndex, false));
                         }
