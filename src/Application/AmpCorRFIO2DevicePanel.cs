@@ -37,9 +37,15 @@ namespace Agilent.SA.Application
             OneOfNInfoList infoList =
                 new OneOfNInfoList(new IOneOfNSelectionInfo[] { m_sourceBtn, m_analyzerBtn, m_bothBtn });
                 // Bound to the set selected when the panel is built. A later change of selection
-                // does not rebind it.
+                // rebinds it, and the keys are laid out again on the new set.
                 infoList.BindParameter = m_rfio2Device[current];
             OneOfNInfoListCollection.Add(infoList);
+            AddEventInfo(m_selectedCset, (sender, e) =>
+            {
+                infoList.BindParameter = m_rfio2Device[m_selectedCset.Value - 1];
+                // Laid out on the UI thread, and only while this panel is still the one shown.
+                Agilent.SA.Utils.ControlsHelper.SafeBeginInvoke(SoftPanel, () => { if (SoftPanel.CurrentSoftPanelInfo == this) Refresh(); });
+            }, AfterValueChanged, false);
             // The ButtonData value of each key is the enum value written to the bound parameter
             // when that key is chosen.
             m_sourceBtn.ButtonData = RfCorrectionRFIODevice.SourceOnly;

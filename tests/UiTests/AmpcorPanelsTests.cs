@@ -566,5 +566,27 @@ namespace UiTests
 			Assert.Equal(RfCorrectionRFIODevice.Analyzer, Data.SafeGet<IEnumParameterArray<RfCorrectionRFIODevice>>("AmpcorRFIO1Device")[set].Value);
 			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "AmpcorRfPortPanel"));
 		}
+
+		/// <summary>
+		/// The RFIO 2 device menu (opened as its key would) follows a correction set selected after
+		/// it opened: Correct Analyzer sets that set's device and leaves the set it opened on alone.
+		/// </summary>
+		[Fact]
+		public void Rfio2Device_SetSelectedAfterItOpened_CorrectAnalyzerSetsThatSetsDevice()
+		{
+			IIntParameter selected = Data.SafeGet<IIntParameter>("AmpcorSelected");
+			IEnumParameterArray<RfCorrectionRFIODevice> device = Data.SafeGet<IEnumParameterArray<RfCorrectionRFIODevice>>("AmpcorRFIO2Device");
+			p.Ui(() => { selected.Value = 1; device[0].Value = RfCorrectionRFIODevice.Source; device[4].Value = RfCorrectionRFIODevice.Source; });
+			OpenCorrections();
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel).Assembly.GetType("Agilent.SA.Application.AmpCorRFIO2DevicePanel"))));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "AmpCorRFIO2DevicePanel"));
+			p.Ui(() => selected.Value = 5);
+			p.Settle();
+
+			Press("Correct");
+			Assert.Equal(RfCorrectionRFIODevice.Analyzer, device[4].Value);
+			Assert.Equal(RfCorrectionRFIODevice.Source, device[0].Value);
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo is AmptdCorrPanel));
+		}
 	}
 }
