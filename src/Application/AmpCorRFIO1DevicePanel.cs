@@ -31,7 +31,7 @@ namespace Agilent.SA.Application
         public AmpCorRFIO1DevicePanel(IDataDictionary dict) : base(dict)
         {
 			// One device setting per correction set; the panel binds to the element for the set
-			// selected when it opens.
+			// selected when it opens, and to the new set's element when another set is selected.
 			m_rfio1Device = dict.SafeGet<IEnumParameterArray>("AmpcorRFIO1Device");
             m_selectedCset = dict.SafeGet<IIntParameter>("AmpcorSelected");
 
@@ -42,6 +42,12 @@ namespace Agilent.SA.Application
             OneOfNInfoList m_ampCorRFIO1DeviceInfoList = new OneOfNInfoList(new IOneOfNSelectionInfo[] { m_sourceBtn, m_analyzerBtn, m_bothBtn});
             m_ampCorRFIO1DeviceInfoList.BindParameter = m_rfio1Device[cs];
             this.OneOfNInfoListCollection.Add(m_ampCorRFIO1DeviceInfoList);
+            AddEventInfo(m_selectedCset, (sender, e) =>
+            {
+                m_ampCorRFIO1DeviceInfoList.BindParameter = m_rfio1Device[m_selectedCset.Value - 1];
+                // Laid out on the UI thread, and only while this panel is still the one shown.
+                Agilent.SA.Utils.ControlsHelper.SafeBeginInvoke(SoftPanel, () => { if (SoftPanel.CurrentSoftPanelInfo == this) Refresh(); });
+            }, AfterValueChanged, false);
             // ButtonData is the value written to the bound parameter when a key is pressed, so
             // each key maps to one RfCorrectionRFIODevice value.
             m_sourceBtn.ButtonData = RfCorrectionRFIODevice.Source;
