@@ -84,9 +84,10 @@ namespace Agilent.SA.Application
 			OneOfNInfoList infoBtns = new OneOfNInfoList(new IOneOfNSelectionInfo[] 
 				{m_RfInBtn, m_RfOutBtn, m_RFIO1Btn, m_RFIO2Btn, m_GPSOutBtn, m_RFIO3Btn, m_RFIO4Btn});
 			// The selection binds to the port of the selected correction set only, so this panel
-			// edits one set at a time.
+			// edits one set at a time; OnSelectedCsetChanged moves it to a set selected later.
 			infoBtns.BindParameter = m_rfPort[m_index];
 			OneOfNInfoListCollection.Add(infoBtns);
+			AddEventInfo(m_selectedCset, OnSelectedCsetChanged, AfterValueChanged, false);
 
 			m_RfInBtn.ButtonData = RfCorrectionPort.In;
 			m_RfOutBtn.ButtonData = RfCorrectionPort.Out;
@@ -337,6 +338,42 @@ namespace Agilent.SA.Application
 		#endregion
 
 		#region Event Handlers
+
+		/// <summary>
+		/// Moves the port choice, the RFIO keys' readouts and the device that each RFIO key's menu
+		/// sets (the first argument of its menu) to the newly selected set, as the constructor
+		/// chose them, and lays the keys out again; on the UI thread, while this panel is still the
+		/// one shown.
+		/// </summary>
+		private void OnSelectedCsetChanged(object sender, EventArgs e)
+		{
+			ControlsHelper.SafeBeginInvoke(SoftPanel, () =>
+			{
+				if (SoftPanel.CurrentSoftPanelInfo != this)
+					return;
+				DisconnectEvents();
+				m_index = m_selectedCset.Value - 1;
+				OneOfNInfoListCollection[0].BindParameter = m_rfPort[m_index];
+				if (m_rfioDevice1 != null)
+				{
+					m_rfioDevice1 = m_rfio1Device[m_index];
+					m_rfioDevice2 = m_rfio2Device[m_index];
+				}
+				else
+				{
+					m_rfioDeviceHD = m_rfioHDDevice[m_index];
+					m_rfioDeviceFD = m_rfioFDDevice[m_index];
+				}
+				m_rfioDevice3 = m_rfio3Device[m_index];
+				m_rfioDevice4 = m_rfio4Device[m_index];
+				m_RFIO1Btn.BranchContext.ConstructorArgs[0] = m_rfioDevice1 ?? m_rfioDeviceHD;
+				m_RFIO2Btn.BranchContext.ConstructorArgs[0] = m_rfioDevice2 ?? m_rfioDeviceFD;
+				m_RFIO3Btn.BranchContext.ConstructorArgs[0] = m_rfioDevice3;
+				m_RFIO4Btn.BranchContext.ConstructorArgs[0] = m_rfioDevice4;
+				ConnectEvents();
+				Refresh();
+			});
+		}
 
 		/// <summary>
 		/// Updates a key's second line to show what the device corrects. Any other enum value

@@ -568,6 +568,36 @@ namespace UiTests
 		}
 
 		/// <summary>
+		/// The RF port menu follows a correction set selected after it opened: RF Output sets that
+		/// set's port, and RFIO 1's menu that set's device; the set it opened on keeps both.
+		/// </summary>
+		[Fact]
+		public void RfPort_SetSelectedAfterItOpened_PortAndRfio1DeviceGoToThatSet()
+		{
+			IIntParameter selected = Data.SafeGet<IIntParameter>("AmpcorSelected");
+			IEnumParameterArray<RfCorrectionPort> port = Data.SafeGet<IEnumParameterArray<RfCorrectionPort>>("AmpcorRfPort");
+			IEnumParameterArray<RfCorrectionRFIODevice> device = Data.SafeGet<IEnumParameterArray<RfCorrectionRFIODevice>>("AmpcorRFIO1Device");
+			p.Ui(() =>
+			{
+				selected.Value = 1;
+				port[0].Value = port[5].Value = RfCorrectionPort.In;
+				device[0].Value = device[5].Value = RfCorrectionRFIODevice.Source;
+			});
+			OpenCorrections();
+			Branch("Properties", "AmpcorPropertiesPanel");
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(AmptdCorrPanel).Assembly.GetType("Agilent.SA.Application.AmpcorRfPortPanel"))));
+			Assert.True(p.WaitFor(() => Panels.CurrentContextInfo.GetType().Name == "AmpcorRfPortPanel"));
+			p.Ui(() => selected.Value = 6);
+			p.Settle();
+
+			Press("RF Output");
+			Assert.Equal(new[] { RfCorrectionPort.In, RfCorrectionPort.Out }, new[] { port[0].Value, port[5].Value });
+			Branch("RFIO 1", "AmpCorRFIODevicePanel");
+			Press("Correct");
+			Assert.Equal(new[] { RfCorrectionRFIODevice.Source, RfCorrectionRFIODevice.Analyzer }, new[] { device[0].Value, device[5].Value });
+		}
+
+		/// <summary>
 		/// The RFIO 2 device menu (opened as its key would) follows a correction set selected after
 		/// it opened: Correct Analyzer sets that set's device and leaves the set it opened on alone.
 		/// </summary>
