@@ -66,7 +66,7 @@ namespace Agilent.SA.Application
 			m_traceBtn.SupplementalText = resourceManager.GetString("recallPanel.trace.SupplementalText");
 			m_traceBtn.HelpContext = 3491;
 			m_traceBtn.Position = 1;
-            m_traceBtn.Enabled = false;
+            m_traceBtn.Enabled = true;
             m_traceBtn.BranchContext = new SoftPanelActivationInfo(TracePanelType);  
 			this.Add(m_traceBtn);
 

@@ -456,6 +456,17 @@ namespace UiTests
 			Assert.Equal("RecallTracePanelInfo", Menu);
 		}
 
+		/// <summary>The Recall menu as a panel info (an application's Recall menu, opened as its key would): Trace opens the trace registers too.</summary>
+		[Fact]
+		public void RecallPanelInfo_TraceKeyOpensTheTraceRegisters()
+		{
+			p.Ui(() => Panels.SetContext(new Agilent.SA.Application.SoftPanelActivationInfo(typeof(Agilent.SA.Application.RecallPanelInfo))));
+			p.Settle();
+			Assert.Equal("RecallPanelInfo", Menu);
+			Click("Trace");
+			Assert.Equal("RecallTracePanelInfo", Menu);
+		}
+
 		/// <summary>A register never saved (no file) and a file that is not a state file recall nothing: the parameter and the last state path stay; the bad file is reported on the MSG line.</summary>
 		[Fact]
 		public void Recall_OfAMissingOrBadFile_LeavesTheState_AndReportsTheBadFile()
