@@ -572,11 +572,17 @@ namespace Agilent.SA.Application
                 // The supTwo flag chooses the second supplemental line instead of the first.
                 if (m_supTwo)
                 {
-                    m_branchButton.SupplementalText2 = m_delegate(p);
+                    if (m_branchButton != null)
+                        m_branchButton.SupplementalText2 = m_delegate(p);
+                    else
+                        m_branchKeyInfo.SupplementalText2 = m_delegate(p);
                 }
                 else
                 {
-                    m_branchButton.SupplementalText = m_delegate(p);
+                    if (m_branchButton != null)
+                        m_branchButton.SupplementalText = m_delegate(p);
+                    else
+                        m_branchKeyInfo.SupplementalText = m_delegate(p);
                 }
             }
         }

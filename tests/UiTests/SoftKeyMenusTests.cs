@@ -481,6 +481,21 @@ namespace UiTests
 			}
 		}
 
+		/// <summary>LXI LAN menu (opened as its key would) with an enable flag for each event: Disable All turns them off and each event's key then reads [Disabled].</summary>
+		[Fact]
+		public void LanMenu_DisableAll_ShowsTheEventsDisabled()
+		{
+			ParameterDictionary d = new ParameterDictionary { Parent = Sys.Data };
+			d["LXI LAN Enabled"] = new KeyedBooleanParameter(Enumerable.Range(0, 8).Select(i => "LAN" + i), true);
+			Press(Keys.Control | Keys.Shift | Keys.V);
+			p.Ui(() => Panels.SetContext(new SoftPanelActivationInfo(typeof(LanPanelInfo), new object[] { d, LxiNames.inputLanEventKey, "LXI LAN Enabled" })));
+			p.Settle();
+			Func<string> lan0 = () => p.Ui(() => RunningProgram.All(Panels.CurrentContext).OfType<SoftKey>().First(k => k.Visible && k.LabelText1 == "LAN0").SupplementalText);
+			Assert.Equal("[Enabled]", lan0());
+			Click("Disable All");
+			Assert.Equal("[Disabled]", lan0());
+		}
+
 		/// <summary>I/Q menu (behind the I/Q licence): the Q Setup key reads nothing while Q Same as I is off, and "(Q Same as I)" once it is on.</summary>
 		[Fact]
 		public void IqMenu_QSetupKey_ShowsQSameAsIWhileItIsOn()
