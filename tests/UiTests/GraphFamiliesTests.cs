@@ -249,6 +249,38 @@ namespace UiTests
 		}
 
 		[Fact]
+		public void ZoneMapsHatchSymbolsPastTheFrameWithoutBursts()
+		{
+			DownlinkZone downlink = new DownlinkZone();
+			UplinkZone uplink = new UplinkZone();
+			Shown(new DownlinkZoneMap(), d =>
+			{
+				d.DownlinkZone = downlink;
+				downlink.LastSymInFrame = 15;
+				downlink.NumSubchannels = 30;
+				downlink.MaxOccupiedSubch = 30;
+				downlink.SymbolLength = 20;
+			}, AssertHatchedPastSymbol15);
+			Shown(new UplinkZoneMap(), d =>
+			{
+				d.UplinkZone = uplink;
+				uplink.LastSymInFrame = 15;
+				uplink.NumSubchannels = 30;
+				uplink.MaxOccupiedSubch = 30;
+				uplink.SymbolLength = 20;
+			}, AssertHatchedPastSymbol15);
+		}
+
+		/// <summary>A zone map's grid of 20 symbols by 30 rows: the inside of symbol 17's first cell is hatched, symbol 5's is not.</summary>
+		private static void AssertHatchedPastSymbol15(Control map)
+		{
+			Control grid = (Control)map.GetType().GetField("m_PictureInvis", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map);
+			Func<Color, bool> black = px => px.R + px.G + px.B < 60;
+			Assert.Equal(0, Count(grid, new Rectangle(5 * grid.Width / 20 + 3, 3, grid.Width / 20 - 6, grid.Height / 30 - 6), black));
+			Assert.True(Count(grid, new Rectangle(17 * grid.Width / 20 + 3, 3, grid.Width / 20 - 6, grid.Height / 30 - 6), black) > 0);
+		}
+
+		[Fact]
 		public void BroadcastTablesGrowAndTrim()
 		{
 			Shown(new DVBT2PLPLocation(), d =>
@@ -394,6 +426,25 @@ namespace UiTests
 				int cell = strip.Width / 33;
 				Color bright = Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities.GetColor(Agilent.SA.Graph.ISDBTUtilities.ISDBTColorUtilities.MaxISDBTColors, false);
 				Assert.True(Count(strip, new Rectangle(2, 2, cell - 4, strip.Height - 4), px => px.ToArgb() == bright.ToArgb()) > 0);
+			});
+		}
+
+		[Fact]
+		public void IsdbtReadoutTurnsInvalidAndBackAtTheSameValue()
+		{
+			TextDisplay readout = new TextDisplay("GI", "");
+			MethodInfo set = typeof(ISDBTmmConfig).GetMethod("SetTextDisplayValue", BindingFlags.NonPublic | BindingFlags.Instance);
+			Shown(new ISDBTmmConfig(), d =>
+			{
+				set.Invoke(d, new object[] { readout, 5.0, true });
+				Pump();
+				set.Invoke(d, new object[] { readout, 5.0, false });
+			}, d =>
+			{
+				Assert.Equal("---", readout.ValueText);
+				set.Invoke(d, new object[] { readout, 5.0, true });
+				Pump();
+				Assert.Equal("5.00", readout.ValueText);
 			});
 		}
 

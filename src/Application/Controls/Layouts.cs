@@ -72,12 +72,12 @@ namespace Agilent.SA.Application.Controls
         {
             // SplitterDistance throws if the value falls outside Panel1MinSize to the size minus
             // Panel2MinSize. This check leaves the splitter unchanged instead. For example, with
-            // both minimums at 25 and a width of 400, only values from 25 to 375 are applied.
+            // both minimums at 25 and a height of 400, only values from 25 to 375 are applied.
             int min = resultSplitters[0].Panel1MinSize;
             int max = resultSplitters[0].Panel2MinSize;
             int val = nextWindowList[1].DesiredSize.Height;
 
-            if (val >= min && val <= (resultSplitters[0].Width - max))
+            if (val >= min && val <= (resultSplitters[0].Height - max))
             {
                 resultSplitters[0].SplitterDistance = nextWindowList[1].DesiredSize.Height;
             }
@@ -631,7 +631,7 @@ namespace Agilent.SA.Application.Controls
              int val = nextWindowList[1].DesiredSize.Height;
              // If the first distance is out of range, the method returns early and the second
              // splitter is not touched either.
-             if (val < min || val > (resultSplitters[0].Width - max))
+             if (val < min || val > (resultSplitters[0].Height - max))
              {
                  return;
              }
@@ -642,7 +642,7 @@ namespace Agilent.SA.Application.Controls
              min = resultSplitters[1].Panel1MinSize;
              max = resultSplitters[1].Panel2MinSize;
              val = nextWindowList[2].DesiredSize.Height;
-             if (val >= min && val <= (resultSplitters[1].Width - max))
+             if (val >= min && val <= (resultSplitters[1].Height - max))
              {
                  resultSplitters[1].SplitterDistance = nextWindowList[2].DesiredSize.Height;
 
@@ -1030,11 +1030,23 @@ namespace Agilent.SA.Application.Controls
         public override void SizeLayout(SortedDictionary<int, IResultControl> nextWindowList, List<SplitContainer> resultSplitters)
         {
 
-            // Unlike the other layouts, these distances are applied without a range check. A
-            // preferred height outside a splitter's allowed range makes SplitterDistance throw.
-            resultSplitters[0].SplitterDistance = nextWindowList[1].DesiredSize.Height;
-            resultSplitters[1].SplitterDistance = nextWindowList[2].DesiredSize.Height;
-            resultSplitters[2].SplitterDistance = nextWindowList[3].DesiredSize.Height;
+            // A preferred height outside a splitter's allowed range, Panel1MinSize to its height
+            // minus Panel2MinSize, makes SplitterDistance throw, so such a splitter is left unchanged.
+            int val = nextWindowList[1].DesiredSize.Height;
+            if (val >= resultSplitters[0].Panel1MinSize && val <= (resultSplitters[0].Height - resultSplitters[0].Panel2MinSize))
+            {
+                resultSplitters[0].SplitterDistance = nextWindowList[1].DesiredSize.Height;
+            }
+            val = nextWindowList[2].DesiredSize.Height;
+            if (val >= resultSplitters[1].Panel1MinSize && val <= (resultSplitters[1].Height - resultSplitters[1].Panel2MinSize))
+            {
+                resultSplitters[1].SplitterDistance = nextWindowList[2].DesiredSize.Height;
+            }
+            val = nextWindowList[3].DesiredSize.Height;
+            if (val >= resultSplitters[2].Panel1MinSize && val <= (resultSplitters[2].Height - resultSplitters[2].Panel2MinSize))
+            {
+                resultSplitters[2].SplitterDistance = nextWindowList[3].DesiredSize.Height;
+            }
         }
     }
 }
