@@ -266,7 +266,8 @@ namespace UiTests
 			RunningProgram p = RunningProgram.Instance;
 			AlignmentService align = (AlignmentService)InstrumentServiceProvider.GetService<IAlignmentService>();
 			int runs = align.ClockCharacterizations;
-			AlignCharacterizeClock wizard = p.Ui(() => { AlignCharacterizeClock w = new AlignCharacterizeClock(); w.Show(); return w; });
+			// A slow Load: the hardware reports the hold back while the form is still being created.
+			AlignCharacterizeClock wizard = p.Ui(() => { AlignCharacterizeClock w = new AlignCharacterizeClock(); w.Load += (s, e) => System.Threading.Thread.Sleep(300); w.Show(); return w; });
 			Func<string, Control> item = name => wizard.Controls.Find(name, true).Single();
 			Func<string> step = () => item("lblStepNum").Text + " " + item("lblStepInfo").Text;
 			try

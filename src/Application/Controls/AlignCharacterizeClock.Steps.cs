@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace Agilent.SA.Application.Controls
 {
@@ -19,7 +20,9 @@ namespace Agilent.SA.Application.Controls
                 _IsMeasurementDisabled = true;
                 btnNext.Enabled = false;
                 _alignmentService.AlignmentActivityCompleted += OnInitReturned;
-                QueueItemOnThreadpool(state => _alignmentService.InitCharacterizeClock(), false);
+                // Queued once the form is up: a report that came back while Load still ran could not
+                // be passed to the form's thread yet.
+                BeginInvoke((MethodInvoker)(() => QueueItemOnThreadpool(state => _alignmentService.InitCharacterizeClock(), false)));
             }
             else if (ndx == StepDesc.Length - 1)
             {
